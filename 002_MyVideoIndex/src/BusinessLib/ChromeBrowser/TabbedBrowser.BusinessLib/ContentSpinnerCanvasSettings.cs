@@ -1,0 +1,12 @@
+namespace TabbedWPFBrowser
+{
+    public enum ContentSpinnerCanvas
+    {
+        Custom,
+
+        Rectangles,
+
+        Doughnut
+    }
+
+}

@@ -1,0 +1,8 @@
+#pragma warning disable CS1591
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    public class DH_L04_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
+    {
+    }
+}

@@ -1,0 +1,50 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Xml.Serialization;
+using System.Web;
+
+using NLog;
+
+using MyVideoIndex.ClientIntegration.IntegrationAPI;
+
+using MyVideoIndex.Model;
+using MyVideoIndex.UtilityLibrary.CommandControls;
+using MyVideoIndex.UtilityLibrary.CommandControls.CommandControls_Helpers;
+using MyVideoIndex.UtilityLibrary.Adorners;
+using MyVideoIndex.ViewModel;
+
+
+
+namespace MyVideoIndex.Views
+{
+  /// <summary>
+  /// Represents a user control for a YouTube video view.
+  /// </summary>
+  public partial class YoutubeVideoView_VideoOnly_UC : UserControl
+  {
+
+
+    #region Fields (2) 
+
+    private string _ToString = "";
+    private bool _dispatcherScrollToCenterOfView_Async_HasRan = false;
+    #endregion Fields 
+
+
+
+
+
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="YoutubeVideoView_VideoOnly_UC"/> class.
+    /// </summary>
+    public YoutubeVideoView_VideoOnly_UC()
+    {
+
+      InitializeComponent();
+
+    }
+
+
+  }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Data;
+using System.Windows.Controls;
+using System.Windows;
+
+namespace MyVideoIndex.CloseableTabControl
+{
+    public sealed class ConverterToolTipBlockVisibility : System.Windows.Data.IValueConverter
+    {
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return null;
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,226 @@
+using Ionic.Zip;
+using CaldaZa;
+using MyVideoIndex.Properties;
+using Records;
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Windows;
+using System.Xml.Linq;
+using System.Windows.Forms;
+using System.Timers;
+using System.Threading;
+using System.Security.Cryptography;
+
+namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
+{
+    public class Updater
+    {
+        public const int DefaultCheckInterval = 900,
+                        FirstCheckDelay = 15;
+
+        public const string DefaultConfigFile = "update.xml",
+                             WorkPath = "work";
+
+
+        private App _Application;
+
+        private System.Timers.Timer _Timer;
+
+        private volatile bool _CheckInProgress;
+        private FileInfo _FileInfo;
+        private RecordEntry _CurrentEnvironmentState;
+
+        private RecordEntry _PreviousEnvironmentState;
+
+        private string SavedKEEPIT_Storage_FileShare_Root;
+        private SystemLicense _SystemLicense;
+
+        public Updater(
+            UserEnvironmentSingleton userEnvironmentSingleton,
+            SystemLicense lxoc
+            )
+        {
+            _CurrentEnvironmentState = userEnvironmentSingleton.CurrentUserEnvironmentState;
+            _SystemLicense = lxoc;
+
+        }
+
+        public bool CheckForUpdates(App app)
+        {
+          
+                return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private long GetFileLength(string url)
+        {
+            return 1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string RemoteVersion(string url)
+        {
+            var wc = new WebClient();
+            Uri baseUri = new Uri(url);
+            var li = url.LastIndexOf("/");
+            Uri descriptorUri = new Uri(baseUri, url.Substring(0, li + 1) + string.Format("{0}", DefaultConfigFile));
+            wc.Encoding = Encoding.Default;
+            var filecontents = wc.DownloadString(descriptorUri);
+
+            return filecontents;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string LocalVersion2(string path)
+        {
+                string result = default(string);
+                
+                string path2 = path;
+                
+                if (System.IO.File.Exists(path2))
+                {
+                    var xdoc = XDocument.Load(path2);
+                    var query = from c in xdoc.Elements("applicationUpdate").Elements("uri") where (string)c.Attribute("targetPlatform") == "EER2" select c;
+                    var query2 = from c in query from d in query.Elements("branchInfo") select new { Version = ((XElement)((XElement)c.NextNode).LastNode).Value };
+
+                    var wc2 = query2.First();
+                    string version1 = wc2.Version;
+                    result = version1;
+                }
+                else
+                {
+                    result = "";
+                }
+
+                return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool ValidateFile(string contents)
+        {
+                        bool result;
+
+                        var xdoc = XDocument.Parse(contents);
+
+                        var query = from c in xdoc.Elements("applicationUpdate").Elements("uri")
+                                    where (string)c.Attribute("targetPlatform") == "EER2"
+                                    select c;
+                        var query2 = from c in query
+                                     from d in query.Elements("branchInfo")
+                                     select new { Version = ((XElement)((XElement)c.NextNode).LastNode).Value };
+
+
+                        foreach (var row in query2)
+                        {
+                            var wc = row.Version;
+                        }
+                    
+                        result = true;
+
+
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string CreateLocalVersionFile(string folderPath, string fileName, string xmlContent)
+        {
+                var pathdestination = "";
+                string text = xmlContent;
+
+                pathdestination = string.Concat(folderPath, "/", fileName);
+                StreamReader sr = new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(text)));
+                FileStream file = new FileStream(pathdestination, FileMode.Create);
+             
+               var contents = new byte[sr.BaseStream.Length];
+
+                sr.BaseStream.Read(contents, 0, contents.Length);
+
+                file.Write(contents, 0, contents.Length);
+
+         
+          
+                file.Flush();
+                file.Close();
+
+
+            return string.Concat(folderPath, "/", fileName);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GetLocalVersionInfo(string KEEPIT_Storage_FileShare_Root)
+        {
+
+            var path = KEEPIT_Storage_FileShare_Root + DefaultConfigFile;
+            if (!string.IsNullOrEmpty(path)) {
+                SavedKEEPIT_Storage_FileShare_Root
+                    = Settings.Default.KEEPIT_Storage_FileShare_Root;
+            }
+
+            Settings.Default.KEEPIT_Storage_FileShare_Root
+                = _SystemLicense.MapDriveSharedCenter;
+
+            Settings.Default.Save();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string CreateTargetLocation(string downloadToBasePath, string version)
+        {
+            string text = System.IO.Path.Combine(downloadToBasePath, string.Format("EER2-{0}", (object)version));
+            bool flag = System.IO.Directory.Exists(path: text);
+            if (!flag)
+            {
+                System.IO.Directory.CreateDirectory(path: text);
+            }
+            return text;
+        }
+
+        private void DownloadDescriptor(string url, string folder)
+        {
+            string text = System.IO.Path.Combine(folder, DefaultConfigFile);
+            
+            WebClient webClient = new WebClient();
+            webClient.Encoding = Encoding.Default;
+            webClient.DownloadFileCompleted += this.OnDescriptorDownloaded;
+
+            webClient.DownloadFileAsync(new Uri(url), text, text);
+        }
+
+        private void OnDescriptorDownloaded(object sender, AsyncCompletedEventArgs e)
+        {
+            (sender as WebClient).Dispose();
+            bool result = e.Cancelled || e.Error != null;
+            if (result)
+            {
+                Console.WriteLine("Error downloading file.");
+            }
+            else
+            {
+                bool flag = !string.IsNullOrEmpty(e.UserState as string);
+                if (flag)
+                {
+                    string userState = e.UserState as string;
+                    string value = Updater.LocalVersion2(path: userState);
+                    Console.WriteLine("New Version Applied");
+                }
+            }
+        }
+
+        private void StartTimer()
+        {
+            this._Timer = new System.Timers.Timer();
+            TimeSpan timeSpan = TimeSpan.FromSeconds(15.0);
+            this._Timer.Interval = timeSpan.TotalMilliseconds;
+            this._Timer.Elapsed += delegate (object sender, ElapsedEventArgs e)
+            {
+                this.CheckForUpdates(this._Application);
+            };
+                
+            this._Timer.Enabled = true;
+        }
+    }
+}

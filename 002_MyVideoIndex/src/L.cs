@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using CaldaZa;
+
+namespace DocumentEditor
+{
+    partial class ParagraphEditor
+    {
+        DocumentParagraph_L03 currentParagraph;
+        LMatrixEntities entities;
+        public ObservableCollection<DocumentParagraph_L03> Paragraphs;
+        short? documentLevel;
+
+        public ParagraphEditor(LMatrixEntities e)
+        {
+            entities = e;
+        }
+
+        public ObservableCollection<DocumentParagraph_L03> GetParagraphs(DocumentHeader_L03 e)
+        {
+            return Paragraphs;
+        }
+
+        public ObservableCollection<DocumentParagraph_L03> GetDocumentParagraphs(Document e)
+        {
+            return GetParagraphs(e.DocumentHeader);
+        }
+
+        public bool CanMerge(LMatrixEntities sourceEntities, Document SourceDocument, Document DestDocument)
+        {
+            DocumentHeader_L03 SourceDocumentHeaderForLoop = SourceDocument.DocumentHeader;
+
+            DocumentHeader_L03 DestinationDocumentHeaderForLoop = DestDocument.DocumentHeader;
+
+            IEnumerable<DocumentParagraph_L03> ParagraphsToCopy = from s in sourceEntities.DocumentParagraph_L03
+                                                                 where s.DocumentHeader.Id == SourceDocumentHeaderForLoop.Id
+                                                                 select s;
+
+            if (ParagraphsToCopy.Count() > 0)
+            {
+                foreach (DocumentParagraph_L03 thisParagraph in ParagraphsToCopy.ToList())
+                {
+                    DocumentParagraph_L03 destParagraph = ParagraphEditor.InsertContentParagraph(thisParagraph);
+                    destParagraph.DocumentHeader.ResetAssociations();
+                    destParagraph.DocumentHeader = null;
+
+                    if (destParagraph.ButtonType_L03 != null)
+                        destParagraph.ButtonType_L03.ResetAssociations();
+
+                    destParagraph.ButtonType_L03 = null;
+
+                    if (destParagraph.DocumentParagraphParent != null)
+                        destParagraph.DocumentParagraphParent.ResetAssociations();
+
+                    destParagraph.DocumentParagraphParent = null;
+
+                    if (destParagraph.ConstituentApplication_L03 != null)
+                        destParagraph.ConstituentApplication_L03.ResetAssociations();
+
+                    destParagraph.ConstituentApplication_L03 = null;
+
+                    if (destParagraph.DocumentParagraph1 != null)
+                        destParagraph.DocumentParagraph1.ResetAssociations();
+
+                    destParagraph.DocumentParagraph1 = null;
+
+                    if (destParagraph.DocumentAttachmentDetail_L03 != null)
+                        destParagraph.DocumentAttachmentDetail_L03.ResetAssociations();
+
+                    destParagraph.DocumentAttachmentDetail_L03 = null;
+
+                    if (destParagraph.ImportedLibraryMatch_L03 != null)
+                        destParagraph.ImportedLibraryMatch_L03.ResetAssociations();
+
+                    destParagraph.ImportedLibraryMatch_L03 = null;
+
+                    if (destParagraph.ConstituentApplication_L03 != null)
+                        destParagraph.ConstituentApplication_L03.ResetAssociations();
+
+                    destParagraph.ConstituentApplication_L03 = null;
+
+                    destParagraph.ResetAssociations();
+
+                    if (LMatrixEditorMainWindow.DocumentTypesWithParagraphAutomationMessages.Contains(DestDocument.DocumentTypeUserField_L03.Code))
+                    {
+                        bool addAutomationForThisParagraph = (DestDocument.DocumentTypeUserField_L03.Code == "MAILING" &&
+                                                                            destParagraph.DocumentAttachmentDetail_L03 == null) ||
+                                                                           (DestDocument.DocumentTypeUserField_L03.Code == "EXHIBIT");
+
+                        if (addAutomationForThisParagraph)
+                        {
+                            if (DestDocument.DocumentTypeUserField_L03.Code == "MAILING")
+                                destParagraph.Comment = "{AUTOMATION - CONSOLIDATED - MAILING?}";
+                            else if (DestDocument.DocumentTypeUserField_L03.Code == "EXHIBIT")
+                                destParagraph.Comment = "{AUTOMATION - CONSOLIDATED - EXHIBIT?}";
+                        }
+                    }
+                }
+
+                return true;
+            }
+
+            return false;
+        }
+
+        private void ResetDestinationRelationship(DocumentParagraph_L03 destParagraph, DocumentParagraph_L03 thisParagraph)
+        {
+            foreach (DestinationRelationshipProperty p in DestinationRelationshipProperties)
+            {
+                object o = EntityFrameworkStuff.GetPropertyValue(destParagraph, p.PropertyName);
+
+                if (o != null && p.ResetMethodName != null)
+                {
+                    object o2 = EntityFrameworkStuff.GetPropertyValue(destParagraph, p.PropertyName);
+                    Type t = o2.GetType();
+
+                    System.Reflection.MethodInfo method = t.GetMethod(p.ResetMethodName);
+
+                    method.Invoke(o2, new object[] { });
+
+                    object[] o5 = new object[] { };
+
+                    object o6 = method.Invoke(o2, o5);
+
+                    o = EntityFrameworkStuff.SetPropertyValue(t, destParagraph, p.PropertyName, o2);
+                    if (o != null)
+                        throw new ApplicationException("Error assigning property");
+                }
+            }
+        }
+    }
+}

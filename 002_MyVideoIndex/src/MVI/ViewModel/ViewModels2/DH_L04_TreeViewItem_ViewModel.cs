@@ -1,0 +1,7 @@
+using BusinessLib.BusinessLayer;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+	public class DH_L04_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
+	{ }
+}

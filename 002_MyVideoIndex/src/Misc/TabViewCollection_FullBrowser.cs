@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace TabbedWPFBrowser
+{
+  public class TabViewCollection_FullBrowser : ObservableCollection<TabView_FullBrowser>
+  {
+    public void RefreshItems()
+    {
+    }
+  }
+}

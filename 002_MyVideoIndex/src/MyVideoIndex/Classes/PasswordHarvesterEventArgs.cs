@@ -1,0 +1,9 @@
+using System;
+
+namespace MyVideoIndex.ViewModel
+{
+	public class PasswordHarvesterEventArgs : EventArgs
+	{
+		public string Password;
+	}
+}

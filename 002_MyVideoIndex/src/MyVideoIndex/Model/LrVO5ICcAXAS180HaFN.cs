@@ -1,0 +1,41 @@
+using CaldaZa;
+using System.Linq;
+using System;
+using System.Collections.ObjectModel;
+
+namespace CategoryData
+{
+    internal class CategoryRepository
+    {
+        private CaldaZa.SolsaToEntities entities;
+
+        internal CategoryRepository(SolsaToEntities dataAccess)
+        {
+            entities = dataAccess;
+        }
+
+        internal ObservableCollection<Category> GetCategories()
+        {
+            return new ObservableCollection<Category>(from i in entities.Category
+                                                      where i.ParentCategoryId == null
+                                                      orderby i.OrderNr
+                                                      select i);
+        }
+
+        /// <summary>
+        /// Returns the name of the category that follows the given position under the same parent.
+        /// </summary>
+        internal string FormatCategory(Nullable<int> parentId, int orderNr)
+        {
+            System.Linq.IQueryable<Category> subCategories = default(System.Linq.IQueryable<Category>);
+            string nextSelectionName = default(string);
+            subCategories = entities.Category.Where(c => c.ParentCategoryId == parentId && c.OrderNr > orderNr).OrderBy(c => c.OrderNr);
+            if (subCategories.Any())
+            {
+                return nextSelectionName = subCategories.Select(c => c.Name).First();
+            }
+
+            return default(string);
+        }
+    }
+}

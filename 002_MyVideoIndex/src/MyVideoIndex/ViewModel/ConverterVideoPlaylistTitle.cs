@@ -1,0 +1,37 @@
+using System;
+using System.Data.Entity;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Data;
+
+namespace MyVideoIndex.ViewModel
+{
+    public sealed class ConverterVideoPlaylistTitle : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            Guid? _VideoPlaylist_Key = ((Guid?)value);
+
+            if (_VideoPlaylist_Key == null)
+                return "(" + MyVideoIndex.Resources.Resource.TitleNoVideoPlaylistSelected + ")";
+            else
+            {
+                VideoPlaylist vp;
+
+                using (DB_VideosEntities _entityFramework = new DB_VideosEntities())
+                {
+                    vp = _entityFramework.VideoPlaylists.AsNoTracking().FirstOrDefault(x=>x.VideoPlaylist_Key==_VideoPlaylist_Key);
+                }
+
+                return vp.VideoPlaylist_Title;
+
+            }
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return null; // not needed
+        }
+    }
+}

@@ -1,0 +1,164 @@
+namespace MyVideoIndex.ViewModel
+{
+    public enum AudioVideoMediaStateEnum
+    {
+        NoVideo = -1,
+        NotSpecified = 0,
+        Playing = 1,
+        Stopped = 2,
+        Paused = 3
+    }
+
+    public enum ContentBlockSizeEnum
+    {
+        Collapsed = -1,
+        MinimalSize = 0,
+        DefaultSize = 1,
+        PreviousSize = 2,
+        MaximumSize = 3
+    }
+
+    public interface IWrappedParameter<T>
+    {
+        T Value { get; }
+    }
+
+    public enum IndexTransferOptionEnum
+    {
+        InsertBefore = 1,
+        InsertAfter = 2,
+        InsertToSublevel = 3
+    }
+
+    public enum ListDocuments_Block_ViewStates
+    {
+        SimpleListMode = 1,
+        ThumbnailMode = 2,
+        ListModeWithDetails = 3
+    }
+
+    public enum OnlineVideoMainTabSelector
+    {
+        OnlineVideoTabDisabled = 0,
+        OnlineVideo_View_TabState = 1,
+        OnlineVideo_Search_TabState = 2,
+        PlaylistPresentation = 3
+    }
+
+    public enum OnlineVideo_View_SubState_ToggleSelector
+    {
+        OnlineVideo_View_VIDEO_SubState = 1,
+        OnlineVideo_View_PLAYLIST_SubState = 2
+    }
+
+    public enum OnlineVideo_View_VIDEO_SubStateSelector
+    {
+        OnlineVideo_View_VIDEO_Disabled = 0,
+        OnlineVideo_View_VIDEO_VideoOnly = 1,
+        OnlineVideo_View_VIDEO_VideoWithDetails = 2,
+        OnlineVideo_View_VIDEO_VideoWithAllRelatedItems = 3
+    }
+
+    public enum PaymentOptionEnum
+    {
+        FreeToDownload = 1,
+        PayForEditing = 2,
+        PayForDownload = 3,
+        PayBothForDownloadAndEditing = 4
+    }
+
+    public enum Playlist_SubViewStates
+    {
+        ViewDisabled = 0,
+        TumbnailOnlyMode = 1,
+        Tumbnail_PlaySelectedVideoMode = 2,
+        Tumbnail_SelectedVideoRelatedPlaylistsMode = 3,
+        ThumbnailListWithDetailsView = 4
+    }
+
+    public enum PossibleDocumentSortOrdersEnum
+    {
+        SortByOrderNumber = 0,
+        SortByCreationOrderAscending = 1,
+        SortByCreationOrderDescending = 2,
+        SortByNameAscending = 3,
+        SortByNameDescending = 4,
+        SortByIdentifier = 5
+    }
+
+    public enum PublishingStatusEnum
+    {
+        UnderDevelopment = 1,
+        JustBeforePublishing = 2,
+        PublishedDocument = 3,
+        TemporarilyWithdrawn = 4,
+        PermanentlyWithdrawn = 5
+    }
+
+    public enum Search_SubDivisionStates
+    {
+        DivisionDisabled = 0,
+        Tumbnail_PlaySelectedVideoDivisionMode = 1,
+        Tumbnail_ShowSelectedVideoDetailsDivisionMode = 2
+    }
+
+    public enum Search_SubViewStates
+    {
+        ViewDisabled = 0,
+        SimpleListMode = 1,
+        TumbnailMode = 2,
+        ThumbnailListWithDetailsMode = 3
+    }
+
+    public enum SelectedVideoRelated_Block_ViewStates
+    {
+        SimpleListMode = 1,
+        ThumbnailMode = 2,
+        ListModeWithDetails = 3
+    }
+
+    public enum Selected_LocalTab_Enum
+    {
+        LocalColoredText = 1,
+        LocalPictures = 2,
+        LocalVideo = 3,
+        LocalAttachments = 4
+    }
+
+    public enum Selected_SubSubWebVideoOption_Enum
+    {
+        SubSubWebVideo_ViewOption = 1,
+        SubSubWebVideo_PlaylistOption = 2
+    }
+
+    public enum Selected_SubWebVideoTab_Enum
+    {
+        SubWebVideo_View = 1,
+        SubWebVideo_Search = 2
+    }
+
+    public enum Selected_WebTab_Enum
+    {
+        WebPage = 1,
+        WebVideoView = 2,
+        WebVideoSearch = 3,
+        WebMapLocation = 4,
+        WebYouTube = 5
+    }
+
+    public enum ShellViewStatusBarToggleStateEnum
+    {
+        Web_Local_TempView = 1,
+        Web_LocalView = 2,
+        WebOnlyViewYN = 3,
+        LocalOnlyViewYN = 4,
+        Web_TempView = 5
+    }
+
+    public enum ViewMode
+    {
+        ThumbnailView = 1,
+        DetailView = 2,
+        TextOnlyView = 3
+    }
+}

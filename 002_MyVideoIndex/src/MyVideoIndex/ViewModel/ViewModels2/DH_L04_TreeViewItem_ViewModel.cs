@@ -1,0 +1,12 @@
+using DataLayer.ViewModels.Shared;
+using DataLayer.ViewModels.VisitedState;
+using CaldaZa;
+using MyVideoIndex.Documentation;
+using System.Windows.Controls;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    public class DH_L04_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using System.Runtime.CompilerServices;
+using System.Windows;
+
+namespace TabPanelHelpers2
+{
+    internal class TabPanelFinder2
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static T FindAncestor<T>(object b) where T : DependencyObject
+        { return default(T); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static MyVideoIndex.CloseableTabControl.CloseableTabPanel2 FindAncestor(object b)
+        { return default(MyVideoIndex.CloseableTabControl.CloseableTabPanel2); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static object ResolveParent(object b)
+        { return null; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public TabPanelFinder2()
+        { }
+    }
+}

@@ -1,0 +1,111 @@
+using System.Collections.Specialized;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Media;
+
+namespace TabbedWPFBrowser
+{
+  public class WebTabControl_YouTube : TabControl
+  {
+    public static readonly DependencyProperty AngleProperty;
+    public static readonly DependencyProperty StartBrushProperty;
+    public static readonly DependencyProperty EndBrushProperty;
+    public static readonly new DependencyProperty BorderBrushProperty;
+    private bool HasItemPanelTemplate;
+
+    static WebTabControl_YouTube()
+    {
+      double num = (double) 180;
+      AngleProperty = DependencyProperty.Register("ItemWidth", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
+      StartBrushProperty = DependencyProperty.Register("tFFu4thNXeVMF8dNX8T", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      EndBrushProperty = DependencyProperty.Register("bFUOaQNXRNh7iDuV7t3", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      BorderBrushProperty = DependencyProperty.Register("VFH1amNXvIwREgo8FB9", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      try
+      {
+        FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) typeof (WebTabControl_YouTube)));
+      }
+      catch
+      {
+      }
+    }
+
+    // Overridden
+    protected override AutomationPeer OnCreateAutomationPeer()
+    {
+      return (AutomationPeer) null;
+    }
+
+    // Overridden
+    protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
+    {
+    }
+
+    // Overridden
+    protected override Size MeasureOverride(Size constraint)
+    {
+      return new Size();
+    }
+
+    // Overridden
+    protected override DependencyObject GetContainerForItemOverride()
+    {
+      return (DependencyObject) null;
+    }
+
+    // Overridden
+    protected override bool IsItemItsOwnContainerOverride(object item)
+    {
+      return true;
+    }
+
+    // Overridden
+    protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+    {
+    }
+
+    public double GetAngle()
+    {
+      return 0;
+    }
+
+    public void SetAngle(double value)
+    {
+    }
+
+    private static void OnAngleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+    {
+    }
+
+    public LinearGradientBrush GetStartBrush()
+    {
+      return null;
+    }
+
+    public void SetStartBrush(LinearGradientBrush value)
+    {
+    }
+
+    public LinearGradientBrush GetEndBrush()
+    {
+      return null;
+    }
+
+    public void SetEndBrush(LinearGradientBrush value)
+    {
+    }
+
+    public LinearGradientBrush GetBorderBrush()
+    {
+      return null;
+    }
+
+    public void SetBorderBrush(LinearGradientBrush value)
+    {
+    }
+
+    public WebTabControl_YouTube()
+    {
+    }
+  }
+}

@@ -1,0 +1,875 @@
+namespace MyVideoIndex.ViewModel
+{ 
+	#region Using Directives
+
+	using System;
+	using System.Collections.Generic;
+	using System.Data.Entity;
+	using System.Windows.Input;
+	using System.Windows;
+	using System.Collections.ObjectModel;
+	using System.IO;
+	using System.Reflection;
+	using System.Xml.Serialization;
+	using System.Linq;
+	using System.Threading.Tasks;
+	using System.Windows.Controls;
+
+	using GalaSoft.MvvmLight.Command;
+
+	using MyVideoIndex.AppRoot;
+	using MyVideoIndex.ViewModel;
+	using MyVideoIndex.UtilityLibrary;
+	using MyVideoIndex.Views;
+	using MessageBox = System.Windows.Forms.MessageBox;
+	using Clipboard = System.Windows.Clipboard;
+	using CaldaZa;
+	#endregion
+
+	#region --- List_Documents_ViewModel ---
+	public class List_Documents_ViewModel : ViewModel_Base<MyVideoIndex.Views.List_Documents_View>
+	{ 
+		#region Define Variables
+		public event EventHandler<StatusBarTextEventArgs> ChangeStatusBarText_EVENT;
+		
+		private ObservableCollection<Document> _Documents;
+
+        UtilityLibrary.Enums.CatalogID currentCatalogID;
+		#endregion
+		
+		#region --- Properties ---
+
+        public SolsaToEntities Context { get; set; }
+        public Shell_ViewModel Shell_ViewModel { get; set; }
+        public UserEnvironmentSingleton _UserEnvironmentSingleton { get; set; }
+        private Nullable<Guid> _CurrentGUUserID;
+        public Nullable<Guid> CurrentGUUserID
+        {
+            get
+            {
+                return _CurrentGUUserID;
+            }
+            set
+            {
+                _CurrentGUUserID = value;
+            }
+        }
+		
+		// Set to True -> If user wants to return from any dialog, this one should get the focus to open the next dialog, switch SetFocusOn to List_Documents_View right after the current dialog has been closed. 
+		private bool _SetFocusOn_List_Documents_ViewYN = true;
+		public bool SetFocusOn_List_Documents_ViewYN
+		{
+			get { return _SetFocusOn_List_Documents_ViewYN; }
+			set { _SetFocusOn_List_Documents_ViewYN = value; }
+		}
+
+        public ObservableCollection<Category> Categories
+        {
+            get
+            {
+                return _UserEnvironmentSingleton.Categories;
+            }
+        }
+
+
+        #region Marketing Texts
+        public ObservableCollection<Marketing> MarketingTexts
+        {
+            get
+            {
+                return _UserEnvironmentSingleton.Marketings;
+            }
+        }
+
+        private Marketing _Marketing;
+        public Marketing Marketing
+        {
+            get
+            {
+                return this._Marketing;
+            }
+            set
+            {
+                if (this._Marketing != value)
+                {
+                    this._Marketing = value;
+                    RaisePropertyChanged("Marketing");
+                }
+            }
+        }
+
+        public int MarketingTextCount
+        {
+            get
+            {
+                return MarketingTexts == null ? 0 : MarketingTexts.Count;
+            }
+        }
+
+        private int _MarketingTextPointer;
+        public int MarketingTextPointer
+        {
+            get { return _MarketingTextPointer; }
+            set { _MarketingTextPointer = value; }
+        }
+        public bool MarketingTextMoveFirstButtonEnabledYN
+        {
+            get
+            {
+                return true;
+            }
+        }
+        public bool MarketingTextMoveLastButtonEnabledYN
+        {
+            get
+            {
+                return true;
+            }
+        }
+        #endregion Marketing Texts
+
+
+        #region DocumentFilter
+        private bool _DeleteDocumentDialogAlreadyOpenedYN = false;
+        private DocumentFilter _DocumentFilter;
+        public DocumentFilter DocumentFilter
+        {
+            get
+            {
+                return this._DocumentFilter;
+            }
+            set
+            {
+                if (this._DocumentFilter != value)
+                {
+                    this._DocumentFilter = value;
+                    RaisePropertyChanged("DocumentFilter");
+                }
+            }
+        }
+        #endregion DocumentFilter
+
+        public bool DeleteDocumentDialogAlreadyOpenedYN
+        {
+            get { return _DeleteDocumentDialogAlreadyOpenedYN; }
+            set { _DeleteDocumentDialogAlreadyOpenedYN = value; }
+        }
+
+		#region Documents
+		private ObservableCollection<Document> _SortedDocuments = new ObservableCollection<Document>();
+        public ObservableCollection<Document> Documents
+        {
+            get { return this._Documents; }
+            set
+            {
+                if (this._Documents != value)
+                {
+                    this._Documents = value;
+                    RaisePropertyChanged("Documents");
+                }
+            }
+        }
+
+        public ObservableCollection<Document> SortedDocuments
+        {
+            get { return this._SortedDocuments; }
+        }
+
+        Document _SelectedDocument;
+        public Document SelectedDocument
+        {
+            get { return _SelectedDocument; }
+            set
+            {
+                if (_SelectedDocument != value)
+                {
+                    _SelectedDocument = value;
+                    RaisePropertyChanged("SelectedDocument");
+                }
+            }
+        }
+
+        private Visibility _NoMatchingCatalog_Visibility = Visibility.Collapsed;
+        public Visibility NoMatchingCatalog_Visibility
+        {
+            get
+            {
+                return _NoMatchingCatalog_Visibility;
+            }
+        }
+        private Visibility _MatchingCatalogList_Visibility;
+        public Visibility MatchingCatalogList_Visibility
+        {
+            get
+            {
+                return _MatchingCatalogList_Visibility;
+            }
+        }
+
+        private DocumentFiltering_UC_ViewModel _Filter_Documents_VM;
+        public DocumentFiltering_UC_ViewModel Filter_Documents_VM
+        {
+            get
+            {
+                return this._Filter_Documents_VM;
+            }
+            set
+            {
+                if (this._Filter_Documents_VM != value)
+                {
+                    this._Filter_Documents_VM = value;
+                    RaisePropertyChanged("Filter_Documents_VM");
+                }
+            }
+        }
+
+        private List_Documents_DeleteDocument_ViewModel _List_Documents_DeleteDocument_VM;
+        public List_Documents_DeleteDocument_ViewModel _List_Documents_DeleteDocument_ViewModel
+        {
+            get
+            {
+                return _List_Documents_DeleteDocument_VM;
+            }
+            set
+            {
+                if (_List_Documents_DeleteDocument_VM != value)
+                {
+                    _List_Documents_DeleteDocument_VM = value;
+                    RaisePropertyChanged("_List_Documents_DeleteDocument_ViewModel");
+                }
+            }
+        }
+
+        private ObservableCollection<TrackedDocument> _DocumentItems = new ObservableCollection<TrackedDocument>();
+        internal ObservableCollection<TrackedDocument> DocumentItems()
+        {
+            return _DocumentItems;
+        }
+		
+		public List<OrderID> OrderNumbers { get; set; }
+		
+		public string TabHeader { get { return _UserEnvironmentSingleton.CatalogDocumentTypeTitle; } }
+
+		public string LocalDocumentsTitle { get { return _UserEnvironmentSingleton.CatalogTitle; } }
+
+        Document _SelectedItem;
+        public Document SelectedItem
+        {
+            get { return _SelectedItem; }
+            set
+            {
+                if (_SelectedItem != value)
+                {
+                    _SelectedItem = value;
+                    RaisePropertyChanged("SelectedItem");
+                }
+            }
+        }
+
+		private bool _TabHeaderVisible;
+		public bool TabHeaderVisible {
+			get { return _TabHeaderVisible;	}
+			set { _TabHeaderVisible = value;
+				RaisePropertyChanged("TabHeaderVisible");	}
+		}
+		
+		private bool _PropertyEditorButtonsAreVisibleYN;
+		public bool PropertyEditorButtonsAreVisibleYN {
+			get { return _PropertyEditorButtonsAreVisibleYN;	}
+			set { _PropertyEditorButtonsAreVisibleYN = value;
+				RaisePropertyChanged("PropertyEditorButtonsAreVisibleYN");	}
+		}
+
+        private Visibility _PropertyEditorButtonsVisibility;
+        public Visibility PropertyEditorButtonsVisibility
+        {
+            get { return _PropertyEditorButtonsVisibility; }
+            set
+            {
+                _PropertyEditorButtonsVisibility = value;
+                RaisePropertyChanged("PropertyEditorButtonsVisibility");
+            }
+        }
+
+        private ListDocuments_Block_ViewStates _SelectedListDocuments_Block_ViewStates;
+        public ListDocuments_Block_ViewStates SelectedListDocuments_Block_ViewStates
+        {
+            get { return _SelectedListDocuments_Block_ViewStates; }
+            set
+            {
+                _SelectedListDocuments_Block_ViewStates = value;
+                RaisePropertyChanged("SelectedListDocuments_Block_ViewStates");
+            }
+        }
+		
+		private bool _FilterActiveYN;
+		public bool FilterActiveYN
+		{
+			get
+			{
+				return _FilterActiveYN;
+			}
+			set
+			{
+				if (_FilterActiveYN != value)
+				{
+					_FilterActiveYN = value;
+					RaisePropertyChanged("FilterActiveYN");
+				}
+			}
+		}
+
+        /// <summary>
+        /// MenuText "Edited In Catalog" versus Viewed In Catalog
+        /// </summary>
+        public string EditOrViewCatalogContentMenuHeader
+        {
+            get
+            {
+                return (_UserEnvironmentSingleton.CurrentLUUser_LUUserRole == Enums.LUUserRole.Subscriber) ? Enums.CatalogMenu.ViewCatalogContent.GetDescription()
+                    : Enums.CatalogMenu.EditCatalogContent.GetDescription();
+            }
+        }
+
+        #endregion
+        #endregion --- Properties ---
+
+        //	Command-Bindings
+        #region --- Commands ---
+		
+		private ICommand _SaveNewOrderCommand;
+		public ICommand SaveNewOrderCommand
+		{
+			get { return _SaveNewOrderCommand ?? (_SaveNewOrderCommand = new RelayCommand(OnSaveNewOrder, CanSaveNewOrder)); }
+		}
+		
+		bool CanSaveNewOrder()
+		{
+			return true;
+		}
+		
+		void OnSaveNewOrder()
+		{
+			SetFilterExpressionText();
+		}
+		
+		private ICommand _ExportDocumentIntoVCATFileCommand;
+		public ICommand ExportDocumentIntoVCATFileCommand
+		{
+			get { return _ExportDocumentIntoVCATFileCommand ?? (_ExportDocumentIntoVCATFileCommand = new RelayCommand(OnExportDocumentIntoVCATFile, CanExportDocumentIntoVCATFile)); }
+		}
+		
+		bool CanExportDocumentIntoVCATFile()
+		{
+			return true;
+		}
+		
+		public void OnExportDocumentIntoVCATFile()
+		{
+			Document exportDocument;
+			
+			List<Document> exportDocuments = new List<Document>();
+			int CounterEmptyStatus = 0;
+			foreach(Document document in SortedDocuments)
+			{
+				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) && !String.IsNullOrEmpty(document.CategoryFK.ToString()) && (document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Video)) )
+					exportDocuments.Add(document);
+				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) || String.IsNullOrEmpty(document.CategoryFK.ToString())))
+				{
+					ChangeStatusBarText(String.Format(LanguageTool.CurrentCultureDictionary.Document_Incomplete,(++CounterEmptyStatus)), "Red");
+					return;
+				}
+			}
+			if(CounterEmptyStatus == 0)
+			{
+				if (exportDocuments.Count > 0 )
+					this.OpenExportCatalogDialog(exportDocument = new Document());
+				else
+				{
+					ChangeStatusBarText(LanguageTool.CurrentCultureDictionary.NoSingleDocumentCheckedForExport, "Red");
+					return;
+				}
+			}      
+		}
+		
+		private ICommand _ImportDocumentFromCMVIFileCommand;
+		public ICommand ImportDocumentFromCMVIFileCommand
+		{
+			get { return _ImportDocumentFromCMVIFileCommand ?? (_ImportDocumentFromCMVIFileCommand = new RelayCommand(OnImportDocumentFromCMVIFile, CanImportDocumentFromCMVIFile)); }
+		}
+		
+		bool CanImportDocumentFromCMVIFile()
+		{
+			return true;
+		}
+		
+		public void OnImportDocumentFromCMVIFile()
+		{
+			// FileDialog is Displayed and - if >OK< is choosen - the cmvi-file is loaded ... 
+			System.Windows.Forms.OpenFileDialog fileDialog = new System.Windows.Forms.OpenFileDialog();
+			fileDialog.InitialDirectory = PathUtility.RootPath + "\\Downloads";
+			fileDialog.Filter = Constants.CatalogImportFileExtensionDialog;
+			if(fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			{
+				Task.Run(async()=>{
+		             await ImportCatalogFileAsync(fileDialog.FileName);
+		         });
+			}
+		}
+		
+		Task<int> ImportCatalogFileAsync(string fileName)
+		{
+			return Task.Factory.StartNew(
+				delegate
+				{
+					int importedCount = 0;
+					MessageBoxResult result = System.Windows.MessageBox.Show(TranslationCacheHelper.LookUp(122) + Environment.NewLine + fileName, TranslationCacheHelper.LookUp(123), MessageBoxButton.OKCancel, MessageBoxImage.Question, MessageBoxResult.OK);
+					if (result == MessageBoxResult.OK)
+					{
+						var fileInfo = new FileInfo(fileName);
+						fileInfo.CreationTime = DateTime.Now;
+						string encryptedPath = fileInfo.FullName;     
+						string decryptedPath = PathUtility.DecryptFile2GivenDestinationFile(encryptedPath, PathUtility.DownloadsPath, Constants.CatalogImportFileExtension); 
+						string cmvi_XMLStructure = PathUtility.GetCMVIFileContent(decryptedPath);
+						// Move File from Download Directory to Website AppDataPath ...
+						string sourceFilePath = PathUtility.DownloadsPath + @"\" + decryptedPath;
+						string destinationFilePath = PathUtility.RootPath + @"\" + DirectoryBusiness.GetDirectoryInformationByIDAndType(App.WebsiteShortCode, (int)Enums.DirectoryType.AppData).Strings_Item1.DirectoryPath + @"\" + decryptedPath;
+						PathUtility.CreateDirectoryPath(destinationFilePath);
+						PathUtility.MoveFileIfSourceFileExists(sourceFilePath, destinationFilePath);
+						if(!string.IsNullOrEmpty(cmvi_XMLStructure))
+						{
+							Utility.RemoveEncryptedTempFile(encryptedPath);
+							// Update Document in the context ...
+							Document importedDocument = LoadExportCatalogIntoContext(destinationFilePath);
+							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocumentName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
+							importedDocument.WebsiteCompanyBrand = this.Context.WebsiteCompanyBrands.FirstOrDefault(m => m.WebsiteCompanyBrandID == importedDocument.WebsiteCompanyBrandFK && m.IsActive);
+							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.CategoryFK && m.IsActive);
+							importedDocument.Industry = this.Context.Industries.FirstOrDefault(m => m.IndustryID == importedDocument.IndustryFK && m.IsActive);
+
+                            #region Load Videos
+                            if (importedDocument.Videos != null)
+                            {
+                                foreach (Video video in importedDocument.Videos.Where(i => i.IsActive))
+                                {
+                                    var vid = video;
+
+                                    var videoQuery = Context.Videos.Where(m => m.IsActive)
+                                        .Where(l => (l.VideoID == vid.VideoID || l.CodeID == vid.CodeID)).ToList();
+
+                                    var existingVideo = videoQuery.FirstOrDefault();
+
+                                    // When neither VideoId nor CodeId are existing in Database
+                                    if (Context.Videos.Count(m => (m.VideoID == video.VideoID || m.CodeID == video.CodeID) && m.IsActive == true) == 0)
+                                    {
+                                        Context.Entry(video).State = System.Data.Entity.EntityState.Added;
+                                        Context.SaveChanges();
+                                    }
+                                    else
+                                    {
+                                        var propertyInfos =
+                                        typeof(Video).GetProperties().Where(m => m.Name != "CreationDate" && m.Name.IsValidName());
+                                        foreach (var propertyInfo in propertyInfos.Where(x => x.CanWrite && x.Name != "VideoID"))
+                                        {
+                                            //When current property value is not the default value, then overwrite the value, otherwise not
+                                            if (Convert.ToString(propertyInfo.GetValue(video, null)) != Convert.ToString(propertyInfo.PropertyType.GetDefaultValue()))
+                                            {
+                                                if (propertyInfo.Name == "IsActive")
+                                                    existingVideo.IsActive = Convert.ToBoolean(propertyInfo.GetValue(video, null));
+                                                else
+                                                    propertyInfo.SetValue(existingVideo,
+                                                        propertyInfo.GetValue(video, null));
+                                            }
+                                        }
+                                        Context.Entry(existingVideo).State = System.Data.Entity.EntityState.Modified;
+                                        Context.SaveChanges();
+                                    }
+                                }
+                            }
+                            #endregion Load Videos
+
+							importedCount = 1;
+						}
+					}
+					return importedCount;
+				}
+			);
+		}
+		
+		public void Save()
+		{
+			Context.SaveChanges();
+		}
+		
+		public void Close()
+		{
+		}
+		
+		public void OpenDeleteDocumentDialog(Document document)
+		{
+			if (document == null || DeleteDocumentDialogAlreadyOpenedYN)
+				return;
+			
+			DeleteDocumentDialogAlreadyOpenedYN = true;
+			SelectedDocument = document;
+		}
+		
+		public void DeleteDocument(Document document, string KEEPIT_Storage_FileShare_Root)
+		{
+			if (document != null)
+			{
+				_List_Documents_DeleteDocument_ViewModel.DeleteFileOf(KEEPIT_Storage_FileShare_Root, document);
+				SortedDocuments.Remove(document);
+			}
+			DeleteDocumentDialogAlreadyOpenedYN = false;
+		}
+		
+		public void ChangeStatusBarText(string statusBarText, string statusTextColor = "#A00101", int statusTextVisibilityLength = 6000)
+		{
+			if (ChangeStatusBarText_EVENT != null)
+				ChangeStatusBarText_EVENT(this, new StatusBarTextEventArgs(statusBarText, statusTextColor, statusTextVisibilityLength));
+		}
+		
+		public override bool Equals(object obj)
+		{
+			return base.Equals(obj);
+		}
+		
+		internal void MoveDocumentToIndex(Document document, int oldIndex, int newIndex)
+		{
+			if (document == null || oldIndex == newIndex)
+				return;
+			
+			SortedDocuments.Move(oldIndex, newIndex);
+		}
+		
+		public void RefilterDocuments()
+		{
+			Filter(DocumentFilter.FilterMode, DocumentFilter.InputFilterType, DocumentFilter.InputFilter, false);
+		}
+		
+		public void SaveDocumentFilter()
+		{
+			Context.SaveChanges();
+		}
+		
+		private ICommand _RefreshDocumentsCommand;
+		public ICommand RefreshDocumentsCommand
+		{
+			get { return _RefreshDocumentsCommand ?? (_RefreshDocumentsCommand = new RelayCommand<object>(OnRefreshDocuments, param => CanRefreshDocuments())); }
+		}
+
+        bool CanRefreshDocuments()
+        {
+            return true;
+        }
+		async void OnRefreshDocuments(object param)
+		{
+			await RefreshSortedDocumentsAsync();
+			if (string.IsNullOrEmpty(DocumentFilter.InputFilter))
+			{
+				DocumentFilter.FilterMode = Enums.FilterMode.None;
+			}
+			Filter(DocumentFilter.FilterMode, DocumentFilter.InputFilterType, DocumentFilter.InputFilter, false);
+		}
+		
+		Task<int> RefreshSortedDocumentsAsync()
+		{
+			return Task.Factory.StartNew(
+				() => { DocumentBusiness.UpdateSortedDocumentsCollection(SortedDocuments, _UserEnvironmentSingleton.CurrentLUUser_GUUserID, currentCatalogID, _UserEnvironmentSingleton.CurrentCategoryID); return SortedDocuments.Count; }
+			);
+		}
+		
+		private ICommand _AddNewDocumentCommand;
+		public ICommand AddNewDocumentCommand
+		{
+			get { return _AddNewDocumentCommand ?? (_AddNewDocumentCommand = new RelayCommand(OnAddNewDocument, CanAddNewDocument)); }
+		}
+		
+		bool CanAddNewDocument()
+		{
+			return true;
+		}
+		
+		void OnAddNewDocument()
+		{
+			Document document = DocumentBusiness.AddNewDocumentToCatalog((int)currentCatalogID, _CurrentGUUserID, App.WebsiteShortCode, LanguageTool.GetLUCultureInfo().Name);
+			
+			ObservableCollection< Document > sorted = new ObservableCollection<Document>(from i in (from d in this.Context.Documents where d.IsActive && d.CatalogFK == (int)currentCatalogID && d.GUUserFK == _CurrentGUUserID && d.DocumentTypeFK != (int)Enums.DocumentType.Category && d.DocumentTypeFK != (int)Enums.DocumentType.Marketing select d).AsNoTracking() orderby i.DocumentOrderNumber select i);
+			_SortedDocuments = sorted;
+			_SelectedDocument = _SortedDocuments.First(m => m.DocumentID == document.DocumentID);
+			
+		}
+		
+		private ICommand _DeleteDocumentCommand;
+		public ICommand DeleteDocumentCommand
+		{
+			get { return _DeleteDocumentCommand ?? (_DeleteDocumentCommand = new RelayCommand<object>(OnDeleteDocument, param => CanDeleteDocument())); }
+		}
+		
+		bool CanDeleteDocument()
+		{
+			return true;
+		}
+		
+		void OnDeleteDocument(object param)
+		{
+			OpenDeleteDocumentDialog(SelectedDocument);
+		}
+
+        private ICommand _DuplicateDocumentCommand;
+        public ICommand DuplicateDocumentCommand
+        {
+            get { return _DuplicateDocumentCommand ?? (_DuplicateDocumentCommand = new RelayCommand(OnDuplicateDocument, CanDuplicateDocument)); }
+        }
+
+        bool CanDuplicateDocument()
+        {
+            return true;
+        }
+        void OnDuplicateDocument()
+        {
+            if (DocumentBusiness.AreDocumentPropertiesFilled(SelectedDocument, ref StatusBarText))
+                OpenPropertyDocumentCopyTo(SelectedDocument);
+            
+        }
+        private ICommand _CopyDocumentContentCommand;
+        public ICommand CopyDocumentContentCommand
+        {
+            get { return _CopyDocumentContentCommand ?? (_CopyDocumentContentCommand = new RelayCommand(OnCopyDocumentContent, CanCopyDocumentContent)); }
+        }
+
+        bool CanCopyDocumentContent()
+        {
+            return true;
+        }
+        void OnCopyDocumentContent()
+        {
+            if (SelectedDocument != null)
+                Clipboard.SetText(SelectedDocument.DocumentName + Environment.NewLine + SelectedDocument.LongDescription);
+        }
+		
+		private ICommand _OpenDocumentPointsCommand;
+		public ICommand OpenDocumentPointsCommand
+		{
+			get { return _OpenDocumentPointsCommand ?? (_OpenDocumentPointsCommand = new RelayCommand<object>(OnOpenDocumentPoints, param => CanOpenDocumentPoints())); }
+		}
+		
+		bool CanOpenDocumentPoints()
+		{
+			return true;
+		}
+		
+		public void OnOpenDocumentPoints(object param)
+		{
+			ObservableCollection<Document> _documents = new ObservableCollection<Document>(from doc in Context.Documents where doc.DocumentFK == SelectedDocument.DocumentID && doc.IsActive && doc.DocumentTypeFK == (int)Enums.DocumentType.Point select doc);
+			(new List_DocumentPoints_View(_documents)).ShowDialog();
+		}
+
+        private ICommand _OpenDocumentCommand;
+        public ICommand OpenDocumentCommand
+        {
+            get { return _OpenDocumentCommand ?? (_OpenDocumentCommand = new RelayCommand<object>(OnOpenDocument, param => CanOpenDocument())); }
+        }
+
+		bool CanOpenDocument()
+		{
+			return true;
+		}
+		
+		public void OnOpenDocument(object param)
+		{
+			this.OpenPropertyDocumentCopyTo(param as Document);
+		}
+		
+		public void OpenExportCatalogDialog(Document document)
+		{
+		}
+		
+		internal void ResetFilterState()
+		{
+			ClearDocumentFilter();
+			RefilterDocuments();
+		}
+		
+		internal void ApplyFilterChanges()
+		{
+			FilterActiveYN = DocumentFilter.FilterMode != Enums.FilterMode.None;
+			RefilterDocuments();
+		}
+		
+		internal void ClearDocumentFilter()
+		{
+			DocumentFilter.InputFilter = string.Empty;
+			DocumentFilter.FilterMode = Enums.FilterMode.None;
+			FilterActiveYN = false;
+		}
+		
+		internal void UpdateFilterVisibility()
+		{
+			Filter_Documents_VM.SetFilterEnabled(FilterActiveYN);
+		}
+		
+		internal void HideFilterBlock()
+		{
+			Filter_Documents_VM.SetFilterEnabled(false);
+		}
+		
+		internal void ShowFilterBlock()
+		{
+			Filter_Documents_VM.SetFilterEnabled(true);
+		}
+		
+		private ICommand _CloseFilterBlockCommand;
+		public ICommand CloseFilterBlockCommand
+		{
+			get { return _CloseFilterBlockCommand ?? (_CloseFilterBlockCommand = new RelayCommand(OnCloseFilterBlock, CanCloseFilterBlock)); }
+		}
+		
+		bool CanCloseFilterBlock()
+		{
+			return true;
+		}
+		
+		void OnCloseFilterBlock()
+		{
+			InvokeCloseDocumentFilterBlockView();
+			
+			OpenShell_Failing_Services_Home_View();
+			
+			if(_UserEnvironmentSingleton.CurrentCatalogFK == (int)Enums.CatalogID.PublicCatalog)
+			{
+				OpenShell_List_PublicCatalog_View();
+			}
+			else
+			{
+				OpenShell_List_PrivateCatalog_View();
+			}
+			
+			if(DocumentInformation == null)
+				OpenShell_DetailInformation_View();
+			
+			RaisePropertyChanged("Total");
+		}
+		
+		private ICommand _SelectItemMouseLeftButtonUpCommand;
+		public ICommand SelectItemMouseLeftButtonUpCommand
+		{
+			get { return _SelectItemMouseLeftButtonUpCommand ?? (_SelectItemMouseLeftButtonUpCommand = new RelayCommand<object>(param => OnSelectItemMouseLeftButtonUpAsync(param), param => CanSelectItemMouseLeftButtonUp())); }
+		}
+		
+		bool CanSelectItemMouseLeftButtonUp()
+		{
+			return true;
+		}
+		
+		Task<int> OnSelectItemMouseLeftButtonUpAsync(object param)
+		{
+			return Task.Factory.StartNew(
+				delegate
+				{
+					if(SelectedDocument != null)
+					{
+						SelectedItem = SelectedDocument;
+					}
+					return 0;
+				}
+			);
+		}
+
+        private ICommand _DF_DocName_EnterKeyCommand;
+        public ICommand DF_DocName_EnterKeyCommand
+        {
+            get { return _DF_DocName_EnterKeyCommand ?? (_DF_DocName_EnterKeyCommand = new RelayCommand<object>(OnDocNameEnterKey, param => CanDocNameEnterKey())); }
+        }
+
+		bool CanDocNameEnterKey()
+		{
+			return true;
+		}
+		void OnDocNameEnterKey(object param)
+		{
+			if ((param as System.Windows.Input.KeyEventArgs).Key == System.Windows.Input.Key.Return)
+			{
+				if (!string.IsNullOrEmpty(DocumentFilter.InputFilter))
+				{
+					Filter(Enums.FilterMode.Name, true, DocumentFilter.InputFilter, true);
+				}
+			}
+		}
+		
+		private ICommand _FirstMarketingTextCommand;
+		public ICommand FirstMarketingTextCommand
+		{
+			get { return _FirstMarketingTextCommand ?? (_FirstMarketingTextCommand = new RelayCommand(OnFirstMarketingText, CanMoveToFirstMarketingText)); }
+		}
+		
+		bool CanMoveToFirstMarketingText()
+		{
+			return true;
+		}
+		
+		void OnFirstMarketingText()
+		{
+			
+			MarketingTextPointer = 0;
+			DisplayMarketingTextInPreView();
+		}
+		
+		private ICommand _PreviousMarketingTextCommand;
+		public ICommand PreviousMarketingTextCommand
+		{
+			get { return _PreviousMarketingTextCommand ?? (_PreviousMarketingTextCommand = new RelayCommand(OnPreviousMarketingText, CanMoveToPreviousMarketingText)); }
+		}
+		
+		bool CanMoveToPreviousMarketingText()
+		{
+			return true;
+		}
+		
+		void OnPreviousMarketingText()
+		{
+			if (MarketingTextPointer > 0)
+				MarketingTextPointer -= 1;
+			
+			DisplayMarketingTextInPreView();
+		}
+		
+		private ICommand _NextMarketingTextCommand;
+		public ICommand NextMarketingTextCommand
+		{
+			get { return _NextMarketingTextCommand ?? (_NextMarketingTextCommand = new RelayCommand(OnNextMarketingText, CanMoveToNextMarketingText)); }
+		}
+		
+		bool CanMoveToNextMarketingText()
+		{
+			return true;
+		}
+		
+		void OnNextMarketingText()
+		{
+			if (MarketingTextPointer < MarketingTextCount - 1)
+				MarketingTextPointer += 1;
+			
+			DisplayMarketingTextInPreView();
+		}
+		
+		private ICommand _LastMarketingTextCommand;
+		public ICommand LastMarketingTextCommand
+		{
+			get { return _LastMarketingTextCommand ?? (_LastMarketingTextCommand = new RelayCommand(OnLastMarketingText, CanMoveToLastMarketingText)); }
+		}
+		
+		bool CanMoveToLastMarketingText()
+		{
+			return true;
+		}
+		
+		void OnLastMarketingText()
+		{
+			MarketingTextPointer = MarketingTextCount-1;
+			DisplayMarketingTextInPreView();
+		}
+		#endregion
+    }
+    #endregion --- List_Documents_ViewModel ---
+}

@@ -1,0 +1,67 @@
+using Google.Apis.Services;
+using Google.Apis.YouTube.v3;
+using CaldaZa;
+using CaldaZa.Annotations;
+using System.Collections.ObjectModel;
+using System.ComponentModel.DataAnnotations;
+using System.Data.Entity;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using static System.Windows.Forms.VisualStyles.VisualStyleElement;
+using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
+
+namespace Lessons.Level01
+{
+    internal class VideoLessonLoader01
+    {
+        private LMatrixEntities db;
+
+        public object Context;
+
+        public ObservableCollection<DocumentVideo_L01> Videos;
+
+        public VideoLessonLoader01(LMatrixEntities Set_DB)
+        {
+            this.db = Set_DB;
+        }
+
+        public DocumentVideo_L01 MapParagraph(DocumentParagraph_L01 Doc_P)
+        {
+            DocumentVideo_L01 Result;
+
+            Result = db.DocumentVideo_L01.Where(x => x.DocumentParagraphID == Doc_P.ID && x.Abandon == 0 &&
+                x.Document.HouseId == this.db.HouseId).FirstOrDefault();
+
+            return Result;
+        }
+
+        public ObservableCollection<DocumentVideo_L01> LoadVideos(CaldaZa.Document Doc)
+        {
+            ObservableCollection<DocumentVideo_L01> Result = new ObservableCollection<DocumentVideo_L01>();
+
+            var Qu = Doc.DocumentParagraph_L01.Where(x => x.Subject != null && x.Abandon == 0);
+
+            foreach (var li in Qu.OrderBy(x => x.Created)) Result.Add(MapParagraph(li));
+
+            return Result;
+        }
+
+        public void AddVideo(DocumentVideo_L01 DV_P)
+        {
+            if (DV_P.ID == 0) db.DocumentVideo_L01.Add(DV_P);
+        }
+
+        private bool DocVideo_L01_Start()
+        {
+            bool Result = true;
+
+            if (!(Context is CaldaZa.Document)) return false;
+
+            Videos = LoadVideos((CaldaZa.Document)Context);
+
+            return Result;
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace ValidationRules
+{
+    internal interface IValueValidator
+    {
+        void Validate(object value, out bool isValid, out string errorMessage);
+    }
+}

@@ -1,0 +1,7 @@
+namespace IndexTracking
+{
+    internal interface IIndexSelector
+    {
+        int CurrentIndex { get; set; }
+    }
+}

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Forms;
+using BusinessLib;
+using CaldaZa;
+using MyVideoIndex.Helpers;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel
+{
+    public class CopyDocument_ViewModel : ViewModel_Base<CopyDocument_View>
+    {
+        public Document SourceDocument { get; set; }
+        public Document DestinationDocument { get; set; }
+        public short GUnitID { get; set; }
+        public Guid DocumentID { get; set; } = Guid.Empty;
+        public List<Document> DocumentLookup { get; set; }
+        public short CurrentUsersGUnitID
+        {
+            get
+            {
+                return GlobalConfig.getglobalconfig().CurrentUserGUnitID;
+            }
+        }
+        public void Save()
+        {
+            try
+            {
+                if(DocumentLookup == null || DocumentLookup.Count == 0)
+                {
+                    if (System.Windows.MessageBox.Show($@"{Constants.docinexist} Would you like to continue?", "Do you want to continue anyway?", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
+                    SourceDocument.CopyFromParentDocumentIDtoDocumentID = Guid.Empty;
+                    if (GUnitID == 0) SourceDocument.GUnitID = (short?)null;
+                    else SourceDocument.GUnitID = GUnitID;
+                    if (DocumentID == Guid.Empty) SourceDocument.CopyFromParentDocumentIDtoDocumentID = (Guid?)null;
+                    else SourceDocument.CopyFromParentDocumentIDtoDocumentID = new Nullable<Guid>(DocumentID);
+                    SourceDocument.GUnit = GlobalConfig.GUnitRepo.Find(FilterBuilder<GUnit>.Create(x => x.GUnitID == SourceDocument.GUnitID));
+                    SourceDocument.SavedInMyVideoIndex = (bool?)true;
+                    SourceDocument.IsChanged = true;
+                    SourceDocument.RowModifyStamp = new byte[8];
+                    SourceDocument.SaveChangesToDatabase();
+                    SourceDocument.CreateToolTip();
+                }
+                else
+                {
+                    Document documentfileback = new Document(SourceDocument.FilePath);
+                    documentfileback.PopulateMyDocument();
+                    if (SourceDocument.Title != documentfileback.Title && SourceDocument.TextData != documentfileback.TextData && SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
+                    if (SourceDocument.Title != documentfileback.Title) documentfileback.Title = SourceDocument.Title;
+                    if (SourceDocument.TextData != documentfileback.TextData) documentfileback.TextData = SourceDocument.TextData;
+                    if (SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage)
+                    {
+                        documentfileback.ThumbImageString = SourceDocument.ThumbImageString;
+                        documentfileback.ThumbNailImage = SourceDocument.ThumbNailImage;
+                        if (System.Windows.MessageBox.Show($@"{Constants.dataincorruption} Would you like to sync the thumb image to be the {Constants.datarecovered} and overwrite the current media file?", "Do you want to fix the media file data and update it?", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                        {
+                            if (System.Windows.MessageBox.Show($@"{Constants.sureoverwrite} This will permanently change your media file", "Is this the file you want to overwrite?", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
+                            documentfileback.ImageQuality = 100;
+                            documentfileback.CreateMediaFile(isrecovering: true);
+                        }
+                        SourceDocument.ThumbImageString = documentfileback.ThumbImageString;
+                        SourceDocument.ThumbNailImage = documentfileback.ThumbNailImage;
+                    }
+                    SourceDocument.SaveChangesToDatabase();
+                    SourceDocument.CreateToolTip();
+                }
+                var lookupdocument = DocumentLookup?.FirstOrDefault(p=>p.SourceDocument.DocumentID == SourceDocument.DocumentID);
+                if (lookupdocument != null) lookupdocument.SourceDocument = SourceDocument;
+                Close();
+            }
+            catch (Exception saveexception)
+            {
+                Log.ReportException(saveexception);
+                System.Windows.MessageBox.Show(saveexception.Message);
+            }
+        }
+        public void Close()
+        {
+            _view.Close();
+        }
+    }
+}

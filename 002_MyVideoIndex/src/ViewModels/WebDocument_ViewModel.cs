@@ -1,0 +1,25 @@
+using BusinessLib;
+using BusinessLib.BusinessLogic;
+using CaldaZa;
+using MediaCatalog.BusinessObjects;
+using MVI.Objects.PlaylistManager;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.Views;
+using CefSharp;
+using MyVideoIndex;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    public class WebDocument_ViewModel : ObservableObject_Base
+    {
+        string _Url;
+
+        public WebDocument_ViewModel()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// Interaction logic for PresentedVideoRelated_Videos_ThumbnailListWithDetailsView_UC.xaml
+    /// </summary>
+    public partial class PresentedVideoRelated_Videos_ThumbnailListWithDetailsView_UC : UserControl
+    {
+        public PresentedVideoRelated_Videos_ThumbnailListWithDetailsView_UC()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// Interaction logic for PresentedVideoRelated_Videos_ThumbnailView_UC.xaml
+    /// </summary>
+    public partial class PresentedVideoRelated_Videos_ThumbnailView_UC : UserControl
+    {
+        public PresentedVideoRelated_Videos_ThumbnailView_UC()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

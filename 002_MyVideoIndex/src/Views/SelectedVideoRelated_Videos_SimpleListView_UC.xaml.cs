@@ -1,0 +1,10 @@
+namespace MyVideoIndex.Views
+{
+    public partial class SelectedVideoRelated_Videos_SimpleListView_UC
+    {
+        public SelectedVideoRelated_Videos_SimpleListView_UC()
+        {
+            InitializeComponent();
+        }
+    }
+}

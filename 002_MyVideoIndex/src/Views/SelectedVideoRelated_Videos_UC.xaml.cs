@@ -1,0 +1,16 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// Interaction logic for SelectedVideoRelated_Videos_UC.xaml
+    /// </summary>
+    public partial class SelectedVideoRelated_Videos_UC : UserControl
+    {
+        public SelectedVideoRelated_Videos_UC()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,1 @@
+using System;using System.Collections.Generic;using System.Collections.ObjectModel;using System.Collections;using System.Runtime.Serialization;namespace MyVideoIndex.UtilityLibrary.Base{ public abstract partial class DP_Lnn_Box_ObservableObject_Base : ObservableObject_Base { }}
