@@ -1,4 +1,3 @@
-using Clutch.Diagnostics.EntityFramework;
 
 namespace CaldaZa {
     public class Marketing {
