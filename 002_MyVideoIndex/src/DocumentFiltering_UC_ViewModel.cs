@@ -13,8 +13,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Security.Policy;
-using MahApps.Metro.Controls;
-using Xceed.Wpf.Toolkit;
 using System.Windows;
 using NLog;
 using MyVideoIndex.Model2;

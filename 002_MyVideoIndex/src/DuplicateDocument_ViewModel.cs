@@ -13,7 +13,6 @@ using System.Data.Entity;
 
 using System.Data.OleDb;
 
-using Clutch.Diagnostics.EntityFramework;
 
 using System.Data;
 

@@ -6,18 +6,13 @@ using System.Resources;
 using System.Windows;
 using System.Windows.Controls;
 using SMI;
-using CefSharp;
-using CefSharp.Wpf;
 using static SMILib.LibFunctions;
 using static SMILib.PopupFunctions;
-using Clutch.Diagnostics.EntityFramework;
 using HtmlAgilityPack;
 using System.Runtime.InteropServices;
 using System.Windows.Documents;
 using System.Web;
-using Google.Apis.YouTube.v3.Data;
 using SMILib;
-using Google.Apis.YouTube.v3;
 using Google.Apis.Services;
 using System.ServiceModel.Syndication;
 

@@ -1,5 +1,4 @@
 using Google.Apis.Services;
-using Google.Apis.YouTube.v3;
 using CaldaZa;
 using CaldaZa.Annotations;
 using System.Collections.ObjectModel;

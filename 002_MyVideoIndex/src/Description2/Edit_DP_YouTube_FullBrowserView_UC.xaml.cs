@@ -1,6 +1,4 @@
-using Awesomium.Core;
 using BusinessLib;
-using CefSharp;
 using CefSharp.Wpf;
 using Commands;
 using EntityModel;
@@ -12,8 +10,6 @@ using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.Helpers;
 using MyVideoIndex.ViewModel.ViewModels2;
 using MyVideoIndex.Views;
-using nVLC.Engine;
-using nVLC.Players;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,7 +5,7 @@ using System.Windows.Controls.Primitives;
 namespace MyVideoIndex.UtilityLibrary
 {
 	[TemplatePart(Name = "PART_ActionButton", Type = typeof(Button))]
-	public class SplitButton : DropDownButton
+	public class SplitButton : Xceed.Wpf.Toolkit.DropDownButton
 	{
 		private const string PartActionButton = "PART_ActionButton";
 		

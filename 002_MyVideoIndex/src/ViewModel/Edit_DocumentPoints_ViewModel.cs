@@ -1,7 +1,4 @@
-using Awesomium.Windows.Controls;
 using BusinessLib;
-using Clutch.Diagnostics.EntityFramework;
-using Google.Apis.YouTube.v3.Data;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 using MyVideoIndex.Model;
@@ -15,17 +12,13 @@ using sd = System.Data;
 using System.Windows;
 using System.Windows.Media;
 
-using Xceed.Wpf.Toolkit;
 using MyVideoIndex.Views;
 using System.Collections.ObjectModel;
 using System.Windows.Controls.Primitives;
 using System.Drawing.Drawing2D;
-using Google.Apis.YouTube.v3;
 using Google.Apis.Services;
-using Xceed.Wpf.Toolkit.Primitives;
 using Google.Apis.Util;
 using CaldaZa;
-using Xceed.Wpf.Toolkit.PropertyGrid.Editors;
 using System.Windows.Interop;
 using System.Windows.Threading;
 using MyVideoIndex.Utility;

@@ -5,7 +5,6 @@ using MediaCatalog.BusinessObjects;
 using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
-using CefSharp;
 using MyVideoIndex;
 using System.Windows;
 using System.Windows.Controls;

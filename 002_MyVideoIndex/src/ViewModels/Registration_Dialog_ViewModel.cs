@@ -6,7 +6,6 @@ using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.Views;
-using CefSharp;
 using MyVideoIndex;
 using System;
 using System.Collections.ObjectModel;

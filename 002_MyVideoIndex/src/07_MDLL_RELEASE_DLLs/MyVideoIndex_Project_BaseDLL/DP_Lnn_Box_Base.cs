@@ -12,7 +12,6 @@ using System.Windows.Input;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data.Entity;
-using Google.Apis.YouTube.v3.Data;
 using System.Xml.Serialization;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.UtilityLibrary.Base;

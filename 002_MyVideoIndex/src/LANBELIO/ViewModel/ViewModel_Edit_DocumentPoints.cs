@@ -6,7 +6,6 @@ using MyVideoIndex.Handlers;
 using MyVideoIndex.Models;
 using MyVideoIndex.Models.CustomTasks;
 using MyVideoIndex.ViewModel.ViewModels2;
-using nVLC.UserControls.Extented;
 using System.Windows;
 using System.Windows.Threading;
 using MyVideoIndex.Models.Interfaces;
@@ -19,10 +18,7 @@ using MyVideoIndex.Views;
 using System.Windows.Controls;
 using MyVideoIndex.Handlers.Messages;
 using System.Web.UI.WebControls;
-using GalaSoft.MvvmLight.Messaging;
-using Google.Apis.YouTube.v3.Data;
 using MyVideoIndex.Helpers;
-using Clutch.Diagnostics.EntityFramework;
 using MyVideoIndex.ExtensionMethods;
 
 namespace MyVideoIndex.ViewModel

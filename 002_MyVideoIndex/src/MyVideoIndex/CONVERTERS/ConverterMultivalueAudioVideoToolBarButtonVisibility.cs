@@ -1,5 +1,4 @@
 using BusinessLib.BusinessLayer;
-using GalaSoft.MvvmLight.Command;
 using System;
 using System.Linq;
 using System.Windows;
@@ -21,7 +20,6 @@ using System.Drawing.Imaging;
 
 
 using System.Windows.Data;
-using GalaSoft.MvvmLight;
 using System.Globalization;
 
 namespace MyVideoIndex.ViewModel

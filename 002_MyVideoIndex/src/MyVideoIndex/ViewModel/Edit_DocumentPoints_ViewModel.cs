@@ -1,8 +1,4 @@
-using Awesomium.Windows.Controls;
-using CefSharp;
 using CaldaZa;
-using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
 using MyVideoIndex.CustomEBColumnTemplate;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.ViewModel.ViewModels2;

@@ -4,7 +4,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
-using Awesomium.Core;
 using MyVideoIndex.DataLayer;
 using MyVideoIndex.DataLayer.DataBaseMaster;
 using MyVideoIndex.Model;

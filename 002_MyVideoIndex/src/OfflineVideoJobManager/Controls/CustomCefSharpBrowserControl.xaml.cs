@@ -4,7 +4,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
     using CefSharp;
 
-    using MahApps.Metro.Controls;
 
     using System;
     using System.IO;
@@ -21,14 +20,12 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     using System.Windows.Threading;
     using System.Collections.Concurrent;
 
-    using Clutch.Diagnostics.EntityFramework;
 
     using Application = System.Windows.Application;
     using ListBox = System.Windows.Controls.ListBox;
     using TextBox = System.Windows.Controls.TextBox;
     using MessageBox = System.Windows.MessageBox;
     using TextDataFormat = System.Windows.TextDataFormat;
-    using CefSharp.Wpf;
     using System.Drawing.Imaging;
     #endregion
 

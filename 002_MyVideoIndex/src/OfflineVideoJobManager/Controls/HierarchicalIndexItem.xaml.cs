@@ -8,11 +8,8 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     using System.Windows.Media.Effects;
     using System.Windows.Controls;
     using System.Collections.Generic;
-    using GalaSoft.MvvmLight.Command;
 
 
-    using MahApps.Metro.Controls;
-    using MahApps.Metro.Controls.Dialogs;
 
     using MyVideoIndex.ViewModel;
 

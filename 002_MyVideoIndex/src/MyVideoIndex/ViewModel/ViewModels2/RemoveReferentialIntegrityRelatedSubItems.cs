@@ -4,15 +4,12 @@ using System.Linq;
 using System.Web;
 using System.Windows;
 using System.Windows.Markup;
-using GalaSoft.MvvmLight.CommandWpf;
 using CaldaZa;
 using System.Windows.Threading;
 using System.Windows.Controls;
 using System.Collections.Concurrent;
-using Awesomium.Core;
 using System.Diagnostics.Eventing.Reader;
 using System.Xml.XPath;
-using GalaSoft.MvvmLight.Command;
 using System.Runtime.CompilerServices;
 
 namespace MyVideoIndex.ViewModel.ViewModels2

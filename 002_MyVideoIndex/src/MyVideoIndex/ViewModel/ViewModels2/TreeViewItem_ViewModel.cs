@@ -8,14 +8,11 @@ using System.Windows;
 using System.Timers;
 using MyVideoIndex.DATA_MODEL;
 using System.Windows.Controls;
-using Awesomium.Windows.Controls;
 using System.Windows.Forms;
 using MyVideoIndex.DATA_MODEL2;
 using NLog;
 using MyVideoIndexExceptionLogging;
 using MyVideoIndex.UtilityLibrary;
-using nVLC.Implementation;
-using nVLC.Declarations;
 using Commands;
 
 using HtmlAgilityPack;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Controls.Primitives;
-using Clutch.Diagnostics.EntityFramework;
 
 namespace MyVideoIndex.UtilityLibrary.CommandControls
 {

@@ -1,7 +1,6 @@
 #region USING DIRECTIVES
 
 using Commands;
-using MahApps.Metro.Controls.Dialogs;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;

@@ -22,15 +22,9 @@ using System.Windows.Input.Manipulations;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Drawing.Imaging;
-using MahApps.Metro;
 
-using Xceed.Wpf.Toolkit;
 
-using CefSharp;
-using CefSharp.Wpf;
 
-using MahApps.Metro.Controls;
-using MahApps.Metro.Controls.Dialogs;
 using MyVideoIndex.UtilityLibrary.TableCaching;
 using MyVideoIndex.Models.UtilityEventArgs.DataAccessLayer.CopyTools;
 using MyVideoIndex.UserControls;
@@ -39,7 +33,6 @@ using Google.Apis.YouTube.v3.Data;
 
 using MyVideoIndex.UtilityLibrary.DynamicHtml;
 
-using nVLC.Implementation;
 
 using Commands;
 

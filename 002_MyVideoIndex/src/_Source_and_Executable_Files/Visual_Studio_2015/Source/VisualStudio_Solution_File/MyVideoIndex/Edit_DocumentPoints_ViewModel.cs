@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Controls; 
 using System.Windows.Media;
 using System.Windows.Input; 
-using CefSharp;
-using CefSharp.Wpf; 
 using System.Windows.Interop;
 using Google.Apis.Services;
 using System.Windows.Forms.Integration;

@@ -1,4 +1,3 @@
-using Awesomium.Core;
 using BusinessLib.BusinessLayer;
 using System;
 using System.Runtime.InteropServices;

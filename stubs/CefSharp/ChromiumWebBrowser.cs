@@ -1,0 +1,121 @@
+// Stand-in for the CefSharp.Wpf package, not served by any registry here.
+using System;
+using System.Runtime.InteropServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Navigation;
+
+namespace CefSharp.Wpf
+{
+    /// <summary>
+    /// A browser control that keeps its Address and shows the page through WPF's own WebBrowser. It raises
+    /// LoadingStateChanged when a page starts and ends loading and LoadError when an address can't be loaded.
+    /// </summary>
+    public class ChromiumWebBrowser : ContentControl, IDisposable, IBrowser, IFrame
+    {
+        public static readonly DependencyProperty AddressProperty = DependencyProperty.Register("Address", typeof(string), typeof(ChromiumWebBrowser),
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnAddressChanged));
+
+        private readonly WebBrowser _WebBrowser = new WebBrowser();
+        private bool _AddressFromPage;
+
+        public event EventHandler<LoadingStateChangedEventArgs> LoadingStateChanged;
+        public event EventHandler<LoadErrorEventArgs> LoadError;
+
+        public ChromiumWebBrowser()
+        {
+            Content = _WebBrowser;
+            _WebBrowser.Navigating += (s, e) => LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(true));
+            _WebBrowser.LoadCompleted += (s, e) => LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(false));
+            _WebBrowser.Navigated += OnNavigated;
+            Loaded += (s, e) =>
+            {
+                if (IsBrowserInitialized)
+                    return;
+                IsBrowserInitialized = true;
+                Navigate();
+            };
+        }
+
+        public string Address
+        {
+            get { return (string)GetValue(AddressProperty); }
+            set { SetValue(AddressProperty, value); }
+        }
+
+        public bool IsBrowserInitialized { get; private set; }
+
+        public BrowserSettings BrowserSettings { get; set; }
+
+        public IBrowser Browser
+        {
+            get { return this; }
+        }
+
+        IFrame IBrowser.MainFrame
+        {
+            get { return this; }
+        }
+
+        void IFrame.LoadUrl(string url)
+        {
+            Address = url;
+        }
+
+        /// <summary>Runs the script in the page, without waiting for it and without a result.</summary>
+        public void ExecuteScriptAsync(string script)
+        {
+            if (!IsBrowserInitialized || _WebBrowser.Document == null)
+                return;
+            try
+            {
+                _WebBrowser.InvokeScript("eval", script);
+            }
+            catch (COMException)
+            {
+                // A script error in the page is the page's: the caller does not wait for the script.
+            }
+        }
+
+        public void Reload()
+        {
+            if (IsBrowserInitialized && _WebBrowser.Document != null)
+                _WebBrowser.Refresh();
+        }
+
+        public void Dispose()
+        {
+            _WebBrowser.Dispose();
+        }
+
+        private static void OnAddressChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ChromiumWebBrowser browser = (ChromiumWebBrowser)d;
+            if (!browser._AddressFromPage && browser.IsBrowserInitialized)
+                browser.Navigate();
+        }
+
+        private void Navigate()
+        {
+            if (string.IsNullOrEmpty(Address))
+                return;
+            try
+            {
+                _WebBrowser.Navigate(new Uri(Address, UriKind.Absolute));
+            }
+            catch (Exception ex) when (ex is UriFormatException || ex is COMException)
+            {
+                LoadError?.Invoke(this, new LoadErrorEventArgs(Address));
+            }
+        }
+
+        private void OnNavigated(object sender, NavigationEventArgs e)
+        {
+            if (e.Uri == null)
+                return;
+            _AddressFromPage = true;
+            Address = e.Uri.AbsoluteUri;
+            _AddressFromPage = false;
+        }
+    }
+}

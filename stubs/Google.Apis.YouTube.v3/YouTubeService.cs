@@ -1,0 +1,139 @@
+// Stand-in for the Google.Apis.YouTube.v3 package, not served by any registry here.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Google.Apis.Services;
+using Google.Apis.YouTube.v3.Data;
+
+namespace Google.Apis.YouTube.v3
+{
+    /// <summary>
+    /// The YouTube Data API service. It answers from a local catalogue instead of the server: a JSON file, named by the
+    /// application setting YouTubeCatalogueFile, of the form { "playlistItems": [ { "snippet": { "playlistId": ... }, "contentDetails": { ... } } ] }.
+    /// </summary>
+    public class YouTubeService : BaseClientService
+    {
+        private const string CatalogueSetting = "YouTubeCatalogueFile";
+
+        private Catalogue _Catalogue;
+
+        public YouTubeService(Initializer initializer)
+            : base(initializer)
+        {
+            PlaylistItems = new PlaylistItemsResource(this);
+        }
+
+        public PlaylistItemsResource PlaylistItems { get; private set; }
+
+        public override string Name
+        {
+            get { return "youtube"; }
+        }
+
+        public override string BaseUri
+        {
+            get { return "https://youtube.googleapis.com/"; }
+        }
+
+        public override string BasePath
+        {
+            get { return ""; }
+        }
+
+        public override IList<string> Features
+        {
+            get { return new string[0]; }
+        }
+
+        /// <summary>The catalogue, read once from the file the setting names.</summary>
+        internal Catalogue Catalogue
+        {
+            get
+            {
+                if (_Catalogue == null)
+                {
+                    string path = ConfigurationManager.AppSettings[CatalogueSetting];
+                    if (string.IsNullOrEmpty(path))
+                        throw new GoogleApiException(Name, "The setting " + CatalogueSetting + " names no catalogue file.");
+                    path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, path);
+                    if (!File.Exists(path))
+                        throw new GoogleApiException(Name, "The catalogue file " + path + " does not exist.");
+                    _Catalogue = Serializer.Deserialize<Catalogue>(File.ReadAllText(path)) ?? new Catalogue();
+                }
+                return _Catalogue;
+            }
+        }
+    }
+
+    /// <summary>What the catalogue file holds.</summary>
+    internal class Catalogue
+    {
+        public IList<PlaylistItem> PlaylistItems { get; set; } = new List<PlaylistItem>();
+    }
+
+    /// <summary>A request to the YouTube service, answered by Execute.</summary>
+    public abstract class YouTubeBaseServiceRequest<TResponse>
+    {
+        protected YouTubeBaseServiceRequest(YouTubeService service)
+        {
+            Service = service;
+        }
+
+        protected YouTubeService Service { get; private set; }
+
+        public abstract TResponse Execute();
+    }
+
+    public class PlaylistItemsResource
+    {
+        private readonly YouTubeService _Service;
+
+        public PlaylistItemsResource(YouTubeService service)
+        {
+            _Service = service;
+        }
+
+        /// <summary>Lists the items of a playlist; part names the parts to return ("snippet", "contentDetails", comma-separated).</summary>
+        public ListRequest List(string part)
+        {
+            return new ListRequest(_Service, part);
+        }
+
+        public class ListRequest : YouTubeBaseServiceRequest<PlaylistItemListResponse>
+        {
+            private readonly string _Part;
+
+            public ListRequest(YouTubeService service, string part)
+                : base(service)
+            {
+                _Part = part;
+            }
+
+            public string PlaylistId { get; set; }
+            public long? MaxResults { get; set; }
+            public string PageToken { get; set; }
+
+            public override PlaylistItemListResponse Execute()
+            {
+                string[] parts = (_Part ?? "").Split(',').Select(p => p.Trim()).ToArray();
+                List<PlaylistItem> matching = Service.Catalogue.PlaylistItems
+                    .Where(item => PlaylistId == null || (item.Snippet != null && item.Snippet.PlaylistId == PlaylistId))
+                    .Select(item => new PlaylistItem
+                    {
+                        Snippet = parts.Contains("snippet") ? item.Snippet : null,
+                        ContentDetails = parts.Contains("contentDetails") ? item.ContentDetails : null
+                    }).ToList();
+                // A page starts at the item offset the page token holds and has at most MaxResults items (5 when not set).
+                int start = string.IsNullOrEmpty(PageToken) ? 0 : int.Parse(PageToken);
+                int count = (int)(MaxResults ?? 5);
+                return new PlaylistItemListResponse
+                {
+                    Items = matching.Skip(start).Take(count).ToList(),
+                    NextPageToken = matching.Count > start + count ? (start + count).ToString() : null
+                };
+            }
+        }
+    }
+}

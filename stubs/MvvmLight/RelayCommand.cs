@@ -1,0 +1,83 @@
+// Stand-in for the MvvmLight package (GalaSoft.MvvmLight), not served by any registry here.
+using System;
+using System.Windows.Input;
+
+namespace GalaSoft.MvvmLight.Command
+{
+    /// <summary>Runs its execute delegate when its can-execute delegate allows it; WPF's CommandManager raises CanExecuteChanged.</summary>
+    public class RelayCommand : ICommand
+    {
+        private readonly Action _Execute;
+        private readonly Func<bool> _CanExecute;
+
+        public RelayCommand(Action execute, Func<bool> canExecute)
+        {
+            _Execute = execute;
+            _CanExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return _CanExecute == null || _CanExecute();
+        }
+
+        public void Execute(object parameter)
+        {
+            if (CanExecute(parameter))
+                _Execute();
+        }
+    }
+
+    /// <summary>The same with a parameter of type T handed to both delegates.</summary>
+    public class RelayCommand<T> : ICommand
+    {
+        private readonly Action<T> _Execute;
+        private readonly Func<T, bool> _CanExecute;
+
+        public RelayCommand(Action<T> execute, Func<T, bool> canExecute)
+        {
+            _Execute = execute;
+            _CanExecute = canExecute;
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return _CanExecute == null || _CanExecute(Cast(parameter));
+        }
+
+        public void Execute(object parameter)
+        {
+            if (CanExecute(parameter))
+                _Execute(Cast(parameter));
+        }
+
+        private static T Cast(object parameter)
+        {
+            return parameter == null ? default(T) : (T)parameter;
+        }
+    }
+}
+
+namespace GalaSoft.MvvmLight.CommandWpf
+{
+    /// <summary>MvvmLight's WPF flavour of the command; it behaves as GalaSoft.MvvmLight.Command.RelayCommand.</summary>
+    public class RelayCommand : GalaSoft.MvvmLight.Command.RelayCommand
+    {
+        public RelayCommand(Action execute, Func<bool> canExecute)
+            : base(execute, canExecute)
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the nVLC package (Declarations.Media), not served by any registry here.
+namespace Declarations.Media
+{
+    /// <summary>A media file a player can queue.</summary>
+    public class MediaItem
+    {
+        internal MediaItem(string path)
+        {
+            Path = path;
+        }
+
+        internal string Path { get; private set; }
+    }
+}
