@@ -386,7 +386,7 @@ namespace MyVideoIndex.ViewModel
 
 
 
-            View.Close();
+            _view.Close();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Data.Entity;
 using System.Globalization;
-using MyCSharp;
 
 namespace MyVideoIndex.ViewModel
 {

@@ -4,7 +4,6 @@ using System.Windows.Data;
 using System.Data.Entity;
 using System.Globalization;
 using System.Windows.Media.Imaging;
-using MyCSharp;
 using System.Windows;
 using Microsoft.Win32;
 using System.IO;

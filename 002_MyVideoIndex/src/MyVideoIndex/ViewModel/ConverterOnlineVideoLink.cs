@@ -4,7 +4,6 @@ using System.Windows.Data;
 using System.Data.Entity;
 using System.Linq;
 using System.Globalization;
-using MyCSharp;
 
 namespace MyVideoIndex.ViewModel
 {

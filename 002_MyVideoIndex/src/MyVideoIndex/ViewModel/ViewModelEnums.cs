@@ -6,7 +6,11 @@ namespace MyVideoIndex.ViewModel
         NotSpecified = 0,
         Playing = 1,
         Stopped = 2,
-        Paused = 3
+        Paused = 3,
+        Play = Playing,
+        Stop = Stopped,
+        Pause = Paused,
+        Mute = 4
     }
 
     public enum ContentBlockSizeEnum
@@ -15,7 +19,16 @@ namespace MyVideoIndex.ViewModel
         MinimalSize = 0,
         DefaultSize = 1,
         PreviousSize = 2,
-        MaximumSize = 3
+        MaximumSize = 3,
+        ContentBlockWidth_TwoThirds = 4
+    }
+
+    public enum ENUMAttachmentsListViewMode
+    {
+        View1_Small = 1,
+        View2_MiddleSmall = 2,
+        View3_MiddleBig = 3,
+        View4_Big = 4
     }
 
     public interface IWrappedParameter<T>
@@ -27,7 +40,9 @@ namespace MyVideoIndex.ViewModel
     {
         InsertBefore = 1,
         InsertAfter = 2,
-        InsertToSublevel = 3
+        InsertToSublevel = 3,
+        Copy_InsertNewItemsInSelectedTreeBranch = 4,
+        Move_InsertNewItemsInSelectedTreeBranch = 5
     }
 
     public enum ListDocuments_Block_ViewStates
@@ -42,7 +57,8 @@ namespace MyVideoIndex.ViewModel
         OnlineVideoTabDisabled = 0,
         OnlineVideo_View_TabState = 1,
         OnlineVideo_Search_TabState = 2,
-        PlaylistPresentation = 3
+        PlaylistPresentation = 3,
+        View = OnlineVideo_View_TabState
     }
 
     public enum OnlineVideo_View_SubState_ToggleSelector
@@ -56,7 +72,11 @@ namespace MyVideoIndex.ViewModel
         OnlineVideo_View_VIDEO_Disabled = 0,
         OnlineVideo_View_VIDEO_VideoOnly = 1,
         OnlineVideo_View_VIDEO_VideoWithDetails = 2,
-        OnlineVideo_View_VIDEO_VideoWithAllRelatedItems = 3
+        OnlineVideo_View_VIDEO_VideoWithAllRelatedItems = 3,
+        WatchingVideo = 4,
+        WatchingPlaylist = 5,
+        PresentedVideo_RelatedPlaylist_And_RelatedVideos = 6,
+        PresentedPlaylist_PlaylistVideos_And_PlaylistRelatedPlaylist = 7
     }
 
     public enum PaymentOptionEnum
@@ -122,19 +142,26 @@ namespace MyVideoIndex.ViewModel
         LocalColoredText = 1,
         LocalPictures = 2,
         LocalVideo = 3,
-        LocalAttachments = 4
+        LocalAttachments = 4,
+        ColoredText = LocalColoredText,
+        Picture = LocalPictures,
+        Video = LocalVideo,
+        Link_Attachment = LocalAttachments,
+        tab_VideoMedia = LocalVideo
     }
 
     public enum Selected_SubSubWebVideoOption_Enum
     {
         SubSubWebVideo_ViewOption = 1,
-        SubSubWebVideo_PlaylistOption = 2
+        SubSubWebVideo_PlaylistOption = 2,
+        toggle_LoadMedia_Option_Show = 3
     }
 
     public enum Selected_SubWebVideoTab_Enum
     {
         SubWebVideo_View = 1,
-        SubWebVideo_Search = 2
+        SubWebVideo_Search = 2,
+        Web_SubTab_WebSiteURL = 3
     }
 
     public enum Selected_WebTab_Enum
@@ -143,7 +170,10 @@ namespace MyVideoIndex.ViewModel
         WebVideoView = 2,
         WebVideoSearch = 3,
         WebMapLocation = 4,
-        WebYouTube = 5
+        WebYouTube = 5,
+        DefaultTab = 0,
+        Maps = WebMapLocation,
+        contentBlock_WebContent_Tab = 6
     }
 
     public enum ShellViewStatusBarToggleStateEnum
@@ -152,13 +182,18 @@ namespace MyVideoIndex.ViewModel
         Web_LocalView = 2,
         WebOnlyViewYN = 3,
         LocalOnlyViewYN = 4,
-        Web_TempView = 5
+        Web_TempView = 5,
+        NA = 0
     }
 
     public enum ViewMode
     {
         ThumbnailView = 1,
         DetailView = 2,
-        TextOnlyView = 3
+        TextOnlyView = 3,
+        GridView = 4,
+        ShowAsDataGrid = 5,
+        ShowAsDefault = 6,
+        Playlist = 7
     }
 }

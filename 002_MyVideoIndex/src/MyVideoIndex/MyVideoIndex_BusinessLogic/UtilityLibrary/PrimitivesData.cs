@@ -1,5 +1,4 @@
 using System.Windows;
-using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using MyVideoIndex.UtilityLibrary.PropertyGrid.Attributes;
 using HtmlAgilityPack;
 using System.Windows.Controls;

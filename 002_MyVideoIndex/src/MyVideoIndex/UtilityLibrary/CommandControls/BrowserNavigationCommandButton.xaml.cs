@@ -1,4 +1,3 @@
-using Awesomium.Windows.Controls;
 using System;
 
 using System.Windows;

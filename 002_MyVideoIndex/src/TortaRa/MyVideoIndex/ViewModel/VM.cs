@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 
 // MyVideoIndex
@@ -28,6 +29,11 @@ namespace MyVideoIndex.ViewModel
       FontWeight = fontWeight;
     }
 
+    public StatusBarTextEventArgs(string newStatusBarText, string forgroundColor, int showLengthInMilliseconds = -1)
+      : this(newStatusBarText, (System.Windows.Media.SolidColorBrush)new System.Windows.Media.BrushConverter().ConvertFromString(forgroundColor), System.Windows.FontWeights.Normal, showLengthInMilliseconds)
+    {
+    }
+
     public string NewStatusBarText { get; private set; }
 
     public int ShowLengthInMilliseconds { get; private set; }
@@ -52,7 +58,110 @@ namespace MyVideoIndex.ViewModel
 
   #region ViewModel_Base
 
-  public class ViewModel_Base<T> : ObservableObject_Base
+  public class ViewModel_Base : ObservableObject_Base
+  {
+    #region Private Fields
+
+    private readonly Guid _Id = Guid.NewGuid();
+
+    private bool _IsFirstlyNeedToBeExecuted = true;
+
+    private object _ConnectedView;
+
+    #endregion  // Private Fields
+
+    #region Public Properties
+
+    /// <summary>
+    ///   Identity of this ViewModel (a workspace tab shows one ViewModel once)
+    /// </summary>
+    public Guid Id
+    {
+      get
+      {
+        return _Id;
+      }
+    }
+
+    /// <summary>
+    ///   True until the first-time actions of this ViewModel have been executed
+    /// </summary>
+    public bool IsFirstlyNeedToBeExecuted
+    {
+      get
+      {
+        return _IsFirstlyNeedToBeExecuted;
+      }
+
+      set
+      {
+        this._IsFirstlyNeedToBeExecuted = value;
+        RaisePropertyChanged();
+      }
+    }
+
+    /// <summary>
+    ///   The View this ViewModel is connected to
+    /// </summary>
+    protected object ConnectedView
+    {
+      get
+      {
+        return _ConnectedView;
+      }
+    }
+
+    #endregion  // PublicProperties
+
+    #region Public Methods
+
+    /// <summary>
+    ///   Executes firstlyAction if it still needs to be executed, then postAction
+    /// </summary>
+    public void LoadIsFirstlyNeedToBeExecuted(Action<ViewModel_Base> firstlyAction, Action<ViewModel_Base> postAction)
+    {
+      if (this.IsFirstlyNeedToBeExecuted)
+      {
+        this.IsFirstlyNeedToBeExecuted = false;
+        if (firstlyAction != null) firstlyAction(this);
+      }
+
+      if (postAction != null) postAction(this);
+    }
+
+    public static void ExecuteViewModePostExtraActions(ViewModel_Base viewModel)
+    {
+      viewModel.OnViewModePostExtraActions();
+    }
+
+    protected virtual void OnViewModePostExtraActions()
+    {
+    }
+
+    /// <summary>
+    ///   Connects the ViewModel to the View (and the View's DataContext to the ViewModel)
+    /// </summary>
+    public static void SetView(ViewModel_Base viewModel, object view, bool setDataContext)
+    {
+      viewModel._ConnectedView = view;
+      FrameworkElement element = view as FrameworkElement;
+      if (setDataContext && element != null) element.DataContext = viewModel;
+    }
+
+    /// <summary>
+    ///   Disconnects the ViewModel from its View
+    /// </summary>
+    public static void DestroyView(ViewModel_Base viewModel)
+    {
+      FrameworkElement element = viewModel._ConnectedView as FrameworkElement;
+      if (element != null && element.DataContext == viewModel) element.DataContext = null;
+      viewModel._ConnectedView = null;
+    }
+
+    #endregion  // Public Methods
+  }
+
+  public class ViewModel_Base<T> : ViewModel_Base
   {
     #region Private Fields
 
@@ -61,8 +170,6 @@ namespace MyVideoIndex.ViewModel
     private readonly string tabHeaderPath;
 
     private readonly string[] tabHeaderContent;
-
-    private readonly T view;
 
     private RelayCommand _CloseWorkspaceCommand;
 
@@ -76,12 +183,19 @@ namespace MyVideoIndex.ViewModel
 
     #region Constructors
     /// <summary>
+    ///   class Constructor, the View is connected later (SetView)
+    /// </summary>
+    protected ViewModel_Base()
+    {
+    }
+
+    /// <summary>
     ///   class Constructor
     /// </summary>
     /// <param name="view"> </param>
     protected ViewModel_Base(T view)
     {
-      this.view = view;
+      SetView(this, view, false);
     }
 
     /// <summary>
@@ -91,7 +205,7 @@ namespace MyVideoIndex.ViewModel
     {
       this.bulletPNG = bulletPNG;
       this.tabHeaderPath = tabHeaderPath;
-      this.view = view;
+      SetView(this, view, false);
     }
 
     /// <summary>
@@ -102,7 +216,7 @@ namespace MyVideoIndex.ViewModel
       this.tabHeaderPath = tabHeaderPath;
       this.bulletPNG = bulletPNG;
       this.tabHeaderContent = tabHeaderContent;
-      this.view = view;
+      SetView(this, view, false);
     }
 
     #endregion  // Constructors
@@ -116,7 +230,42 @@ namespace MyVideoIndex.ViewModel
     {
       get
       {
-        return view;
+        return GetView();
+      }
+    }
+
+    protected T _view
+    {
+      get
+      {
+        return GetView();
+      }
+    }
+
+    /// <summary>
+    ///   The View of this ViewModel, shown as the content of its workspace tab
+    /// </summary>
+    public UserControl OperationalSection
+    {
+      get
+      {
+        return this.ConnectedView as UserControl;
+      }
+    }
+
+    /// <summary>
+    ///   The menu commands shown in the shell for this workspace
+    /// </summary>
+    public UserControl MenuCommandsSection { get; set; }
+
+    /// <summary>
+    ///   The caption of the workspace tab
+    /// </summary>
+    public string ViewPageCaption
+    {
+      get
+      {
+        return this.DisplayName;
       }
     }
 
@@ -153,6 +302,15 @@ namespace MyVideoIndex.ViewModel
     public virtual string DisplayName { get; set; }
 
     #endregion  // PublicProperties
+
+    #region Public Methods
+
+    public T GetView()
+    {
+      return this.ConnectedView is T ? (T)this.ConnectedView : default(T);
+    }
+
+    #endregion  // Public Methods
 
     #region Protected Events
 

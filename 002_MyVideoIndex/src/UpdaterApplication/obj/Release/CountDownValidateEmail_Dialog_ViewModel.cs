@@ -120,7 +120,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             Shell_View shellView = ((App)System.Windows.Application.Current).ShellView;
             CountDown_Dialog countDownDialog = new CountDown_Dialog(this.currentLoginCounter, this.shellView);
-            countDownDialog.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+            countDownDialog.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
             countDownDialog.Owner = shellView;
             countDownDialog.Activate();
             this.dialog.Close();

@@ -136,7 +136,7 @@ namespace Authentication
                         {
                             MyVideoIndex.Views.Shell_View shellView = ((App)System.Windows.Application.Current).ShellView;
                             CountDownValidateEmail_Dialog countDownValidateEmailDialog = new CountDownValidateEmail_Dialog(item.CurrentLoginCounter, item.AccountVerificationID, item.AccountID);
-                            countDownValidateEmailDialog.WindowStartupLocation = WindowStartupLocation.CenterOwner;
+                            countDownValidateEmailDialog.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
                             countDownValidateEmailDialog.Owner = shellView;
                             countDownValidateEmailDialog.Topmost = false;
                             countDownValidateEmailDialog.ShowDialog();

@@ -3,11 +3,13 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Threading;
 using System.Reflection;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
 
 namespace MyVideoIndex.UtilityLibrary.Base
 {
     [Serializable]
-    public abstract class ObservableObject_Base : INotifyPropertyChanged
+    public abstract class ObservableObject_Base : INotifyPropertyChanged, INotifyPropertyChanging
     {
         #region Implementation of INotifyPropertyChange
 
@@ -59,6 +61,53 @@ namespace MyVideoIndex.UtilityLibrary.Base
                 var e = new PropertyChangedEventArgs(propertyName);
                 handler(this, e);
             }
+        }
+
+        public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            RaisePropertyChangedEvent(propertyName);
+        }
+
+        public void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChangedEvent(GetPropertyName(propertyExpression));
+        }
+
+        public void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            RaisePropertyChangedEvent(propertyName);
+        }
+
+        public void OnPropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        {
+            RaisePropertyChangedEvent(GetPropertyName(propertyExpression));
+        }
+
+        public void NotifyPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            RaisePropertyChangedEvent(propertyName);
+        }
+
+        [field:NonSerialized]
+        public event PropertyChangingEventHandler PropertyChanging;
+
+        /// <summary>
+        /// Raises this object's PropertyChanging event.
+        /// </summary>
+        /// <param name="propertyName">The property that is about to change.</param>
+        public void RaisePropertyChanging([CallerMemberName] string propertyName = null)
+        {
+            VerifyPropertyName(propertyName);
+            PropertyChangingEventHandler handler = this.PropertyChanging;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangingEventArgs(propertyName));
+            }
+        }
+
+        private static string GetPropertyName<T>(Expression<Func<T>> propertyExpression)
+        {
+            return ((MemberExpression)propertyExpression.Body).Member.Name;
         }
 
         protected virtual void NotifyPropertyChangedAll(object inOjbect)

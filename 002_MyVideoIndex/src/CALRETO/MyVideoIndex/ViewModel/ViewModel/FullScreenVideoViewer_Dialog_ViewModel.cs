@@ -35,11 +35,11 @@ using ClutchMemAccess;
 using BusinessLib.BusinessLayer;
 using Clutch2;
 using Controller = MyVideoIndex.ViewModel.Controller.Controller;
-using ViewModel = MyVideoIndex.ViewModel.ViewModels2.ViewModel_Base<MyVideoIndex.Views.FullScreenVideoViewer_Dialog>;
+using ViewModel = MyVideoIndex.ViewModel.ViewModel_Base<MyVideoIndex.Views.FullScreenVideoViewer_Dialog>;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class FullScreenVideoViewer_Dialog_ViewModel : VM.ViewModel_Base<FullScreenVideoViewer_Dialog>
+    public class FullScreenVideoViewer_Dialog_ViewModel : ViewModel_Base<FullScreenVideoViewer_Dialog>
     {
 
         decimal audioVideoVoiceSliderValue = SCS.GetSettingFromAppConfig(typeof(decimal), 100);

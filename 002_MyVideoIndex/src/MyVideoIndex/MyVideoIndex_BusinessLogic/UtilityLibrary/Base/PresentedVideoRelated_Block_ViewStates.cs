@@ -4,6 +4,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
     {
         SimpleListMode = 1,
         ThumbnailMode = 2,
-        ListModeWithDetails = 3
+        ListModeWithDetails = 3,
+        ShowAsList = SimpleListMode
     }
 }

@@ -15,7 +15,7 @@ namespace MyVideoIndex.UtilityLibrary.Core.Converters {
                 var s = (value as Character).Name;
                 return string.IsNullOrWhiteSpace(s) ? conName : s;
             } else if ( "Location".Equals(conName) ) {
-                var s = (value as Location).Name;
+                var s = (value as MyVideoIndex.BusinessLogic.Entities.Location).Name;
                 return string.IsNullOrWhiteSpace(s) ? conName : s;
             } else if ( "Tag".Equals(conName) ) {
                 var s = (value as Tag).Name;

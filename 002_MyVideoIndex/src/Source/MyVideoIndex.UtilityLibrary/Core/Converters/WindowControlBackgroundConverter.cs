@@ -1,4 +1,3 @@
-using MyVideoIndex.UtilityLibrary.Core.FrameworkCustom;
 using System;
 using System.Linq;
 using System.Windows;

@@ -1,11 +1,16 @@
 using System.Windows;
 using System.Windows.Controls;
+using RoutedEventMessages;
 
 namespace MyVideoIndex.UtilityLibrary.CommandControls
 {
     public class ColorPickerListBox : ListBox
     {
         internal delegate void ColorPreviewEventHandler(object sender, RoutedEventArgs e);
+        internal delegate void NewColorCustomEventHandler(object sender, StringRoutedEventArgs e);
+
+        internal event RoutedEventHandler NewColor;
+        internal event NewColorCustomEventHandler NewColorCustom;
 
         #region Fields
 

@@ -222,12 +222,22 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         BeforeCurrentItem = 3,
         AfterCurrentItem = 4,
         FirstItemOnCurrentLevel = 5,
-        LastItemOnCurrentLevel = 6
+        LastItemOnCurrentLevel = 6,
+        SaveWebPageAsSubLevelItemCommand = SubLevelItem,
+        SaveWebPageBeforeCurrentItemCommand = BeforeCurrentItem,
+        SaveWebPageAfterCurrentItemCommand = AfterCurrentItem,
+        SaveWebPageFirstItemOnCurrentLevelCommand = FirstItemOnCurrentLevel,
+        SaveWebPageLastItemOnCurrentLevelCommand = LastItemOnCurrentLevel,
+        CompleteWebPage = 7,
+        TextOnly = 8,
+        PDFFile = 9,
+        MHTMLFile = 10
     }
 
 
     public enum TransferType
     {
+        NOT_DOWNLOADED = 0,
         COPYVIDEO = 1,
         DOWNLOADONLINEVIDEO = 2,
         DOWNLOADMP3 = 3
