@@ -1,3 +1,5 @@
+using BusinessLib.BusinessLayer;
+using GalaSoft.MvvmLight.Command;
 using System;
 using System.Linq;
 using System.Windows;
@@ -12,11 +14,14 @@ using System.Net.Mail;
 
 using System.Windows.Input;
 using System.Windows.Threading;
+using BusinessLib;
+using BusinessLib.Classes;
 using System.Windows.Markup;
 using System.Drawing.Imaging;
 
 
 using System.Windows.Data;
+using GalaSoft.MvvmLight;
 using System.Globalization;
 
 namespace MyVideoIndex.ViewModel

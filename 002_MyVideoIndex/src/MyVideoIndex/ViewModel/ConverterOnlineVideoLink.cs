@@ -4,6 +4,7 @@ using System.Windows.Data;
 using System.Data.Entity;
 using System.Linq;
 using System.Globalization;
+using MyCSharp;
 
 namespace MyVideoIndex.ViewModel
 {
