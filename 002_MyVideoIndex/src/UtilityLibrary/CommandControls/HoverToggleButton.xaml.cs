@@ -80,6 +80,11 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             get { return (bool)GetValue(ToolTipServiceIsEnabledYNProperty); }
             set { SetValue(ToolTipServiceIsEnabledYNProperty, value); }
         }
+
+        /// <summary>
+        /// Marks the button of a group that is the selected one.
+        /// </summary>
+        public bool isSelected { get; set; }
         #endregion properties
 
     }
