@@ -385,7 +385,7 @@ namespace MyVideoIndex.ViewModel
 
 
 
-            View.Close();
+            _view.Close();
         }
     }
 }

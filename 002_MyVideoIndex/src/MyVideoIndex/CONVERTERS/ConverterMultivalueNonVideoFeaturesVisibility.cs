@@ -1,4 +1,3 @@
-using BusinessLib.BusinessLayer;
 using System;
 using System.Linq;
 using System.Windows;
@@ -13,8 +12,6 @@ using System.Net.Mail;
 
 using System.Windows.Input;
 using System.Windows.Threading;
-using BusinessLib;
-using BusinessLib.Classes;
 using System.Windows.Markup;
 using System.Drawing.Imaging;
 
