@@ -39,7 +39,7 @@ namespace MyVideoIndex.ViewModel
 		
 		#region --- Properties ---
 
-        public SolsaToEntities Context { get; set; }
+        public LMatrixEntities Context { get; set; }
         public Shell_ViewModel Shell_ViewModel { get; set; }
         public UserEnvironmentSingleton _UserEnvironmentSingleton { get; set; }
         private Nullable<Guid> _CurrentGUUserID;

@@ -35,6 +35,9 @@ namespace CaldaZa
         private string attachmentPath;
         private string attachmentFileName;
         private System.Nullable<System.DateTime> creationDateTime;
+        private bool isDeletedYN;
+        private short orderID;
+        private System.Guid objectGuid;
         public System.Guid DocumentImage_L06_ID
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,6 +426,45 @@ namespace CaldaZa
             set
             {
                 this.creationDateTime = value;
+            }
+        }
+        public bool IsDeletedYN
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.isDeletedYN;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.isDeletedYN = value;
+            }
+        }
+        public short OrderID
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.orderID;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.orderID = value;
+            }
+        }
+        public System.Guid ObjectGuid
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.objectGuid;
+            }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set
+            {
+                this.objectGuid = value;
             }
         }
     }

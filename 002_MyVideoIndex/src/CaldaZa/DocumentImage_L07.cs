@@ -38,6 +38,9 @@ namespace CaldaZa
         private string attachmentPath;
         private string attachmentFileName;
         private System.Nullable<System.DateTime> creationDateTime;
+        private bool isDeletedYN;
+        private short orderID;
+        private System.Guid objectGuid;
 
         /// <summary>
         /// Uniquely identifies a DocumentImage record.
@@ -592,6 +595,45 @@ namespace CaldaZa
             set
             {
                 creationDateTime = value;
+            }
+        }
+        public bool IsDeletedYN
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return isDeletedYN;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                isDeletedYN = value;
+            }
+        }
+        public short OrderID
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return orderID;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                orderID = value;
+            }
+        }
+        public System.Guid ObjectGuid
+        {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            get
+            {
+                return objectGuid;
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            set
+            {
+                objectGuid = value;
             }
         }
     }

@@ -336,6 +336,21 @@ namespace CaldaZa
             get;
             set;
         }
+        public bool IsDeletedYN
+        {
+            get;
+            set;
+        }
+        public short OrderID
+        {
+            get;
+            set;
+        }
+        public System.Guid ObjectGuid
+        {
+            get;
+            set;
+        }
         public void OnRDParagraph01Changed()
         {
         }
@@ -343,7 +358,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L01.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }
@@ -351,7 +366,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L02.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }
@@ -359,7 +374,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L03.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }
@@ -367,7 +382,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L04.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }
@@ -375,7 +390,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L05.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }
@@ -383,7 +398,7 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             copysource_DP_L06.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
             return dP04;
         }

@@ -20,12 +20,12 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return SharedGuidStore.fieldimpl9;
+			return this.documentParagraphId;
 		}
 		
 			 set
 		{
-			return;
+			this.documentParagraphId = value;
 		}
 	}
 	
@@ -34,12 +34,12 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return SharedGuidStore.fieldimpl9;
+			return this.documentFid;
 		}
 		
 			 set
 		{
-			return;
+			this.documentFid = value;
 		}
 	}
 	
@@ -48,12 +48,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return 0;
+			return this.dhl01Fid;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.dhl01Fid = value;
 		}
 	}
 	
@@ -62,12 +63,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return 0;
+			return this.dhl02Fid;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.dhl02Fid = value;
 		}
 	}
 	
@@ -76,12 +78,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return 0;
+			return this.dhl03Fid;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.dhl03Fid = value;
 		}
 	}
 
@@ -94,12 +97,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return 0;
+			return this.paragraphId;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.paragraphId = value;
 		}
 	}
 	
@@ -108,12 +112,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.dParagraph01;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.dParagraph01 = value;
 		}
 	}
 	
@@ -122,7 +127,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.dParagraph02;
 		}
 		
         /// <summary>
@@ -132,6 +137,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.dParagraph02 = value;
 		}
 	}
 	
@@ -140,7 +146,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.rdParagraph01;
 		}
 		
         /// <summary>
@@ -150,6 +156,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.rdParagraph01 = value;
 		}
 	}
 	
@@ -158,7 +165,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.rdParagraph02;
 		}
 		
         /// <summary>
@@ -168,6 +175,7 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.rdParagraph02 = value;
 		}
 	}
 	
@@ -179,12 +187,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.websiteUrl;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.websiteUrl = value;
 		}
 	}
 	
@@ -193,12 +202,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar1_20;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar1_20 = value;
 		}
 	}
 	
@@ -207,12 +217,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar2_20;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar2_20 = value;
 		}
 	}
 	
@@ -221,12 +232,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar1_100;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar1_100 = value;
 		}
 	}
 	
@@ -235,12 +247,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar2_100;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar2_100 = value;
 		}
 	}
 	
@@ -249,12 +262,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar1_255;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar1_255 = value;
 		}
 	}
 	
@@ -263,12 +277,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.nVarchar2_255;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.nVarchar2_255 = value;
 		}
 	}
 	
@@ -653,12 +668,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.codeListAlfanumericItemFid;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.codeListAlfanumericItemFid = value;
 		}
 	}
 
@@ -667,12 +683,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnName1;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnName1 = value;
 		}
 	}
 	
@@ -696,12 +713,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.ac1ShortDescription;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.ac1ShortDescription = value;
 		}
 	}
 
@@ -710,12 +728,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnName2;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnName2 = value;
 		}
 	}
 
@@ -739,12 +758,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.ac2ShortDescription;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.ac2ShortDescription = value;
 		}
 	}
 
@@ -753,12 +773,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnName3;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnName3 = value;
 		}
 	}
 
@@ -782,12 +803,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.ac3ShortDescription;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.ac3ShortDescription = value;
 		}
 	}
 	
@@ -799,12 +821,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnLabel1;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnLabel1 = value;
 		}
 	}
 	
@@ -816,12 +839,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnLabel2;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnLabel2 = value;
 		}
 	}
 	
@@ -833,12 +857,13 @@ public class DocumentParagraph_L03
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 		{
-			return null;
+			return this.activeColumnLabel3;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 		{
+			this.activeColumnLabel3 = value;
 		}
 	}
 	
@@ -1048,6 +1073,51 @@ public class DocumentParagraph_L03
 			set
 		{
 			this.modificationDateTime = value;
+		}
+	}
+	
+	public virtual bool IsDeletedYN
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+		{
+			return this.isDeletedYN;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+		{
+			this.isDeletedYN = value;
+		}
+	}
+	
+	public virtual short OrderID
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+		{
+			return this.orderID;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+		{
+			this.orderID = value;
+		}
+	}
+	
+	public virtual Guid ObjectGuid
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			get
+		{
+			return this.objectGuid;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+			set
+		{
+			this.objectGuid = value;
 		}
 	}
 	
@@ -1286,6 +1356,12 @@ public class DocumentParagraph_L03
  	
 
 		private DateTime? modificationDateTime = null;
+
+		private bool isDeletedYN;
+
+		private short orderID;
+
+		private Guid objectGuid;
  	
 
 		private bool changeEventsEnabled = false;

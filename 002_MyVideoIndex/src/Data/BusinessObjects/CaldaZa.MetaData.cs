@@ -8,7 +8,7 @@ namespace CaldaZa
     {
         public string DocHeaderIDs
         {
-            get { return this.DocHeader_L01_ID.ToString(); }
+            get { return this.DHL_01_ID.ToString(); }
         }
     }
 
@@ -16,7 +16,7 @@ namespace CaldaZa
     {
         public string DocHeaderIDs_UpTreeOfL02_Item
         {
-            get { return this.DocumentHeader_L01.DocHeaderIDs + "." + DocHeader_L02_ID.ToString(); }
+            get { return this.DocumentHeader_L01.DocHeaderIDs + "." + SecondLevelId.ToString(); }
         }
     }
 
@@ -24,7 +24,7 @@ namespace CaldaZa
     {
         public string DocHeaderIDs_UpTreeOfL03_Item
         {
-            get { return this.DocumentHeader_L02.DocHeaderIDs_UpTreeOfL02_Item + "." + DocHeader_L03_ID; }
+            get { return this.DocumentHeader_L02.DocHeaderIDs_UpTreeOfL02_Item + "." + ThirdLevelId; }
         }
     }
 

@@ -2,7 +2,7 @@ using System;
 
 namespace CaldaZa
 {
-	public class DocumentHeader_L02
+	public partial class DocumentHeader_L02
 	{
 		#region Fields
         Guid _DocumentHeader_L02_ID = default(Guid);
@@ -24,6 +24,9 @@ namespace CaldaZa
 		bool _HFilledSLBYN = default(bool);
 		int _VisibleUnitTabs = default(int);
 		byte _UpdateStatusCode = default(byte);
+		bool _IsDeletedYN = default(bool);
+		short _OrderID = default(short);
+		Guid _ObjectGuid = default(Guid);
 		#endregion
 
 		#region Constructors
@@ -69,6 +72,14 @@ namespace CaldaZa
         public int VisibleUnitTabs { get { return _VisibleUnitTabs; } set { _VisibleUnitTabs = value; } }
        
         public byte UpdateStatusCode { get { return _UpdateStatusCode; } set { _UpdateStatusCode = value; } }
+       
+        public bool IsDeletedYN { get { return _IsDeletedYN; } set { _IsDeletedYN = value; } }
+       
+        public short OrderID { get { return _OrderID; } set { _OrderID = value; } }
+       
+        public Guid ObjectGuid { get { return _ObjectGuid; } set { _ObjectGuid = value; } }
+       
+        public virtual DocumentHeader_L01 DocumentHeader_L01 { get; set; }
 
 		#endregion
 

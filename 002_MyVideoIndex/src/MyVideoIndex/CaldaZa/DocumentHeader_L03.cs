@@ -2,7 +2,7 @@ using System;
 
 namespace CaldaZa
 {
-	public class DocumentHeader_L03
+	public partial class DocumentHeader_L03
 	{
 		#region Fields
         Guid _DocumentHeader_L03_ID = default(Guid);
@@ -25,6 +25,9 @@ namespace CaldaZa
 		bool _HFilledSLBYN = default(bool);
 		int _VisibleUnitTabs = default(int);
 		byte _UpdateStatusCode = default(byte);
+		bool _IsDeletedYN = default(bool);
+		short _OrderID = default(short);
+		Guid _ObjectGuid = default(Guid);
 		#endregion
 
 		#region Constructors
@@ -72,6 +75,14 @@ namespace CaldaZa
         public int VisibleUnitTabs { get { return _VisibleUnitTabs; } set { _VisibleUnitTabs = value; } }
        
         public byte UpdateStatusCode { get { return _UpdateStatusCode; } set { _UpdateStatusCode = value; } }
+       
+        public bool IsDeletedYN { get { return _IsDeletedYN; } set { _IsDeletedYN = value; } }
+       
+        public short OrderID { get { return _OrderID; } set { _OrderID = value; } }
+       
+        public Guid ObjectGuid { get { return _ObjectGuid; } set { _ObjectGuid = value; } }
+       
+        public virtual DocumentHeader_L02 DocumentHeader_L02 { get; set; }
 
 		#endregion
 

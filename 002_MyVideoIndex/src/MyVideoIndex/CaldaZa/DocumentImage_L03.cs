@@ -59,5 +59,11 @@ namespace CaldaZa
 
         public DateTime? CreationDateTime { get; set; }
 
+
+        public bool IsDeletedYN { get; set; }
+
+        public short OrderID { get; set; }
+
+        public Guid ObjectGuid { get; set; }
     }
 }

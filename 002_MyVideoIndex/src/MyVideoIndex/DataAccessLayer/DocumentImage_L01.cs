@@ -353,5 +353,47 @@ namespace CaldaZa
                 creationDateTime = value;
             }
         }
+
+    private bool isDeletedYN;
+
+    public bool IsDeletedYN
+    {
+        get
+        {
+            return isDeletedYN;
+        }
+        set
+        {
+            isDeletedYN = value;
+        }
+    }
+
+    private short orderID;
+
+    public short OrderID
+    {
+        get
+        {
+            return orderID;
+        }
+        set
+        {
+            orderID = value;
+        }
+    }
+
+    private Guid objectGuid;
+
+    public Guid ObjectGuid
+    {
+        get
+        {
+            return objectGuid;
+        }
+        set
+        {
+            objectGuid = value;
+        }
+    }
     }
 }

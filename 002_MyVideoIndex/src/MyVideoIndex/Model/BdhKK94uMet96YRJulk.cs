@@ -5,9 +5,9 @@ namespace Services
 {
     internal class RecordDialog
     {
-        private CaldaZa.SolsaToEntities entities;
+        private CaldaZa.LMatrixEntities entities;
 
-        internal RecordDialog(SolsaToEntities dataAccess)
+        internal RecordDialog(LMatrixEntities dataAccess)
         {
             entities = dataAccess;
         }
@@ -15,7 +15,7 @@ namespace Services
         internal SystemLicense GetRecord()
         {
             SystemLicense nowPlaying = default(SystemLicense);
-            nowPlaying = entities.Lxoc.FirstOrDefault();
+            nowPlaying = entities.Lxocs.FirstOrDefault();
             return nowPlaying;
         }
     }

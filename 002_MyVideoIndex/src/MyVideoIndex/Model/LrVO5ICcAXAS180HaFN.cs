@@ -7,16 +7,16 @@ namespace CategoryData
 {
     internal class CategoryRepository
     {
-        private CaldaZa.SolsaToEntities entities;
+        private CaldaZa.LMatrixEntities entities;
 
-        internal CategoryRepository(SolsaToEntities dataAccess)
+        internal CategoryRepository(LMatrixEntities dataAccess)
         {
             entities = dataAccess;
         }
 
         internal ObservableCollection<Category> GetCategories()
         {
-            return new ObservableCollection<Category>(from i in entities.Category
+            return new ObservableCollection<Category>(from i in entities.Categories
                                                       where i.ParentCategoryId == null
                                                       orderby i.OrderNr
                                                       select i);
@@ -29,7 +29,7 @@ namespace CategoryData
         {
             System.Linq.IQueryable<Category> subCategories = default(System.Linq.IQueryable<Category>);
             string nextSelectionName = default(string);
-            subCategories = entities.Category.Where(c => c.ParentCategoryId == parentId && c.OrderNr > orderNr).OrderBy(c => c.OrderNr);
+            subCategories = entities.Categories.Where(c => c.ParentCategoryId == parentId && c.OrderNr > orderNr).OrderBy(c => c.OrderNr);
             if (subCategories.Any())
             {
                 return nextSelectionName = subCategories.Select(c => c.Name).First();

@@ -1,16 +1,20 @@
 using CaldaZa;
+using System.Linq;
 
 namespace MyVideoIndex.Model
 {
     public class Statistic_Repository
     {
-        internal Statistic_Repository(SolsaToEntities dataAccess)
+        private CaldaZa.LMatrixEntities entities;
+
+        internal Statistic_Repository(LMatrixEntities dataAccess)
         {
+            entities = dataAccess;
         }
 
         internal Statistic GetStatistic()
         {
-            return default(Statistic);
+            return entities.Statistics.FirstOrDefault();
         }
     }
 }

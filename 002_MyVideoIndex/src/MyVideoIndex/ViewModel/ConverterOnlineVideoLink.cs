@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Data.Entity;
 using System.Linq;
+using CaldaZa;
 using System.Globalization;
 using MyCSharp;
 
@@ -22,7 +23,7 @@ namespace MyVideoIndex.ViewModel
             {
                 VideoPlaylist playlist;
 
-                using (DB_VideosEntities _entityFramework = new DB_VideosEntities())
+                using (LMatrixEntities _entityFramework = new LMatrixEntities())
                 {
                     playlist = _entityFramework.VideoPlaylists.FirstOrDefault(x => x.VideoPlaylist_Key == _VideoPlaylist_Key);
 

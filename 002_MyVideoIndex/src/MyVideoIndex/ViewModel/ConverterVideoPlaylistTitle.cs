@@ -2,6 +2,7 @@ using System;
 using System.Data.Entity;
 using System.Globalization;
 using System.Linq;
+using CaldaZa;
 using System.Windows.Controls;
 using System.Windows.Data;
 
@@ -19,7 +20,7 @@ namespace MyVideoIndex.ViewModel
             {
                 VideoPlaylist vp;
 
-                using (DB_VideosEntities _entityFramework = new DB_VideosEntities())
+                using (LMatrixEntities _entityFramework = new LMatrixEntities())
                 {
                     vp = _entityFramework.VideoPlaylists.AsNoTracking().FirstOrDefault(x=>x.VideoPlaylist_Key==_VideoPlaylist_Key);
                 }

@@ -48,7 +48,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
       #endregion "PRIVATE Variables"
 
 
-        public InicializeSystem_Dialog_ViewModel(SolsaToEntities context, Views.InicializeSystem_Dialog view, UserEnvironmentSingleton userEnvironmentSingleton)
+        public InicializeSystem_Dialog_ViewModel(LMatrixEntities context, Views.InicializeSystem_Dialog view, UserEnvironmentSingleton userEnvironmentSingleton)
         {
 
             _userEnvironmentSingleton = userEnvironmentSingleton;

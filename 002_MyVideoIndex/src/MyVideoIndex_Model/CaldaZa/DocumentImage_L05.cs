@@ -69,5 +69,11 @@ namespace CaldaZa
 		// @Method-Scheme: Property in Audit
 
 		public DateTime? CreationDateTime { get; set; }
+
+		public bool IsDeletedYN { get; set; }
+
+		public short OrderID { get; set; }
+
+		public Guid ObjectGuid { get; set; }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
@@ -59,7 +60,7 @@ namespace CaldaZa
         public bool? DF_DocContentToo { get; set; }
     }
 
-    public class DocumentHeader_L01
+    public partial class DocumentHeader_L01
     {
         public System.Guid DocumentHeader_L01_ID { get; set; }
         public System.Guid DocumentFID { get; set; }
@@ -80,5 +81,10 @@ namespace CaldaZa
         public int VisibleUnitTabs{ get; set; }
 
         public byte UpdateStatusCode { get; set; }
+        public bool IsDeletedYN { get; set; }
+        public Int16 OrderID { get; set; }
+
+        public virtual ICollection<DocumentHeader_L02> DocumentHeader_L02s { get; set; }
+        public virtual ICollection<DocumentParagraph_L01> DocumentParagraph_L01s { get; set; }
     }
 }

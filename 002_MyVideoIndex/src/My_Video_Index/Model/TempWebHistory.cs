@@ -21,6 +21,7 @@ namespace MyVideoIndex.Model
         [MethodImpl(MethodImplOptions.NoInlining)]
         public TempWebHistory(ViewModel.Edit_DocumentPoints_ViewModel owner)
             {
+            _owner = owner;
             }
 
         /// <summary>

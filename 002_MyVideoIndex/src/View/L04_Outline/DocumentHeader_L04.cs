@@ -257,5 +257,47 @@ public class DocumentHeader_L04
  }
 
 
+
+private bool isDeletedYN;
+
+public bool IsDeletedYN
+{
+    get
+    {
+        return isDeletedYN;
+    }
+    set
+    {
+        isDeletedYN = value;
+    }
+}
+
+private short orderID;
+
+public short OrderID
+{
+    get
+    {
+        return orderID;
+    }
+    set
+    {
+        orderID = value;
+    }
+}
+
+private System.Guid objectGuid;
+
+public System.Guid ObjectGuid
+{
+    get
+    {
+        return objectGuid;
+    }
+    set
+    {
+        objectGuid = value;
+    }
+}
 }
 }

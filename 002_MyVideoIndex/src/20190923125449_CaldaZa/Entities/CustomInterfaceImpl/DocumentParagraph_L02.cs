@@ -1,11 +1,9 @@
 using System;
-using BusinessLib;
-using BusinessLib.BusinessTemplates;
 using System.Linq.Expressions;
 
 namespace CaldaZa
 {
-    public class DocumentParagraph_L02
+    public partial class DocumentParagraph_L02
     {
 			#region Properties
 		
@@ -202,6 +200,18 @@ namespace CaldaZa
 				
 				
 				public System.Nullable<System.DateTime> ModificiationDateTime { get; set; }
+
+
+				public bool IsDeletedYN { get; set; }
+
+
+				public short OrderID { get; set; }
+
+
+				public System.Guid ObjectGuid { get; set; }
+
+
+				public virtual DocumentHeader_L02 DocumentHeader_L02 { get; set; }
 				
 		#endregion Properties
 
@@ -244,14 +254,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L01.CreateDateTime,
         DateStart = copysource_DP_L01.DateStart,
         DateStartFrom = copysource_DP_L01.DateStartFrom,
-        DHL_01_FID = copysource_DP_L01.DHL_01_FID,
+        DateEnd = copysource_DP_L01.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L01.Decimal1,
         Decimal2 = copysource_DP_L01.Decimal2,
         DecimalFrom = copysource_DP_L01.DecimalFrom,
-        DocumentFID = copysource_DP_L01.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L01.DParagraph01,
         DParagraph02 = copysource_DP_L01.DParagraph02,
@@ -325,14 +337,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L02.CreateDateTime,
         DateStart = copysource_DP_L02.DateStart,
         DateStartFrom = copysource_DP_L02.DateStartFrom,
-        DHL_01_FID = copysource_DP_L02.DHL_01_FID,
+        DateEnd = copysource_DP_L02.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L02.Decimal1,
         Decimal2 = copysource_DP_L02.Decimal2,
         DecimalFrom = copysource_DP_L02.DecimalFrom,
-        DocumentFID = copysource_DP_L02.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L02.DParagraph01,
         DParagraph02 = copysource_DP_L02.DParagraph02,
@@ -406,14 +420,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L03.CreateDateTime,
         DateStart = copysource_DP_L03.DateStart,
         DateStartFrom = copysource_DP_L03.DateStartFrom,
-        DHL_01_FID = copysource_DP_L03.DHL_01_FID,
+        DateEnd = copysource_DP_L03.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L03.Decimal1,
         Decimal2 = copysource_DP_L03.Decimal2,
         DecimalFrom = copysource_DP_L03.DecimalFrom,
-        DocumentFID = copysource_DP_L03.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L03.DParagraph01,
         DParagraph02 = copysource_DP_L03.DParagraph02,
@@ -487,14 +503,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L04.CreateDateTime,
         DateStart = copysource_DP_L04.DateStart,
         DateStartFrom = copysource_DP_L04.DateStartFrom,
-        DHL_01_FID = copysource_DP_L04.DHL_01_FID,
+        DateEnd = copysource_DP_L04.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L04.Decimal1,
         Decimal2 = copysource_DP_L04.Decimal2,
         DecimalFrom = copysource_DP_L04.DecimalFrom,
-        DocumentFID = copysource_DP_L04.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L04.DParagraph01,
         DParagraph02 = copysource_DP_L04.DParagraph02,
@@ -568,14 +586,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L05.CreateDateTime,
         DateStart = copysource_DP_L05.DateStart,
         DateStartFrom = copysource_DP_L05.DateStartFrom,
-        DHL_01_FID = copysource_DP_L05.DHL_01_FID,
+        DateEnd = copysource_DP_L05.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L05.Decimal1,
         Decimal2 = copysource_DP_L05.Decimal2,
         DecimalFrom = copysource_DP_L05.DecimalFrom,
-        DocumentFID = copysource_DP_L05.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L05.DParagraph01,
         DParagraph02 = copysource_DP_L05.DParagraph02,
@@ -649,14 +669,16 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L06.CreateDateTime,
         DateStart = copysource_DP_L06.DateStart,
         DateStartFrom = copysource_DP_L06.DateStartFrom,
-        DHL_01_FID = copysource_DP_L06.DHL_01_FID,
+        DateEnd = copysource_DP_L06.DateEnd,
+        DHL_01_FID = destination_DocumentHeader_L02.FirstLevelFid,
 
-        DHL_02_FID = destination_DocumentHeader_L02.Lesson_ID,
+        DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
 
         Decimal1 = copysource_DP_L06.Decimal1,
         Decimal2 = copysource_DP_L06.Decimal2,
         DecimalFrom = copysource_DP_L06.DecimalFrom,
-        DocumentFID = copysource_DP_L06.DocumentFID,
+        DocumentFID = destination_DocumentHeader_L02.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L02.DocumentHeader_L02_ID,
         DocumentParagraph_L02_ID = System.Guid.NewGuid(),
         DParagraph01 = copysource_DP_L06.DParagraph01,
         DParagraph02 = copysource_DP_L06.DParagraph02,

@@ -7,7 +7,7 @@ using CaldaZa;
 
 namespace CaldaZa
 {
-    public class DocumentVideo_L02
+    public partial class DocumentVideo_L02
     {
         public System.Guid DocumentVideo_L02_ID { get; set; }
         public System.Guid DocumentFID { get; set; }        
@@ -44,5 +44,12 @@ namespace CaldaZa
         public Nullable<int> CountNofOfflineVideoViews { get; set; }
         public Nullable<long> CountOnlineVideoViewTimeInSeconds { get; set; }
         public Nullable<long> CountOfflineVideoViewTimeInSeconds { get; set; }
+
+        public bool IsDeletedYN { get; set; }
+
+        public short OrderID { get; set; }
+
+        public Guid ObjectGuid { get; set; }
+        public virtual DocumentHeader_L02 DocumentHeader_L02 { get; set; }
     }
 }

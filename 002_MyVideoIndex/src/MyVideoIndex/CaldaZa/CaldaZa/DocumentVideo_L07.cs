@@ -82,11 +82,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return SharedGuidStore.fieldimpl9;
+				return this.documentVideoId;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.documentVideoId = value;
 			}
 		}
 		
@@ -99,11 +100,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return SharedGuidStore.fieldimpl9;
+				return this.documentId;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.documentId = value;
 			}
 		}
 		
@@ -116,11 +118,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl01Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl01Id = value;
 			}
 		}
 		
@@ -133,11 +136,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl02Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl02Id = value;
 			}
 		}
 		
@@ -150,11 +154,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl03Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl03Id = value;
 			}
 		}
 		
@@ -167,11 +172,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl04Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl04Id = value;
 			}
 		}
 		
@@ -184,11 +190,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl05Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl05Id = value;
 			}
 		}
 		
@@ -201,11 +208,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl06Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl06Id = value;
 			}
 		}
 		
@@ -218,11 +226,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.dhl07Id;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.dhl07Id = value;
 			}
 		}
 		
@@ -235,11 +244,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return 0;
+				return this.paragraphId;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.paragraphId = value;
 			}
 		}
 		
@@ -252,11 +262,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.originalVideoPath;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.originalVideoPath = value;
 			}
 		}
 		
@@ -269,11 +280,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.originalVideoFileName;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.originalVideoFileName = value;
 			}
 		}
 		
@@ -286,11 +298,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.showOriginalVideoFilePathYN;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.showOriginalVideoFilePathYN = value;
 			}
 		}
 		
@@ -303,11 +316,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.videoPath;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.videoPath = value;
 			}
 		}
 		
@@ -320,11 +334,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.videoFileName;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.videoFileName = value;
 			}
 		}
 		
@@ -337,11 +352,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.showVideoFilePathYN;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.showVideoFilePathYN = value;
 			}
 		}
 		
@@ -354,11 +370,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.videoTitle;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.videoTitle = value;
 			}
 		}
 		
@@ -371,11 +388,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.videoDescription;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.videoDescription = value;
 			}
 		}
 		
@@ -388,11 +406,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.lastViewedPosition;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.lastViewedPosition = value;
 			}
 		}
 		
@@ -405,11 +424,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.lastVoiceValue;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.lastVoiceValue = value;
 			}
 		}
 		
@@ -422,11 +442,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.lastPlaySpeedValue;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.lastPlaySpeedValue = value;
 			}
 		}
 		
@@ -439,11 +460,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.onlineVideoId;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.onlineVideoId = value;
 			}
 		}
 		
@@ -456,11 +478,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.onlineVideoSearchExpression;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.onlineVideoSearchExpression = value;
 			}
 		}
 		
@@ -473,11 +496,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.onlineVideoPlaylistId;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.onlineVideoPlaylistId = value;
 			}
 		}
 		
@@ -490,11 +514,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.creationDateTime;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.creationDateTime = value;
 			}
 		}
 		
@@ -507,11 +532,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.duplicateInCatalogYN;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.duplicateInCatalogYN = value;
 			}
 		}
 		
@@ -524,11 +550,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.duplicateInDBYN;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.duplicateInDBYN = value;
 			}
 		}
 		
@@ -541,11 +568,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.countNofOnlineVideoViews;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.countNofOnlineVideoViews = value;
 			}
 		}
 		
@@ -558,11 +586,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.countNofOfflineVideoViews;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.countNofOfflineVideoViews = value;
 			}
 		}
 		
@@ -575,11 +604,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.countOnlineVideoViewTimeInSeconds;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.countOnlineVideoViewTimeInSeconds = value;
 			}
 		}
 		
@@ -592,11 +622,12 @@ namespace CaldaZa
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			get
 			{
-				return null;
+				return this.countOfflineVideoViewTimeInSeconds;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
 			{
+				this.countOfflineVideoViewTimeInSeconds = value;
 			}
 		}
 	}

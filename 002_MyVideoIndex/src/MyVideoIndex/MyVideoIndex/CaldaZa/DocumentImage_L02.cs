@@ -371,5 +371,47 @@ namespace CaldaZa
                 this.creationDateTime = value;
             }
         }
+
+    private bool isDeletedYN;
+
+    public bool IsDeletedYN
+    {
+        get
+        {
+            return this.isDeletedYN;
+        }
+        set
+        {
+            this.isDeletedYN = value;
+        }
+    }
+
+    private short orderID;
+
+    public short OrderID
+    {
+        get
+        {
+            return this.orderID;
+        }
+        set
+        {
+            this.orderID = value;
+        }
+    }
+
+    private Guid objectGuid;
+
+    public Guid ObjectGuid
+    {
+        get
+        {
+            return this.objectGuid;
+        }
+        set
+        {
+            this.objectGuid = value;
+        }
+    }
     }
 }

@@ -21,7 +21,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void RemoveMovedItemAndReferentialIntegrityRelatedSubItems(
-        SolsaToEntities _context,
+        LMatrixEntities _context,
         TreeViewItem_ViewModel DH_Lnn_Item_CopySource)
         {
             var DH_Lnn_Item_CopySource_Header_L02 = _context.DocumentHeader_L01s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);

@@ -5,9 +5,9 @@ namespace Services
 {
     internal class SystemDbStore
     {
-        private CaldaZa.SolsaToEntities entities;
+        private CaldaZa.LMatrixEntities entities;
 
-        internal SystemDbStore(SolsaToEntities dataAccess)
+        internal SystemDbStore(LMatrixEntities dataAccess)
         {
             entities = dataAccess;
         }
@@ -15,7 +15,7 @@ namespace Services
         internal SystemDatabase GetSystemDb()
         {
             SystemDatabase vmSetting = default(SystemDatabase);
-            return vmSetting = entities.LSysDB.FirstOrDefault();
+            return vmSetting = entities.LSysDBs.FirstOrDefault();
         }
     }
 }

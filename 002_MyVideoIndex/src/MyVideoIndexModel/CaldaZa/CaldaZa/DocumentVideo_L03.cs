@@ -4,221 +4,275 @@ namespace CaldaZa
 {
     public class DocumentVideo_L03
     {
+        private Guid documentVideoId;
+        private Guid documentFID;
+        private Int32 dhlSegment01Id;
+        private Int32 dhlSegment02Id;
+        private Int32 dhlSegment03Id;
+        private Int32 paragraphFID;
+        private String originalVideoPath;
+        private String originalVideoFileName;
+        private Nullable<Boolean> showOriginalVideoFilePathYN;
+        private String videoPath;
+        private String videoFileName;
+        private Nullable<Boolean> showVideoFilePathYN;
+        private String videoTitle;
+        private String videoDescription;
+        private Nullable<decimal> lastViewedPosition;
+        private Nullable<byte> lastVoiceValue;
+        private Nullable<decimal> lastPlaySpeedValue;
+        private String onlineVideoID;
+        private String onlineVideoSearchExpression;
+        private String onlineVideoPlaylistID;
+        private Nullable<DateTime> creationDateTime;
+        private Nullable<Boolean> duplicateInCatalogYN;
+        private Nullable<Boolean> duplicateInDBYN;
+        private Nullable<int> countNofOnlineVideoViews;
+        private Nullable<int> countNofOfflineVideoViews;
+        private Nullable<long> countOnlineVideoViewTimeInSeconds;
+        private Nullable<long> countOfflineVideoViewTimeInSeconds;
+        private bool isDeletedYN;
+        private short orderID;
+        private Guid objectGuid;
         public Guid DocumentVideo_L03_ID
         {
             get
             {
-                return SharedGuidStore.fieldimpl9;
+                return this.documentVideoId;
             }
-            set { }
+            set { this.documentVideoId = value; }
         }
         public Guid DocumentFID
         {
             get
             {
-                return SharedGuidStore.fieldimpl9;
+                return this.documentFID;
             }
-            set { }
+            set { this.documentFID = value; }
         }
         public Int32 DhlSegment01Id
         {
             get
             {
-                return 0;
+                return this.dhlSegment01Id;
             }
-            set { }
+            set { this.dhlSegment01Id = value; }
         }
         public Int32 DhlSegment02Id
         {
             get
             {
-                return 0;
+                return this.dhlSegment02Id;
             }
-            set { }
+            set { this.dhlSegment02Id = value; }
         }
         public Int32 DhlSegment03Id
         {
             get
             {
-                return 0;
+                return this.dhlSegment03Id;
             }
-            set { }
+            set { this.dhlSegment03Id = value; }
         }
         public Int32 ParagraphFID
         {
             get
             {
-                return 0;
+                return this.paragraphFID;
             }
-            set { }
+            set { this.paragraphFID = value; }
         }
         public String OriginalVideoPath
         {
             get
             {
-                return null;
+                return this.originalVideoPath;
             }
-            set { }
+            set { this.originalVideoPath = value; }
         }
         public String OriginalVideoFileName
         {
             get
             {
-                return null;
+                return this.originalVideoFileName;
             }
-            set { }
+            set { this.originalVideoFileName = value; }
         }
         public Nullable<Boolean> ShowOriginalVideoFilePathYN
         {
             get
             {
-                return null;
+                return this.showOriginalVideoFilePathYN;
             }
-            set { }
+            set { this.showOriginalVideoFilePathYN = value; }
         }
         public String VideoPath
         {
             get
             {
-                return null;
+                return this.videoPath;
             }
-            set { }
+            set { this.videoPath = value; }
         }
         public String VideoFileName
         {
             get
             {
-                return null;
+                return this.videoFileName;
             }
-            set { }
+            set { this.videoFileName = value; }
         }
         public Nullable<Boolean> ShowVideoFilePathYN
         {
             get
             {
-                return null;
+                return this.showVideoFilePathYN;
             }
-            set { }
+            set { this.showVideoFilePathYN = value; }
         }
         public String VideoTitle
         {
             get
             {
-                return null;
+                return this.videoTitle;
             }
-            set { }
+            set { this.videoTitle = value; }
         }
         public String VideoDescription
         {
             get
             {
-                return null;
+                return this.videoDescription;
             }
-            set { }
+            set { this.videoDescription = value; }
         }
         public Nullable<decimal> LastViewedPosition
         {
             get
             {
-                return null;
+                return this.lastViewedPosition;
             }
-            set { }
+            set { this.lastViewedPosition = value; }
         }
         public Nullable<byte> LastVoiceValue
         {
             get
             {
-                return null;
+                return this.lastVoiceValue;
             }
-            set { }
+            set { this.lastVoiceValue = value; }
         }
         public Nullable<decimal> LastPlaySpeedValue
         {
             get
             {
-                return null;
+                return this.lastPlaySpeedValue;
             }
-            set { }
+            set { this.lastPlaySpeedValue = value; }
         }
         public String OnlineVideoID
         {
             get
             {
-                return null;
+                return this.onlineVideoID;
             }
-            set { }
+            set { this.onlineVideoID = value; }
         }
         public String OnlineVideoSearchExpression
         {
             get
             {
-                return null;
+                return this.onlineVideoSearchExpression;
             }
-            set { }
+            set { this.onlineVideoSearchExpression = value; }
         }
         public String OnlineVideoPlaylistID
         {
             get
             {
-                return null;
+                return this.onlineVideoPlaylistID;
             }
-            set { }
+            set { this.onlineVideoPlaylistID = value; }
         }
         public Nullable<DateTime> CreationDateTime
         {
             get
             {
-                return null;
+                return this.creationDateTime;
             }
-            set { }
+            set { this.creationDateTime = value; }
         }
         public Nullable<Boolean> DuplicateInCatalogYN
         {
             get
             {
-                return null;
+                return this.duplicateInCatalogYN;
             }
-            set { }
+            set { this.duplicateInCatalogYN = value; }
         }
         public Nullable<Boolean> DuplicateInDBYN
         {
             get
             {
-                return null;
+                return this.duplicateInDBYN;
             }
-            set { }
+            set { this.duplicateInDBYN = value; }
         }
         public Nullable<int> CountNofOnlineVideoViews
         {
             get
             {
-                return null;
+                return this.countNofOnlineVideoViews;
             }
-            set { }
+            set { this.countNofOnlineVideoViews = value; }
         }
         public Nullable<int> CountNofOfflineVideoViews
         {
             get
             {
-                return null;
+                return this.countNofOfflineVideoViews;
             }
-            set { }
+            set { this.countNofOfflineVideoViews = value; }
         }
         public Nullable<long> CountOnlineVideoViewTimeInSeconds
         {
             get
             {
-                return null;
+                return this.countOnlineVideoViewTimeInSeconds;
             }
-            set { }
+            set { this.countOnlineVideoViewTimeInSeconds = value; }
         }
         public Nullable<long> CountOfflineVideoViewTimeInSeconds
         {
             get
             {
-                return null;
+                return this.countOfflineVideoViewTimeInSeconds;
             }
-            set { }
+            set { this.countOfflineVideoViewTimeInSeconds = value; }
+        }
+        public bool IsDeletedYN
+        {
+            get
+            {
+                return this.isDeletedYN;
+            }
+            set { this.isDeletedYN = value; }
+        }
+        public short OrderID
+        {
+            get
+            {
+                return this.orderID;
+            }
+            set { this.orderID = value; }
+        }
+        public Guid ObjectGuid
+        {
+            get
+            {
+                return this.objectGuid;
+            }
+            set { this.objectGuid = value; }
         }
     }
 }

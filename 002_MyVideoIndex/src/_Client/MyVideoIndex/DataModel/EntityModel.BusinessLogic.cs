@@ -1,7 +1,7 @@
 using System;
 
 namespace CaldaZa {
-    public class DocumentVideo_L01 {
+    public partial class DocumentVideo_L01 {
 
         public Guid DocumentVideo_L01_ID { get; set; }
         public Guid DocumentFID { get; set; }
@@ -32,5 +32,12 @@ namespace CaldaZa {
         public DocumentVideo_L01() {
             DocumentFID = Guid.NewGuid();
         }
+
+        public bool IsDeletedYN { get; set; }
+
+        public short OrderID { get; set; }
+
+        public Guid ObjectGuid { get; set; }
+        public virtual DocumentHeader_L01 DocumentHeader_L01 { get; set; }
     }
 }

@@ -64,5 +64,11 @@ namespace CaldaZa
         public long? CountOnlineVideoViewTimeInSeconds { get; set; }
 
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
+
+        public bool IsDeletedYN { get; set; }
+
+        public short OrderID { get; set; }
+
+        public Guid ObjectGuid { get; set; }
     }
 }

@@ -32,5 +32,8 @@ namespace CaldaZa
 		public System.String AttachmentPath {get;set;}
 		public System.String AttachmentFileName {get;set;}
 		public System.DateTime? CreationDateTime {get;set;}
+		public bool IsDeletedYN { get; set; }
+		public short OrderID { get; set; }
+		public Guid ObjectGuid { get; set; }
 	}
 }

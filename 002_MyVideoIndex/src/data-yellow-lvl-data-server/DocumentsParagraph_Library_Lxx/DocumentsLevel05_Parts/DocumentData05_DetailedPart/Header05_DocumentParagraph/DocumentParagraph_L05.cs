@@ -70,6 +70,9 @@ public Nullable<decimal> AC2DRLocationFromLeft { get; set; }
 public Nullable<decimal> AC3DRLocationFromLeft { get; set; }
 public Nullable<System.DateTime> CreateDateTime { get; set; }
 public Nullable<System.DateTime> ModificiationDateTime { get; set; }
+public bool IsDeletedYN { get; set; }
+public short OrderID { get; set; }
+public Guid ObjectGuid { get; set; }
 public void OnRDParagraph01Changed()
 {
 }
@@ -78,13 +81,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L01(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L01.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L01.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L01.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L01.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L01.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L01.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L01.DParagraph01,
         DParagraph02 = copysource_DP_L01.DParagraph02,
 
@@ -153,13 +157,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L02(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L02.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L02.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L02.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L02.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L02.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L02.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L02.DParagraph01,
         DParagraph02 = copysource_DP_L02.DParagraph02,
 
@@ -228,13 +233,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L03(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L03.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L03.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L03.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L03.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L03.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L03.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L03.DParagraph01,
         DParagraph02 = copysource_DP_L03.DParagraph02,
 
@@ -303,13 +309,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L04(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L04.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L04.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L04.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L04.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L04.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L04.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L04.DParagraph01,
         DParagraph02 = copysource_DP_L04.DParagraph02,
 
@@ -378,13 +385,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L05(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L05.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L05.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L05.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L05.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L05.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L05.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L05.DParagraph01,
         DParagraph02 = copysource_DP_L05.DParagraph02,
 
@@ -453,13 +461,14 @@ public static DocumentParagraph_L05 Duplicate_DocumentParagraph_L06(CaldaZa.Docu
     var self = new DocumentParagraph_L05()
     {
         DocumentParagraph_L05_ID = Guid.NewGuid(),
-        DocumentFID = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
+        DocumentFID = destination_DocumentHeader_L05.DocumentFID,
+        ObjectGuid = destination_DocumentHeader_L05.DocumentHeader_L05_ID,
         ParagraphID = copysource_DP_L06.ParagraphID + appendMaxParagraphID,
-        DHL_01_FID = copysource_DP_L06.DHL_01_FID,
-        DHL_02_FID = copysource_DP_L06.DHL_02_FID,
-        DHL_03_FID = copysource_DP_L06.DHL_03_FID,
-        DHL_04_FID = copysource_DP_L06.DHL_04_FID,
-        DHL_05_FID = copysource_DP_L06.DHL_05_FID,
+        DHL_01_FID = destination_DocumentHeader_L05.DHL_01_FID,
+        DHL_02_FID = destination_DocumentHeader_L05.DHL_02_FID,
+        DHL_03_FID = destination_DocumentHeader_L05.DHL_03_FID,
+        DHL_04_FID = destination_DocumentHeader_L05.DHL_04_FID,
+        DHL_05_FID = destination_DocumentHeader_L05.DHL_05_ID,
         DParagraph01 = copysource_DP_L06.DParagraph01,
         DParagraph02 = copysource_DP_L06.DParagraph02,
 

@@ -1,0 +1,9 @@
+namespace CaldaZa
+{
+    public class CloudDocumentFilter
+    {
+        public short UserID { get; set; }
+
+        public string DF_DocName { get; set; }
+    }
+}

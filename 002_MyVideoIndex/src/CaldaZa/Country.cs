@@ -1,0 +1,8 @@
+namespace CaldaZa
+{
+    public class Country
+    {
+        public string Code { get; set; }
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.Reflection;
+using System.Text.RegularExpressions;
+
+namespace CaldaZa
+{
+    public static class DocumentParagraph_L04_Duplicate
+    {
+        /// <summary>
+        /// Fills dP04 with the paragraph fields of a paragraph of any level (L01..L06) and hangs it under the destination header.
+        /// The last three arguments are passed as false, null, null by every caller and take no part in the copy.
+        /// </summary>
+        public static void OnDP_L04_Duplicate(this object copysource_DP_Lnn, ref DocumentParagraph_L04 dP04, DocumentHeader_L04 destination_DocumentHeader_L04, bool unusedYN, object unused1, object unused2)
+        {
+            foreach (PropertyInfo target in typeof(DocumentParagraph_L04).GetProperties())
+            {
+                if (Regex.IsMatch(target.Name, @"^(DocumentParagraph_L\d\d_ID|DocumentFID|DHL_\d\d_FID|ObjectGuid|IsDeletedYN|OrderID)$")) continue;
+                if (!target.PropertyType.IsValueType && target.PropertyType != typeof(string)) continue;
+
+                PropertyInfo source = copysource_DP_Lnn.GetType().GetProperty(target.Name);
+                if (source != null && source.PropertyType == target.PropertyType)
+                {
+                    target.SetValue(dP04, source.GetValue(copysource_DP_Lnn));
+                }
+            }
+
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DHL_01_FID = destination_DocumentHeader_L04.DHL_01_FID;
+            dP04.DHL_02_FID = destination_DocumentHeader_L04.DHL_02_FID;
+            dP04.DHL_03_FID = destination_DocumentHeader_L04.DHL_03_FID;
+            dP04.DHL_04_FID = destination_DocumentHeader_L04.DHL_04_ID;
+            dP04.ObjectGuid = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
+        }
+    }
+}

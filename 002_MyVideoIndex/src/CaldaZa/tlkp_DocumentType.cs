@@ -1,0 +1,8 @@
+namespace CaldaZa
+{
+    public class tlkp_DocumentType
+    {
+        public short DocumentTypeID { get; set; }
+        public string DocumentTypeName { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace CaldaZa
+{
+    public class tlkp_PublishStatus
+    {
+        public byte PublishStatusID { get; set; }
+        public string PublishStatusName { get; set; }
+    }
+}
