@@ -24,7 +24,6 @@ namespace CaldaZa
                 }
             }
 
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
             dP04.DHL_01_FID = destination_DocumentHeader_L04.DHL_01_FID;
             dP04.DHL_02_FID = destination_DocumentHeader_L04.DHL_02_FID;
             dP04.DHL_03_FID = destination_DocumentHeader_L04.DHL_03_FID;
