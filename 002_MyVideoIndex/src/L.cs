@@ -34,7 +34,7 @@ namespace DocumentEditor
 
             DocumentHeader_L03 DestinationDocumentHeaderForLoop = DestDocument.DocumentHeader;
 
-            IEnumerable<DocumentParagraph_L03> ParagraphsToCopy = from s in sourceEntities.DocumentParagraph_L03
+            IEnumerable<DocumentParagraph_L03> ParagraphsToCopy = from s in sourceEntities.DocumentParagraph_L03s
                                                                  where s.DocumentHeader.Id == SourceDocumentHeaderForLoop.Id
                                                                  select s;
 

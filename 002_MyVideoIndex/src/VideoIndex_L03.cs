@@ -1,7 +1,4 @@
-using Google.Apis.Services;
-using Google.Apis.YouTube.v3;
 using CaldaZa;
-using CaldaZa.Annotations;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
@@ -30,8 +27,8 @@ namespace Lessons.Level03
         {
             DocumentVideo_L03 Result;
 
-            Result = db.DocumentVideo_L03.Where(x => x.DocumentParagraphID == Doc_P.ID && x.Abandon == 0 &&
-                x.Document.HouseId == this.db.HouseId).FirstOrDefault();
+            Result = db.DocumentVideo_L03s.Where(x => x.ParagraphFID == Doc_P.ParagraphID && x.IsDeletedYN == false &&
+                x.DocumentFID == Doc_P.DocumentFID).FirstOrDefault();
 
             return Result;
         }
@@ -40,16 +37,16 @@ namespace Lessons.Level03
         {
             ObservableCollection<DocumentVideo_L03> Result = new ObservableCollection<DocumentVideo_L03>();
 
-            var Qu = Doc.DocumentParagraph_L03.Where(x => x.Subject != null && x.Abandon == 0);
+            var Qu = Doc.DocumentParagraph_L03s.Where(x => x.DParagraph01 != null && x.IsDeletedYN == false);
 
-            foreach (var li in Qu.OrderBy(x => x.Created)) Result.Add(MapParagraph(li));
+            foreach (var li in Qu.OrderBy(x => x.CreateDateTime)) Result.Add(MapParagraph(li));
 
             return Result;
         }
 
         public void AddVideo(DocumentVideo_L03 DV_P)
         {
-            if (DV_P.ID == 0) db.DocumentVideo_L03.Add(DV_P);
+            if (DV_P.DocumentVideo_L03_ID == System.Guid.Empty) db.DocumentVideo_L03s.Add(DV_P);
         }
 
         private bool DocVideo_L03_Start()

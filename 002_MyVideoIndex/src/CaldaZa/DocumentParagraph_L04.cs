@@ -351,6 +351,11 @@ namespace CaldaZa
             get;
             set;
         }
+        public virtual System.Collections.Generic.ICollection<DocumentImage_L04> DocumentImages_L04
+        {
+            get;
+            set;
+        }
         public void OnRDParagraph01Changed()
         {
         }

@@ -68,5 +68,7 @@ namespace CaldaZa
         public short OrderID { get; set; }
 
         public Guid ObjectGuid { get; set; }
+        public Guid? DocumentParagraphID_Ref { get; set; }
+        public virtual DocumentParagraph_L05 DocumentParagraph { get; set; }
     }
 }

@@ -41,5 +41,7 @@ public class DocumentVideo_L04
     public bool IsDeletedYN { get; set; }
     public short OrderID { get; set; }
     public Guid ObjectGuid { get; set; }
+    public Guid? DocumentParagraphID_Ref { get; set; }
+    public virtual DocumentParagraph_L04 DocumentParagraph { get; set; }
 }
 }

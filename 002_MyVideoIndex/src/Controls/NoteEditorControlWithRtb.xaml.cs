@@ -22,7 +22,7 @@ namespace DocumentTreeLoading2
         internal System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentHeader_L04> LoadLevel4FromHeader3(CaldaZa.DocumentHeader_L03 Selected, bool Level_5 = false, bool Level_4 = true, bool Level_3 = false)
         {
             Level4Headers = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentHeader_L04>();
-            var ReList = Context_Deg.DocumentHeader_L03.FirstOrDefault(Re => Re.ID == Selected.ID)
+            var ReList = Context_Deg.DocumentHeader_L03s.FirstOrDefault(Re => Re.ID == Selected.ID)
                 .Relatives_Getting_l04_Arrayed_Nonadded(Level_5, Level_4, Level_3);
             if (ReList != null && ReList.Count() > 0)
                 foreach (var r in ReList)
@@ -47,14 +47,14 @@ namespace DocumentTreeLoading2
                         {
                             CaldaZa.DocumentHeader_L04 rem = null;
                             // для документов первый приоритет - для тех, у которых в заголовках есть слово_search
-                            rem = Context_Deg.DocumentHeader_L04.FirstOrDefault(x => x.ID == l_Id && x.ParentId == DocStub.ID && x.Name.ToUpper().Contains(Watched_SearchStr.ToUpper()));
+                            rem = Context_Deg.DocumentHeader_L04s.FirstOrDefault(x => x.ID == l_Id && x.ParentId == DocStub.ID && x.Name.ToUpper().Contains(Watched_SearchStr.ToUpper()));
                             if (rem != null)
                             {
                                 WatchedSearchHeaders.Add(rem);
                                 continue;
                             }
                             // 2nd level
-                            IEnumerable<CaldaZa.DocumentHeader_L04> myRem = Context_Deg.DocumentHeader_L04.Where(x => x.ID == l_Id && x.ParentId == DocStub.ID);
+                            IEnumerable<CaldaZa.DocumentHeader_L04> myRem = Context_Deg.DocumentHeader_L04s.Where(x => x.ID == l_Id && x.ParentId == DocStub.ID);
                             if (myRem.Count() > 1)
                                 myRem = myRem.AsEnumerable().Where(x => x.Document.ParentId == Selected.ID);
 
@@ -85,7 +85,7 @@ namespace DocumentTreeLoading2
             List<Guid> l_Ids = new List<Guid>();
             if (string.IsNullOrEmpty(Name))
                 return l_Ids;
-            l_Ids = Context_Deg.DocumentHeader_L04.Where(x => x.Name.Contains(Name)).Select(x => x.ID).Distinct().ToList();
+            l_Ids = Context_Deg.DocumentHeader_L04s.Where(x => x.Name.Contains(Name)).Select(x => x.ID).Distinct().ToList();
             return l_Ids;
         }
 
@@ -179,7 +179,7 @@ namespace DocumentTreeLoading2
 
         internal bool IsDocumentInEntities(CaldaZa.LMatrixEntities Context, CaldaZa.Document Selected_DH_L03_Item, Guid Selected_Guid)
         {
-            var Selected_DH_L04_Item = Context.DocumentHeader_L04.FirstOrDefault(x => x.ID == Selected_Guid && x.ParentId == Selected_DH_L03_Item.ID);
+            var Selected_DH_L04_Item = Context.DocumentHeader_L04s.FirstOrDefault(x => x.ID == Selected_Guid && x.ParentId == Selected_DH_L03_Item.ID);
             if (Selected_DH_L04_Item != null && Selected_DH_L04_Item.IsB0_RelativeItem == false)
             {
                 if (Level5Headers != null && Level5Headers.Count() > 0)

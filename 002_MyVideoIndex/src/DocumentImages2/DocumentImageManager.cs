@@ -10,18 +10,21 @@ namespace DocumentImages2
 	{
 		private readonly object imagesLock = new object();
 
+		private readonly LMatrixEntities context;
+
 		public ObservableCollection<DocumentImage_L04> Images;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public DocumentImageManager(LMatrixEntities d)
 		{
+			context = d;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ObservableCollection<DocumentImage_L04> GetParagraphImages(DocumentParagraph_L04 d)
 		{
 			Images = new ObservableCollection<DocumentImage_L04>();
-			d.DocumentImages_L04.Load();
+			context.Entry(d).Collection(p => p.DocumentImages_L04).Load();
 			Parallel.ForEach(d.DocumentImages_L04, (DocumentImage_L04 image) => AddImage(image));
 			return Images;
 		}
@@ -30,13 +33,13 @@ namespace DocumentImages2
 		public ObservableCollection<DocumentImage_L04> GetDocumentImages(Document d)
 		{
 			Images = new ObservableCollection<DocumentImage_L04>();
-			d.DocumentParagraphs.Load();
-			d.DocumentImages_L04.Load();
+			context.Entry(d).Collection(p => p.DocumentParagraphs).Load();
+			context.Entry(d).Collection(p => p.DocumentImages_L04).Load();
 			if (d.DocumentParagraphs.Any())
 			{
 				foreach (DocumentParagraph_L04 paragraph in d.DocumentParagraphs)
 				{
-					paragraph.DocumentImages_L04.Load();
+					context.Entry(paragraph).Collection(p => p.DocumentImages_L04).Load();
 					Parallel.ForEach(paragraph.DocumentImages_L04, (DocumentImage_L04 image) => AddImage(image));
 				}
 			}

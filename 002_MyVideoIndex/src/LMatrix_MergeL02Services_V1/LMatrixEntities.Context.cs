@@ -103,6 +103,15 @@ namespace CaldaZa
             modelBuilder.Entity<DocumentVideo_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentInfo_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentAttachment_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L01s).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L02s).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L03s).WithRequired(e => e.Document).HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraphs).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasMany(e => e.DocumentImages_L04).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<DocumentParagraph_L04>().HasMany(e => e.DocumentImages_L04).WithOptional().HasForeignKey(e => e.DocumentParagraphID_Ref);
+            modelBuilder.Entity<DocumentVideo_L04>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
+            modelBuilder.Entity<DocumentVideo_L05>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
+            modelBuilder.Entity<DocumentVideo_L06>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<Constraint>().HasOptional(e => e.CodeListNumeric).WithMany(e => e.Constraints).HasForeignKey(e => e.CodeListNumericFID);
             modelBuilder.Entity<Constraint>().HasOptional(e => e.CodeListAlfanumeric).WithMany(e => e.Constraints).HasForeignKey(e => e.CodeListAlfanumericFID);
         }

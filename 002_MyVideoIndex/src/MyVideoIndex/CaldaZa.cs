@@ -1121,6 +1121,8 @@ public class DocumentParagraph_L03
 		}
 	}
 	
+	public virtual Document Document { get; set; }
+	
 	[MethodImpl(MethodImplOptions.NoInlining)]
     public void OnRDParagraph01Changed()
     {

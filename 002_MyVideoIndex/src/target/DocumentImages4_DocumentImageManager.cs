@@ -15,7 +15,7 @@ namespace DocumentImages4
             System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03> result;
             try
             {
-                bool flag = d.Document.id <= 0;
+                bool flag = d.Document.DocumentID == Guid.Empty;
                 if (flag)
                 {
                     result = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03>();
@@ -25,7 +25,7 @@ namespace DocumentImages4
                     result = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03>(this.context.Set<CaldaZa.DocumentImage_L03>().Where(
                         delegate(CaldaZa.DocumentImage_L03 m)
                         {
-                            bool flag2 = m.DocumentId != d.Document.id;
+                            bool flag2 = m.DocumentFID != d.Document.DocumentID;
                             bool result2;
                             if (flag2)
                             {
@@ -33,8 +33,8 @@ namespace DocumentImages4
                             }
                             else
                             {
-                                int paragraphIndex = m.ParagraphIndex;
-                                int? num = d.index;
+                                int paragraphIndex = m.ParagraphFID;
+                                int? num = d.ParagraphID;
                                 result2 = (paragraphIndex == num.GetValueOrDefault() & num != null);
                             }
                             return result2;
@@ -54,7 +54,7 @@ namespace DocumentImages4
             System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03> result;
             try
             {
-                bool flag = d.id <= 0;
+                bool flag = d.DocumentID == Guid.Empty;
                 if (flag)
                 {
                     result = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03>();
@@ -64,7 +64,7 @@ namespace DocumentImages4
                     result = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentImage_L03>(this.context.Set<CaldaZa.DocumentImage_L03>().Where(
                         delegate(CaldaZa.DocumentImage_L03 m)
                         {
-                            return m.DocumentId == d.id;
+                            return m.DocumentFID == d.DocumentID;
                         }
                     ));
                 }

@@ -45,33 +45,33 @@ namespace MyVideoIndex.ViewModel
       {
         using (var context = new LMatrixEntities())
         {
-          this.DH_L01s = new ObservableCollection<DocumentHeader_L01>(from x in context.DocumentHeader_L01 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L02s = new ObservableCollection<DocumentHeader_L02>(from x in context.DocumentHeader_L02 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L03s = new ObservableCollection<DocumentHeader_L03>(from x in context.DocumentHeader_L03 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L04s = new ObservableCollection<DocumentHeader_L04>(from x in context.DocumentHeader_L04 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L05s = new ObservableCollection<DocumentHeader_L05>(from x in context.DocumentHeader_L05 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L06s = new ObservableCollection<DocumentHeader_L06>(from x in context.DocumentHeader_L06 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L01s = new ObservableCollection<DocumentHeader_L01>(from x in context.DocumentHeader_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L02s = new ObservableCollection<DocumentHeader_L02>(from x in context.DocumentHeader_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L03s = new ObservableCollection<DocumentHeader_L03>(from x in context.DocumentHeader_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L04s = new ObservableCollection<DocumentHeader_L04>(from x in context.DocumentHeader_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L05s = new ObservableCollection<DocumentHeader_L05>(from x in context.DocumentHeader_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L06s = new ObservableCollection<DocumentHeader_L06>(from x in context.DocumentHeader_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DP_L01s = new ObservableCollection<DocumentParagraph_L01>(from x in context.DocumentParagraph_L01 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L02s = new ObservableCollection<DocumentParagraph_L02>(from x in context.DocumentParagraph_L02 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L03s = new ObservableCollection<DocumentParagraph_L03>(from x in context.DocumentParagraph_L03 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L04s = new ObservableCollection<DocumentParagraph_L04>(from x in context.DocumentParagraph_L04 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L05s = new ObservableCollection<DocumentParagraph_L05>(from x in context.DocumentParagraph_L05 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L06s = new ObservableCollection<DocumentParagraph_L06>(from x in context.DocumentParagraph_L06 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L01s = new ObservableCollection<DocumentParagraph_L01>(from x in context.DocumentParagraph_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L02s = new ObservableCollection<DocumentParagraph_L02>(from x in context.DocumentParagraph_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L03s = new ObservableCollection<DocumentParagraph_L03>(from x in context.DocumentParagraph_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L04s = new ObservableCollection<DocumentParagraph_L04>(from x in context.DocumentParagraph_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L05s = new ObservableCollection<DocumentParagraph_L05>(from x in context.DocumentParagraph_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L06s = new ObservableCollection<DocumentParagraph_L06>(from x in context.DocumentParagraph_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DI_L01s = new ObservableCollection<DocumentImage_L01>(from x in context.DocumentImage_L01 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L02s = new ObservableCollection<DocumentImage_L02>(from x in context.DocumentImage_L02 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L03s = new ObservableCollection<DocumentImage_L03>(from x in context.DocumentImage_L03 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L04s = new ObservableCollection<DocumentImage_L04>(from x in context.DocumentImage_L04 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L05s = new ObservableCollection<DocumentImage_L05>(from x in context.DocumentImage_L05 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L06s = new ObservableCollection<DocumentImage_L06>(from x in context.DocumentImage_L06 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L01s = new ObservableCollection<DocumentImage_L01>(from x in context.DocumentImage_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L02s = new ObservableCollection<DocumentImage_L02>(from x in context.DocumentImage_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L03s = new ObservableCollection<DocumentImage_L03>(from x in context.DocumentImage_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L04s = new ObservableCollection<DocumentImage_L04>(from x in context.DocumentImage_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L05s = new ObservableCollection<DocumentImage_L05>(from x in context.DocumentImage_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L06s = new ObservableCollection<DocumentImage_L06>(from x in context.DocumentImage_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DV_L01s = new ObservableCollection<DocumentVideo_L01>(from x in context.DocumentVideo_L01 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L02s = new ObservableCollection<DocumentVideo_L02>(from x in context.DocumentVideo_L02 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L03s = new ObservableCollection<DocumentVideo_L03>(from x in context.DocumentVideo_L03 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L04s = new ObservableCollection<DocumentVideo_L04>(from x in context.DocumentVideo_L04 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L05s = new ObservableCollection<DocumentVideo_L05>(from x in context.DocumentVideo_L05 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L06s = new ObservableCollection<DocumentVideo_L06>(from x in context.DocumentVideo_L06 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L01s = new ObservableCollection<DocumentVideo_L01>(from x in context.DocumentVideo_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L02s = new ObservableCollection<DocumentVideo_L02>(from x in context.DocumentVideo_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L03s = new ObservableCollection<DocumentVideo_L03>(from x in context.DocumentVideo_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L04s = new ObservableCollection<DocumentVideo_L04>(from x in context.DocumentVideo_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L05s = new ObservableCollection<DocumentVideo_L05>(from x in context.DocumentVideo_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L06s = new ObservableCollection<DocumentVideo_L06>(from x in context.DocumentVideo_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
         }
       }
@@ -177,7 +177,7 @@ namespace MyVideoIndex.ViewModel
         {
           ObservableCollection<DH_L01_TreeViewItem_ViewModel> _dh_L01_Items = new ObservableCollection<DH_L01_TreeViewItem_ViewModel>();
 
-          var items = from x in context.DocumentHeader_L01 where x.DocumentID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x;
+          var items = from x in context.DocumentHeader_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x;
 
           DH_L01_TreeViewItem_ViewModel selectedItem = null;
           SystemTypeCache.Invoke((ThreadStart)(() => selectedItem = this.ViewModel_RefTo_View.DH_L01_TreeView.SelectedItem as DH_L01_TreeViewItem_ViewModel));
@@ -211,7 +211,7 @@ namespace MyVideoIndex.ViewModel
             }
             _dh_L01_Items.Add(vm_PE);
 
-            if (context.DocumentHeader_L02.FirstOrDefault(p => p.DocumentID == this.Document.DocumentID && item.OrderID < p.OrderID && p.DOH_UID == item.DOH_UID) != null)
+            if (context.DocumentHeader_L02s.FirstOrDefault(p => p.DocumentFID == this.Document.DocumentID && item.OrderID < p.OrderID && p.DOH_UID == item.DOH_UID) != null)
               vm_PE.SublevelState = 1;
             else
               vm_PE.SublevelState = 0;
@@ -337,13 +337,13 @@ namespace MyVideoIndex.ViewModel
             }
             else
             {
-              var document = context.Document.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
+              var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
               this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000))));
             }
           }
           else
           {
-            var document = context.Document.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
+            var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
             this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000))));
           }
           SystemTypeCache.LoadFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
@@ -496,7 +496,7 @@ namespace MyVideoIndex.ViewModel
         if (this.document == null) return null;
         using (var context = new LMatrixEntities())
         {
-          this.document = (from x in context.Document where x.DocumentID == this.document.DocumentID && x.IsDeletedYN == false select x).FirstOrDefault();
+          this.document = (from x in context.Documents where x.DocumentID == this.document.DocumentID && x.IsDeletedYN == false select x).FirstOrDefault();
         }
 
         return this.document;

@@ -36,14 +36,14 @@ namespace XMLExportImport
         {
             this.objContext = context;
             
-            this.document = this.objContext.Documents.SqlQueryEx("SELECT * from tDocument WITH (NOLOCK) WHERE rDocument='" + documentID.ToString() + "'").First<Document>();
+            this.document = this.objContext.Documents.SqlQuery("SELECT * from tDocument WITH (NOLOCK) WHERE rDocument='" + documentID.ToString() + "'").First<Document>();
         }
 
         public void SaveOne(Document document)
         {
             if (this.objContext != null)
             {
-                this.objContext.Documents.ApplyCurrentValues(document);
+                this.objContext.Entry(this.objContext.Documents.Find(document.DocumentID)).CurrentValues.SetValues(document);
             }
 
             this.objContext.SaveChanges();
@@ -53,7 +53,7 @@ namespace XMLExportImport
         {
             if (this.objContext != null)
             {
-                this.objContext.Documents.ApplyCurrentValues(this.document);
+                this.objContext.Entry(this.objContext.Documents.Find(this.document.DocumentID)).CurrentValues.SetValues(this.document);
             }
 
             this.objContext.SaveChanges();
@@ -61,7 +61,7 @@ namespace XMLExportImport
 
         public void DeleteOne(Document document)
         {
-            this.objContext.Documents.DeleteObject(document);
+            this.objContext.Documents.Remove(document);
             this.objContext.SaveChanges();
         }
 
@@ -91,7 +91,7 @@ namespace XMLExportImport
 
             foreach (Document documentItem in raw)
             {
-                documentItem.gContact.Load(); // zajistí naplnění reference na gContact, kterou SQL query jinak nenačetla                     
+                objContext.Entry(documentItem).Reference(d => d.gContact).Load(); // zajistí naplnění reference na gContact, kterou SQL query jinak nenačetla                     
                 list.Add(documentItem);
             }
 
@@ -120,7 +120,7 @@ namespace XMLExportImport
             {
                 if (documentItem.rDocument != sourceDocument.rDocument)  // fix bugu u nonstop providne, kde zdroj=cíl - dalo se tím obejít - taky se muze list nastavit jako Read Only
                 {
-                    documentItem.gContact.Load(); // zajistí naplnění reference na gContact, která jinak se SQL query přímo nenačetla 
+                    objContext.Entry(documentItem).Reference(d => d.gContact).Load(); // zajistí naplnění reference na gContact, která jinak se SQL query přímo nenačetla 
                     list.Add(documentItem);
                 }
             }

@@ -360,6 +360,20 @@ namespace CaldaZa
         /// </summary>
         public long? CountTotalOfflineVideoViewTimeInSeconds { get; set; }
 
+        /// <summary>
+        /// IsDeletedYN, Boolean
+        /// </summary>
+        public bool IsDeletedYN { get; set; }
+
+        /// <summary>
+        /// The document's paragraphs and images, by DocumentFID
+        /// </summary>
+        public virtual System.Collections.Generic.ICollection<DocumentParagraph_L01> DocumentParagraph_L01s { get; set; }
+        public virtual System.Collections.Generic.ICollection<DocumentParagraph_L02> DocumentParagraph_L02s { get; set; }
+        public virtual System.Collections.Generic.ICollection<DocumentParagraph_L03> DocumentParagraph_L03s { get; set; }
+        public virtual System.Collections.Generic.ICollection<DocumentParagraph_L04> DocumentParagraphs { get; set; }
+        public virtual System.Collections.Generic.ICollection<DocumentImage_L04> DocumentImages_L04 { get; set; }
+
     } // End of Document class 
 
 } // End of namespace

@@ -28,10 +28,10 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L05> GetHeaderParagraphs(DocumentHeader_L05 parentNode)
         {
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L05
+                from d in sqlEntities.DocumentParagraph_L05s
                 where d.ParentId == parentNode.ParagraphHeadingId
 
-                    && d.DocumentID == parentNode.DocumentID
+                    && d.DocumentFID == parentNode.DocumentFID
                     && d.ParagraphHeading.ParagraphTypeId == 2
                 select d;
 
@@ -43,7 +43,7 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L05> GetDocumentParagraphsByName(Document document, string paraPath)
         {
             var doc_para_list =
-                (from d in sqlEntities.DocumentParagraph_L05
+                (from d in sqlEntities.DocumentParagraph_L05s
                  join h in sqlEntities.ParagraphHeading
                  on d.ParagraphHeadingId equals h.ParagraphHeadingId
                  where d.DocumentID == document.DocumentID
@@ -69,7 +69,7 @@ namespace DocumentParagraphs
             {
 
                 var Firstparagraphs =
-                    from d in sqlEntities.DocumentParagraph_L05
+                    from d in sqlEntities.DocumentParagraph_L05s
                     where (d.NodePath == path_string)
 
 
@@ -81,7 +81,7 @@ namespace DocumentParagraphs
                     var parentID = Firstparagraphs.First().ParagraphHeading.ParagraphHeadingId;
 
                     var paragraphs =
-                            from d in sqlEntities.DocumentParagraph_L05
+                            from d in sqlEntities.DocumentParagraph_L05s
                             where (d.ParentId == parentID && d.ParagraphHeading.RootDataNode == true)
 
 
@@ -107,8 +107,8 @@ namespace DocumentParagraphs
 
 
             var doc_para_list1 =
-                from d in sqlEntities.DocumentHeader_L05
-                where d.DocumentID == document.DocumentID
+                from d in sqlEntities.DocumentHeader_L05s
+                where d.DocumentFID == document.DocumentID
                     && d.ParagraphHeadingTypeId == 2
                 select d;
 
@@ -129,7 +129,7 @@ namespace DocumentParagraphs
         internal void AssignPageNumber(Document document, int ParagraphHeadingTypeId)
         {
             var doc_para_list =
-                (from d in sqlEntities.DocumentParagraph_L05
+                (from d in sqlEntities.DocumentParagraph_L05s
                  join h in sqlEntities.ParagraphHeading
                  on d.ParagraphHeadingId equals h.ParagraphHeadingId
 
@@ -145,12 +145,12 @@ namespace DocumentParagraphs
         {
 
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L06
+                from d in sqlEntities.DocumentParagraph_L06s
                 where d.ParentId == parentNode.Id
                 && d.ParentId != null
                 && d.NodePath != null
 
-                && d.DocumentID == parentNode.DocumentID
+                && d.DocumentFID == parentNode.DocumentID
                 orderby d.ParagraphOrder
                 select d;
 
@@ -163,12 +163,12 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L06> GetTreeLevel2Paragraphs(DH_L02_TreeViewItem_ViewModel parentNode)
         {
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L06
+                from d in sqlEntities.DocumentParagraph_L06s
                 where d.ParentId == parentNode.Id
                 && d.ParentId != null
                 && d.NodePath != null
 
-                && d.DocumentID == parentNode.DocumentID
+                && d.DocumentFID == parentNode.DocumentID
                 orderby d.ParagraphOrder
                 select d;
 
@@ -179,12 +179,12 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L06> GetTreeLevel3Paragraphs(DH_L03_TreeViewItem_ViewModel parentNode)
         {
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L06
+                from d in sqlEntities.DocumentParagraph_L06s
                 where d.ParentId == parentNode.Id
                 && d.ParentId != null
                 && d.NodePath != null
 
-                && d.DocumentID == parentNode.DocumentID
+                && d.DocumentFID == parentNode.DocumentID
                 orderby d.ParagraphOrder
                 select d;
 
@@ -195,12 +195,12 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L06> GetTreeLevel4Paragraphs(DH_L04_TreeViewItem_ViewModel parentNode)
         {
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L06
+                from d in sqlEntities.DocumentParagraph_L06s
                 where d.ParentId == parentNode.Id
                 && d.ParentId != null
                 && d.NodePath != null
 
-                && d.DocumentID == parentNode.DocumentID
+                && d.DocumentFID == parentNode.DocumentID
                 orderby d.ParagraphOrder
                 select d;
 
@@ -211,12 +211,12 @@ namespace DocumentParagraphs
         internal ObservableCollection<DocumentParagraph_L06> GetTreeLevel5Paragraphs(DH_L05_TreeViewItem_ViewModel parentNode)
         {
             var doc_para_list =
-                from d in sqlEntities.DocumentParagraph_L06
+                from d in sqlEntities.DocumentParagraph_L06s
                 where d.ParentId == parentNode.Id
                 && d.ParentId != null
                 && d.NodePath != null
 
-                && d.DocumentID == parentNode.DocumentID
+                && d.DocumentFID == parentNode.DocumentID
                 orderby d.ParagraphOrder
                 select d;
 
@@ -231,7 +231,7 @@ namespace DocumentParagraphs
             document_on_page.Caption = input_document.Caption;
             document_on_page.DocumentCode = input_document.DocumentCode;
 
-            EntityState entitystate = entities.ObjectStateManager.GetObjectStateEntry(document_on_page).State;
+            EntityState entitystate = entities.Entry(document_on_page).State;
 
 
             bool saveFailed;
@@ -241,17 +241,17 @@ namespace DocumentParagraphs
 
                 try
                 {
-                    entities.Document.ApplyCurrentValues(document_on_page);
+                    entities.Entry(entities.Documents.Find(document_on_page.DocumentID)).CurrentValues.SetValues(document_on_page);
 
                     int valresult = entities.SaveChanges();
                     saveFailed = false;
                 }
-                catch (OptimisticConcurrencyException ex)
+                catch (System.Data.Entity.Infrastructure.DbUpdateConcurrencyException ex)
                 {
                     saveFailed = true;
 
                     // Update the values of the entity that failed to save from the store
-                    entities.Refresh(RefreshMode.StoreWins, ex.StateEntries.Single().Entity);
+                    ex.Entries.Single().Reload();
                 }
             } while (saveFailed);
 
@@ -272,7 +272,7 @@ namespace DocumentParagraphs
 
         internal void RemoveParagraph(DocumentParagraph_L05 itemtoRename)
         {
-            Entities.ApplyCurrentValues("DocumentParagraph_L05", itemtoRename);
+            Entities.Entry(Entities.DocumentParagraph_L05s.Find(itemtoRename.DocumentParagraph_L05_ID)).CurrentValues.SetValues(itemtoRename);
         }
     }
 }

@@ -107,8 +107,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             if (this.DocumentVideo_Lnn_ID != Guid.Empty)
             {
-                this.Context.AttachTo("DocumentVideo_L01", documentVideo_L01);
-                this.Context.ObjectStateManager.ChangeObjectState(documentVideo_L01, System.Data.Entity.EntityState.Modified);
+                this.Context.DocumentVideo_L01s.Attach(documentVideo_L01);
+                this.Context.Entry(documentVideo_L01).State = System.Data.Entity.EntityState.Modified;
             }
         } //Implementation OK 
 

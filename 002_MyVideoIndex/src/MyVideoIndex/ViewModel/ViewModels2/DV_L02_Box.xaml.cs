@@ -573,7 +573,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void DeleteOne()
             {
             _owner.OwnedVideos.Remove(this);
-            _context.DocumentVideos_L02.Remove(DV_Lnn);
+            _context.DocumentVideo_L02s.Remove(DV_Lnn);
 
             SaveOne();
             OnPropertyChanged("OwnedVideos");
@@ -581,7 +581,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 		public void SaveOne()
 			{
-			_context.SaveOne1();
+			_context.SaveChanges();
 			}
 
         #endregion  // Public Method(s)

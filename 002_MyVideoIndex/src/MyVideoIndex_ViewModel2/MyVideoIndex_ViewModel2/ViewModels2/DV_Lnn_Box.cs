@@ -279,8 +279,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       var ownerBP_Ln =
         context.ParagraphBM_L01.First(e_ => e_.ParagraphBM_L01_ID == ownerDP_Lnn.ParagraphFID);
       var dbDV_Lnn =
-        context.DocumentVideo_L03.First(e_ => e_.DocumentVideo_L03_ID == DocumentVideo_Lnn_ID);
-      context.DocumentVideo_L03.Remove(dbDV_Lnn);
+        context.DocumentVideo_L03s.First(e_ => e_.DocumentVideo_L03_ID == DocumentVideo_Lnn_ID);
+      context.DocumentVideo_L03s.Remove(dbDV_Lnn);
 
       ownerBP_Ln.DocumentVideo_L03.Remove(dbDV_Lnn);
 

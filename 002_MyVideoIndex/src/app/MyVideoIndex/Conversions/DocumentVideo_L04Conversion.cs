@@ -13,13 +13,13 @@ internal class VideoController04
     public VideoController04(LMatrixEntities DatabaseContext)
     {
         _databaseContext = DatabaseContext;
-        _videoDatabase = DatabaseContext.DocumentVideo_L04;
+        _videoDatabase = DatabaseContext.DocumentVideo_L04s;
 
 
     }
     public DocumentVideo_L04 FindVideo(DocumentParagraph_L04 DocumentRootVideo)
     {
-        return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L04ID && DocumentVideoWhere.IsEnabled == true).FirstOrDefault();
+        return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L04_ID && DocumentVideoWhere.IsDeletedYN == false).FirstOrDefault();
     }
     public ObservableCollection<DocumentVideo_L04> GetVideos(Document DocumentRootVideos)
     {
@@ -29,8 +29,8 @@ internal class VideoController04
         Videos = _videoDatabase.Local;
 
         Videos = new ObservableCollection<DocumentVideo_L04>(from x in Videos
-                                                             where x.IsEnabled == true
-                                                             && x.DocumentParagraph.DocumentID_Ref == DocumentRootVideos.DocumentID
+                                                             where x.IsDeletedYN == false
+                                                             && x.DocumentParagraph.DocumentFID == DocumentRootVideos.DocumentID
                                                              select x);
 
         return Videos;
@@ -39,7 +39,7 @@ internal class VideoController04
     }
     public void AddVideo(DocumentVideo_L04 DocumentRootVideoItem)
     {
-        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsEnabled == true)
+        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsDeletedYN == false)
         {
             _videoDatabase.Add(DocumentRootVideoItem);
         }

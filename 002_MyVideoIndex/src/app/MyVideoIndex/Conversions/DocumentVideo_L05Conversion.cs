@@ -13,13 +13,13 @@ internal class VideoController05
     public VideoController05(LMatrixEntities DatabaseContext)
     {
         _databaseContext = DatabaseContext;
-        _videoDatabase = DatabaseContext.DocumentVideo_L05;
+        _videoDatabase = DatabaseContext.DocumentVideo_L05s;
      
 
     }
     public DocumentVideo_L05 FindVideo(DocumentParagraph_L05 DocumentRootVideo)
     {
-       return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L05ID && DocumentVideoWhere.IsEnabled == true).FirstOrDefault();
+       return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L05_ID && DocumentVideoWhere.IsDeletedYN == false).FirstOrDefault();
     }
     public ObservableCollection<DocumentVideo_L05> GetVideos(Document DocumentRootVideos)
     {
@@ -28,15 +28,15 @@ internal class VideoController05
         VideoList = _videoDatabase.Local;
 
         VideoList = new ObservableCollection<DocumentVideo_L05>(from x in VideoList
-                                                                where x.IsEnabled == true
-                                                                && x.DocumentParagraph.DocumentID_Ref == DocumentRootVideos.DocumentID
+                                                                where x.IsDeletedYN == false
+                                                                && x.DocumentParagraph.DocumentFID == DocumentRootVideos.DocumentID
                                                                 select x);
 
         return VideoList;
     }
     public void AddVideo(DocumentVideo_L05 DocumentRootVideoItem)
     {
-        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsEnabled == true)
+        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsDeletedYN == false)
         {
             _videoDatabase.Add(DocumentRootVideoItem);
         }

@@ -13,13 +13,13 @@ internal class VideoController06
     public VideoController06(LMatrixEntities DatabaseContext)
     {
         _databaseContext = DatabaseContext;
-        _videoDatabase = DatabaseContext.DocumentVideo_L06;
+        _videoDatabase = DatabaseContext.DocumentVideo_L06s;
 
 
     }
     public DocumentVideo_L06 FindVideo(DocumentParagraph_L06 DocumentRootVideo)
     {
-        return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L06ID && DocumentVideoWhere.IsEnabled == true).FirstOrDefault();
+        return _videoDatabase.Where(DocumentVideoWhere => DocumentVideoWhere.DocumentParagraphID_Ref == DocumentRootVideo.DocumentParagraph_L06_ID && DocumentVideoWhere.IsDeletedYN == false).FirstOrDefault();
     }
     public ObservableCollection<DocumentVideo_L06> GetVideos(Document DocumentRootVideos)
     {
@@ -29,15 +29,15 @@ internal class VideoController06
         VideoCollection = _videoDatabase.Local;
 
         VideoCollection = new ObservableCollection<DocumentVideo_L06>(from x in VideoCollection
-                                                                      where x.IsEnabled == true
-                                                                      && x.DocumentParagraph.DocumentID_Ref == DocumentRootVideos.DocumentID
+                                                                      where x.IsDeletedYN == false
+                                                                      && x.DocumentParagraph.DocumentFID == DocumentRootVideos.DocumentID
                                                                       select x);
 
         return VideoCollection;
     }
     public void AddVideo(DocumentVideo_L06 DocumentRootVideoItem)
     {
-        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsEnabled == true)
+        if (FindVideo(DocumentRootVideoItem.DocumentParagraph) == null && DocumentRootVideoItem.IsDeletedYN == false)
         {
             _videoDatabase.Add(DocumentRootVideoItem);
         }

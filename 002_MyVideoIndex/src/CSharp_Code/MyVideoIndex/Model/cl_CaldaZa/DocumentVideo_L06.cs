@@ -70,5 +70,7 @@ namespace CaldaZa
         public short OrderID { get; set; }
 
         public Guid ObjectGuid { get; set; }
+        public Guid? DocumentParagraphID_Ref { get; set; }
+        public virtual DocumentParagraph_L06 DocumentParagraph { get; set; }
     }
 }

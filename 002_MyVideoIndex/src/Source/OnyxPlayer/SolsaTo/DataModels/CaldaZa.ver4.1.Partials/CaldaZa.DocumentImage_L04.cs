@@ -35,5 +35,6 @@ namespace CaldaZa
 		public bool IsDeletedYN { get; set; }
 		public short OrderID { get; set; }
 		public Guid ObjectGuid { get; set; }
+		public Guid? DocumentParagraphID_Ref { get; set; }
 	}
 }
