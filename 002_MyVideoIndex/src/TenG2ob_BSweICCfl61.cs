@@ -372,9 +372,9 @@ namespace MyVideoIndex.ViewModel
 			int CounterEmptyStatus = 0;
 			foreach(Document document in SortedDocuments)
 			{
-				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) && !String.IsNullOrEmpty(document.CategoryFK.ToString()) && (document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFK == Convert.ToInt32(Enums.DocumentType.Video)) )
+				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) && !String.IsNullOrEmpty(document.DocCategoryFID.ToString()) && (document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video)) )
 					exportDocuments.Add(document);
-				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) || String.IsNullOrEmpty(document.CategoryFK.ToString())))
+				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) || String.IsNullOrEmpty(document.DocCategoryFID.ToString())))
 				{
 					ChangeStatusBarText(String.Format(LanguageTool.CurrentCultureDictionary.Document_Incomplete,(++CounterEmptyStatus)), "Red");
 					return;
@@ -441,9 +441,9 @@ namespace MyVideoIndex.ViewModel
 							Utility.RemoveEncryptedTempFile(encryptedPath);
 							// Update Document in the context ...
 							Document importedDocument = LoadExportCatalogIntoContext(destinationFilePath);
-							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocumentName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
+							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
 							importedDocument.WebsiteCompanyBrand = this.Context.WebsiteCompanyBrands.FirstOrDefault(m => m.WebsiteCompanyBrandID == importedDocument.WebsiteCompanyBrandFK && m.IsActive);
-							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.CategoryFK && m.IsActive);
+							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.DocCategoryFID && m.IsActive);
 							importedDocument.Industry = this.Context.Industries.FirstOrDefault(m => m.IndustryID == importedDocument.IndustryFK && m.IsActive);
 
                             #region Load Videos
@@ -594,7 +594,7 @@ namespace MyVideoIndex.ViewModel
 		{
 			Document document = DocumentBusiness.AddNewDocumentToCatalog((int)currentCatalogID, _CurrentGUUserID, App.WebsiteShortCode, LanguageTool.GetLUCultureInfo().Name);
 			
-			ObservableCollection< Document > sorted = new ObservableCollection<Document>(from i in (from d in this.Context.Documents where d.IsActive && d.CatalogFK == (int)currentCatalogID && d.GUUserFK == _CurrentGUUserID && d.DocumentTypeFK != (int)Enums.DocumentType.Category && d.DocumentTypeFK != (int)Enums.DocumentType.Marketing select d).AsNoTracking() orderby i.DocumentOrderNumber select i);
+			ObservableCollection< Document > sorted = new ObservableCollection<Document>(from i in (from d in this.Context.Documents where d.IsActive && d.CatalogFK == (int)currentCatalogID && d.PublisherGUUserFID == _CurrentGUUserID && d.DocumentTypeFID != (int)Enums.DocumentType.Category && d.DocumentTypeFID != (int)Enums.DocumentType.Marketing select d).AsNoTracking() orderby i.DocumentOrderNumber select i);
 			_SortedDocuments = sorted;
 			_SelectedDocument = _SortedDocuments.First(m => m.DocumentID == document.DocumentID);
 			
@@ -645,7 +645,7 @@ namespace MyVideoIndex.ViewModel
         void OnCopyDocumentContent()
         {
             if (SelectedDocument != null)
-                Clipboard.SetText(SelectedDocument.DocumentName + Environment.NewLine + SelectedDocument.LongDescription);
+                Clipboard.SetText(SelectedDocument.DocName + Environment.NewLine + SelectedDocument.DocDescription);
         }
 		
 		private ICommand _OpenDocumentPointsCommand;
@@ -661,7 +661,7 @@ namespace MyVideoIndex.ViewModel
 		
 		public void OnOpenDocumentPoints(object param)
 		{
-			ObservableCollection<Document> _documents = new ObservableCollection<Document>(from doc in Context.Documents where doc.DocumentFK == SelectedDocument.DocumentID && doc.IsActive && doc.DocumentTypeFK == (int)Enums.DocumentType.Point select doc);
+			ObservableCollection<Document> _documents = new ObservableCollection<Document>(from doc in Context.Documents where doc.DocumentFK == SelectedDocument.DocumentID && doc.IsActive && doc.DocumentTypeFID == (int)Enums.DocumentType.Point select doc);
 			(new List_DocumentPoints_View(_documents)).ShowDialog();
 		}
 

@@ -63,6 +63,8 @@ namespace CaldaZa
 
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
 
+        public bool? MutedYN { get; set; }
+
         public bool IsDeletedYN { get; set; }
 
         public short OrderID { get; set; }

@@ -38,6 +38,7 @@ public class DocumentVideo_L04
     public Nullable<int> CountNofOfflineVideoViews { get; set; }
     public Nullable<long> CountOnlineVideoViewTimeInSeconds { get; set; }
     public Nullable<long> CountOfflineVideoViewTimeInSeconds { get; set; }
+    public Nullable<bool> MutedYN { get; set; }
     public bool IsDeletedYN { get; set; }
     public short OrderID { get; set; }
     public Guid ObjectGuid { get; set; }

@@ -138,11 +138,11 @@ namespace XMLExportImport
                     // Insert into database a single row. Use the context, that is given for all methods in the metodc chain
                     NewDocument = context.Documents.Add(new CaldaZa.Document()
                     {
-                        Title = "Import_Title_" + DroppedWebDocument.FileName,
-                        Date = DateTime.Now,
+                        DocName = "Import_Title_" + DroppedWebDocument.FileName,
+                        CreationDateTime = DateTime.Now,
                         ReferenceDate = DateTime.Now,
-                        GridID = Guid.NewGuid(),
-                        DC_CREATORGridID = CurrentGUUserID
+                        DocumentID = Guid.NewGuid(),
+                        PublisherGUUserFID = CurrentGUUserID
                     });
                     #endregion
 
@@ -200,7 +200,7 @@ namespace XMLExportImport
                         table1.Date = DateTime.FromBinary(queryTableStartTimeInNanosecs); // [DateTime]
                         table1.Decimal = 0;
                         table1.Description = "";
-                        table1.DOC_GridID = NewDocument.GridID;
+                        table1.DOC_GridID = NewDocument.DocumentID;
                         table1.PUB_GridID = table.ExternalFileGuid;
                         table1.TABLE_EXPORTNR = 0;
                         table1.TABLE_SEQUENCENR = 0;
@@ -258,11 +258,11 @@ namespace XMLExportImport
                     // Insert into database a single row. Use the context, that is given for all methods in the call stack chain
                     newDocument = context.Documents.Add(new CaldaZa.Document()
                     {
-                        Title = "Import_Minden_Project_XML_InformációkBÓL-" + FileDatabaseObject.Name.ToString(),
-                        Date = DateTime.Now,
+                        DocName = "Import_Minden_Project_XML_InformációkBÓL-" + FileDatabaseObject.Name.ToString(),
+                        CreationDateTime = DateTime.Now,
                         ReferenceDate = DateTime.Now,
-                        GridID = Guid.NewGuid(),
-                        DC_CREATORGridID = currentGUUserID
+                        DocumentID = Guid.NewGuid(),
+                        PublisherGUUserFID = currentGUUserID
                     });
                     #endregion
 
@@ -322,11 +322,11 @@ namespace XMLExportImport
                 #region Create new document in the database
                 CaldaZa.Document newDocument = context.Documents.Add(new CaldaZa.Document()
                 {
-                    Title = "Import_Minden_Project_XML_InformációkBÓL-" + webDocument.OriginalPathAndFileName,
-                    Date = DateTime.Now,
+                    DocName = "Import_Minden_Project_XML_InformációkBÓL-" + webDocument.OriginalPathAndFileName,
+                    CreationDateTime = DateTime.Now,
                     ReferenceDate = DateTime.Now,
-                    GridID = Guid.NewGuid(),
-                    DC_CREATORGridID = CurrentGUUserID,
+                    DocumentID = Guid.NewGuid(),
+                    PublisherGUUserFID = CurrentGUUserID,
                     FullURLAddress = webDocument.OriginalPathAndFileName,
                 });
 
@@ -344,7 +344,7 @@ namespace XMLExportImport
 
                 foreach (CaldaZa.Table currentTable in NewDocument.Tables1)
                 {
-                    currentTable.DOC_GridID = NewDocument.GridID;
+                    currentTable.DOC_GridID = NewDocument.DocumentID;
                 }
 
                 #endregion

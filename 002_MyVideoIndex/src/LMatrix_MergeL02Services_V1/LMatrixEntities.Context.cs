@@ -12,7 +12,7 @@ namespace CaldaZa
         {
             modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();
 
-            modelBuilder.Entity<Category>().HasKey(e => e.CategoryId);
+            modelBuilder.Entity<Category>().HasKey(e => e.CategoryID);
             modelBuilder.Entity<CloudDocumentFilter>().HasKey(e => e.UserID);
             modelBuilder.Entity<CodeListAlfanumeric>().HasKey(e => e.CodeListAlfanumericID);
             modelBuilder.Entity<CodeListItemsAlfanumeric>().HasKey(e => e.CodeListAlfanumericItemID);
@@ -108,6 +108,8 @@ namespace CaldaZa
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L03s).WithRequired(e => e.Document).HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraphs).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentImages_L04).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
+            modelBuilder.Entity<Document>().HasOptional(e => e.Category).WithMany().HasForeignKey(e => e.DocCategoryFID);
+            modelBuilder.Entity<Document>().HasMany(e => e.Tables1).WithRequired().HasForeignKey(e => e.DOC_GridID).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentParagraph_L04>().HasMany(e => e.DocumentImages_L04).WithOptional().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<DocumentVideo_L04>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<DocumentVideo_L05>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);

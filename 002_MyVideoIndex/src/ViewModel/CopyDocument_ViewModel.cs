@@ -47,8 +47,8 @@ namespace MyVideoIndex.ViewModel
                 {
                     Document documentfileback = new Document(SourceDocument.FilePath);
                     documentfileback.PopulateMyDocument();
-                    if (SourceDocument.Title != documentfileback.Title && SourceDocument.TextData != documentfileback.TextData && SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
-                    if (SourceDocument.Title != documentfileback.Title) documentfileback.Title = SourceDocument.Title;
+                    if (SourceDocument.DocName != documentfileback.DocName && SourceDocument.TextData != documentfileback.TextData && SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
+                    if (SourceDocument.DocName != documentfileback.DocName) documentfileback.DocName = SourceDocument.DocName;
                     if (SourceDocument.TextData != documentfileback.TextData) documentfileback.TextData = SourceDocument.TextData;
                     if (SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage)
                     {

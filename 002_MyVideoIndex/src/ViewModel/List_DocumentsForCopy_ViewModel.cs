@@ -25,14 +25,14 @@ namespace MyVideoIndex.ViewModel
         {
             _view._copyDocument_view._viewModel.SourceDocument = document;
             _view._copyDocument_view._viewModel.DocumentLookup = Documents.ToList();
-            _view._copyDocument_view.Title = $"Edit the document {document.Title}.  {Constants.maximizetoseemoreoptions}...";
+            _view._copyDocument_view.Title = $"Edit the document {document.DocName}.  {Constants.maximizetoseemoreoptions}...";
             _view._copyDocument_view.Show();
         }
         public void OpenDocumentForCopy(Document document)
         {
             _view._copyDocument_view._viewModel.DestinationDocument = document;
             _view._copyDocument_view._viewModel.DocumentLookup = Documents.ToList();
-            _view._copyDocument_view.Title = $"Overwrite {document.Title}.  {Constants.maximizetoseemoreoptions}...";
+            _view._copyDocument_view.Title = $"Overwrite {document.DocName}.  {Constants.maximizetoseemoreoptions}...";
             _view._copyDocument_view.Show();
         }
         public override bool Equals(object obj)

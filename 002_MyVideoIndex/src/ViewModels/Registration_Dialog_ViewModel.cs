@@ -202,7 +202,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 CaldaZa.Message message = new CaldaZa.Message();
                 message._Event_DateAndTime = DateTime.Now;
                 message._LGuid = _Current_Lxoc._LGuid;
-                message._Recipient = _Current_Lxoc.Email;
+                message._Recipient = _Current_Lxoc.email;
                 message._Sender = MyVideoIndex.Properties.Settings.Default.EmailAdminAccount;
                 message._Subject = "Online Registration";
                 message._Body = "New online Registration Completed. Lxoc.LGuid =" + _Current_Lxoc._LGuid;

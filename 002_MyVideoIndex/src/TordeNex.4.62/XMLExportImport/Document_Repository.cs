@@ -118,7 +118,7 @@ namespace XMLExportImport
 
             foreach (Document documentItem in raw)
             {
-                if (documentItem.rDocument != sourceDocument.rDocument)  // fix bugu u nonstop providne, kde zdroj=cíl - dalo se tím obejít - taky se muze list nastavit jako Read Only
+                if (documentItem.DocumentID != sourceDocument.DocumentID)  // fix bugu u nonstop providne, kde zdroj=cíl - dalo se tím obejít - taky se muze list nastavit jako Read Only
                 {
                     objContext.Entry(documentItem).Reference(d => d.gContact).Load(); // zajistí naplnění reference na gContact, která jinak se SQL query přímo nenačetla 
                     list.Add(documentItem);

@@ -374,6 +374,12 @@ namespace CaldaZa
         public virtual System.Collections.Generic.ICollection<DocumentParagraph_L04> DocumentParagraphs { get; set; }
         public virtual System.Collections.Generic.ICollection<DocumentImage_L04> DocumentImages_L04 { get; set; }
 
+        /// <summary>
+        /// The document's category (DocCategoryFID) and tables (Table.DOC_GridID)
+        /// </summary>
+        public virtual Category Category { get; set; }
+        public virtual System.Collections.Generic.ICollection<Table> Tables1 { get; set; }
+
     } // End of Document class 
 
 } // End of namespace

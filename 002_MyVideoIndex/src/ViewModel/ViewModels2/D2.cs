@@ -227,9 +227,9 @@ namespace DocumentParagraphs
         internal bool AreDocumentsEquivalent(LMatrixEntities entities, Document document_on_page, Document input_document)
         {
             // rename on round trip
-            document_on_page.Title = input_document.Title;
+            document_on_page.DocName = input_document.DocName;
             document_on_page.Caption = input_document.Caption;
-            document_on_page.DocumentCode = input_document.DocumentCode;
+            document_on_page.DocCodeID = input_document.DocCodeID;
 
             EntityState entitystate = entities.Entry(document_on_page).State;
 

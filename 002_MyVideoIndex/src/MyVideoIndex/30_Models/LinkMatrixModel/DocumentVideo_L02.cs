@@ -44,6 +44,7 @@ namespace CaldaZa
         public Nullable<int> CountNofOfflineVideoViews { get; set; }
         public Nullable<long> CountOnlineVideoViewTimeInSeconds { get; set; }
         public Nullable<long> CountOfflineVideoViewTimeInSeconds { get; set; }
+        public bool MutedYN { get; set; }
 
         public bool IsDeletedYN { get; set; }
 

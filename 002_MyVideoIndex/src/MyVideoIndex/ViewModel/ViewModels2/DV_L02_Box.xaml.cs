@@ -94,11 +94,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			{
 			get
 				{
-				return _documentVideo_L02.Document_02_FID;
+				return _documentVideo_L02.DocumentFID;
 				}
 			set
 				{
-				_documentVideo_L02.Document_02_FID = value;
+				_documentVideo_L02.DocumentFID = value;
 
 				OnPropertyChanged("DocumentFID");
 				}
@@ -108,11 +108,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			{
 			get
 				{
-				return _documentVideo_L02.DP_L02_FID;
+				return _documentVideo_L02.ParagraphFID;
 				}
 			set
 				{
-				_documentVideo_L02.DP_L02_FID = value;
+				_documentVideo_L02.ParagraphFID = value;
 
 				OnPropertyChanged("ParagraphFID");
 				}

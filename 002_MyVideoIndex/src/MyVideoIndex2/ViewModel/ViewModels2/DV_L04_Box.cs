@@ -208,15 +208,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.DV_Lnn?.VideoPath_1 ?? "";
+                return this.DV_Lnn?.VideoPath ?? "";
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((this.DV_Lnn?.VideoPath_1 ?? "") == value)
+                if ((this.DV_Lnn?.VideoPath ?? "") == value)
                     return;
 
-                this.DV_Lnn.VideoPath_1 = value;
+                this.DV_Lnn.VideoPath = value;
 
                 OnPropertyChanged();
             }
@@ -226,15 +226,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.DV_Lnn?.VideoFileName_1 ?? "";
+                return this.DV_Lnn?.VideoFileName ?? "";
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((this.DV_Lnn?.VideoFileName_1 ?? "") == value)
+                if ((this.DV_Lnn?.VideoFileName ?? "") == value)
                     return;
 
-                this.DV_Lnn.VideoFileName_1 = value;
+                this.DV_Lnn.VideoFileName = value;
 
                 OnPropertyChanged();
             }
@@ -484,15 +484,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.DV_Lnn?.DuplicateInCatalog_YN;
+                return this.DV_Lnn?.DuplicateInCatalogYN;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((this.DV_Lnn?.DuplicateInCatalog_YN).Equals(value))
+                if ((this.DV_Lnn?.DuplicateInCatalogYN).Equals(value))
                     return;
 
-                this.DV_Lnn.DuplicateInCatalog_YN = value;
+                this.DV_Lnn.DuplicateInCatalogYN = value;
 
                 OnPropertyChanged();
             }
@@ -503,15 +503,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.DV_Lnn?.DuplicateInDB_YN;
+                return this.DV_Lnn?.DuplicateInDBYN;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((this.DV_Lnn?.DuplicateInDB_YN).Equals(value))
+                if ((this.DV_Lnn?.DuplicateInDBYN).Equals(value))
                     return;
 
-                this.DV_Lnn.DuplicateInDB_YN = value;
+                this.DV_Lnn.DuplicateInDBYN = value;
 
                 OnPropertyChanged();
             }

@@ -31,6 +31,7 @@ namespace CaldaZa
         private Nullable<int> countNofOfflineVideoViews;
         private Nullable<long> countOnlineVideoViewTimeInSeconds;
         private Nullable<long> countOfflineVideoViewTimeInSeconds;
+        private Nullable<Boolean> mutedYN;
         private bool isDeletedYN;
         private short orderID;
         private Guid objectGuid;
@@ -249,6 +250,14 @@ namespace CaldaZa
                 return this.countOfflineVideoViewTimeInSeconds;
             }
             set { this.countOfflineVideoViewTimeInSeconds = value; }
+        }
+        public Nullable<Boolean> MutedYN
+        {
+            get
+            {
+                return this.mutedYN;
+            }
+            set { this.mutedYN = value; }
         }
         public bool IsDeletedYN
         {

@@ -225,9 +225,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       }
 
     public string OnlineVideoID {
-      get { return DV_Lnn.OnlineVideoId; }
+      get { return DV_Lnn.OnlineVideoID; }
       set {
-        DV_Lnn.OnlineVideoId = value;
+        DV_Lnn.OnlineVideoID = value;
         RaisePropertyChanged("OnlineVideoID");
         RaisePropertyChanged("OnlineVideoValidDependentVisibility");
         RaisePropertyChanged("OnlineVideoValidDependentReverseVisibility");
@@ -254,8 +254,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
     }
 
     public string OnlineVideoPlaylistID {
-      get { return DV_Lnn.OnlineVideoPlaylistId; }
-      set { DV_Lnn.OnlineVideoPlaylistId = value;
+      get { return DV_Lnn.OnlineVideoPlaylistID; }
+      set { DV_Lnn.OnlineVideoPlaylistID = value;
             RaisePropertyChanged("OnlineVideoPlaylistID");
       }
     }
@@ -321,9 +321,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       dvLnnNew.CountOnlineVideoViewTimeInSeconds = DV_Lnn.CountOnlineVideoViewTimeInSeconds;
       dvLnnNew.CountOfflineVideoViewTimeInSeconds = DV_Lnn.CountOfflineVideoViewTimeInSeconds;
 
-      dvLnnNew.OnlineVideoId = DV_Lnn.OnlineVideoId;
+      dvLnnNew.OnlineVideoID = DV_Lnn.OnlineVideoID;
       dvLnnNew.OnlineVideoSearchExpression = DV_Lnn.OnlineVideoSearchExpression;
-      dvLnnNew.OnlineVideoPlaylistId = DV_Lnn.OnlineVideoPlaylistId;
+      dvLnnNew.OnlineVideoPlaylistID = DV_Lnn.OnlineVideoPlaylistID;
 
 
       #endregion ASSIGN_PROPS_BP_Ln_FROM_src

@@ -36,8 +36,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             init_TreeViewItem_ViewModel
                 (edit_DocumentPoints_ViewModel
-                , dh_l01.DocHeader_L01_ID
-                , typeof(DocumentHeader_L01), dh_l01.DocHeader_Tekst
+                , dh_l01.DHL_01_ID
+                , typeof(DocumentHeader_L01), dh_l01.DocHeaderText
                 , dh_l01.DocumentFID, dh_l01.DocumentFID.ToString());
 
             _Context = context;
@@ -49,7 +49,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 new ObservableCollection<DP_L01_Box>();
 
             foreach (DocumentParagraph_L01 dP_L01 in
-                dh_l01.DocumentParagraph_L01s.OrderBy(d => d.DocParagraph_L01_Nr))
+                dh_l01.DocumentParagraph_L01s.OrderBy(d => d.ParagraphID))
             {
                 DP_L01_Box dP_L01_Box = new DP_L01_Box
                     (edit_DocumentPoints_ViewModel, context, dP_L01, threadDelayCounter++);
@@ -65,7 +65,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 new ObservableCollection<TreeViewItem_ViewModel>();
 
             foreach (DocumentHeader_L02 dH_L02 in
-                dh_l01.DocumentHeader_L02s.OrderBy(d => d.DocHeader_L02_Nr))
+                dh_l01.DocumentHeader_L02s.OrderBy(d => d.SecondLevelId))
             {
                 DH_L02_TreeViewItem_ViewModel dH_L02_Item =
                     new DH_L02_TreeViewItem_ViewModel
@@ -109,12 +109,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
         public string DocHeaderText
         {
-            get { return _DocumentHeader_L01.DocHeader_Tekst; }
+            get { return _DocumentHeader_L01.DocHeaderText; }
             set
             {
-                if (_DocumentHeader_L01.DocHeader_Tekst != value)
+                if (_DocumentHeader_L01.DocHeaderText != value)
                 {
-                    _DocumentHeader_L01.DocHeader_Tekst = value;
+                    _DocumentHeader_L01.DocHeaderText = value;
                     _TreeViewItem_ViewModel._DocHeaderText = value;
                     OnPropertyChanged("DocHeaderText");
                     OnPropertyChanged("DocHeaderTextWithIDs");
@@ -137,8 +137,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public int DHL_01_ID
         {
-            get { return _DocumentHeader_L01.DocHeader_L01_ID; }
-            set { _DocumentHeader_L01.DocHeader_L01_ID = value; }
+            get { return _DocumentHeader_L01.DHL_01_ID; }
+            set { _DocumentHeader_L01.DHL_01_ID = value; }
         }
 
         /// <summary>
@@ -494,13 +494,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             base.SaveExpandedState(isExpanded);
 
-            this._DocumentHeader_L01.IsExpandedYN = isExpanded;
+            this._DocumentHeader_L01.ExpandedYN = isExpanded;
             this.Context.SaveChanges();
         }
 
         public override bool DocHeaderTextContainsText(string text)
         {
-            string docHeaderText = _DocumentHeader_L01.DocHeader_Tekst;
+            string docHeaderText = _DocumentHeader_L01.DocHeaderText;
             if (string.IsNullOrEmpty(docHeaderText)) return true;
 
             return docHeaderText.ToLower().Contains(text.ToLower());

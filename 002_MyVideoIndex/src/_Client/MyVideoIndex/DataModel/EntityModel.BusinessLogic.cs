@@ -28,6 +28,7 @@ namespace CaldaZa {
         public int? CountNofOfflineVideoViews { get; set; }
         public long? CountOnlineVideoViewTimeInSeconds { get; set; }
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
+        public bool MutedYN { get; set; }
 
         public DocumentVideo_L01() {
             DocumentFID = Guid.NewGuid();

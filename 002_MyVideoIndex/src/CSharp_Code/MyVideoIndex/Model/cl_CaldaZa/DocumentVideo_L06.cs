@@ -65,6 +65,8 @@ namespace CaldaZa
 
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
 
+        public byte? MutedYN { get; set; }
+
         public bool IsDeletedYN { get; set; }
 
         public short OrderID { get; set; }

@@ -334,7 +334,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void DeleteOne()
         {
-            ((CaldaZa.DocumentVideo_L05)DocumentVideo).DocumentVideo_L05_IsDeleted = true;
+            ((CaldaZa.DocumentVideo_L05)DocumentVideo).IsDeletedYN = true;
 
             EventLogger.Instance().DeleteOne(CaldaZa.Constants.Strings.Database, CaldaZa.Constants.Strings.DocumentVideo_L05, "1"); 
         }
