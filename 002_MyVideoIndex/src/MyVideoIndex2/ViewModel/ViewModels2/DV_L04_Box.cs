@@ -717,7 +717,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DeleteOne()
         {
-            context.DocumentVideo_L04.Remove(this.DV_Lnn);
+            context.DocumentVideo_L04s.Remove(this.DV_Lnn);
         }
         #endregion
 
