@@ -354,46 +354,46 @@ namespace CaldaZa
             }
         }
 
-    private bool isDeletedYN;
+        private bool isDeletedYN;
 
-    public bool IsDeletedYN
-    {
-        get
+        public bool IsDeletedYN
         {
-            return isDeletedYN;
+            get
+            {
+                return isDeletedYN;
+            }
+            set
+            {
+                isDeletedYN = value;
+            }
         }
-        set
-        {
-            isDeletedYN = value;
-        }
-    }
 
-    private short orderID;
+        private short orderID;
 
-    public short OrderID
-    {
-        get
+        public short OrderID
         {
-            return orderID;
+            get
+            {
+                return orderID;
+            }
+            set
+            {
+                orderID = value;
+            }
         }
-        set
-        {
-            orderID = value;
-        }
-    }
 
-    private Guid objectGuid;
+        private Guid objectGuid;
 
-    public Guid ObjectGuid
-    {
-        get
+        public Guid ObjectGuid
         {
-            return objectGuid;
+            get
+            {
+                return objectGuid;
+            }
+            set
+            {
+                objectGuid = value;
+            }
         }
-        set
-        {
-            objectGuid = value;
-        }
-    }
     }
 }

@@ -270,46 +270,40 @@ public class DocumentHeader_L05
 
 
 
-private bool isDeletedYN;
+ private bool isDeletedYN;
 
-public bool IsDeletedYN
-{
-    get
-    {
-        return isDeletedYN;
-    }
-    set
-    {
-        isDeletedYN = value;
-    }
-}
+ public bool IsDeletedYN
+ {
+ get
+ {
+ return isDeletedYN;
+ }
+   set
+ { isDeletedYN = value; }
+ }
 
-private short orderID;
+ private short orderID;
 
-public short OrderID
-{
-    get
-    {
-        return orderID;
-    }
-    set
-    {
-        orderID = value;
-    }
-}
+ public short OrderID
+ {
+ get
+ {
+ return orderID;
+ }
+   set
+ { orderID = value; }
+ }
 
-private System.Guid objectGuid;
+ private System.Guid objectGuid;
 
-public System.Guid ObjectGuid
-{
-    get
-    {
-        return objectGuid;
-    }
-    set
-    {
-        objectGuid = value;
-    }
-}
+ public System.Guid ObjectGuid
+ {
+ get
+ {
+ return objectGuid;
+ }
+   set
+ { objectGuid = value; }
+ }
 }
 }

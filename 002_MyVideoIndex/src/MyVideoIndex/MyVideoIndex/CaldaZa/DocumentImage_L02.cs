@@ -372,46 +372,46 @@ namespace CaldaZa
             }
         }
 
-    private bool isDeletedYN;
+        private bool isDeletedYN;
 
-    public bool IsDeletedYN
-    {
-        get
+        public bool IsDeletedYN
         {
-            return this.isDeletedYN;
+            get
+            {
+                return this.isDeletedYN;
+            }
+            set
+            {
+                this.isDeletedYN = value;
+            }
         }
-        set
-        {
-            this.isDeletedYN = value;
-        }
-    }
 
-    private short orderID;
+        private short orderID;
 
-    public short OrderID
-    {
-        get
+        public short OrderID
         {
-            return this.orderID;
+            get
+            {
+                return this.orderID;
+            }
+            set
+            {
+                this.orderID = value;
+            }
         }
-        set
-        {
-            this.orderID = value;
-        }
-    }
 
-    private Guid objectGuid;
+        private Guid objectGuid;
 
-    public Guid ObjectGuid
-    {
-        get
+        public Guid ObjectGuid
         {
-            return this.objectGuid;
+            get
+            {
+                return this.objectGuid;
+            }
+            set
+            {
+                this.objectGuid = value;
+            }
         }
-        set
-        {
-            this.objectGuid = value;
-        }
-    }
     }
 }
