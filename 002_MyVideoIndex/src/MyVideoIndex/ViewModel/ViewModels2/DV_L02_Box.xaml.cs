@@ -92,11 +92,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			{
 			get
 				{
-				return _documentVideo_L02.Document_02_FID;
+				return _documentVideo_L02.DocumentFID;
 				}
 			set
 				{
-				_documentVideo_L02.Document_02_FID = value;
+				_documentVideo_L02.DocumentFID = value;
 
 				OnPropertyChanged("DocumentFID");
 				}
@@ -106,11 +106,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			{
 			get
 				{
-				return _documentVideo_L02.DP_L02_FID;
+				return _documentVideo_L02.ParagraphFID;
 				}
 			set
 				{
-				_documentVideo_L02.DP_L02_FID = value;
+				_documentVideo_L02.ParagraphFID = value;
 
 				OnPropertyChanged("ParagraphFID");
 				}
@@ -571,7 +571,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void DeleteOne()
             {
             _owner.OwnedVideos.Remove(this);
-            _context.DocumentVideos_L02.Remove(DV_Lnn);
+            _context.DocumentVideo_L02s.Remove(DV_Lnn);
 
             SaveOne();
             OnPropertyChanged("OwnedVideos");
@@ -579,7 +579,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 		public void SaveOne()
 			{
-			_context.SaveOne1();
+			_context.SaveChanges();
 			}
 
         #endregion  // Public Method(s)

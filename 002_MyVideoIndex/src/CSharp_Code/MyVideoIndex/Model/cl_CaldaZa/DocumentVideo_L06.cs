@@ -64,5 +64,15 @@ namespace CaldaZa
         public long? CountOnlineVideoViewTimeInSeconds { get; set; }
 
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
+
+        public byte? MutedYN { get; set; }
+
+        public bool IsDeletedYN { get; set; }
+
+        public short OrderID { get; set; }
+
+        public Guid ObjectGuid { get; set; }
+        public Guid? DocumentParagraphID_Ref { get; set; }
+        public virtual DocumentParagraph_L06 DocumentParagraph { get; set; }
     }
 }
