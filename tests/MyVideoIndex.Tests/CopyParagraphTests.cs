@@ -61,6 +61,23 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
+        public void L03_copy_takes_every_field_and_hangs_under_the_target_header()
+        {
+            var source = Filled<DocumentParagraph_L06>();
+            var header = new DocumentHeader_L03 { DocumentHeader_L03_ID = Guid.NewGuid(), DocumentFID = Guid.NewGuid(), FirstLevelFid = 1, SecondLevelFid = 2, ThirdLevelId = 3 };
+
+            var copy = DocumentParagraph_L03.Duplicate_DocumentParagraph_L06(source, header, 20);
+
+            AssertContentCopied(source, copy);
+            Assert.Equal(source.ParagraphID + 20, copy.ParagraphID);
+            Assert.NotEqual(Guid.Empty, copy.DocumentParagraph_L03_ID);
+            Assert.Equal(header.DocumentFID, copy.DocumentFID);
+            Assert.Equal(new[] { 1, 2, 3 }, new[] { copy.DHL_01_FID, copy.DHL_02_FID, copy.DHL_03_FID });
+            Assert.Equal(header.DocumentHeader_L03_ID, copy.ObjectGuid);
+            Assert.Null(DocumentParagraph_L03.Duplicate_DocumentParagraph_L01(null, header, 0));
+        }
+
+        [Fact]
         public void L04_copy_takes_every_field_and_hangs_under_the_target_header()
         {
             var source = Filled<DocumentParagraph_L02>();
