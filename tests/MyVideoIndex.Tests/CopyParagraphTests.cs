@@ -83,10 +83,10 @@ namespace MyVideoIndex.Tests
             var source = Filled<DocumentParagraph_L02>();
             var header = new DocumentHeader_L04 { DocumentHeader_L04_ID = Guid.NewGuid(), DocumentFID = Guid.NewGuid(), DHL_01_FID = 2, DHL_02_FID = 4, DHL_03_FID = 6, DHL_04_ID = 8 };
 
-            var copy = DocumentParagraph_L04.Duplicate_DocumentParagraph_L02(source, header, 0);
+            var copy = DocumentParagraph_L04.Duplicate_DocumentParagraph_L02(source, header, 30);
 
             AssertContentCopied(source, copy);
-            Assert.Equal(source.ParagraphID, copy.ParagraphID);
+            Assert.Equal(source.ParagraphID + 30, copy.ParagraphID);
             Assert.NotEqual(source.DocumentParagraph_L02_ID, copy.DocumentParagraph_L04_ID);
             Assert.Equal(header.DocumentFID, copy.DocumentFID);
             Assert.Equal(new[] { 2, 4, 6, 8 }, new[] { copy.DHL_01_FID, copy.DHL_02_FID, copy.DHL_03_FID, copy.DHL_04_FID });
