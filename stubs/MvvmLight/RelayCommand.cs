@@ -4,37 +4,16 @@ using System.Windows.Input;
 
 namespace GalaSoft.MvvmLight.Command
 {
-    /// <summary>Runs its execute delegate when its can-execute delegate allows it; WPF's CommandManager raises CanExecuteChanged.</summary>
-    public class RelayCommand : ICommand
+    /// <summary>Runs its execute delegate when its can-execute delegate allows it; the parameter is not used.</summary>
+    public class RelayCommand : RelayCommand<object>
     {
-        private readonly Action _Execute;
-        private readonly Func<bool> _CanExecute;
-
         public RelayCommand(Action execute, Func<bool> canExecute)
+            : base(parameter => execute(), canExecute == null ? null : new Func<object, bool>(parameter => canExecute()))
         {
-            _Execute = execute;
-            _CanExecute = canExecute;
-        }
-
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
-
-        public bool CanExecute(object parameter)
-        {
-            return _CanExecute == null || _CanExecute();
-        }
-
-        public void Execute(object parameter)
-        {
-            if (CanExecute(parameter))
-                _Execute();
         }
     }
 
-    /// <summary>The same with a parameter of type T handed to both delegates.</summary>
+    /// <summary>Runs its execute delegate, with the parameter as T, when its can-execute delegate allows it; WPF's CommandManager raises CanExecuteChanged.</summary>
     public class RelayCommand<T> : ICommand
     {
         private readonly Action<T> _Execute;
