@@ -1,13 +1,8 @@
-using BusinessLib;
 using CefSharp.Wpf;
 using Commands;
-using EntityModel;
 using EventData;
 using HtmlAgilityPack;
-using MyVideoIndex.Controls;
-using MyVideoIndex.Models;
 using MyVideoIndex.ViewModel;
-using MyVideoIndex.ViewModel.Helpers;
 using MyVideoIndex.ViewModel.ViewModels2;
 using MyVideoIndex.Views;
 using System;

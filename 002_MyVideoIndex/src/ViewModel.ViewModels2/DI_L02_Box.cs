@@ -1,11 +1,9 @@
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.DataSource;
 using CaldaZa;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
-using BusinessLib;
 using System.Data.Entity;
 
 namespace MyVideoIndex.ViewModel.ViewModels2

@@ -1,9 +1,6 @@
-using BusinessLib;
 using HtmlAgilityPack;
 using Microsoft.Win32;
 using MyVideoIndex.Model;
-using MyVideoIndex.Model.Model_Extension;
-using MyVideoIndex.View;
 
 using WinForms = System.Windows.Forms;
 
@@ -21,8 +18,6 @@ using Google.Apis.Util;
 using CaldaZa;
 using System.Windows.Interop;
 using System.Windows.Threading;
-using MyVideoIndex.Utility;
-using MyVideoIndex.Utility.Interfaces;
 using NLog;
 using MyVideoIndex.ViewModel.ViewModels2;
 

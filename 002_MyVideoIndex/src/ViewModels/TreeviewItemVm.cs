@@ -1,9 +1,6 @@
 using System.Windows;
 using Google.Apis.YouTube.v3.Data;
-using MediaCatalog.BusinessObjects;
-using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary.Base;
-using YouTube_POC_5.Objects;
 using System.Web;
 using System.Windows.Controls;
 

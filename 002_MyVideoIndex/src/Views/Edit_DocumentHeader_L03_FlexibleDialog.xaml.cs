@@ -7,11 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Controls;
 
 using MyVideoIndex.ViewModel.ViewModels2;
-using MyVideoIndex.BusinessLogic.BusinessLogicDTO;
-using MyVideoIndex.Library;
 using System.Windows.Threading;
-using MyVideoIndex.Models.EntityFramework;
-using MyVideoIndex.BusinessLogic.BusinessLogicControllers;
 
 namespace MyVideoIndex.Views
 {

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;
-using MyVideoIndex.DataProvider;
-using MyVideoIndex.UtilityLibrary.ViewModel;
 using System.Windows.Controls;
 using System.Threading.Tasks;
 using MyVideoIndex.UtilityLibrary;
-using MyVideoIndex.UtilityLibrary.Model;
 using Microsoft.Win32;
 using System.Windows.Input;
 using System.Linq;
@@ -16,11 +13,7 @@ using System.Xml.Serialization;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.ViewModel.ViewModels2;
-using BL;
 using System.Threading;
-using MyVideoIndex.Data;
-using MyVideoIndex.ViewModel.YoutubeResultViewModel;
-using MyVideoIndex.ViewModel.StateModuleViewModels;
 
 namespace MyVideoIndex.UtilityLibrary.Base
 {

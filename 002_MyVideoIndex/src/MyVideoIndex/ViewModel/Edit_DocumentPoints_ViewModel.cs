@@ -1,5 +1,4 @@
 using CaldaZa;
-using MyVideoIndex.CustomEBColumnTemplate;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.ViewModel.ViewModels2;
 using MyVideoIndex.Views;

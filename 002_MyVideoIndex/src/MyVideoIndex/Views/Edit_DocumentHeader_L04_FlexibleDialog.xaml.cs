@@ -8,12 +8,9 @@ using System.Runtime.InteropServices;
 using System.Windows.Interop;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using BusinessLib.BusinessLogic.AllOther;
 using MyVideoIndex.UtilityLibrary.CommandControls;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;
-using MyVideoIndex.PublicInterface;
-using MyVideoIndex.ux;
 
 namespace MyVideoIndex.Views
 {

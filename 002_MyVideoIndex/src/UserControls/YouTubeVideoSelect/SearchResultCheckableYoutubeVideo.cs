@@ -2,13 +2,9 @@ using Google.Apis.YouTube.v3.Data;
 using MyVideoIndex.UtilityLibrary.Base;
 using YouTubeLib = global::Google.Apis.YouTube.v3.Data;
 using Commands;
-using MyVideoIndex.Global.PublicCode.wwwFeatures;
 using System.Windows;
-using YouTubeVideoPlayerControl;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DemoSplitterPlusMenuButtonX.MediaPlayerControls;
-using NullValueLibrary;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

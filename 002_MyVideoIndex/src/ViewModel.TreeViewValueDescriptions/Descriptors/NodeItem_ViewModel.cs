@@ -2,10 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Ionic.Zip;
-using BusinessLib;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.IOFunctions;
-using LScript_CSharp;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

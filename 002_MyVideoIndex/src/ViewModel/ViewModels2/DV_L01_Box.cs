@@ -8,21 +8,9 @@ using System.Data.Entity.Core.Objects;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.NLog;
-using MyVideoIndex.UtilityLibrary.DataAccess;
-using MyVideoIndex.UtilityLibrary.UserMessages2;
-using MyVideoIndex.UtilityLibrary.DatabaseExceptions;
-using MyVideoIndex.UtilityLibrary.DatabaseUpdate;
 using MyVideoIndex.Model;
-using MyVideoIndex.Model.Model;
-using MyVideoIndex.Declarations.Queries;
-using MyVideoIndex.ViewModel.UserControlWindows2;
-using MyVideoIndex.ViewModel.Windows2;
-using MyVideoIndex.ViewModel.Utilities;
 using CaldaZa;
-using LMatrix_Utilities._Start._UserMessagesUsage;
 using HtmlAgilityPack;
-using MyVideoIndex.UtilityLibrary.Base_Model;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

@@ -1,5 +1,3 @@
-using LMatrix_Service;
-using LMatrix_Service.Web.Models;
 using System;
 
 namespace EventData {

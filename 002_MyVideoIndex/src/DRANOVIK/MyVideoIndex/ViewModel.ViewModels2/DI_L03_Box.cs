@@ -1,12 +1,7 @@
 using System;
-using MyVideoIndex.UtilityLibrary.Extension_Methods;
 using System.Windows.Controls;
 using MyVideoIndex.UtilityLibrary.Base;
-using BusinessLib.DocumentImage.L03_Parts.L04_Paragraph;
-using BusinessLib.DocumentImage.L03_Parts;
 using CaldaZa;
-using BusinessLib.NH;
-using MyVideoIndex.UtilityLibrary.Enums;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

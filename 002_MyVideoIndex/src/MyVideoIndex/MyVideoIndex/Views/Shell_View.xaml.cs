@@ -8,7 +8,6 @@ namespace MyVideoIndex.Views
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Interop;
-    using BusinessLib.Properties;
     using ViewModel;
 
     using MyVideoIndex;
@@ -17,19 +16,13 @@ namespace MyVideoIndex.Views
     using MyVideoIndex.ViewModel;
     using System.ComponentModel;
 
-    using MyVideoIndex.Properties;
 
     using MyVideoIndex.Views;
 
-    using BusinessLib.LocalDBWork.Context;
-    using BusinessLib.LocalDBWork.Infrastructure;
-    using BusinessLib.ShareClasses.Extensions;
     using BusinessLib.ShareClasses.Helpers;
     using MyVideoIndex.UtilityLibrary.CommandControls;
-    using BusinessLib;
     using BusinessLib.Logging;
 
-    using BusinessLib.ProcessingWork;
 
     public partial class Shell_View : Window
     {

@@ -1,6 +1,5 @@
 using System;
 using MyVideoIndex.UtilityLibrary;
-using MyVideoIndex.UtilityLibrary.ViewModelBase;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

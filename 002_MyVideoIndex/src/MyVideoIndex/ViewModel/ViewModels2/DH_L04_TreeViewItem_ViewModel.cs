@@ -1,7 +1,4 @@
-using DataLayer.ViewModels.Shared;
-using DataLayer.ViewModels.VisitedState;
 using CaldaZa;
-using MyVideoIndex.Documentation;
 using System.Windows.Controls;
 
 namespace MyVideoIndex.ViewModel.ViewModels2

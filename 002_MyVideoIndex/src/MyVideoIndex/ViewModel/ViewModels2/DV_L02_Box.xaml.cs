@@ -4,18 +4,8 @@ using CaldaZa;
 using System.IO;
 using System.Windows.Input;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UserControls.UserControlSpecific;
-using MyVideoIndex.R_Directory_N1.RN11_Windows.RN11_LMatrix_Windows;
 using System.Windows;
-using MyVideoIndex.Model_Specific.Messengers;
-using MyVideoIndex.UtilityLibrary.LocalSettings;
-using MyVideoIndex.R_Directory_N1.RN11_Windows.RN10_AddDocuments;
-using MyVideoIndex.R_Directory_N1.RN33_LPrivate_Models.RN33_1_Models;
 using System.Windows.Controls;
-using MyCSharpLibrary.Utilities;
-using CaldaZas;
-using MyVideoIndex.MadCapForms;
-using MyVideoIndex.Model_Specific.DTO;
 using YVI = YouTube_VideoIndex;
 
 namespace MyVideoIndex.ViewModel.ViewModels2

@@ -1,7 +1,6 @@
 using System;
 
 
-using MyVideoIndex.UtilityLibrary.Logger;
 using MyVideoIndex.UtilityLibrary.Base;
 using CaldaZa;
 

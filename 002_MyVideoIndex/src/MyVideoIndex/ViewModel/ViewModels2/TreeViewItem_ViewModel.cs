@@ -2,16 +2,11 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.DATA_MODEL.DatabaseMappingClasses;
-using MyVideoIndex.DATA_MODEL2.DocumentMgmt_Tables_TableAdapters;
 using System.Windows;
 using System.Timers;
-using MyVideoIndex.DATA_MODEL;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using MyVideoIndex.DATA_MODEL2;
 using NLog;
-using MyVideoIndexExceptionLogging;
 using MyVideoIndex.UtilityLibrary;
 using Commands;
 

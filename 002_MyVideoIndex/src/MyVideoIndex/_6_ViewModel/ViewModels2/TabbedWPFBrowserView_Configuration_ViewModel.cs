@@ -3,7 +3,6 @@ using System.Timers;
 using System.Windows;
 using System.Windows.Media;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.Class;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

@@ -5,11 +5,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     using HtmlAgilityPack;
     using CaldaZa;
     using MyVideoIndex.UtilityLibrary.Base;
-    using MyVideoIndex.UtilityLibrary.BusinessLayer;
-    using MyVideoIndex.UtilityLibrary.ExtensionMethods;
-    using MyVideoIndex.UtilityLibrary.SchedularLibrary;
-    using MyVideoIndex.UtilityLibrary.SerializeLibrary;
-    using MyVideoIndex.UtilityLibrary.Tracking;
     using System;
     using System.Collections.Generic;
     using System.Data.Entity;

@@ -1,6 +1,5 @@
 #region usings
 using MyVideoIndex.UtilityLibrary.Base;
-using LMatrix_BLL;
 using CaldaZa;
 using System;
 using System.Collections.Generic;

@@ -8,11 +8,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 {
     using System.Windows;
     using CaldaZa;
-    using MyVideoIndex.CommandWpf;
-    using MyVideoIndex.CommandWpf.ViewModelCommands;
     using MyVideoIndex.CloseableTabControl;
     using MyVideoIndex.UtilityLibrary;
-    using MyVideoIndex.ViewModel.ViewModels2.Constants;
     using System.Windows.Controls;
     using System.Windows.Forms;
 

@@ -3,14 +3,6 @@ using System.Windows;
 using System.Windows.Input;
 
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.BaseClasses;
-using MyVideoIndex.UtilityLibrary.Exceptions;
-using MyVideoIndex.UtilityLibrary.Command;
-using MyVideoIndex.UtilityLibrary.Helpers;
-using MyVideoIndex.UtilityLibrary.IO;
-using MyVideoIndex.UtilityLibrary.EventHandlers;
-using MyVideoIndex.UtilityLibrary.Messenger;
-using MyVideoIndex.UtilityLibrary.PropertyHelpers.PropertyDataManager;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

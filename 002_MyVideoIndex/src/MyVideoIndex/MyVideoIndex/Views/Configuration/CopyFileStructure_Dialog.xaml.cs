@@ -8,7 +8,6 @@ namespace MyVideoIndex.Views.Configuration
 
     using Microsoft.Win32;
     using BusinessLib;
-    using BusinessLib.Logging;
 
     using MyVideoIndex.ViewModel;
 

@@ -1,37 +1,24 @@
 #region NameSpaceImports
 
 using MyVideoIndex.Views.Configuration;
-using MyVideoIndex.Models.BusinessLogicLayer;
-using MyVideoIndex.Models.DataAccessLayer.YouTubeAPILogic;
-using MyVideoIndex.Models.DataAccessLayer.CopyTools;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.MemberTypes.StructTypes;
-using MyVideoIndex.UtilityLibrary.Messaging;
-using MyVideoIndex.Models.UtilityEventArgs;
-using MyVideoIndex.UtilityLibrary.Logging;
 
 using System;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
 
-using MyVideoIndex.UtilityLibrary.CollectionsPrimitives.Common;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
-using System.Windows.Input.Manipulations;
 using System.Windows.Media.Animation;
 using System.Windows.Interop;
 using System.Drawing.Imaging;
 
 
 
-using MyVideoIndex.UtilityLibrary.TableCaching;
-using MyVideoIndex.Models.UtilityEventArgs.DataAccessLayer.CopyTools;
-using MyVideoIndex.UserControls;
 using Google.Apis.YouTube.v3.Data;
 
 
-using MyVideoIndex.UtilityLibrary.DynamicHtml;
 
 
 using Commands;

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MyVideoIndex.UtilityLibrary.PresentationLibrary;
 using System.Windows.Input;
 using System.Windows;
-using MyVideoIndex.UtilityLibrary.Classes;
 using MyVideoIndex.UtilityLibrary.Base;
 using CaldaZa;
 using MyVideoIndex.Model;
-using MyVideoIndex.Model.BusinessLayer.Interfaces;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

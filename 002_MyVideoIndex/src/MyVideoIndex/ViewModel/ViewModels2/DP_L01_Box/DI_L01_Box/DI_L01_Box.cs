@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
 using CaldaZa;
-using CaldaZa.Utility;
 using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2

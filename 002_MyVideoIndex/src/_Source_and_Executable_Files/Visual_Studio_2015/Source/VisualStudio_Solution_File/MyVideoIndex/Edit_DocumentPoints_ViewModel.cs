@@ -11,8 +11,6 @@ using System.Windows.Forms.Integration;
 using HtmlAgilityPack;
 using System.Windows.Threading;
 using MyVideoIndex.Model;
-using MyVideoIndex.Business;
-using SolsaTo_Utils;
 using CaldaZa;
 using System.Windows.Controls.Primitives;
 using Ionic.Zip;
