@@ -1,0 +1,40 @@
+using System;
+using System.Threading;
+using System.Windows;
+using System.Windows.Media;
+using NLog;
+
+/// <summary>
+/// Shared helpers that the decompiled view models call: the exception hook of their catch blocks,
+/// calls onto the UI thread and the constant values some of their members return.
+/// </summary>
+internal static class SystemTypeCache
+{
+    private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
+
+    internal static readonly Visibility fieldimpl20 = Visibility.Collapsed;
+    internal static readonly Size fieldimpl21 = Size.Empty;
+    internal static readonly Color fieldimpl22 = SystemColors.HighlightColor;
+
+    /// <summary>
+    /// Logs an exception that a catch block swallowed; true once it is logged.
+    /// </summary>
+    internal static bool CBool(Exception ex)
+    {
+        if (ex == null) return false;
+
+        _Logger.Error(ex);
+        return true;
+    }
+
+    /// <summary>
+    /// Runs the action on the application's UI thread, or on the caller's thread when there is no application.
+    /// </summary>
+    internal static void Invoke(ThreadStart action)
+    {
+        if (Application.Current == null || Application.Current.Dispatcher.CheckAccess())
+            action();
+        else
+            Application.Current.Dispatcher.Invoke(action);
+    }
+}
