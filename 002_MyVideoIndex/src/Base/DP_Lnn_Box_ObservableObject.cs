@@ -8,7 +8,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         #region Methods
         #region Event Handler
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnProgress(object h, ProgressEventArgs i)
+        private void OnProgress(object h, XMLExportImport.ProgressEventArgs i)
         {
         }
 

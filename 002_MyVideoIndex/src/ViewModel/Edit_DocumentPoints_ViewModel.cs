@@ -23,7 +23,7 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.ViewModel
 {
-    public class Edit_DocumentPoints_ViewModel : MyVideoIndex.ViewModel.ViewModel_Base<MyVideoIndex.Views.Edit_DocumentPoints_View>
+    public partial class Edit_DocumentPoints_ViewModel : MyVideoIndex.ViewModel.ViewModel_Base<MyVideoIndex.Views.Edit_DocumentPoints_View>
     {
         #region Public Properties
 

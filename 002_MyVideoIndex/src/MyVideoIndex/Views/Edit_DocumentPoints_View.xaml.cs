@@ -149,3 +149,17 @@ internal class DocumentPointsWindow : Window
         return null;
     }
 }
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// The document points editor: the outline tree of a document and the boxes of the selected header.
+    /// </summary>
+    public partial class Edit_DocumentPoints_View : UserControl
+    {
+        public Edit_DocumentPoints_View()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -13,7 +13,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 using MyVideoIndex.UtilityLibrary.Base;
 
-using HenceUtility = MyVideoIndex.BasicLibrary.Help;
 
 using Commands;
 

@@ -6,7 +6,6 @@ using System.Windows.Input;
 using MyVideoIndex.UtilityLibrary.Base;
 using System.Windows;
 using System.Windows.Controls;
-using YVI = YouTube_VideoIndex;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
     {

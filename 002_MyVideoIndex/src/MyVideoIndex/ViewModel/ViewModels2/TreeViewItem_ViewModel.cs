@@ -18,7 +18,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     //The following is the declaration Base class for IDH_LnNTreeViewItem_ViewModel 
     //******************************************************************************
 
-    public class TreeViewItem_ViewModel : ObservableObject_Base, ITreeViewItem_ViewModel
+    public partial class TreeViewItem_ViewModel : ObservableObject_Base, ITreeViewItem_ViewModel
     {
         //**********************************
         // Declarations
@@ -152,14 +152,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public bool IsDownloading
         {
-            get { return MainWindow_ViewModel.Instance.IsDownloading; }
+            get { return Shell_ViewModel.Instance.IsDownloading; }
             set
             {
-                if (value == MainWindow_ViewModel.Instance.IsDownloading)
+                if (value == Shell_ViewModel.Instance.IsDownloading)
                 { return; }
                 else
                 {
-                    MainWindow_ViewModel.Instance.IsDownloading = value;
+                    Shell_ViewModel.Instance.IsDownloading = value;
                     OnPropertyChanged("IsDownloading");
                 }
             }
@@ -173,7 +173,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             this.m_HasDummyChild_ItemYN = true;
         }
 
-        private TreeViewItem_ViewModel()
+        protected TreeViewItem_ViewModel()
         { }
 
         public void RemoveDummyChildItem()
@@ -192,11 +192,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 
         public virtual void SaveExpandedState(bool isExpanded)
-        { }
+        { SetHeaderValue("ExpandedYN", isExpanded); SaveContext(); }
 
         public virtual bool DocHeaderTextContainsText(string text)
         {
-            return false;
+            return DocHeaderText != null && DocHeaderText.ToLower().Contains(text.ToLower());
         }
 
         #endregion DataLoad
@@ -227,7 +227,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual IDP_Lnn_Box AddNewDocumentParagraph_Lnn(bool openAddSelectorDialogYN)
         {
-            return null;
+            return AddNewDocumentParagraph_Core();
         }
 
         #region AddNewDocumentParagraphCommand
@@ -320,7 +320,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 
         private void DeleteSelectedHeaderItems()
-        { }
+        { if (this is IDH_Lnn_TreeViewItem_ViewModel) { ((IDH_Lnn_TreeViewItem_ViewModel)this).DeleteSelectedSubLevelHeaderItems(); } }
 
         #endregion DeleteSelectedHeaderItemsCommand
 
@@ -349,7 +349,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         private void CondenseHeaderOrderNumbers()
-        { }
+        { if (this is IDH_Lnn_TreeViewItem_ViewModel) { ((IDH_Lnn_TreeViewItem_ViewModel)this).NumericSort(); } }
         #endregion CondenseHeaderOrderNumbers
 
         #region AlfanumericSortHeaderItems
@@ -380,7 +380,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private void AlfanumericSortHeaderItems()
         {
-            return;
+            if (this is IDH_Lnn_TreeViewItem_ViewModel) { ((IDH_Lnn_TreeViewItem_ViewModel)this).AlfanumericSort(); }
         }
 
         #endregion AlfanumericSortHeaderItems
@@ -408,7 +408,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 
         private void TabItemClosing(object e)
-        { }
+        { if (this is IDH_Lnn_TreeViewItem_ViewModel) { ((IDH_Lnn_TreeViewItem_ViewModel)this).UnitTabItemClosing(e as MyVideoIndex.CloseableTabControl.CloseableTabItem2); } }
 
         #endregion TabItemClosing
 
@@ -651,14 +651,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 // if off, set copy source target to null
                 if (selected_dh_lnn.IsSelectedForCopy == false)
                 {
-                    IDH_Lnn_TreeViewItem_ViewModel.ClearSelectedItemCopiedSourceObject();
+                    TreeViewItem_ViewModel.ClearSelectedItemCopiedSourceObject();
                 }
 
                 // if on, initialize copy source - turning IsSelected_ForMove off
                 if (selected_dh_lnn.IsSelectedForCopy == true)
                 {
                     selected_dh_lnn.IsSelectedForMove = false;
-                    IDH_Lnn_TreeViewItem_ViewModel.CopiedIDH_LnnTreeViewItem = (IDH_Lnn_TreeViewItem_ViewModel)selected_dh_lnn;
+                    TreeViewItem_ViewModel.CopiedIDH_LnnTreeViewItem = (IDH_Lnn_TreeViewItem_ViewModel)selected_dh_lnn;
                 }
 
                 if (showMessageYN) { MyMessageBox_RetVar.Instance.Set1(MyMessageBox_RetVar.MyMessageBoxIcon_Enum.Information_DialogBox, "The selected header's children are copied on process move."); }
@@ -683,14 +683,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                     // if off, set move target to null
                     if (selected_dh_lnn.IsSelectedForMove == false)
                     {
-                        IDH_Lnn_TreeViewItem_ViewModel.ClearMovedItemSourceObject();
+                        TreeViewItem_ViewModel.ClearMovedItemSourceObject();
                     }
 
                     // if on, initialize move source - turning IsSelected_ForCopy off 
                     if (selected_dh_lnn.IsSelectedForMove == true)
                     {
                         selected_dh_lnn.IsSelectedForCopy = false;
-                        IDH_Lnn_TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem = (IDH_Lnn_TreeViewItem_ViewModel)selected_dh_lnn;
+                        TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem = (IDH_Lnn_TreeViewItem_ViewModel)selected_dh_lnn;
                     }
 
                     if (showMessageYN) { MyMessageBox_RetVar.Instance.Set1(MyMessageBox_RetVar.MyMessageBoxIcon_Enum.Information_DialogBox, "The selected item is moved when you execute the 'now hit return or paste' action."); }
@@ -702,7 +702,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region SaveCommand
 
-        virtual public void Save() { return; }
+        virtual public void Save() { SaveContext(); }
 
         RelayCommand _WebPageTabItem_GotFocusCommand;
         public ICommand WebPageTabItem_GotFocusCommand
@@ -880,7 +880,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         void ExecuteSave()
         {
-
+            Save();
         }
 
 

@@ -13,7 +13,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     using System.Windows.Controls;
     using System.Windows.Forms;
 
-    public class DH_L01_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
+    public partial class DH_L01_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
     {
         #region EVENTS
 

@@ -964,7 +964,7 @@ namespace MyVideoIndex.ViewModel
         {
         }
 
-        private void OnProgress(object sender, ProgressEventArgs e)
+        private void OnProgress(object sender, XMLExportImport.ProgressEventArgs e)
         {
         }
 

@@ -1,0 +1,43 @@
+using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel
+{
+    /// <summary>
+    /// View model of the main window: the window itself and the state its tabs share.
+    /// </summary>
+    public class Shell_ViewModel : ObservableObject_Base
+    {
+        private static Shell_ViewModel _Instance;
+
+        public static Shell_ViewModel Instance
+        {
+            get
+            {
+                if (_Instance == null)
+                    _Instance = new Shell_ViewModel();
+
+                return _Instance;
+            }
+        }
+
+        public Shell_View Shell_View { get; set; }
+
+        private bool _IsDownloading;
+        /// <summary>
+        /// True while a video download runs; the outline items show it.
+        /// </summary>
+        public bool IsDownloading
+        {
+            get { return _IsDownloading; }
+            set
+            {
+                if (_IsDownloading != value)
+                {
+                    _IsDownloading = value;
+                    RaisePropertyChanged("IsDownloading");
+                }
+            }
+        }
+    }
+}

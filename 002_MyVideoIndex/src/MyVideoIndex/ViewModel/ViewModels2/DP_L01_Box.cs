@@ -1,0 +1,68 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using CaldaZa;
+using MyVideoIndex.UtilityLibrary.Base;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    /// <summary>
+    /// Box of a level-1 paragraph: its data fields, its images and attachments and its video.
+    /// </summary>
+    public class DP_L01_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
+    {
+        private readonly DocumentParagraph_L01 _DocumentParagraph_L01;
+
+        public DP_L01_Box(Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context, DocumentParagraph_L01 dp_l01, int threadDelay)
+        {
+            _DocumentParagraph_L01 = dp_l01;
+            init_DP_Lnn_Box(edit_DocumentPoints_ViewModel, context, dp_l01);
+            Refresh_DI_DV_Lnn_Items();
+        }
+
+        public DocumentParagraph_L01 DocumentParagraph_L01
+        {
+            get { return _DocumentParagraph_L01; }
+        }
+
+        public Guid DocumentParagraph_L01_FID
+        {
+            get { return _DocumentParagraph_L01.DocumentParagraph_L01_ID; }
+        }
+
+        /// <summary>
+        /// Place of the paragraph among its header's paragraphs, from 0.
+        /// </summary>
+        public int DP_L01_Position_Index
+        {
+            get { return Math.Max(0, _DocumentParagraph_L01.OrderID - 1); }
+        }
+
+        public void executed_RefreshEverythingUnder_L01_SM(object sender, EventArgs e)
+        {
+            Refresh_DI_DV_Lnn_Items();
+        }
+
+        public override void Refresh_DI_DV_Lnn_Items()
+        {
+            LMatrixEntities context = LMatrixContext;
+            DocumentParagraph_L01 dp = _DocumentParagraph_L01;
+
+            var documentImages = context.DocumentImage_L01s.Where(i => i.ObjectGuid == dp.ObjectGuid && i.ParagraphFID == dp.ParagraphID && !i.IsDeletedYN).OrderBy(i => i.OrderNumber).ToList();
+            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA != "A").Select(i => new DI_L01_Box(context, this, i)));
+            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA == "A").Select(i => new DI_L01_Box(context, this, i)));
+
+            DocumentVideo_L01 documentVideo = context.DocumentVideo_L01s.FirstOrDefault(v => v.ObjectGuid == dp.ObjectGuid && v.ParagraphFID == dp.ParagraphID && !v.IsDeletedYN);
+            DV_Lnn_Item = documentVideo == null ? null : new DV_L01_Box(context, this, documentVideo);
+
+            RaisePropertyChangedEvent("DI_Lnn_Items");
+            RaisePropertyChangedEvent("DA_Lnn_Items");
+            RaisePropertyChangedEvent("DV_Lnn_Item");
+        }
+
+        public override void DeleteDocumentImage_Lnn(IDI_Lnn_Box dI_Lnn_Box)
+        {
+            DeleteDocumentImage_Core(dI_Lnn_Box, LMatrixContext.DocumentImage_L01s.Find(dI_Lnn_Box.DocumentImage_Lnn_ID));
+        }
+    }
+}

@@ -1,0 +1,1108 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows;
+using CaldaZa;
+using MyVideoIndex.CloseableTabControl;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.UtilityLibrary.Base;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    //******************************************************************************
+    // The header item of a document outline: one DocumentHeader_Lnn entity, the header items of the level
+    // below it (Child_Items) and the paragraph boxes of its own paragraphs (DP_Lnn_Items).
+    // Each level (DH_L02..DH_L06) says how its entities are read and created; the rest is shared here.
+    //******************************************************************************
+
+    public partial class TreeViewItem_ViewModel
+    {
+        #region Declarations
+
+        public enum NodeType_Enum
+        {
+            DocLnNode = 0,
+            DH_Lnn_Node = 1
+        }
+
+        public enum SelectedTab_Enum
+        {
+            WebContent = 1,
+            LocalContent = 2,
+            WebContent_LocalContent = 3
+        }
+
+        internal NodeType_Enum _NodeType = NodeType_Enum.DH_Lnn_Node;
+
+        protected string _SelectedTab;
+
+        protected static int threadDelayCounter;
+
+        protected UserEnvironmentSingleton _UserEnvironmentSingleton;
+
+        internal string _DocHeaderText;
+
+        internal Guid CurrentDocumentParagraphFID;
+
+        protected Guid _DocumentFID;
+
+        protected string _WebVideoID;
+
+        protected Visibility _LocalContentVisibility = Visibility.Visible;
+
+        protected string _DP_Lnn_BoldNormal = "Normal";
+
+        protected FontWeight _DocPara_BoldFontWeight = FontWeights.Normal;
+
+        protected object _HeaderEntity;
+
+        protected LMatrixEntities _HeaderContext;
+
+        private WpfAwesBrowser_UC_ViewModel _HeaderBrowser_ViewModel;
+
+        private readonly Dictionary<Guid, bool> _BackupExpandedStates = new Dictionary<Guid, bool>();
+
+        /// <summary>
+        /// This item as the tree view item state that the level items read and write.
+        /// </summary>
+        protected TreeViewItem_ViewModel _TreeViewItem_ViewModel { get { return this; } }
+
+        /// <summary>
+        /// Key of the header entity; the children's ObjectGuid points at it.
+        /// </summary>
+        public Guid EntityKeyGuid { get; protected set; }
+
+        /// <summary>
+        /// Number of the header within its level (DHL_0n_ID).
+        /// </summary>
+        public int Id { get; protected set; }
+
+        public Guid DocumentID { get { return _DocumentFID; } }
+
+        /// <summary>
+        /// Level of the header, 1 for DocumentHeader_L01.
+        /// </summary>
+        public int Level { get; protected set; }
+
+        public string ImageFileIDs { get; set; }
+
+        public FontWeight DocPara_BoldFontWeight { get { return _DocPara_BoldFontWeight; } }
+
+        #endregion Declarations
+
+        #region Copy and move source
+
+        public static IDH_Lnn_TreeViewItem_ViewModel CopiedIDH_LnnTreeViewItem { get; set; }
+
+        public static IDH_Lnn_TreeViewItem_ViewModel MovedIDH_LnnTreeViewItem { get; set; }
+
+        public static void ClearSelectedItemCopiedSourceObject()
+        {
+            CopiedIDH_LnnTreeViewItem = null;
+        }
+
+        public static void ClearMovedItemSourceObject()
+        {
+            MovedIDH_LnnTreeViewItem = null;
+        }
+
+        private bool _IsMarkedForCopy;
+        public bool IsMarkedForCopy
+        {
+            get { return _IsMarkedForCopy; }
+            set
+            {
+                if (_IsMarkedForCopy != value)
+                {
+                    _IsMarkedForCopy = value;
+                    CopiedMovedIndicator = value ? "C" : (_IsMarkedForMove ? "M" : null);
+                    CopiedMovedIndicatorColor = value ? "Green" : (_IsMarkedForMove ? "Red" : null);
+                    OnPropertyChanged("IsMarkedForCopy");
+                }
+            }
+        }
+
+        private bool _IsMarkedForMove;
+        public bool IsMarkedForMove
+        {
+            get { return _IsMarkedForMove; }
+            set
+            {
+                if (_IsMarkedForMove != value)
+                {
+                    _IsMarkedForMove = value;
+                    CopiedMovedIndicator = value ? "M" : (_IsMarkedForCopy ? "C" : null);
+                    CopiedMovedIndicatorColor = value ? "Red" : (_IsMarkedForCopy ? "Green" : null);
+                    OnPropertyChanged("IsMarkedForMove");
+                }
+            }
+        }
+
+        #endregion Copy and move source
+
+        #region Initialisation
+
+        protected void init_TreeViewItem_ViewModel
+            (Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel
+            , int headerID, Type headerType, string docHeaderText
+            , Guid documentFID, string docHeaderIDs)
+        {
+            _Edit_DocumentPoints_ViewModel = edit_DocumentPoints_ViewModel;
+            Id = headerID;
+            Level = headerType == null ? 0 : int.Parse(headerType.Name.Substring(headerType.Name.Length - 2));
+            _DocHeaderText = docHeaderText;
+            _DocumentFID = documentFID;
+            _SelectedTab = SelectedTab_Enum.WebContent.ToString();
+            _HeaderBrowser_ViewModel = new WpfAwesBrowser_UC_ViewModel();
+            IsVisible = true;
+
+            if (Child_Items == null)
+                Child_Items = new ObservableCollection<TreeViewItem_ViewModel>();
+        }
+
+        /// <summary>
+        /// Joins a level item to its header entity and loads its paragraph boxes and the header items below it.
+        /// </summary>
+        protected void init_HeaderItem
+            (Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context
+            , object headerEntity, Guid entityKeyGuid, int headerID
+            , UserEnvironmentSingleton userEnvironmentSingleton)
+        {
+            _HeaderEntity = headerEntity;
+            _HeaderContext = context;
+            _UserEnvironmentSingleton = userEnvironmentSingleton;
+            EntityKeyGuid = entityKeyGuid;
+
+            init_TreeViewItem_ViewModel
+                (edit_DocumentPoints_ViewModel, headerID, headerEntity.GetType()
+                , HeaderValue<string>("DocHeaderText"), HeaderValue<Guid>("DocumentFID"), null);
+
+            IsExpanded = HeaderValue<bool>("ExpandedYN");
+
+            ReloadParagraphBoxes();
+            ReloadChildItems();
+        }
+
+        internal void SetParent(TreeViewItem_ViewModel parent)
+        {
+            m_Parent = parent;
+        }
+
+        #endregion Initialisation
+
+        #region Level hooks
+
+        /// <summary>
+        /// The header items of the level below, read from the context.
+        /// </summary>
+        protected virtual IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
+        {
+            return Enumerable.Empty<TreeViewItem_ViewModel>();
+        }
+
+        /// <summary>
+        /// The paragraph boxes of this header's paragraphs, read from the context.
+        /// </summary>
+        protected virtual IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
+        {
+            return Enumerable.Empty<IDP_Lnn_Box>();
+        }
+
+        /// <summary>
+        /// A new header entity of the level below, joined to this header; null on the last level.
+        /// </summary>
+        protected virtual object NewChildHeaderEntity(int headerID)
+        {
+            Type headerType = LevelEntityType("DocumentHeader", Level + 1);
+            if (headerType == null) return null;
+
+            object header = NewLevelEntity(headerType, Level);
+            SetEntityValue(header, "DHL_0" + (Level + 1) + "_ID", headerID);
+            SetEntityValue(header, Level == 1 ? "SecondLevelId" : "ThirdLevelId", headerID);
+            SetEntityValue(header, "DocHeaderText", string.Empty);
+
+            return header;
+        }
+
+        protected virtual TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// A new paragraph entity of this header's level, joined to this header.
+        /// </summary>
+        protected virtual object NewParagraphEntity(int paragraphID)
+        {
+            object paragraph = NewLevelEntity(LevelEntityType("DocumentParagraph", Level), Level);
+            SetEntityValue(paragraph, "ParagraphID", paragraphID);
+            SetEntityValue(paragraph, "CreateDateTime", DateTime.Now);
+
+            return paragraph;
+        }
+
+        private static Type LevelEntityType(string entityName, int level)
+        {
+            return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + "_L" + level.ToString("00"));
+        }
+
+        /// <summary>
+        /// A new entity joined to this header: its key, document, ObjectGuid (this header's key) and the numbers
+        /// of this header and of the headers above it (DHL_0n_FID, or FirstLevelFid/SecondLevelFid).
+        /// </summary>
+        private object NewLevelEntity(Type entityType, int linkedLevels)
+        {
+            object entity = Activator.CreateInstance(entityType);
+            SetEntityValue(entity, entityType.Name + "_ID", Guid.NewGuid());
+            SetEntityValue(entity, "DocumentFID", _DocumentFID);
+            SetEntityValue(entity, "ObjectGuid", EntityKeyGuid);
+
+            int level = Level;
+            for (TreeViewItem_ViewModel item = this; item != null && level >= 1; item = item.Parent, level--)
+            {
+                if (level > linkedLevels) continue;
+
+                SetEntityValue(entity, "DHL_0" + level + "_FID", item.Id);
+                if (level == 1) SetEntityValue(entity, "FirstLevelFid", item.Id);
+                if (level == 2) SetEntityValue(entity, "SecondLevelFid", item.Id);
+            }
+
+            return entity;
+        }
+
+        protected virtual IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
+        {
+            return null;
+        }
+
+        #endregion Level hooks
+
+        #region Header entity values
+
+        protected T HeaderValue<T>(string propertyName)
+        {
+            return EntityValue<T>(_HeaderEntity, propertyName);
+        }
+
+        protected void SetHeaderValue(string propertyName, object value)
+        {
+            SetEntityValue(_HeaderEntity, propertyName, value);
+        }
+
+        internal static T EntityValue<T>(object entity, string propertyName)
+        {
+            PropertyInfo property = entity == null ? null : entity.GetType().GetProperty(propertyName);
+            if (property == null) return default(T);
+
+            object value = property.GetValue(entity, null);
+            return value is T ? (T)value : default(T);
+        }
+
+        internal static void SetEntityValue(object entity, string propertyName, object value)
+        {
+            PropertyInfo property = entity == null ? null : entity.GetType().GetProperty(propertyName);
+            if (property != null && property.CanWrite)
+                property.SetValue(entity, value, null);
+        }
+
+        /// <summary>
+        /// Copies the values that two entities of any level both hold, leaving keys, parent links and order out.
+        /// </summary>
+        internal static void CopyEntityValues(object source, object target)
+        {
+            foreach (PropertyInfo targetProperty in target.GetType().GetProperties())
+            {
+                string name = targetProperty.Name;
+                if (!targetProperty.CanWrite
+                    || name.EndsWith("_ID") || name.EndsWith("FID") || name.EndsWith("Fid") || name.EndsWith("LevelId")
+                    || name == "ObjectGuid" || name == "OrderID" || name == "ParagraphID" || name == "IsDeletedYN")
+                    continue;
+
+                PropertyInfo sourceProperty = source.GetType().GetProperty(name);
+                if (sourceProperty == null || sourceProperty.PropertyType != targetProperty.PropertyType) continue;
+                if (!(targetProperty.PropertyType.IsValueType || targetProperty.PropertyType == typeof(string))) continue;
+
+                targetProperty.SetValue(target, sourceProperty.GetValue(source, null), null);
+            }
+        }
+
+        #endregion Header entity values
+
+        #region IDH_Lnn_TreeViewItem_ViewModel
+
+        public virtual string DocHeaderText
+        {
+            get { return HeaderValue<string>("DocHeaderText") ?? _DocHeaderText; }
+            set
+            {
+                if (DocHeaderText != value)
+                {
+                    SetHeaderValue("DocHeaderText", value);
+                    _DocHeaderText = value;
+                    OnPropertyChanged("DocHeaderText");
+                    OnPropertyChanged("DocHeaderTextWithIDs");
+                }
+            }
+        }
+
+        public virtual Guid DocumentFID
+        {
+            get { return _DocumentFID; }
+            set
+            {
+                _DocumentFID = value;
+                SetHeaderValue("DocumentFID", value);
+            }
+        }
+
+        /// <summary>
+        /// Parent numbers + own number, e.g. 1.3.2.
+        /// </summary>
+        public virtual string DocHeaderIDs
+        {
+            get
+            {
+                IList siblings = SiblingItems();
+                string ownNumber = (siblings == null ? Id : siblings.IndexOf(this) + 1).ToString();
+                IDH_Lnn_TreeViewItem_ViewModel parent = Parent as IDH_Lnn_TreeViewItem_ViewModel;
+
+                return parent == null ? ownNumber : parent.DocHeaderIDs + "." + ownNumber;
+            }
+        }
+
+        public virtual string DocHeaderTextWithIDs
+        {
+            get { return DocHeaderIDs + " -- " + DocHeaderText; }
+        }
+
+        public virtual string Parent_DocHeaderText
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel parent = Parent as IDH_Lnn_TreeViewItem_ViewModel;
+                return parent == null ? "TOP" : parent.DocHeaderText;
+            }
+        }
+
+        public virtual bool HasParentYN
+        {
+            get { return Parent != null; }
+        }
+
+        public virtual int ProgressBarWidth
+        {
+            get { return 0; }
+        }
+
+        /// <summary>
+        /// InsertAfter -1, InsertAtEnd 10
+        /// </summary>
+        public virtual int PossibleDropLocation_Index
+        {
+            get { return 10; }
+        }
+
+        public virtual int[] PossibleDropLocation_CondensedIndexes
+        {
+            get { return new int[] { 1, 2, 6, 7, }; }
+        }
+
+        public virtual string TreeViewItem_FontColor
+        {
+            get
+            {
+                if (ImageFileIDs == null || ImageFileIDs.Replace("0", string.Empty) == string.Empty)
+                    return "Blue";
+
+                return "forestgreen";
+            }
+        }
+
+        public virtual WpfAwesBrowser_UC_ViewModel _WpfAwesBrowser_UC_ViewModel
+        {
+            get { return _HeaderBrowser_ViewModel; }
+        }
+
+        public virtual int VisibleUnitTabs
+        {
+            get { return HeaderValue<int>("VisibleUnitTabs"); }
+            set
+            {
+                if (VisibleUnitTabs != value)
+                {
+                    SetHeaderValue("VisibleUnitTabs", value);
+                    OnPropertyChanged("VisibleUnitTabs");
+                }
+            }
+        }
+
+        public virtual Visibility IndicatorOf_WebPageContent_Visibility
+        {
+            get { return HasParagraph(p => !string.IsNullOrEmpty(p.WebsiteURL)); }
+        }
+
+        public virtual Visibility IndicatorOf_WebVideoContent_Visibility
+        {
+            get { return HasParagraph(p => p.DV_Lnn_Item != null && !string.IsNullOrEmpty(p.DV_Lnn_Item.OnlineVideoID)); }
+        }
+
+        public virtual Visibility IndicatorOf_WebMapLocationContent_Visibility
+        {
+            get { return Visibility.Hidden; }
+        }
+
+        public virtual Visibility IndicatorOf_LocalColoredTextContent_Visibility
+        {
+            get { return HasParagraph(p => !string.IsNullOrEmpty(p.RDParagraph01)); }
+        }
+
+        public virtual Visibility IndicatorOf_LocalPictureContent_Visibility
+        {
+            get { return HasParagraph(p => p.DI_Lnn_Items != null && p.DI_Lnn_Items.Count > 0); }
+        }
+
+        public virtual Visibility IndicatorOf_LocalVideoContent_Visibility
+        {
+            get { return HasParagraph(p => p.DV_Lnn_Item != null && !string.IsNullOrEmpty(p.DV_Lnn_Item.VideoFileName)); }
+        }
+
+        public virtual Visibility IndicatorOf_LocalAttachmentContent_Visibility
+        {
+            get { return HasParagraph(p => p.DA_Lnn_Items != null && p.DA_Lnn_Items.Count > 0); }
+        }
+
+        private Visibility HasParagraph(Func<IDP_Lnn_Box, bool> condition)
+        {
+            return DP_Lnn_Items != null && DP_Lnn_Items.Any(condition) ? Visibility.Visible : Visibility.Hidden;
+        }
+
+        public virtual Visibility WebContentTabControlVisibility
+        {
+            get { return _WpfAwesBrowser_UC_ViewModel == null ? Visibility.Visible : _WpfAwesBrowser_UC_ViewModel.Visibility; }
+        }
+
+        public virtual Visibility LocalContentTabControlVisibility
+        {
+            get { return _LocalContentVisibility; }
+        }
+
+        #endregion IDH_Lnn_TreeViewItem_ViewModel
+
+        #region Paragraph boxes and paging
+
+        private ObservableCollection<IDP_Lnn_Box> _DP_Lnn_Items_Lnn;
+        public virtual ObservableCollection<IDP_Lnn_Box> DP_Lnn_Items
+        {
+            get { return _DP_Lnn_Items_Lnn; }
+            set
+            {
+                _DP_Lnn_Items_Lnn = value;
+                _CurrentPageNumber_Lnn = value != null && value.Count > 0 ? 1 : 0;
+                _IDP_Lnn_Box_Selected_Lnn = value == null ? null : value.FirstOrDefault();
+
+                OnPropertyChanged("DP_Lnn_Items");
+                OnPropertyChanged("DP_Lnn_ItemCount");
+                OnPropertyChanged("CurrentMaxPageNumber");
+                OnPropertyChanged("CurrentPageNumber");
+                OnPropertyChanged("IDP_Lnn_Box_Selected");
+            }
+        }
+
+        public virtual int DP_Lnn_ItemCount
+        {
+            get { return DP_Lnn_Items == null ? 0 : DP_Lnn_Items.Count; }
+        }
+
+        public virtual int CurrentMaxPageNumber
+        {
+            get { return DP_Lnn_ItemCount; }
+        }
+
+        private int _CurrentPageNumber_Lnn;
+        public virtual int CurrentPageNumber
+        {
+            get { return _CurrentPageNumber_Lnn; }
+            set { SetVisibleParagraph(value); }
+        }
+
+        private IDP_Lnn_Box _IDP_Lnn_Box_Selected_Lnn;
+        public virtual IDP_Lnn_Box IDP_Lnn_Box_Selected
+        {
+            get { return _IDP_Lnn_Box_Selected_Lnn; }
+        }
+
+        /// <summary>
+        /// Shows the paragraph of the given page (1 = first paragraph of this header).
+        /// </summary>
+        public virtual void SetVisibleParagraph(int newPageNumber)
+        {
+            if (DP_Lnn_ItemCount == 0) return;
+
+            if (newPageNumber < 1) newPageNumber = 1;
+            if (newPageNumber > CurrentMaxPageNumber) newPageNumber = CurrentMaxPageNumber;
+
+            _CurrentPageNumber_Lnn = newPageNumber;
+            _IDP_Lnn_Box_Selected_Lnn = DP_Lnn_Items[newPageNumber - 1];
+
+            OnPropertyChanged("CurrentPageNumber");
+            OnPropertyChanged("IDP_Lnn_Box_Selected");
+        }
+
+        protected void ReloadParagraphBoxes()
+        {
+            DP_Lnn_Items = new ObservableCollection<IDP_Lnn_Box>(LoadParagraphBoxes());
+        }
+
+        protected void ReloadChildItems()
+        {
+            ObservableCollection<TreeViewItem_ViewModel> childItems = new ObservableCollection<TreeViewItem_ViewModel>();
+            foreach (TreeViewItem_ViewModel childItem in LoadChildHeaderItems())
+            {
+                childItem.SetParent(this);
+                childItems.Add(childItem);
+            }
+            Child_Items = childItems;
+            OnPropertyChanged("Child_Items");
+        }
+
+        /// <summary>
+        /// Adds a paragraph to this header and shows it.
+        /// </summary>
+        protected IDP_Lnn_Box AddNewDocumentParagraph_Core()
+        {
+            int paragraphID = DP_Lnn_ItemCount == 0 ? 1 : DP_Lnn_Items.Count + 1;
+            object paragraph = NewParagraphEntity(paragraphID);
+            if (paragraph == null) return null;
+
+            SetEntityValue(paragraph, "OrderID", (short)paragraphID);
+            _HeaderContext.Set(paragraph.GetType()).Add(paragraph);
+            _HeaderContext.SaveChanges();
+
+            IDP_Lnn_Box dP_Lnn_Box = NewParagraphBox(paragraph);
+            DP_Lnn_Items.Add(dP_Lnn_Box);
+            OnPropertyChanged("DP_Lnn_ItemCount");
+            OnPropertyChanged("CurrentMaxPageNumber");
+            SetVisibleParagraph(DP_Lnn_Items.Count);
+
+            return dP_Lnn_Box;
+        }
+
+        /// <summary>
+        /// Marks the box's paragraph deleted and takes the box off this header.
+        /// </summary>
+        protected void DeleteDocumentParagraph_Core(IDP_Lnn_Box dP_Lnn_Box)
+        {
+            if (dP_Lnn_Box == null || DP_Lnn_Items == null || !DP_Lnn_Items.Contains(dP_Lnn_Box)) return;
+
+            DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
+            if (box != null)
+                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+            _HeaderContext.SaveChanges();
+
+            int pageNumber = CurrentPageNumber;
+            DP_Lnn_Items.Remove(dP_Lnn_Box);
+            OnPropertyChanged("DP_Lnn_ItemCount");
+            OnPropertyChanged("CurrentMaxPageNumber");
+            SetVisibleParagraph(pageNumber);
+        }
+
+        #endregion Paragraph boxes and paging
+
+        #region Outline editing
+
+        /// <summary>
+        /// The collection this item stands in: its parent's children, or the editor's first-level items.
+        /// </summary>
+        internal IList SiblingItems()
+        {
+            if (Parent != null) return Parent.Child_Items;
+            if (_Edit_DocumentPoints_ViewModel != null && this is DH_L01_TreeViewItem_ViewModel)
+                return _Edit_DocumentPoints_ViewModel.DH_L01_Items;
+
+            return null;
+        }
+
+        /// <summary>
+        /// Writes each child's position into its OrderID, 1..n, and saves.
+        /// </summary>
+        internal void RenumberChildItems()
+        {
+            RenumberItems(Child_Items);
+            SaveContext();
+        }
+
+        internal static void RenumberItems(IList items)
+        {
+            if (items == null) return;
+
+            for (int i = 0; i < items.Count; i++)
+            {
+                TreeViewItem_ViewModel item = items[i] as TreeViewItem_ViewModel;
+                if (item == null) continue;
+
+                item.SetHeaderValue("OrderID", (short)(i + 1));
+                item.OnPropertyChanged("DocHeaderTextWithIDs");
+            }
+        }
+
+        protected void SaveContext()
+        {
+            if (_HeaderContext != null)
+                _HeaderContext.SaveChanges();
+        }
+
+        /// <summary>
+        /// Creates a header item under this item, at the given index of its children (at the end when out of range).
+        /// </summary>
+        internal TreeViewItem_ViewModel InsertChildHeaderItem(int index, string docHeaderText)
+        {
+            if (Child_Items == null) Child_Items = new ObservableCollection<TreeViewItem_ViewModel>();
+
+            int headerID = Child_Items.Count == 0 ? 1 : Child_Items.OfType<TreeViewItem_ViewModel>().Max(c => c.Id) + 1;
+            object childHeader = NewChildHeaderEntity(headerID);
+            if (childHeader == null) return null;
+
+            SetEntityValue(childHeader, "DocHeaderText", docHeaderText);
+            _HeaderContext.Set(childHeader.GetType()).Add(childHeader);
+
+            TreeViewItem_ViewModel childItem = NewChildItem(childHeader);
+            childItem.SetParent(this);
+
+            if (index < 0 || index > Child_Items.Count) index = Child_Items.Count;
+            Child_Items.Insert(index, childItem);
+            RenumberChildItems();
+            IsExpanded = true;
+
+            return childItem;
+        }
+
+        /// <summary>
+        /// Adds a header beside the selected one (offset 0 = before it, 1 = after it), or at the first or last
+        /// place of its level; the new item is selected.
+        /// </summary>
+        protected IDH_Lnn_TreeViewItem_ViewModel AddSiblingHeaderItem
+            (IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, int? offset, bool atEndYN)
+        {
+            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
+            TreeViewItem_ViewModel parent = selected.Parent;
+            IList siblings = selected.SiblingItems();
+            if (siblings == null) return null;
+
+            int index = offset.HasValue ? siblings.IndexOf(selected) + offset.Value : (atEndYN ? -1 : 0);
+            TreeViewItem_ViewModel newItem = parent != null
+                ? parent.InsertChildHeaderItem(index, docHeaderText)
+                : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
+            if (newItem != null) newItem.IsSelected = true;
+
+            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
+        }
+
+        protected IDH_Lnn_TreeViewItem_ViewModel AddSubLevelHeaderItem(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText)
+        {
+            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
+            TreeViewItem_ViewModel newItem = selected.InsertChildHeaderItem(-1, docHeaderText);
+            if (newItem != null) newItem.IsSelected = true;
+
+            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
+        }
+
+        /// <summary>
+        /// Moves the selected item to another place among its siblings.
+        /// </summary>
+        protected bool ModifyCurrentPosition_Core(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
+        {
+            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
+            IList siblings = selected == null ? null : selected.SiblingItems();
+            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
+
+            siblings.Remove(selected);
+            siblings.Insert(newIndexPosition, selected);
+            RenumberItems(siblings);
+            selected.SaveContext();
+
+            return true;
+        }
+
+        /// <summary>
+        /// Marks the header deleted with everything below it and takes it off the tree.
+        /// </summary>
+        protected bool DeleteHeaderItem_Core(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, bool canDeleteLastIndexItemTooYN)
+        {
+            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
+            IList siblings = selected == null ? null : selected.SiblingItems();
+            if (siblings == null) return false;
+            if (siblings.Count == 1 && !canDeleteLastIndexItemTooYN) return false;
+
+            selected.MarkBranchDeleted();
+            siblings.Remove(selected);
+            RenumberItems(siblings);
+            selected.SaveContext();
+
+            return true;
+        }
+
+        private void MarkBranchDeleted()
+        {
+            SetHeaderValue("IsDeletedYN", true);
+
+            if (DP_Lnn_Items != null)
+                foreach (DP_Lnn_Box_ObservableObject_Base box in DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
+                    SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.MarkBranchDeleted();
+        }
+
+        protected void DeleteSelectedSubLevelHeaderItems_Core()
+        {
+            if (Child_Items == null) return;
+
+            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelectedForDelete).ToList())
+            {
+                child.MarkBranchDeleted();
+                Child_Items.Remove(child);
+            }
+            RenumberChildItems();
+        }
+
+        /// <summary>
+        /// Copies the source header (its text, and with data its paragraphs) to a new item under this one,
+        /// at the given index, with the headers below it.
+        /// </summary>
+        protected bool CopyIntoHere_Core(TreeViewItem_ViewModel source, int index, bool pasteWithDataYN, bool pasteWithImagesYN)
+        {
+            if (source == null || source == this || IsBelow(source)) return false;
+
+            TreeViewItem_ViewModel copy = InsertChildHeaderItem(index, source.DocHeaderText);
+            if (copy == null) return false;
+
+            CopyEntityValues(source._HeaderEntity, copy._HeaderEntity);
+            if (pasteWithDataYN) copy.Duplicate_DP_Lnn_Items(source, pasteWithImagesYN);
+
+            if (source.Child_Items != null)
+                foreach (TreeViewItem_ViewModel sourceChild in source.Child_Items.ToList())
+                    copy.CopyIntoHere_Core(sourceChild, -1, pasteWithDataYN, pasteWithImagesYN);
+
+            SaveContext();
+            return true;
+        }
+
+        /// <summary>
+        /// Moves the source header with everything below it under this item: it is copied here with its data
+        /// and the source is removed with its related sub items.
+        /// </summary>
+        protected bool MoveIntoHere_Core(TreeViewItem_ViewModel source, int index)
+        {
+            if (source == null || source == this || IsBelow(source)) return false;
+
+            IList sourceSiblings = source.SiblingItems();
+            if (!CopyIntoHere_Core(source, index, true, true)) return false;
+
+            source.MarkBranchDeleted();
+            if (sourceSiblings != null)
+            {
+                sourceSiblings.Remove(source);
+                RenumberItems(sourceSiblings);
+            }
+            source.SaveContext();
+
+            return true;
+        }
+
+        private bool IsBelow(TreeViewItem_ViewModel possibleAncestor)
+        {
+            for (TreeViewItem_ViewModel item = Parent; item != null; item = item.Parent)
+                if (item == possibleAncestor) return true;
+
+            return false;
+        }
+
+        /// <summary>
+        /// Adds to this header a copy of each paragraph of the source header.
+        /// </summary>
+        protected bool Duplicate_DP_Lnn_Items(TreeViewItem_ViewModel source, bool pasteWithImagesYN)
+        {
+            if (source == null || source.DP_Lnn_Items == null) return false;
+
+            foreach (DP_Lnn_Box_ObservableObject_Base sourceBox in source.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>().ToList())
+            {
+                DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
+                if (newBox == null) return false;
+
+                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
+            }
+            SaveContext();
+
+            return true;
+        }
+
+        /// <summary>
+        /// Orders the children by their header text and renumbers them.
+        /// </summary>
+        protected void AlfanumericSort_Core()
+        {
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.DocHeaderText, StringComparer.CurrentCultureIgnoreCase));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
+        }
+
+        /// <summary>
+        /// Orders the children by their stored order numbers and closes the gaps between them.
+        /// </summary>
+        protected void NumericSort_Core()
+        {
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.HeaderValue<short>("OrderID")));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
+        }
+
+        #endregion Outline editing
+
+        #region IDH_Lnn_TreeViewItem_ViewModel outline editing
+
+        public virtual void RefereshChild_DH_Lnn_Items(bool repositoryRefreshYN = true, bool expandYN = true)
+        {
+            if (repositoryRefreshYN)
+            {
+                BackupTreeViewItemSettings();
+                ReloadChildItems();
+                ReCreateTreeViewItemSettings();
+            }
+            IsExpanded = expandYN;
+        }
+
+        public virtual void Refresh_DH_Lnn_Items_IfAny(IDH_Lnn_TreeViewItem_ViewModel dh_Lnn_Item)
+        {
+            if (dh_Lnn_Item != null) dh_Lnn_Item.RefereshChild_DH_Lnn_Items();
+        }
+
+        public virtual void RefereshChildVisibility_DH_Lnn_Items(bool ShowAllHeaderItemsYN, bool HasFilledSublevelBranchYN, bool HasEmptySublevelBranchYN)
+        {
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.RefereshVisibility(ShowAllHeaderItemsYN, HasFilledSublevelBranchYN, HasEmptySublevelBranchYN);
+        }
+
+        public virtual void Save_DP_Lnn()
+        {
+            SaveContext();
+        }
+
+        public virtual void DeleteDocumentParagraph_Lnn(IDP_Lnn_Box dP_Lnn_Box, bool executePermissionCheckYN)
+        {
+            DeleteDocumentParagraph_Core(dP_Lnn_Box);
+        }
+
+        public virtual IDH_Lnn_TreeViewItem_ViewModel AddBeforeCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
+            , string videoID = null, string playlistID = null, int shiftIDsByThisNumber = 1, bool withCascadingUpdateRefreshYN = true)
+        {
+            return AddSiblingHeaderItem(selected_dh_Lnn, docHeaderText, 0, false);
+        }
+
+        public virtual IDH_Lnn_TreeViewItem_ViewModel AddAfterCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
+            , string videoID = null, string playlistID = null, int shiftIDsByThisNumber = 1, bool withCascadingUpdateRefreshYN = true)
+        {
+            return AddSiblingHeaderItem(selected_dh_Lnn, docHeaderText, 1, false);
+        }
+
+        public virtual bool ModifyCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
+        {
+            return ModifyCurrentPosition_Core(selected_dh_Lnn, newIndexPosition);
+        }
+
+        public virtual IDH_Lnn_TreeViewItem_ViewModel AddToLastPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
+            , string videoID = null, string playlistID = null, int shiftIDsByThisNumber = 1, bool withCascadingUpdateRefreshYN = true)
+        {
+            return AddSiblingHeaderItem(selected_dh_Lnn, docHeaderText, null, true);
+        }
+
+        public virtual IDH_Lnn_TreeViewItem_ViewModel AddToFirstPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
+            , string videoID = null, string playlistID = null, int shiftIDsByThisNumber = 1, bool withCascadingUpdateRefreshYN = true)
+        {
+            return AddSiblingHeaderItem(selected_dh_Lnn, docHeaderText, null, false);
+        }
+
+        public virtual IDH_Lnn_TreeViewItem_ViewModel AddToSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
+            , string videoID = null, string playlistID = null, bool withCascadingUpdateRefreshYN = true)
+        {
+            return AddSubLevelHeaderItem(selected_dh_Lnn, docHeaderText);
+        }
+
+        public virtual void DeleteSelectedSubLevelHeaderItems()
+        {
+            DeleteSelectedSubLevelHeaderItems_Core();
+        }
+
+        public virtual bool DeleteCurrentHeaderItem_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, bool deleteVideoFileFromSystemYN, bool deletePicturesFromSystemYN
+            , bool deleteAttachmentsFromSystemYN, bool canDeleteLastIndexItemTooYN = false)
+        {
+            return DeleteHeaderItem_Core(selected_dh_Lnn, canDeleteLastIndexItemTooYN);
+        }
+
+        public virtual bool Copy_Header_Content_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource
+            , bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
+        {
+            TreeViewItem_ViewModel target = selected_paste_position_dh_Lnn as TreeViewItem_ViewModel;
+            if (target == null || DH_Lnn_Item_CopySource == null) return false;
+
+            target.DocHeaderText = DH_Lnn_Item_CopySource.DocHeaderText;
+            return !pasteWithDataYN || target.Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+        }
+
+        public virtual bool CopyIntoHere_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index
+            , bool pastAfterYN = false, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
+        {
+            TreeViewItem_ViewModel target = selected_paste_position_dh_Lnn as TreeViewItem_ViewModel;
+            return target != null && target.Parent != null
+                && target.Parent.CopyIntoHere_Core(DH_Lnn_Item_CopySource, target.Parent.Child_Items.IndexOf(target) + (pastAfterYN ? 1 : 0), pasteWithDataYN, pasteWithImagesYN);
+        }
+
+        public virtual bool CopyIntoSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index
+            , bool pastAfterYN = false, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
+        {
+            TreeViewItem_ViewModel target = selected_paste_position_dh_Lnn as TreeViewItem_ViewModel;
+            return target != null && target.CopyIntoHere_Core(DH_Lnn_Item_CopySource, index, pasteWithDataYN, pasteWithImagesYN);
+        }
+
+        public virtual bool MoveIntoHere_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_lnn, TreeViewItem_ViewModel DH_Lnn_Item_MoveSource, int index, bool pastAfterYN)
+        {
+            TreeViewItem_ViewModel target = selected_paste_position_dh_lnn as TreeViewItem_ViewModel;
+            return target != null && target.Parent != null
+                && target.Parent.MoveIntoHere_Core(DH_Lnn_Item_MoveSource, target.Parent.Child_Items.IndexOf(target) + (pastAfterYN ? 1 : 0));
+        }
+
+        public virtual bool MoveIntoSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index, bool pastAfterYN = false)
+        {
+            TreeViewItem_ViewModel target = selected_paste_position_dh_lnn as TreeViewItem_ViewModel;
+            return target != null && target.MoveIntoHere_Core(DH_Lnn_Item_CopySource, index);
+        }
+
+        public virtual bool Duplicate_DP_DI_DV_Lnn_Items(TreeViewItem_ViewModel DH_Lnn_Item_CopySource, bool pasteWithImagesYN)
+        {
+            return Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+        }
+
+        public virtual bool PasteSubLevels_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel dh_Lnn_parent, TreeViewItem_ViewModel DH_Lnn_Child_Item_ToAdd, int index
+            , bool pasteWithDataYN, bool pasteWithImagesYN, CalledFrom_CopyOrMove_Enum calledFrom_CopyOrMove)
+        {
+            TreeViewItem_ViewModel parent = dh_Lnn_parent as TreeViewItem_ViewModel;
+            if (parent == null) return false;
+
+            return calledFrom_CopyOrMove == CalledFrom_CopyOrMove_Enum.Move
+                ? parent.MoveIntoHere_Core(DH_Lnn_Child_Item_ToAdd, index)
+                : parent.CopyIntoHere_Core(DH_Lnn_Child_Item_ToAdd, index, pasteWithDataYN, pasteWithImagesYN);
+        }
+
+        public virtual void NumericSort()
+        {
+            NumericSort_Core();
+        }
+
+        public virtual void AlfanumericSort()
+        {
+            AlfanumericSort_Core();
+        }
+
+        public virtual void UnitTabItemClosing(CloseableTabItem2 closingTabItem)
+        {
+            UnitTabItemClosing_Core(closingTabItem);
+        }
+
+        #endregion IDH_Lnn_TreeViewItem_ViewModel outline editing
+
+        #region Visibility and settings
+
+        /// <summary>
+        /// Shows all items, or only those that hold paragraphs somewhere below (filled) or none (empty).
+        /// </summary>
+        internal void RefereshVisibility(bool showAllHeaderItemsYN, bool hasFilledSublevelBranchYN, bool hasEmptySublevelBranchYN)
+        {
+            bool hasData = BranchHasParagraphs();
+
+            IsVisible = showAllHeaderItemsYN
+                || (hasFilledSublevelBranchYN && hasData)
+                || (hasEmptySublevelBranchYN && !hasData)
+                || (!hasFilledSublevelBranchYN && !hasEmptySublevelBranchYN);
+
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.RefereshVisibility(showAllHeaderItemsYN, hasFilledSublevelBranchYN, hasEmptySublevelBranchYN);
+        }
+
+        private bool BranchHasParagraphs()
+        {
+            if (DP_Lnn_ItemCount > 0) return true;
+
+            return Child_Items != null && Child_Items.Any(c => c.BranchHasParagraphs());
+        }
+
+        /// <summary>
+        /// Keeps the expanded state of this branch before it is loaded again.
+        /// </summary>
+        protected void BackupTreeViewItemSettings()
+        {
+            _BackupExpandedStates.Clear();
+            BackupExpandedStates(this, _BackupExpandedStates);
+        }
+
+        private static void BackupExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
+        {
+            states[item.EntityKeyGuid] = item.IsExpanded;
+            if (item.Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in item.Child_Items)
+                    BackupExpandedStates(child, states);
+        }
+
+        /// <summary>
+        /// Gives the branch, loaded again, the expanded state kept by BackupTreeViewItemSettings.
+        /// </summary>
+        protected void ReCreateTreeViewItemSettings()
+        {
+            RestoreExpandedStates(this, _BackupExpandedStates);
+        }
+
+        private static void RestoreExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
+        {
+            bool isExpanded;
+            if (states.TryGetValue(item.EntityKeyGuid, out isExpanded))
+                item.IsExpanded = isExpanded;
+
+            if (item.Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in item.Child_Items)
+                    RestoreExpandedStates(child, states);
+        }
+
+        private void ChgColoreIsSelectedButtonColor(TreeViewItem_ViewModel item)
+        {
+            item.OnPropertyChanged("TreeViewItem_FontColor");
+        }
+
+        /// <summary>
+        /// Closing a unit tab hides that block of the header's content.
+        /// </summary>
+        protected void UnitTabItemClosing_Core(CloseableTabItem2 closingTabItem)
+        {
+            if (closingTabItem == null) return;
+
+            if (Equals(closingTabItem.Tag, SelectedTab_Enum.LocalContent.ToString()))
+                _LocalContentVisibility = Visibility.Collapsed;
+            else if (_WpfAwesBrowser_UC_ViewModel != null)
+                _WpfAwesBrowser_UC_ViewModel.Visibility = Visibility.Collapsed;
+
+            OnPropertyChanged("WebContentTabControlVisibility");
+            OnPropertyChanged("LocalContentTabControlVisibility");
+        }
+
+        #endregion Visibility and settings
+    }
+}

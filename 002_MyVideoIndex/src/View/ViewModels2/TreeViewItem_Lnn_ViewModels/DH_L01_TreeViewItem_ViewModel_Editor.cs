@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using CaldaZa;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    //******************************************************************************
+    // The first-level item as the points editor builds it: created empty, then given the editor
+    // (Parent_VM), its view and the DocumentHeader_L01 entity, which loads its paragraphs and sub headers.
+    //******************************************************************************
+
+    public partial class DH_L01_TreeViewItem_ViewModel
+    {
+        public DH_L01_TreeViewItem_ViewModel()
+        {
+        }
+
+        public Edit_DocumentPoints_ViewModel Parent_VM { get; set; }
+
+        public Edit_DocumentPoints_View Parent_VM_View { get; set; }
+
+        /// <summary>
+        /// 1 when headers of the level below follow this one, else 0.
+        /// </summary>
+        public int SublevelState { get; set; }
+
+        public short OrderID
+        {
+            get { return HeaderValue<short>("OrderID"); }
+            set { SetHeaderValue("OrderID", value); }
+        }
+
+        /// <summary>
+        /// The tree view item that shows this header in the editor, or the editor's view.
+        /// </summary>
+        public FrameworkElement ViewModel_RefTo_View
+        {
+            get
+            {
+                if (Parent_VM_View == null) return null;
+
+                return (Parent_VM_View.DH_L01_TreeView.ItemContainerGenerator.ContainerFromItem(this) as FrameworkElement) ?? Parent_VM_View;
+            }
+        }
+
+        /// <summary>
+        /// The header entity; setting it loads the item from the editor's context.
+        /// </summary>
+        public DocumentHeader_L01 DocumentHeader
+        {
+            get { return _DocumentHeader_L01; }
+            set
+            {
+                _DocumentHeader_L01 = value;
+                _Context = Parent_VM.Context;
+                __WpfAwesBrowser_UC_ViewModel = new WpfAwesBrowser_UC_ViewModel();
+
+                init_HeaderItem(Parent_VM, _Context, value, value.DocumentHeader_L01_ID, value.DHL_01_ID, UserEnvironmentSingleton.Instance);
+                SyncParagraphBoxes();
+            }
+        }
+
+        public override ObservableCollection<TreeViewItem_ViewModel> Child_Items
+        {
+            get { return DH_L02_Items; }
+            set { DH_L02_Items = value; }
+        }
+
+        /// <summary>
+        /// Gives the typed paragraph list the boxes the shared header item holds.
+        /// </summary>
+        private void SyncParagraphBoxes()
+        {
+            DP_Lnn_Items = new ObservableCollection<DP_L01_Box>(base.DP_Lnn_Items.OfType<DP_L01_Box>());
+            DP_Lnn_Box_Selected = DP_Lnn_Items.FirstOrDefault();
+            OnPropertyChanged("DP_Lnn_Items");
+        }
+
+        protected override IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
+        {
+            Guid key = EntityKeyGuid;
+            return _Context.DocumentHeader_L02s
+                .Where(h => h.ObjectGuid == key && !h.IsDeletedYN).OrderBy(h => h.OrderID).ToList()
+                .Select(h => NewChildItem(h));
+        }
+
+        protected override TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
+        {
+            return new DH_L02_TreeViewItem_ViewModel(Parent_VM, _Context, (DocumentHeader_L02)childHeaderEntity, _UserEnvironmentSingleton);
+        }
+
+        protected override IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
+        {
+            Guid key = EntityKeyGuid;
+            return _Context.DocumentParagraph_L01s
+                .Where(p => p.ObjectGuid == key && !p.IsDeletedYN).OrderBy(p => p.OrderID).ToList()
+                .Select(p => NewParagraphBox(p));
+        }
+
+        protected override IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
+        {
+            return new DP_L01_Box(Parent_VM, _Context, (DocumentParagraph_L01)paragraphEntity, threadDelayCounter++) { Owner = this };
+        }
+    }
+}

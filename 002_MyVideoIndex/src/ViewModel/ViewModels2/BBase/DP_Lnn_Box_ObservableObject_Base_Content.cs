@@ -1,0 +1,395 @@
+using System;
+using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Input;
+using CaldaZa;
+using Commands;
+using Microsoft.Win32;
+using MyVideoIndex.Model;
+using MyVideoIndex.ViewModel.ViewModels2;
+
+namespace MyVideoIndex.UtilityLibrary.Base
+{
+    //******************************************************************************
+    // What a paragraph box holds besides its data fields: images and attachments (DocumentImage_Lnn rows,
+    // ContentTypeIorA "I" or "A"), one video record (DocumentVideo_Lnn), code lists and the web history.
+    // The entities are of the paragraph's level and are created and filled by name.
+    //******************************************************************************
+
+    public abstract partial class DP_Lnn_Box_ObservableObject_Base
+    {
+        #region Level entities
+
+        private Type LevelEntityType(string entityName)
+        {
+            string level = Paragraph.GetType().Name.Substring(Paragraph.GetType().Name.Length - 3);
+            return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + level);
+        }
+
+        /// <summary>
+        /// A new DocumentImage_Lnn or DocumentVideo_Lnn row of this paragraph's level, joined to this paragraph.
+        /// </summary>
+        private object NewLevelEntity(string entityName)
+        {
+            Type entityType = LevelEntityType(entityName);
+            object entity = Activator.CreateInstance(entityType);
+
+            TreeViewItem_ViewModel.SetEntityValue(entity, entityType.Name + "_ID", Guid.NewGuid());
+            foreach (string name in new[] { "DocumentFID", "ObjectGuid", "DHL_01_FID", "DHL_02_FID", "DHL_03_FID", "DHL_04_FID", "DHL_05_FID", "DHL_06_FID" })
+                TreeViewItem_ViewModel.SetEntityValue(entity, name, TreeViewItem_ViewModel.EntityValue<object>(Paragraph, name));
+            TreeViewItem_ViewModel.SetEntityValue(entity, "ParagraphFID", ParagraphID);
+            TreeViewItem_ViewModel.SetEntityValue(entity, "DocumentParagraphID_Ref", TreeViewItem_ViewModel.EntityValue<Guid>(Paragraph, Paragraph.GetType().Name + "_ID"));
+            TreeViewItem_ViewModel.SetEntityValue(entity, "CreationDateTime", DateTime.Now);
+
+            LMatrixContext.Set(entityType).Add(entity);
+            return entity;
+        }
+
+        private object VideoEntity()
+        {
+            return DV_Lnn_Item == null ? null : LMatrixContext.Set(LevelEntityType("DocumentVideo")).Find(DV_Lnn_Item.DocumentVideo_Lnn_ID);
+        }
+
+        #endregion Level entities
+
+        #region Images and attachments
+
+        public bool AddNewDocumentImage_Lnn()
+        {
+            OpenFileDialog dialog = new OpenFileDialog { Multiselect = true, Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*" };
+            if (dialog.ShowDialog() != true) return false;
+
+            int counter = 0;
+            foreach (string fileName in dialog.FileNames)
+                AddNewDocumentImage_Lnn(fileName, DI_Lnn_Items.Count + 1, ++counter, null);
+
+            return counter > 0;
+        }
+
+        public bool AddNewDocumentImage_Lnn(String imgSourceFullPathAndName, int NewOrderNumber, int Counter, decimal? pictureVideoPosition, bool forceSystemGeneratedUniqueGUIDNameYN = false)
+        {
+            if (!File.Exists(imgSourceFullPathAndName)) return false;
+
+            object documentImage = NewLevelEntity("DocumentImage");
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ContentTypeIorA", "I");
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImagePath", Path.GetDirectoryName(imgSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageFileName", forceSystemGeneratedUniqueGUIDNameYN
+                ? Guid.NewGuid() + Path.GetExtension(imgSourceFullPathAndName) : Path.GetFileName(imgSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageTitle", Path.GetFileNameWithoutExtension(imgSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "OrderNumber", (short)NewOrderNumber);
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageID", (short)(NewOrderNumber + Counter));
+            TreeViewItem_ViewModel.SetEntityValue(documentImage, "VideoPosition", pictureVideoPosition);
+
+            SaveOne();
+            Refresh_DI_DV_Lnn_Items();
+            return true;
+        }
+
+        public bool AddNewDocumentAttachment_Lnn(String attachmentSourceFullPathAndName, int NewOrderNumber, int Counter, out String resultMsg)
+        {
+            if (!File.Exists(attachmentSourceFullPathAndName) && !Directory.Exists(attachmentSourceFullPathAndName))
+            {
+                resultMsg = "The attachment does not exist: " + attachmentSourceFullPathAndName;
+                return false;
+            }
+
+            object documentAttachment = NewLevelEntity("DocumentImage");
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "ContentTypeIorA", "A");
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OriginalAttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OriginalAttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "AttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "AttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "ImageTitle", Path.GetFileName(attachmentSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OrderNumber", (short)NewOrderNumber);
+
+            SaveOne();
+            Refresh_DI_DV_Lnn_Items();
+            resultMsg = null;
+            return true;
+        }
+
+        /// <summary>
+        /// Replaces the picture of an image box with one chosen by the user.
+        /// </summary>
+        public void UploadNewImage(IDI_Lnn_Box dI_Lnn_Box)
+        {
+            OpenFileDialog dialog = new OpenFileDialog { Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*" };
+            if (dI_Lnn_Box == null || dialog.ShowDialog() != true) return;
+
+            dI_Lnn_Box.ImagePath = Path.GetDirectoryName(dialog.FileName);
+            dI_Lnn_Box.ImageFileName = Path.GetFileName(dialog.FileName);
+            SaveOne();
+        }
+
+        public ICommand AddPicturesByDialogCommand
+        {
+            get { return new RelayCommand(param => AddNewDocumentImage_Lnn()); }
+        }
+
+        public ICommand AddAttachmentsByDialogCommand
+        {
+            get
+            {
+                return new RelayCommand(param =>
+                {
+                    OpenFileDialog dialog = new OpenFileDialog { Multiselect = true };
+                    if (dialog.ShowDialog() != true) return;
+
+                    string resultMsg;
+                    int counter = 0;
+                    foreach (string fileName in dialog.FileNames)
+                        AddNewDocumentAttachment_Lnn(fileName, DA_Lnn_Items.Count + 1, ++counter, out resultMsg);
+                });
+            }
+        }
+
+        #endregion Images and attachments
+
+        #region Video
+
+        public IDV_Lnn_Box AddNewEmptyDocumentVideoRecord_Lnn()
+        {
+            if (DV_Lnn_Item == null)
+            {
+                NewLevelEntity("DocumentVideo");
+                SaveOne();
+                Refresh_DI_DV_Lnn_Items();
+            }
+            return DV_Lnn_Item;
+        }
+
+        public bool AddNewDocumentVideo_Lnn(String videoSourceFullPathAndName)
+        {
+            if (!File.Exists(videoSourceFullPathAndName)) return false;
+
+            AddNewEmptyDocumentVideoRecord_Lnn();
+            object documentVideo = VideoEntity();
+            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "OriginalVideoPath", Path.GetDirectoryName(videoSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "OriginalVideoFileName", Path.GetFileName(videoSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoPath", Path.GetDirectoryName(videoSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoFileName", Path.GetFileName(videoSourceFullPathAndName));
+            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoTitle", Path.GetFileNameWithoutExtension(videoSourceFullPathAndName));
+
+            SaveOne();
+            Refresh_DI_DV_Lnn_Items();
+            return true;
+        }
+
+        /// <summary>
+        /// Keeps an online video and/or playlist on this paragraph's video record (and the header text, when given).
+        /// </summary>
+        public bool SaveOnlineVideoAndOrPlaylistReference_Lnn(String onlineVideoID = null, String onlineVideoPlaylistID = null, String newDocHeaderText = null)
+        {
+            if (string.IsNullOrEmpty(onlineVideoID) && string.IsNullOrEmpty(onlineVideoPlaylistID)) return false;
+
+            AddNewEmptyDocumentVideoRecord_Lnn();
+            if (onlineVideoID != null) DV_Lnn_Item.OnlineVideoID = onlineVideoID;
+            if (onlineVideoPlaylistID != null) DV_Lnn_Item.OnlineVideoPlaylistID = onlineVideoPlaylistID;
+            if (!string.IsNullOrEmpty(newDocHeaderText) && Owner != null) Owner.DocHeaderText = newDocHeaderText;
+
+            SaveOne();
+            return true;
+        }
+
+        public void DeleteDocumentVideo_Lnn(bool? deleteVideoFileFromSystemYN, bool? deleteOriginalVideoSourceFileYN)
+        {
+            if (DV_Lnn_Item == null) return;
+
+            if (deleteVideoFileFromSystemYN == true && DV_Lnn_Item.LocalVideoFileExistsYN)
+                File.Delete(DV_Lnn_Item.VideoFullPathAndName);
+            if (deleteOriginalVideoSourceFileYN == true)
+                DeleteOriginalVideoSourceFile_Lnn();
+
+            TreeViewItem_ViewModel.SetEntityValue(VideoEntity(), "IsDeletedYN", true);
+            SaveOne();
+            Refresh_DI_DV_Lnn_Items();
+        }
+
+        public void DeleteOriginalVideoSourceFile_Lnn()
+        {
+            if (DV_Lnn_Item == null || string.IsNullOrEmpty(DV_Lnn_Item.OriginalVideoFileName)) return;
+
+            string originalVideo = Path.Combine(DV_Lnn_Item.OriginalVideoPath ?? string.Empty, DV_Lnn_Item.OriginalVideoFileName);
+            if (File.Exists(originalVideo))
+                File.Delete(originalVideo);
+        }
+
+        /// <summary>
+        /// Online downloads run through the download worker of the video views; a box starts none itself.
+        /// </summary>
+        public bool DownloadNewDocumentOnlineVideo_Lnn(String onlineVideoID, int resolution, int sessionDownloadCounter, ref bool dialogHasAlreadyBeenShownYN)
+        {
+            SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
+            return false;
+        }
+
+        public bool DownloadNewDocumentMP3_Lnn(String onlineVideoID)
+        {
+            SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
+            return false;
+        }
+
+        public void CancelDownloadOnlineVideo_Lnn()
+        {
+            CurrentTransferType = TransferType.NOT_DOWNLOADED;
+        }
+
+        public void CancelDownloadMP3_Lnn()
+        {
+            CurrentTransferType = TransferType.NOT_DOWNLOADED;
+        }
+
+        #endregion Video
+
+        #region Online video presentation
+
+        public String CurrentlySelected_OnlineVideoID_OnVideoPresentationPage { get; set; }
+
+        public String CurrentlySelected_OnlineVideoID_OnPlaylistPresentationPage { get; set; }
+
+        public void Load_PresentedPLAYLIST_AllRelatedItemsContent(String playlistID, bool changeHeaderTextYN)
+        {
+            Load_PresentedPLAYLIST_NoRelatedItemsContent(playlistID, changeHeaderTextYN);
+            FindOnlineVideosPlaylist();
+        }
+
+        public void Load_PresentedPLAYLIST_NoRelatedItemsContent(String playlistID, bool changeHeaderTextYN)
+        {
+            SelectedPlaylistId = playlistID;
+            CurrentlySelected_OnlineVideoID_OnPlaylistPresentationPage = null;
+            SaveOnlineVideoAndOrPlaylistReference_Lnn(null, playlistID, changeHeaderTextYN && PresentedYouTubePlaylist != null ? PresentedYouTubePlaylist.Snippet.Title : null);
+        }
+
+        public bool TakeSnapshotOfWebpage_LongRunningMethod(String url)
+        {
+            return false;
+        }
+
+        #endregion Online video presentation
+
+        #region Web history
+
+        public void AddTempWebHistory(Uri uri, String _newUrlTitle)
+        {
+            if (uri == null || _Edit_DocumentPoints_ViewModel == null) return;
+
+            if (_Edit_DocumentPoints_ViewModel.TempWebHistoryItems == null)
+                _Edit_DocumentPoints_ViewModel.TempWebHistoryItems = new ObservableCollection<TempWebHistory>();
+
+            TempWebHistory tempWebHistory = new TempWebHistory(_Edit_DocumentPoints_ViewModel).CreateTempWebHistory(_Edit_DocumentPoints_ViewModel, Guid.NewGuid(), DocumentFID,
+                DHL_FID(1), DHL_FID(2), DHL_FID(3), DHL_FID(4), DHL_FID(5), DHL_FID(6), 0, 0, 0, 0, ParagraphID, (short)(_Edit_DocumentPoints_ViewModel.TempWebHistoryItems.Count + 1));
+            tempWebHistory.WebsiteURL = uri.ToString();
+            tempWebHistory.WebsiteTitle = _newUrlTitle;
+            tempWebHistory.CreationDateTime = DateTime.Now;
+
+            _Edit_DocumentPoints_ViewModel.TempWebHistoryItems.Add(tempWebHistory);
+        }
+
+        public void AddLinkToTempWebHistoryAndFillPageName(Uri uri)
+        {
+            if (uri != null) AddTempWebHistory(uri, uri.Host);
+        }
+
+        private int DHL_FID(int level)
+        {
+            return TreeViewItem_ViewModel.EntityValue<int>(Paragraph, "DHL_0" + level + "_FID");
+        }
+
+        #endregion Web history
+
+        #region Code lists and data fields
+
+        private ObservableCollection<CodeListItemsNumeric> _CodeListItemsNumerics;
+        public ObservableCollection<CodeListItemsNumeric> CodeListItemsNumerics
+        {
+            get { return _CodeListItemsNumerics; }
+            set { _CodeListItemsNumerics = value; RaisePropertyChangedEvent("CodeListItemsNumerics"); }
+        }
+
+        private ObservableCollection<CodeListItemsAlfanumeric> _CodeListItemsAlfanumerics;
+        public ObservableCollection<CodeListItemsAlfanumeric> CodeListItemsAlfanumerics
+        {
+            get { return _CodeListItemsAlfanumerics; }
+            set { _CodeListItemsAlfanumerics = value; RaisePropertyChangedEvent("CodeListItemsAlfanumerics"); }
+        }
+
+        /// <summary>
+        /// The items of the numeric code list that the paragraph's CodeListNumericFID names.
+        /// </summary>
+        public void Refresh_CodeListItemsNumerics()
+        {
+            short? codeListFID = CodeListNumericFID;
+            CodeListItemsNumerics = new ObservableCollection<CodeListItemsNumeric>(
+                LMatrixContext.CodeListItemsNumerics.Where(c => c.CodeListNumericFID == codeListFID).OrderBy(c => c.CodeListNumericItemName));
+        }
+
+        public void Refresh_CodeListItemsAlfanumerics()
+        {
+            short? codeListFID = CodeListAlfanumericFID;
+            CodeListItemsAlfanumerics = new ObservableCollection<CodeListItemsAlfanumeric>(
+                LMatrixContext.CodeListItemsAlfanumerics.Where(c => c.CodeListAlfanumericFID == codeListFID).OrderBy(c => c.CodeListAlfanumericItemName));
+        }
+
+        /// <summary>
+        /// Gives each active data field a label (its column name when it has none) and an order number.
+        /// </summary>
+        public void AddFieldProperties()
+        {
+            if (!string.IsNullOrEmpty(ActiveColumnName1)) { ActiveColumnLabel1 = ActiveColumnLabel1 ?? ActiveColumnName1; AC1OrderNumber = AC1OrderNumber ?? 1; }
+            if (!string.IsNullOrEmpty(ActiveColumnName2)) { ActiveColumnLabel2 = ActiveColumnLabel2 ?? ActiveColumnName2; AC2OrderNumber = AC2OrderNumber ?? 2; }
+            if (!string.IsNullOrEmpty(ActiveColumnName3)) { ActiveColumnLabel3 = ActiveColumnLabel3 ?? ActiveColumnName3; AC3OrderNumber = AC3OrderNumber ?? 3; }
+            SaveOne();
+        }
+
+        /// <summary>
+        /// Removes the three active data fields with their labels, order, location and constraints.
+        /// </summary>
+        public void DeleteFieldProperties()
+        {
+            ActiveColumnName1 = ActiveColumnName2 = ActiveColumnName3 = null;
+            ActiveColumnLabel1 = ActiveColumnLabel2 = ActiveColumnLabel3 = null;
+            AC1OrderNumber = AC2OrderNumber = AC3OrderNumber = null;
+            AC1DRLocationFromLeft = AC1DRLocationFromTop = AC2DRLocationFromLeft = AC2DRLocationFromTop = AC3DRLocationFromLeft = AC3DRLocationFromTop = null;
+            AC1ConstraintFID = AC2ConstraintFID = AC3ConstraintFID = null;
+            SaveOne();
+        }
+
+        #endregion Code lists and data fields
+
+        #region Text view and paging
+
+        private bool _RichTextContentVisibleYN = true;
+        public Boolean RichTextContentVisibleYN
+        {
+            get { return _RichTextContentVisibleYN; }
+            set
+            {
+                _RichTextContentVisibleYN = value;
+                RaisePropertyChangedEvent("RichTextContentVisibleYN");
+                RaisePropertyChangedEvent("PlainTextContentVisibleYN");
+            }
+        }
+
+        public Boolean PlainTextContentVisibleYN
+        {
+            get { return !_RichTextContentVisibleYN; }
+            set { RichTextContentVisibleYN = !value; }
+        }
+
+        /// <summary>
+        /// First and last page of the header's paragraphs that this box pages through.
+        /// </summary>
+        public int MinValue
+        {
+            get { return 1; }
+        }
+
+        public int MaxValue
+        {
+            get { return Owner == null ? 1 : Math.Max(1, Owner.CurrentMaxPageNumber); }
+        }
+
+        #endregion Text view and paging
+    }
+}

@@ -1,0 +1,3 @@
+namespace MyVideoIndex.ViewModel {
+    public delegate void OnlineVideoHasChangedEventHandler(object sender, OnlineVideoHasChangedEventArgs e);
+}
