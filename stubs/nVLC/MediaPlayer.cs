@@ -24,6 +24,8 @@ namespace Implementation
 
         public MediaPlayerEvents Events { get; private set; }
 
+        public AudioProperties Audio { get; } = new AudioProperties();
+
         /// <summary>The play time in milliseconds.</summary>
         public long Time
         {
@@ -73,10 +75,23 @@ namespace Implementation
             SetState(MediaState.Stopped);
         }
 
+        /// <summary>Decoding nothing, the player has no frame to write as a snapshot.</summary>
+        public void TakeSnapshot()
+        {
+        }
+
         private void SetState(MediaState state)
         {
             _State = state;
             Events.RaiseStateChanged(this, state);
         }
+    }
+
+    /// <summary>
+    /// The player's sound settings.
+    /// </summary>
+    public class AudioProperties
+    {
+        public bool IsMute { get; set; }
     }
 }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
 using System.Windows.Media;
+using MyVideoIndex.UtilityLibrary;
 using NLog;
 
 /// <summary>
@@ -36,5 +38,15 @@ internal static class SystemTypeCache
             action();
         else
             Application.Current.Dispatcher.Invoke(action);
+    }
+
+    internal static List<Employee.EmployeeFavoriteAnswer> LoadFavoriteAnswersIntoList(string filePathName, short userID, SourceTableForUserAnswerTypeEnum answerType)
+    {
+        return Employee.LoadFavoriteAnswers(filePathName, userID, answerType);
+    }
+
+    internal static void LoadFavoriteAnswerListIntoFile(string filePathName, List<Employee.EmployeeFavoriteAnswer> answers)
+    {
+        Employee.SaveFavoriteAnswers(filePathName, answers);
     }
 }

@@ -15,6 +15,7 @@ using CaldaZa;
 using System.Windows.Controls.Primitives;
 using Ionic.Zip;
 using MyVideoIndex.UtilityLibrary; 
+using MyVideoIndex.UtilityLibrary.Base;
 using System.Data.Entity.Validation;
 using MyVideoIndex.Views;
 using MyVideoIndex.ViewModel.ViewModels2; 
@@ -124,7 +125,7 @@ namespace MyVideoIndex.ViewModel
             if ((myScriptTimerForLocalVideo != null) && (!myScriptTimerForLocalVideo.IsEnabled))
                 myScriptTimerForLocalVideo.Start();
 
-            foreach (DocumentPoint_ViewModel item in SelectedItemsFilledAndPlayingOnCurrentTab())
+            foreach (DP_Lnn_Box_ObservableObject_Base item in SelectedItemsFilledAndPlayingOnCurrentTab())
                 item.Play_VLC_MediaPlayer();
         }
 
@@ -159,7 +160,7 @@ namespace MyVideoIndex.ViewModel
                     myScriptTimerForLocalVideo.Stop();
 
 
-            foreach (DocumentPoint_ViewModel item in SelectedItemsFilledAndPlayingOnCurrentTab())
+            foreach (DP_Lnn_Box_ObservableObject_Base item in SelectedItemsFilledAndPlayingOnCurrentTab())
                 item.Pause_VLC_MediaPlayer();
         }
             
@@ -208,7 +209,7 @@ namespace MyVideoIndex.ViewModel
         }
         private void ExecuteDeleteLocalVideo(object w)
         {
-            DocumentPoint_ViewModel passedInDocumentPoint = null;
+            DP_Lnn_Box_ObservableObject_Base passedInDocumentPoint = null;
             MenuItem menuItem = w as MenuItem;
             if (menuItem != null)
                 passedInDocumentPoint = GetDocumentPointViewModelHoveringOver(menuItem);
@@ -365,7 +366,7 @@ namespace MyVideoIndex.ViewModel
                 ListBoxItem selectedListBoxItem = (ListBoxItem)thumbBarScrollViewer.SelectedItem;
                 var contentPresenter = VisualTreeHelper.GetChild(selectedListBoxItem, 0) as ContentPresenter;
                 FrameworkElement rootElement = VisualTreeHelper.GetChild(contentPresenter, 0) as FrameworkElement;
-                var selectedTabItem = rootElement.DataContext as DocumentPoint_ViewModel;
+                var selectedTabItem = rootElement.DataContext as DP_Lnn_Box_ObservableObject_Base;
                 selectedTabItem.IsSelected = true;
             }
         }
@@ -528,14 +529,14 @@ namespace MyVideoIndex.ViewModel
         }
         private void ExecuteShowFullScreenVideoViewer(object w)
         {
-            DocumentPoint_ViewModel passedInDocumentPoint = null;
+            DP_Lnn_Box_ObservableObject_Base passedInDocumentPoint = null;
         Edit_DocumentPoints_View edit_DocumentPoints_View = w as Edit_DocumentPoints_View;
             if(edit_DocumentPoints_View == null) {
                 MenuItem menuItem = w as MenuItem;
                 if (menuItem != null)
                     passedInDocumentPoint = GetDocumentPointViewModelHoveringOver(menuItem);
             }
-            DocumentPoint tagAsDocumentPoint = (edit_DocumentPoints_View == null ? passedInDocumentPoint.Model : edit_DocumentPoints_View.TagAsDocumentPoint);
+            IDP_Lnn_Box tagAsDocumentPoint = (edit_DocumentPoints_View == null ? passedInDocumentPoint.Model : edit_DocumentPoints_View.TagAsDocumentPoint);
         Fullscreen_Edit_DocumentPoints_View view = new Fullscreen_Edit_DocumentPoints_View();
             view.TagAsDocumentPoint = tagAsDocumentPoint;
 
@@ -606,7 +607,7 @@ namespace MyVideoIndex.ViewModel
         }
         public void OnTransferTree(object param)
         {
-            RecursiveDocumentParser_ForEventHandlers((DHModel)SelectedTreeViewItem.ParentTreeView.SelectedItem, false, DocumentHeader_L01_TranserTreeViewItems_ToSelectedNode);
+            RecursiveDocumentParser_ForEventHandlers((TreeViewItem_ViewModel)SelectedTreeViewItem.ParentTreeView.SelectedItem, false, DocumentHeader_L01_TranserTreeViewItems_ToSelectedNode);
         }
         #endregion
 
@@ -739,7 +740,7 @@ namespace MyVideoIndex.ViewModel
         {
             if (SelectedTreeViewItem != null)
             {
-                for (DocumentBaseNode parent = SelectedTreeViewItem.Previous; parent != null; parent = parent.Previous)
+                for (TreeViewItem_ViewModel parent = SelectedTreeViewItem.Previous; parent != null; parent = parent.Previous)
                     if (parent is DH_L01_TreeViewItem_ViewModel)
                     {
                         (parent as DH_L01_TreeViewItem_ViewModel).IsSelected = true;

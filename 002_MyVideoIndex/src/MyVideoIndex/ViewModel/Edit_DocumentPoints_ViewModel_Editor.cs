@@ -1,0 +1,427 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Threading;
+using CaldaZa;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.ViewModel.ViewModels2;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel
+{
+    //******************************************************************************
+    // The points editor's state that its three parts read: loading the document's outline in three steps
+    // (entities, tree, last position), the selection, the tree search, the user's remembered answers
+    // (volume, last viewed position) and the cached commands.
+    //******************************************************************************
+
+    public partial class Edit_DocumentPoints_ViewModel
+    {
+        #region Loading the outline
+
+        /// <summary>
+        /// The window the editor belongs to.
+        /// </summary>
+        public object ParentViewModel { get; set; }
+
+        /// <summary>
+        /// Step 1: reads the document's headers, paragraphs, images and videos; step 2: builds the outline tree
+        /// (once the view is shown); step 3: returns to the last viewed item.
+        /// </summary>
+        public System.Timers.Timer RunIndexingProcess_Profil1 { get; } = new System.Timers.Timer(50) { AutoReset = false };
+        public System.Timers.Timer RunIndexingProcess_Profil2 { get; } = new System.Timers.Timer(50) { AutoReset = false };
+        public System.Timers.Timer RunIndexingProcess_Profil3 { get; } = new System.Timers.Timer(50) { AutoReset = false };
+
+        public ProgressBar IndexedTreeState_ProgressBar { get; } = new ProgressBar { Minimum = 0, Maximum = 100 };
+
+        private double _StatusBarProgressBarValue;
+        public double StatusBarProgressBarValue
+        {
+            get { return _StatusBarProgressBarValue; }
+            set { _StatusBarProgressBarValue = value; RaisePropertyChanged("StatusBarProgressBarValue"); }
+        }
+
+        /// <summary>
+        /// Starts loading the document's outline.
+        /// </summary>
+        public void StartIndexing()
+        {
+            IndexedTreeState_ProgressBar.Value = 0;
+            ActivateProgressBarTimer();
+            RunIndexingProcess_Profil1.Start();
+        }
+
+        public void IndexWorker_RunWorkerAsync_01()
+        {
+            Setup_FillIndex();
+            SystemTypeCache.Invoke(() => IndexedTreeState_ProgressBar.Value = 50);
+            RunIndexingProcess_Profil2.Start();
+        }
+
+        public void IndexWorker_RunWorkerAsync_02()
+        {
+            if (ViewModel_RefTo_View == null)
+            {
+                RunIndexingProcess_Profil2.Start();
+                return;
+            }
+
+            SystemTypeCache.Invoke(() => Referesh_DH_L01_Items());
+            SystemTypeCache.Invoke(() => IndexedTreeState_ProgressBar.Value = 100);
+            RunIndexingProcess_Profil3.Start();
+        }
+
+        public void IndexWorker_RunWorkerAsync_03()
+        {
+            SystemTypeCache.Invoke(() =>
+            {
+                DisactivateProgressBarTimer();
+                DH_L01_TreeViewItem_ViewModel firstItem = DH_L01_Items == null ? null : DH_L01_Items.FirstOrDefault();
+                if (firstItem != null && DH_L01_Items.All(i => !i.IsSelected))
+                    firstItem.IsSelected = true;
+            });
+        }
+
+        /// <summary>
+        /// Creates a first-level header at the given place (at the end when out of range) and saves it.
+        /// </summary>
+        public TreeViewItem_ViewModel InsertFirstLevelHeaderItem(int index, string docHeaderText)
+        {
+            if (DH_L01_Items == null) DH_L01_Items = new ObservableCollection<DH_L01_TreeViewItem_ViewModel>();
+
+            DocumentHeader_L01 header = new DocumentHeader_L01
+            {
+                DocumentHeader_L01_ID = Guid.NewGuid(),
+                DocumentFID = Document.DocumentID,
+                DHL_01_ID = DH_L01_Items.Count == 0 ? 1 : DH_L01_Items.Max(i => i.Id) + 1,
+                DocHeaderText = docHeaderText,
+            };
+            Context.DocumentHeader_L01s.Add(header);
+
+            DH_L01_TreeViewItem_ViewModel item = new DH_L01_TreeViewItem_ViewModel { Parent_VM = this, Parent_VM_View = ViewModel_RefTo_View };
+            item.DocumentHeader = header;
+
+            if (index < 0 || index > DH_L01_Items.Count) index = DH_L01_Items.Count;
+            DH_L01_Items.Insert(index, item);
+            TreeViewItem_ViewModel.RenumberItems(DH_L01_Items);
+            Context.SaveChanges();
+
+            return item;
+        }
+
+        #endregion Loading the outline
+
+        #region Selection and tree search
+
+        /// <summary>
+        /// The item selected in the outline tree.
+        /// </summary>
+        public TreeViewItem_ViewModel SelectedTreeViewItem
+        {
+            get
+            {
+                return ViewModel_RefTo_View == null ? null : ViewModel_RefTo_View.DH_L01_TreeView.SelectedItem as TreeViewItem_ViewModel;
+            }
+        }
+
+        /// <summary>
+        /// Level of the selected header, 0 when none is selected.
+        /// </summary>
+        public int DH_LVL
+        {
+            get { return SelectedTreeViewItem == null ? 0 : SelectedTreeViewItem.Level; }
+        }
+
+        public IEnumerable<TreeViewItem_ViewModel> TreeViewItems
+        {
+            get { return DH_L01_Items == null ? Enumerable.Empty<TreeViewItem_ViewModel>() : DH_L01_Items.Cast<TreeViewItem_ViewModel>(); }
+        }
+
+        public string TreeSearchQuery { get; set; }
+
+        public string TreeAndContentSearchQuery { get; set; }
+
+        /// <summary>
+        /// How many levels below the first the tree search looks.
+        /// </summary>
+        public int SelectedTreeSearchDepth { get; set; } = 6;
+
+        private Selected_WebTab_Enum _Selected_WebTab_Enum;
+        public Selected_WebTab_Enum Selected_WebTab_Enum
+        {
+            get { return _Selected_WebTab_Enum; }
+            set { _Selected_WebTab_Enum = value; CurrentlySelected_WebTab = value; }
+        }
+
+        private Selected_LocalTab_Enum _Selected_LocalTab_Enum;
+        public Selected_LocalTab_Enum Selected_LocalTab_Enum
+        {
+            get { return _Selected_LocalTab_Enum; }
+            set { _Selected_LocalTab_Enum = value; CurrentlySelected_LocalTab = value; }
+        }
+
+        /// <summary>
+        /// True when the transfer of tree items moves them, false when it copies them.
+        /// </summary>
+        public bool TransferTypeToCopyOrToMoveModeBoolean
+        {
+            get { return Move; }
+            set
+            {
+                if (value) Move = true; else Copy = true;
+            }
+        }
+
+        /// <summary>
+        /// Copies or moves the marked copy or move source into the node the handler gets.
+        /// </summary>
+        private void DocumentHeader_L01_TranserTreeViewItems_ToSelectedNode(TreeViewItem_ViewModel targetNode)
+        {
+            IDH_Lnn_TreeViewItem_ViewModel target = targetNode as IDH_Lnn_TreeViewItem_ViewModel;
+            if (target == null) return;
+
+            TreeViewItem_ViewModel source = (TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem ?? TreeViewItem_ViewModel.CopiedIDH_LnnTreeViewItem) as TreeViewItem_ViewModel;
+            if (source == null) return;
+
+            if (Move && TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem != null)
+                target.MoveIntoSubLevel_DH_Lnn_Item(target, source, -1);
+            else
+                target.CopyIntoSubLevel_DH_Lnn_Item(target, source, -1, false, CopyContent, CopyContent);
+
+            DH_Lnn_Item_CopySource = null;
+            DH_Lnn_Item_MoveSource = null;
+        }
+
+        /// <summary>
+        /// Runs the handler on the node, and on every node below it when recursiveYN is true.
+        /// </summary>
+        private void RecursiveDocumentParser_ForEventHandlers(TreeViewItem_ViewModel node, bool recursiveYN, Action<TreeViewItem_ViewModel> handler)
+        {
+            if (node == null) return;
+
+            handler(node);
+            if (recursiveYN && node.Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in node.Child_Items.ToList())
+                    RecursiveDocumentParser_ForEventHandlers(child, true, handler);
+        }
+
+        public Document _businessDocument
+        {
+            get { return Document; }
+        }
+
+        #endregion Selection and tree search
+
+        #region Remembered answers
+
+        public List<Employee.EmployeeFavoriteAnswer> UserFavoriteAnswer_List { get; set; }
+
+        /// <summary>
+        /// File of the user's remembered answers, beside the program's settings.
+        /// </summary>
+        public string UserFavoriteAnswerFilePathName
+        {
+            get
+            {
+                return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "UserFavoriteAnswers.txt");
+            }
+        }
+
+        public bool EditableDocumentYN_pe { get; set; } = true;
+
+        internal bool _UserIsCurrentlyInBrowserNavigationYN;
+
+        #endregion Remembered answers
+
+        #region Document points and player
+
+        /// <summary>
+        /// The paragraph boxes selected in the editor: the shown box of the selected header.
+        /// </summary>
+        public ObservableCollection<IDP_Lnn_Box> SelectedItems
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+                return new ObservableCollection<IDP_Lnn_Box>(selected == null || selected.IDP_Lnn_Box_Selected == null
+                    ? Enumerable.Empty<IDP_Lnn_Box>() : new[] { selected.IDP_Lnn_Box_Selected });
+            }
+        }
+
+        /// <summary>
+        /// The selected boxes that have a local video to play.
+        /// </summary>
+        private IEnumerable<DP_Lnn_Box_ObservableObject_Base> SelectedItemsFilledAndPlayingOnCurrentTab()
+        {
+            return SelectedItems.OfType<DP_Lnn_Box_ObservableObject_Base>().Where(b => b.DV_Lnn_Item != null && b.DV_Lnn_Item.LocalVideoFileExistsYN).ToList();
+        }
+
+        /// <summary>
+        /// The box of the context menu's element.
+        /// </summary>
+        private DP_Lnn_Box_ObservableObject_Base GetDocumentPointViewModelHoveringOver(MenuItem menuItem)
+        {
+            ContextMenu contextMenu = menuItem.Parent as ContextMenu;
+            FrameworkElement target = contextMenu == null ? null : contextMenu.PlacementTarget as FrameworkElement;
+
+            return (target == null ? menuItem.DataContext : target.DataContext) as DP_Lnn_Box_ObservableObject_Base;
+        }
+
+        public ScrollViewer ScrollViewerForTabItem { get; } = new ScrollViewer();
+
+        /// <summary>
+        /// The local player of the editor.
+        /// </summary>
+        public VideoPlayerControl AudioVideoPlayer
+        {
+            get { return ViewModel_RefTo_View == null ? null : ViewModel_RefTo_View.PlayerControl; }
+        }
+
+        private DispatcherTimer myScriptTimerForLocalVideo;
+
+        private bool targetReadyToServeAndHasBeenMadeYN;
+
+        private bool bool_ForwardToSecondElseDirectlyPlayVideo;
+
+        private void SetFocusToActiveWindowForm()
+        {
+            Window window = ParentViewModel as Window;
+            if (window != null) window.Activate();
+        }
+
+        private void AudioVideoSlider_Thumb_PreviewMouseDown(object sender, MouseButtonEventArgs e)
+        {
+            ExecutePauseLocalVideo(null);
+        }
+
+        private void AudioVideoSlider_Thumb_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            ExecutePlayLocalVideo(null);
+        }
+
+        /// <summary>
+        /// First unit: selects the first header; playing its video directly unless forwardToSecondYN.
+        /// </summary>
+        private void PauseLeftMenuPlaylistAndFirstCommand(bool forwardToSecondYN)
+        {
+            ExecutePauseLocalVideo(null);
+            DH_L01_TreeViewItem_ViewModel firstItem = DH_L01_Items == null ? null : DH_L01_Items.FirstOrDefault();
+            if (firstItem == null) return;
+
+            firstItem.IsSelected = true;
+            if (!forwardToSecondYN) ExecutePlayLocalVideo(null);
+        }
+
+        /// <summary>
+        /// Next unit (or, with MyConstants.MEDIUM_ItemBack, the previous one): the next paragraph of the selected
+        /// header, else the header after (or before) it.
+        /// </summary>
+        private void PrevAndNextButtons_CallMethods_CodeToRun(int direction = MyConstants.MEDIUM_ItemForward)
+        {
+            IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+            if (selected == null) return;
+
+            int newPage = selected.CurrentPageNumber + direction;
+            if (newPage >= 1 && newPage <= selected.CurrentMaxPageNumber)
+            {
+                selected.CurrentPageNumber = newPage;
+                return;
+            }
+
+            TreeViewItem_ViewModel next = direction > 0 ? SelectedTreeViewItem.Next : SelectedTreeViewItem.Previous;
+            if (next != null) next.IsSelected = true;
+        }
+
+        #endregion Document points and player
+
+        #region Downloads and index search
+
+        private void GetVideoItemFromCacheAndDownloadIt()
+        {
+            foreach (IDP_Lnn_Box box in SelectedItems.Where(b => b.DV_Lnn_Item != null && !string.IsNullOrEmpty(b.DV_Lnn_Item.OnlineVideoID)))
+            {
+                bool dialogHasAlreadyBeenShownYN = false;
+                box.DownloadNewDocumentOnlineVideo_Lnn(box.DV_Lnn_Item.OnlineVideoID, 360, 1, ref dialogHasAlreadyBeenShownYN);
+            }
+        }
+
+        /// <summary>
+        /// Downloads the online videos of the selected header's paragraphs (and of the headers below it).
+        /// </summary>
+        private void GetListOfVideoThumbItemsUnderSpecifiedLevelAndDownloadThoseFiles(int fromLevel, bool includingSublevelsYN
+            , YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload format = YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload.MP4)
+        {
+            List<IDP_Lnn_Box> boxes = new List<IDP_Lnn_Box>();
+            RecursiveDocumentParser_ForEventHandlers(SelectedTreeViewItem, includingSublevelsYN, node =>
+            {
+                if (node.Level >= fromLevel && node.DP_Lnn_Items != null) boxes.AddRange(node.DP_Lnn_Items);
+            });
+
+            int sessionDownloadCounter = 0;
+            bool dialogHasAlreadyBeenShownYN = false;
+            foreach (IDP_Lnn_Box box in boxes.Where(b => b.DV_Lnn_Item != null && !string.IsNullOrEmpty(b.DV_Lnn_Item.OnlineVideoID)))
+            {
+                if (format == YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload.MP3)
+                    box.DownloadNewDocumentMP3_Lnn(box.DV_Lnn_Item.OnlineVideoID);
+                else
+                    box.DownloadNewDocumentOnlineVideo_Lnn(box.DV_Lnn_Item.OnlineVideoID, 360, ++sessionDownloadCounter, ref dialogHasAlreadyBeenShownYN);
+            }
+        }
+
+        /// <summary>
+        /// Shows in the temporary block the headers the index search found, under the given caption.
+        /// </summary>
+        private void PlaylistOrIndexSearch_DisplayAllAssociatedFiles(string caption)
+        {
+            IndexSearchResult_TemporaryContentTab_HasFocusYN = true;
+            ChangeStatusBarText(caption + ": " + TreeViewItems.Count(i => i.IsVisible) + " items");
+        }
+
+        private const string Update_PlaylistRelatedProgressIndicatorValue_ProgressParameter = "PlaylistRelatedProgressIndicatorValue";
+
+        #endregion Downloads and index search
+
+        #region Cached commands
+
+        private ICommand downloadCurrentItemsVideoLowResCommand;
+        private ICommand downloadAllVideosIncludingSublevelsCommand;
+        private ICommand downloadAllVideosAsMP3IncludingSublevelsCommand;
+        private ICommand playLocalVideoCommand;
+        private ICommand pauseLocalVideoCommand;
+        private ICommand stopLocalVideoCommand;
+        private ICommand deleteLocalVideoCommand;
+        private ICommand addLocalVideoCommand;
+        private ICommand muteLocalVideoVolumeCommand;
+        private ICommand takeLocalVideoSnapshotCommand;
+        private ICommand takeSnapShotEveryXSecondsCommand;
+        private ICommand processSRTFileCommand;
+        private ICommand imageThumbBarScrollViewer_SelectionChangedCommand;
+        private ICommand audioVideoSlider_PreviewMouseWheelCommand;
+        private ICommand stopStartVideoOn_MouseRightButtonDownCommand;
+        private ICommand audioVideoSlider_Thumb_DragStartedCommand;
+        private ICommand audioVideoSlider_Thumb_DragCompletedCommand;
+        private ICommand audioVideoWindowsFormsHost_MouseLeftButtonDownCommand;
+        private ICommand showFullScreenVideoViewerCommand;
+        private ICommand setTransferTypeToCopyCommand;
+        private ICommand setTransferTypeToMoveCommand;
+        private ICommand transferTreeCommand;
+        private ICommand fullyExpandTreeCommand;
+        private ICommand fullyCollapseTreeCommand;
+        private ICommand firstUnitCommand;
+        private ICommand previousUnitCommand;
+        private ICommand nextUnitCommand;
+        private ICommand lastUnitCommand;
+        private ICommand treeSearchCommand;
+        private ICommand treeAndContentSearchCommand;
+        private ICommand indexSearchCommand;
+
+        #endregion Cached commands
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Windows;
+using NLog;
+
+namespace MyVideoIndex.ViewModel
+{
+    /// <summary>
+    /// The log the editor writes its errors to.
+    /// </summary>
+    public static class PublicDataAccess
+    {
+        public static readonly Logger Logger = LogManager.GetLogger("MyVideoIndex");
+    }
+
+    /// <summary>
+    /// Message box of the editor.
+    /// </summary>
+    public static class LMessageBox
+    {
+        public static MessageBoxResult Show(string message)
+        {
+            return MessageBox.Show(message, "MyVideoIndex");
+        }
+    }
+
+    /// <summary>
+    /// Direction of the previous/next unit buttons.
+    /// </summary>
+    public static class MyConstants
+    {
+        public const int MEDIUM_ItemBack = -1;
+        public const int MEDIUM_ItemForward = 1;
+    }
+
+    public enum String_YN
+    {
+        N = 0,
+        Y = 1
+    }
+
+    /// <summary>
+    /// Group unit of the user; administrators may edit every document.
+    /// </summary>
+    public enum GUnitIDsEnum
+    {
+        Administrator = 1,
+        Member = 2
+    }
+
+    /// <summary>
+    /// Hands a changed progress value on to whoever shows it.
+    /// </summary>
+    public static class LEventManager
+    {
+        public static event Action<string, object> PropertyValueChanged;
+
+        public static void RaisePropertyChanged(string parameterName, object value)
+        {
+            Action<string, object> handler = PropertyValueChanged;
+            if (handler != null) handler(parameterName, value);
+        }
+    }
+
+    public static class YouTubeAudioExtractor
+    {
+        public enum FormastTypesEnum_YouTubeDownload
+        {
+            MP4 = 0,
+            MP3 = 1
+        }
+    }
+
+    /// <summary>
+    /// Captions of the editor's content blocks, from the application resources when they define them.
+    /// </summary>
+    public static class DocumentPoints
+    {
+        public static string Web_WebContentBlockTabTitle { get { return Caption("Web_WebContentBlockTabTitle"); } }
+        public static string Local_LocalContentBlockTabTitle { get { return Caption("Local_LocalContentBlockTabTitle"); } }
+        public static string Temporary_TemporaryContentBlockTabTitle { get { return Caption("Temporary_TemporaryContentBlockTabTitle"); } }
+
+        private static string Caption(string key)
+        {
+            return Application.Current == null ? null : Application.Current.TryFindResource(key) as string;
+        }
+    }
+}
+
+namespace Thread_SafeRandom
+{
+    /// <summary>
+    /// One random generator shared by every thread.
+    /// </summary>
+    public class ThreadSafeRandom
+    {
+        public static readonly ThreadSafeRandom Instance = new ThreadSafeRandom();
+
+        private readonly Random _Random = new Random();
+
+        public int Next(int minValue, int maxValue)
+        {
+            lock (_Random)
+            {
+                return _Random.Next(minValue, maxValue);
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using System.Windows.Controls;
+using System.Windows.Forms.Integration;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// The editor's local video player: the VLC player and the WinForms panel it draws into.
+    /// </summary>
+    public class VideoPlayerControl : UserControl
+    {
+        public VideoPlayerControl()
+        {
+            MediaPlayer = new Implementation.MediaPlayer();
+            VideoPanel = new System.Windows.Forms.Panel { BackColor = System.Drawing.Color.Black };
+            Content = new WindowsFormsHost { Child = VideoPanel };
+        }
+
+        public Implementation.MediaPlayer MediaPlayer { get; private set; }
+
+        /// <summary>
+        /// The player, as the editor's commands name it.
+        /// </summary>
+        public Implementation.MediaPlayer Player
+        {
+            get { return MediaPlayer; }
+        }
+
+        public System.Windows.Forms.Panel VideoPanel { get; private set; }
+    }
+}
