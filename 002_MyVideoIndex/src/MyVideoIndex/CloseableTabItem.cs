@@ -63,7 +63,9 @@ namespace MyVideoIndex.CloseableTabControl
 
         void CloseClickedHandler(object sender, RoutedEventArgs e)
         {
-
+            ItemsControl owner = ItemsControl.ItemsControlFromItemContainer(this);
+            if (owner != null)
+                owner.Items.Remove(this);
         }
     }
 }
