@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using BusinessLib.ShareClasses.Helpers;
+using Xunit;
+
+namespace MyVideoIndex.Tests
+{
+    // Moving the shared storage folder on exit copies its whole folder tree into the new folder.
+    public class CopyHelperTests
+    {
+        class Collect<T> : IProgress<T>
+        {
+            public readonly List<T> Values = new List<T>();
+            public void Report(T value) { Values.Add(value); }
+        }
+
+        [Fact]
+        public void CopyFolderTree_copies_every_folder_and_file_into_the_new_folder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "MyVideoIndexTests_" + Guid.NewGuid().ToString("N"));
+            string source = Path.Combine(root, "old");
+            string destination = Path.Combine(root, "new");
+            try
+            {
+                Directory.CreateDirectory(Path.Combine(source, "Documents", "Images"));
+                Directory.CreateDirectory(Path.Combine(source, "Empty"));
+                Directory.CreateDirectory(destination);
+                File.WriteAllText(Path.Combine(source, "index.xml"), "<index/>");
+                File.WriteAllText(Path.Combine(source, "Documents", "a.txt"), "first");
+                File.WriteAllBytes(Path.Combine(source, "Documents", "Images", "b.png"), new byte[] { 1, 2, 3 });
+                File.WriteAllText(Path.Combine(destination, "index.xml"), "stale");
+
+                var files = new Collect<string>();
+                var folders = new Collect<int>();
+                var copied = new Collect<int>();
+                CopyHelper.CopyFolderTree(source, destination, files, () => false, folders, copied);
+
+                Assert.Equal("<index/>", File.ReadAllText(Path.Combine(destination, "index.xml")));
+                Assert.Equal("first", File.ReadAllText(Path.Combine(destination, "Documents", "a.txt")));
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(destination, "Documents", "Images", "b.png")));
+                Assert.True(Directory.Exists(Path.Combine(destination, "Empty")));
+                Assert.True(File.Exists(Path.Combine(source, "Documents", "a.txt")));
+                Assert.Equal(3, files.Values.Count);
+                Assert.Contains(Path.Combine("Documents", "Images", "b.png"), files.Values);
+                Assert.Equal(100, folders.Values.Last());
+                Assert.Equal(100, copied.Values.Last());
+
+                Assert.Throws<OperationCanceledException>(() =>
+                    CopyHelper.CopyFolderTree(source, Path.Combine(root, "cancelled"), null, () => true, null, null));
+                Assert.False(Directory.Exists(Path.Combine(root, "cancelled")));
+            }
+            finally
+            {
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+    }
+}
