@@ -8,6 +8,7 @@ namespace MyVideoIndex.Views.Configuration
 
     using Microsoft.Win32;
     using BusinessLib;
+    using BusinessLib.Logging;
 
     using MyVideoIndex.ViewModel;
 
