@@ -21,6 +21,7 @@ namespace MyVideoIndex.Views
 
     using BusinessLib.ShareClasses.Helpers;
     using MyVideoIndex.UtilityLibrary.CommandControls;
+    using BusinessLib;
     using BusinessLib.Logging;
 
 
@@ -135,7 +136,7 @@ namespace MyVideoIndex.Views
         public void ChangeCommandButtons(UserControl menuCommandsSection)
         {
             this.commandsSection.Children.Clear();
-            this.commandsSection.Children.Add(menuCommandsSection);
+            if (menuCommandsSection != null) { this.commandsSection.Children.Add(menuCommandsSection); }
         }
 
         private void ShellView_Closing(object sender, CancelEventArgs e)
@@ -159,6 +160,7 @@ namespace MyVideoIndex.Views
 
                         if (isDirectoryEmpty && Directory.Exists(newStoragePath))
                         {
+                            Buffer.Instance.SettingsDir.Remove("AppSharedFilesFolderPath_Updated");
                             var copyFileStructure_Dialog = new Configuration.CopyFileStructure_Dialog(
                                 currentStoragePath,
                                 newStoragePath);
@@ -191,7 +193,7 @@ namespace MyVideoIndex.Views
                                     lockScreen.Close();
                                     if (copyStructureErrorMessage == String.Empty)
                                     {
-                                        this.Close();
+                                        // the window closes when ShellView_Closing returns
                                     }
                                     else
                                     {
@@ -343,6 +345,7 @@ namespace MyVideoIndex.Views
 
         public void workAreaTabs_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (e.OriginalSource != this.WorkAreaTabs) return;
             try
             {
                 if (e.AddedItems != null && e.AddedItems.Count > 0)

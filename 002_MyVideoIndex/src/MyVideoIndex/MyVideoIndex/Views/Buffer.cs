@@ -1,0 +1,54 @@
+namespace MyVideoIndex.Views
+{
+    using System.Collections.Generic;
+    using System.Threading;
+
+    /// <summary>
+    /// The session's shared state: who is logged in, where the shared files are stored, settings that wait to be
+    /// applied (for example "AppSharedFilesFolderPath_Updated", the new place of the shared files folder), and the
+    /// cancellation token of the session's long-running work.
+    /// </summary>
+    public sealed class Buffer
+    {
+        private static readonly Buffer _Instance = new Buffer();
+
+        private readonly CancellationTokenSource _CancellationTokenSource = new CancellationTokenSource();
+
+        private Buffer()
+        {
+            this.StorageAccess = new SessionStorage();
+            this.SettingsDir = new Dictionary<string, string>();
+        }
+
+        public static Buffer Instance
+        {
+            get { return _Instance; }
+        }
+
+        public SessionStorage StorageAccess { get; private set; }
+
+        public Dictionary<string, string> SettingsDir { get; private set; }
+
+        public CancellationToken Ct
+        {
+            get { return _CancellationTokenSource.Token; }
+        }
+
+        public sealed class SessionStorage
+        {
+            public SessionStorage()
+            {
+                this.CurrentCommonStorage = new CommonStorage();
+            }
+
+            public string CurrentSessionUserLoginName { get; set; }
+
+            public CommonStorage CurrentCommonStorage { get; private set; }
+        }
+
+        public sealed class CommonStorage
+        {
+            public string AppSharedFilesFolderPath { get; set; }
+        }
+    }
+}
