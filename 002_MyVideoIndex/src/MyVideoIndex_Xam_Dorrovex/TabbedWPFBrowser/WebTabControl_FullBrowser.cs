@@ -40,23 +40,25 @@ namespace TabbedWPFBrowser
         }
         protected override void OnItemsChanged(System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
+            base.OnItemsChanged(e);
         }
 
         protected override Size MeasureOverride(Size constraint)
         {
-            return SystemTypeCache.fieldimpl21;
+            return base.MeasureOverride(constraint);
         }
         protected override DependencyObject GetContainerForItemOverride()
         {
-            return null;
+            return base.GetContainerForItemOverride();
         }
         protected override bool IsItemItsOwnContainerOverride(object item)
         {
-            return true;
+            return base.IsItemItsOwnContainerOverride(item);
         }
 
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
+            base.OnSelectionChanged(e);
         }
 
         public double GetGradientAngle()
