@@ -20,6 +20,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         #region ------------------------------------------------------------------------------> PUBLIC PROPERTIES
 
         public bool AutoLoadWebPageYN { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+
+        /// <summary>
+        /// The browser's home address; one that is not an http or ftp address sends the browser to Google's home page.
+        /// </summary>
+        public string BrowserAddress
+        {
+            get { return browserAddress; }
+            set { browserAddress = value; RaisePropertyChangedEvent("BrowserAddress"); }
+        }
         #endregion
 
 
@@ -43,7 +52,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Color GetHighlightColor()
         {
-            return SystemTypeCache.fieldimpl22;
+            return SystemColors.HighlightColor;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,6 +101,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         #region ------------------------------------------------------------------------------> FIELDS
 
         private bool showStoredVideoLabel;
+        private string browserAddress = string.Empty;
         private bool addressBoxEnabled;
         private bool pageCacheEnabled;
         private bool refreshEnabled;
