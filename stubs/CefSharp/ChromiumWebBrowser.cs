@@ -1,5 +1,6 @@
 // Stand-in for the CefSharp.Wpf package, not served by any registry here.
 using System;
+using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
@@ -10,11 +11,14 @@ namespace CefSharp.Wpf
     /// <summary>
     /// A browser control that keeps its Address and shows the page through WPF's own WebBrowser. It raises
     /// LoadingStateChanged when a page starts and ends loading and LoadError when an address can't be loaded.
+    /// A view-source: address shows the page's text, as Chromium does.
     /// </summary>
     public class ChromiumWebBrowser : ContentControl, IDisposable, IBrowser, IFrame
     {
         public static readonly DependencyProperty AddressProperty = DependencyProperty.Register("Address", typeof(string), typeof(ChromiumWebBrowser),
             new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, OnAddressChanged));
+
+        private const string ViewSourcePrefix = "view-source:";
 
         private readonly WebBrowser _WebBrowser = new WebBrowser();
         private bool _AddressFromPage;
@@ -99,6 +103,11 @@ namespace CefSharp.Wpf
         {
             if (string.IsNullOrEmpty(Address))
                 return;
+            if (Address.StartsWith(ViewSourcePrefix, StringComparison.OrdinalIgnoreCase))
+            {
+                ShowSource(Address.Substring(ViewSourcePrefix.Length));
+                return;
+            }
             try
             {
                 _WebBrowser.Navigate(new Uri(Address, UriKind.Absolute));
@@ -107,6 +116,34 @@ namespace CefSharp.Wpf
             {
                 LoadError?.Invoke(this, new LoadErrorEventArgs(Address));
             }
+        }
+
+        /// <summary>Loads the page at the address and shows its text.</summary>
+        private void ShowSource(string pageAddress)
+        {
+            Uri pageUri;
+            if (!Uri.TryCreate(pageAddress, UriKind.Absolute, out pageUri))
+            {
+                LoadError?.Invoke(this, new LoadErrorEventArgs(Address));
+                return;
+            }
+            string sourceAddress = Address;
+            WebClient client = new WebClient();
+            client.DownloadStringCompleted += (s, e) =>
+            {
+                client.Dispose();
+                if (sourceAddress != Address)
+                    return;
+                if (e.Error != null)
+                {
+                    LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(false));
+                    LoadError?.Invoke(this, new LoadErrorEventArgs(sourceAddress));
+                    return;
+                }
+                _WebBrowser.NavigateToString("<html><body><pre>" + WebUtility.HtmlEncode(e.Result) + "</pre></body></html>");
+            };
+            LoadingStateChanged?.Invoke(this, new LoadingStateChangedEventArgs(true));
+            client.DownloadStringAsync(pageUri);
         }
 
         private void OnNavigated(object sender, NavigationEventArgs e)
