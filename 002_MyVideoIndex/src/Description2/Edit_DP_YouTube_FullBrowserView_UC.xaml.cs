@@ -3,6 +3,7 @@ using Commands;
 using EventData;
 using HtmlAgilityPack;
 using MyVideoIndex.ViewModel;
+using MyVideoIndex.ViewModel.Helpers;
 using MyVideoIndex.ViewModel.ViewModels2;
 using MyVideoIndex.Views;
 using System;
@@ -11,9 +12,11 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
 using TabbedWPFBrowser;
+using TabbedWPFBrowserView_UC = MyVideoIndex.Views.Edit_DP_YouTube_FullBrowserView_UC;
 
 #pragma warning disable CS0219, IDE0049, CS0169, IDE0051
 
@@ -96,7 +99,19 @@ namespace MyVideoIndex.Views
 		public Edit_DP_YouTube_FullBrowserView_UC()
 		{
 			InitializeComponent();
+
+			var firstTab = new TabView_FullBrowser(this, null, true);
+			BindingOperations.SetBinding(firstTab, TabView_FullBrowser.Edit_Document_ControlProperty, new Binding { Source = this, Path = new PropertyPath(E_DP_VProperty) });
+			tabViews = new TabViewCollection_FullBrowser { firstTab };
+			tabViews.SelectedIndex = 0;
+			SetValue(ViewsPropertyKey, tabViews);
+			SelectedView = firstTab;
 		}
+
+		/// <summary>
+		/// The browser pane on show: the save-page commands save through its points editor view model.
+		/// </summary>
+		public static Edit_DP_YouTube_FullBrowserView_UC _TabbedWPFBrowserView_UC { get; private set; }
 
 		public bool AddNewTabFromLinkJustInitiatedYN { get; set; } = true;
 
@@ -252,7 +267,13 @@ namespace MyVideoIndex.Views
 
 		private void Browse_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-
+			var addressBox = e.OriginalSource as TextBox;
+			Uri address;
+			if (SelectedView != null && addressBox != null && !string.IsNullOrWhiteSpace(addressBox.Text)
+				&& Uri.TryCreate(addressBox.Text.Trim(), UriKind.RelativeOrAbsolute, out address))
+			{
+				SelectedView.Address = address;
+			}
 		}
 		private void goToGoogleHomePageAddress()
 		{
@@ -295,7 +316,7 @@ namespace MyVideoIndex.Views
 
 		private void OpenSource_Executed(object sender, ExecutedRoutedEventArgs e)
 		{
-			if (e.Parameter is Uri url)
+			if (e.Parameter is Uri url && url.IsAbsoluteUri)
 			{
 				var newWindow = new Window();
 				var browser = new ChromiumWebBrowser
@@ -331,12 +352,22 @@ namespace MyVideoIndex.Views
 
 		private void TabChanged(object sender, EventArgs e)
 		{
+			var tabControl = sender as TabControl;
+			if (tabControl != null && tabControl.SelectedItem is TabView_FullBrowser selectedView)
+			{
+				SelectedView = selectedView;
+			}
 		}
 		public void TabbedWPFBrowserView_UC_Unloaded(object sender, RoutedEventArgs e)
 		{
+			if (_TabbedWPFBrowserView_UC == this)
+			{
+				_TabbedWPFBrowserView_UC = null;
+			}
 		}
 		public void TabbedWPFBrowserView_UC_Loaded(object sender, RoutedEventArgs e)
 		{
+			_TabbedWPFBrowserView_UC = this;
 		}
 
 		private void this_Loaded(object sender, RoutedEventArgs e)

@@ -1,9 +1,27 @@
 using System.Collections.ObjectModel;
+using System.ComponentModel;
 
 namespace TabbedWPFBrowser
 {
   public class TabViewCollection_FullBrowser : ObservableCollection<TabView_FullBrowser>
   {
+    private int selectedIndex = -1;
+
+    /// <summary>
+    /// The index of the selected tab; the tab control that shows the collection follows it.
+    /// </summary>
+    public int SelectedIndex
+    {
+      get { return selectedIndex; }
+      set
+      {
+        if (selectedIndex == value)
+          return;
+        selectedIndex = value;
+        OnPropertyChanged(new PropertyChangedEventArgs("SelectedIndex"));
+      }
+    }
+
     public void RefreshItems()
     {
     }

@@ -6,6 +6,7 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using MyVideoIndex.UtilityLibrary.CommandControls;
 using MyVideoIndex.Views;
+using CefSharp;
 using CefSharp.Wpf;
 
 
@@ -26,6 +27,7 @@ namespace TabbedWPFBrowser
         private Edit_DP_YouTube_FullBrowserView_UC parentUserControl;
         bool makeActive;
         private bool isFullScreen;
+        private bool isTabWebHistoryActivated;
 
         private static readonly DependencyPropertyKey IsReadyPropertyKey;
         public static readonly DependencyProperty IsReadyProperty;
@@ -52,6 +54,8 @@ namespace TabbedWPFBrowser
         private static readonly DependencyPropertyKey IsBusyPropertyKey;
         public static readonly DependencyProperty IsBusyProperty;
         public static readonly DependencyProperty IsEditingProperty;
+        public static readonly DependencyProperty Edit_Document_ControlProperty = DependencyProperty.Register("Edit_Document_Control", typeof(Edit_DocumentPoints_View), typeof(TabView_FullBrowser),
+                                    new FrameworkPropertyMetadata(null));
 
         public event EventHandler LoadingStarted;
         public event EventHandler LoadingFinished;
@@ -131,6 +135,58 @@ namespace TabbedWPFBrowser
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();
+            if (Browser != null)
+            {
+                Browser.LoadingStateChanged += Browser_LoadingStateChanged;
+                if (Address != null)
+                {
+                    OnAddressChanged(this, new DependencyPropertyChangedEventArgs(AddressBoundProperty, null, Address));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Follows the page's loading: IsLoading, LoadingStarted/LoadingFinished, and the address of the page that has loaded.
+        /// </summary>
+        private void Browser_LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
+        {
+            IsLoading = e.IsLoading;
+            if (e.IsLoading)
+            {
+                OnLoadingStarted(EventArgs.Empty);
+                return;
+            }
+            Uri pageAddress;
+            if (Uri.TryCreate(Browser.Address, UriKind.Absolute, out pageAddress))
+            {
+                Address = pageAddress;
+            }
+            OnLoadingFinished(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The tab's browser. A tab that has not been shown yet gets its template first, so that an address can be given to it.
+        /// </summary>
+        public ChromiumWebBrowser GetBrowser()
+        {
+            if (Browser == null)
+            {
+                if (!IsInitialized)
+                {
+                    BeginInit();
+                    EndInit();
+                }
+                ApplyTemplate();
+            }
+            return Browser;
+        }
+
+        /// <summary>
+        /// True when the tab's visits go into the temporary web history: a refresh then loads the page anew.
+        /// </summary>
+        public bool IsTabWebHistoryActivated()
+        {
+            return isTabWebHistoryActivated;
         }
         protected override void OnGotFocus(RoutedEventArgs e)
         {
@@ -216,17 +272,46 @@ namespace TabbedWPFBrowser
             get { return (Uri)GetValue(AddressBoundProperty); }
             set { SetValue(AddressBoundProperty, value); }
         }
+
+        /// <summary>
+        /// The address the tab opens.
+        /// </summary>
+        public Uri Url
+        {
+            get { return Address; }
+            set { Address = value; }
+        }
+
+        /// <summary>
+        /// Taken over from the browser pane's Restart when the tab is made.
+        /// </summary>
+        public bool Restart { get; set; }
+
+        /// <summary>
+        /// True when the tab shows a page's source.
+        /// </summary>
+        public bool IsSource { get; set; }
+
+        /// <summary>
+        /// The document points editor whose outline the tab's page is saved into.
+        /// </summary>
+        public Edit_DocumentPoints_View Edit_Document_Control
+        {
+            get { return (Edit_DocumentPoints_View)GetValue(Edit_Document_ControlProperty); }
+            set { SetValue(Edit_Document_ControlProperty, value); }
+        }
         private static void OnAddressChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             TabView_FullBrowser browser = (d as TabView_FullBrowser);
             if (browser.Browser != null)
             {
-                browser.Browser.Address = !string.IsNullOrWhiteSpace(browser.Browser.Address) &&
-                                          !browser.Browser.Address.StartsWith("about:", StringComparison.OrdinalIgnoreCase)
-                                          && !browser.Browser.Address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase)
-                                          && browser.Browser.Address.IndexOf("://", StringComparison.OrdinalIgnoreCase) < 0
-                                        ? string.Concat("http://", browser.Browser.Address)
-                                        : browser.Browser.Address;
+                string address = e.NewValue == null ? null : ((Uri)e.NewValue).OriginalString;
+                browser.Browser.Address = !string.IsNullOrWhiteSpace(address) &&
+                                          !address.StartsWith("about:", StringComparison.OrdinalIgnoreCase)
+                                          && !address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase)
+                                          && address.IndexOf("://", StringComparison.OrdinalIgnoreCase) < 0
+                                        ? string.Concat("http://", address)
+                                        : address;
 
                 if (browser.Browser.Address == null)
                 {
