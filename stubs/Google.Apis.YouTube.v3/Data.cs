@@ -11,7 +11,39 @@ namespace Google.Apis.YouTube.v3.Data
     public class Playlist
     {
         public string Id { get; set; }
+        public PlaylistSnippet Snippet { get; set; }
         public ThumbnailDetails Thumbnails { get; set; }
+    }
+
+    public class PlaylistSnippet
+    {
+        public string ChannelId { get; set; }
+        public string Title { get; set; }
+    }
+
+    public class PlaylistListResponse
+    {
+        public IList<Playlist> Items { get; set; }
+        public string NextPageToken { get; set; }
+    }
+
+    /// <summary>A search result; RelatedToVideoId says which video the catalogue lists it as related to.</summary>
+    public class SearchResult
+    {
+        public ResourceId Id { get; set; }
+        public SearchResultSnippet Snippet { get; set; }
+        public string RelatedToVideoId { get; set; }
+    }
+
+    public class ResourceId
+    {
+        public string VideoId { get; set; }
+    }
+
+    public class SearchListResponse
+    {
+        public IList<SearchResult> Items { get; set; }
+        public string NextPageToken { get; set; }
     }
 
     public class ThumbnailDetails

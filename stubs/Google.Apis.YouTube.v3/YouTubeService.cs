@@ -11,7 +11,8 @@ namespace Google.Apis.YouTube.v3
 {
     /// <summary>
     /// The YouTube Data API service. It answers from a local catalogue instead of the server: a JSON file, named by the
-    /// application setting YouTubeCatalogueFile, of the form { "playlistItems": [ { "snippet": { "playlistId": ... }, "contentDetails": { ... } } ] }.
+    /// application setting YouTubeCatalogueFile, of the form { "playlistItems": [ { "snippet": { "playlistId": ... }, "contentDetails": { ... } } ],
+    /// "playlists": [ { "id": ..., "snippet": { "channelId": ..., "title": ... } } ], "searchResults": [ { "id": { "videoId": ... }, "relatedToVideoId": ... } ] }.
     /// </summary>
     public class YouTubeService : BaseClientService
     {
@@ -23,9 +24,15 @@ namespace Google.Apis.YouTube.v3
             : base(initializer)
         {
             PlaylistItems = new PlaylistItemsResource(this);
+            Playlists = new PlaylistsResource(this);
+            Search = new SearchResource(this);
         }
 
         public PlaylistItemsResource PlaylistItems { get; private set; }
+
+        public PlaylistsResource Playlists { get; private set; }
+
+        public SearchResource Search { get; private set; }
 
         public override string Name
         {
@@ -71,6 +78,8 @@ namespace Google.Apis.YouTube.v3
     internal class Catalogue
     {
         public IList<PlaylistItem> PlaylistItems { get; set; } = new List<PlaylistItem>();
+        public IList<Playlist> Playlists { get; set; } = new List<Playlist>();
+        public IList<SearchResult> SearchResults { get; set; } = new List<SearchResult>();
     }
 
     /// <summary>A request to the YouTube service, answered by Execute.</summary>
@@ -84,6 +93,15 @@ namespace Google.Apis.YouTube.v3
         protected YouTubeService Service { get; private set; }
 
         public abstract TResponse Execute();
+
+        /// <summary>A page starts at the item offset the page token holds and has at most maxResults items (5 when not set).</summary>
+        protected static List<T> Page<T>(List<T> matching, string pageToken, long? maxResults, out string nextPageToken)
+        {
+            int start = string.IsNullOrEmpty(pageToken) ? 0 : int.Parse(pageToken);
+            int count = (int)(maxResults ?? 5);
+            nextPageToken = matching.Count > start + count ? (start + count).ToString() : null;
+            return matching.Skip(start).Take(count).ToList();
+        }
     }
 
     public class PlaylistItemsResource
@@ -125,14 +143,83 @@ namespace Google.Apis.YouTube.v3
                         Snippet = parts.Contains("snippet") ? item.Snippet : null,
                         ContentDetails = parts.Contains("contentDetails") ? item.ContentDetails : null
                     }).ToList();
-                // A page starts at the item offset the page token holds and has at most MaxResults items (5 when not set).
-                int start = string.IsNullOrEmpty(PageToken) ? 0 : int.Parse(PageToken);
-                int count = (int)(MaxResults ?? 5);
-                return new PlaylistItemListResponse
-                {
-                    Items = matching.Skip(start).Take(count).ToList(),
-                    NextPageToken = matching.Count > start + count ? (start + count).ToString() : null
-                };
+                string nextPageToken;
+                List<PlaylistItem> page = Page(matching, PageToken, MaxResults, out nextPageToken);
+                return new PlaylistItemListResponse { Items = page, NextPageToken = nextPageToken };
+            }
+        }
+    }
+
+    public class PlaylistsResource
+    {
+        private readonly YouTubeService _Service;
+
+        public PlaylistsResource(YouTubeService service)
+        {
+            _Service = service;
+        }
+
+        /// <summary>Lists the playlists of a channel.</summary>
+        public ListRequest List(string part)
+        {
+            return new ListRequest(_Service);
+        }
+
+        public class ListRequest : YouTubeBaseServiceRequest<PlaylistListResponse>
+        {
+            public ListRequest(YouTubeService service)
+                : base(service)
+            {
+            }
+
+            public string ChannelId { get; set; }
+            public long? MaxResults { get; set; }
+            public string PageToken { get; set; }
+
+            public override PlaylistListResponse Execute()
+            {
+                List<Playlist> matching = Service.Catalogue.Playlists
+                    .Where(p => ChannelId == null || (p.Snippet != null && p.Snippet.ChannelId == ChannelId)).ToList();
+                string nextPageToken;
+                List<Playlist> page = Page(matching, PageToken, MaxResults, out nextPageToken);
+                return new PlaylistListResponse { Items = page, NextPageToken = nextPageToken };
+            }
+        }
+    }
+
+    public class SearchResource
+    {
+        private readonly YouTubeService _Service;
+
+        public SearchResource(YouTubeService service)
+        {
+            _Service = service;
+        }
+
+        /// <summary>Searches videos; the catalogue answers the videos related to RelatedToVideoId.</summary>
+        public ListRequest List(string part)
+        {
+            return new ListRequest(_Service);
+        }
+
+        public class ListRequest : YouTubeBaseServiceRequest<SearchListResponse>
+        {
+            public ListRequest(YouTubeService service)
+                : base(service)
+            {
+            }
+
+            public string RelatedToVideoId { get; set; }
+            public long? MaxResults { get; set; }
+            public string PageToken { get; set; }
+
+            public override SearchListResponse Execute()
+            {
+                List<SearchResult> matching = Service.Catalogue.SearchResults
+                    .Where(r => RelatedToVideoId == null || r.RelatedToVideoId == RelatedToVideoId).ToList();
+                string nextPageToken;
+                List<SearchResult> page = Page(matching, PageToken, MaxResults, out nextPageToken);
+                return new SearchListResponse { Items = page, NextPageToken = nextPageToken };
             }
         }
     }

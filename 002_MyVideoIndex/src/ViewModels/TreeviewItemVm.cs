@@ -6,7 +6,7 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class CheckablePlaylist : ObservableObject_Base
+    public partial class CheckablePlaylist : ObservableObject_Base
     {
         Playlist _YoutubePlaylist;
         IDH_Lnn_TreeViewItem_ViewModel owner;

@@ -55,7 +55,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             get
             {
-                return DV_Lnn_Item.Child_Items.Count;
+                return DV_Lnn_Item == null ? 0 : 1;
             }
         }
 
@@ -333,7 +333,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             get
             {
                 Int32 presentedVideoRelated_ItemsCheckedCount = (from item in PresentedVideoRelatedPlaylists_OC
-                                                                 where item.WatchedYN == true
+                                                                 where item.SelectedYN == true
                                                                  select item).Count();
 
                 return presentedVideoRelated_ItemsCheckedCount;
@@ -757,7 +757,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             get
             {
                 Int32 presentedVideoChannelRelated_ItemsCheckedCount = (from item in PresentedVideoChannelRelatedVideos_OC
-                                                                        where item.WatchedYN == true
+                                                                        where item.SelectedYN == true
                                                                         select item).Count();
 
                 return presentedVideoChannelRelated_ItemsCheckedCount;
@@ -839,7 +839,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             get
             {
                 Int32 presentedVideoRelated_ItemsCheckedCount = (from item in PresentedVideoRelatedVideos_OC
-                                                                 where item.WatchedYN == true
+                                                                 where item.SelectedYN == true
                                                                  select item).Count();
 
                 return presentedVideoRelated_ItemsCheckedCount;
@@ -919,7 +919,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             foreach (var item1 in PresentedVideoChannelRelatedVideos_OC)
             {
 
-                currentVIDEOCollection.Add(item1.PlaylistItemsResultItemId);
+                currentVIDEOCollection.Add(item1.VideoId);
 
             }
 
@@ -990,7 +990,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
                         {
                             PresentedVideoChannelRelatedVideos_OC.Add(new PlaylistItemsResultCheckableYoutubeVideo()
                             {
-                                PlaylistItemsResultItemId = item1,
+                                VideoId = item1,
                                 VideoEntryWasLoadedFromYoutube =
                                     (
                                      from item2 in OnlineVideoIndex.DS_OnlineVideos
@@ -1065,7 +1065,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             foreach (var item1 in PresentedVideoRelatedVideos_OC)
             {
 
-                currentVIDEOCollection.Add(item1.SearchResultItemId);
+                currentVIDEOCollection.Add(item1.VideoId);
 
             }
 
@@ -1138,7 +1138,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
                         {
                             PresentedVideoRelatedVideos_OC.Add(new SearchResultCheckableYoutubeVideo()
                             {
-                                SearchResultItemId = item1,
+                                VideoId = item1,
                                 VideoEntryWasLoadedFromYoutube =
                                     (
                                      from item2 in OnlineVideoIndex.DS_OnlineVideos
@@ -1214,7 +1214,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
                 foreach (var item1 in PresentedVideoRelatedPlaylists_OC)
                 {
-                    if (item1.WatchedYN)
+                    if (item1.SelectedYN)
                     {
 
                         currentCheckedList.Add(item1.OriginalPlaylistId);
@@ -1279,11 +1279,11 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
                                 if (currentCheckedList.Contains(item1.OriginalPlaylistId))
                                 {
-                                    item1.IsChecked = true;
+                                    item1.SelectedYN = true;
                                 }
                                 else if (currentUnCheckedList.Contains(item1.OriginalPlaylistId))
                                 {
-                                    item1.IsChecked = false;
+                                    item1.SelectedYN = false;
                                 }
                                 else
                                 {
@@ -1318,11 +1318,11 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
                             if (currentCheckedList.Contains(item1.OriginalPlaylistId))
                             {
-                                item1.IsChecked = true;
+                                item1.SelectedYN = true;
                             }
                             else if (currentUnCheckedList.Contains(item1.OriginalPlaylistId))
                             {
-                                item1.IsChecked = false;
+                                item1.SelectedYN = false;
                             }
                             else
                             {

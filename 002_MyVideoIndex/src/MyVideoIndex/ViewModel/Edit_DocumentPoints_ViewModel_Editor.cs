@@ -217,6 +217,14 @@ namespace MyVideoIndex.ViewModel
             get { return Document; }
         }
 
+        /// <summary>
+        /// The main window's state.
+        /// </summary>
+        private Shell_ViewModel MwindowObject
+        {
+            get { return Shell_ViewModel.Instance; }
+        }
+
         #endregion Selection and tree search
 
         #region Remembered answers
@@ -387,6 +395,72 @@ namespace MyVideoIndex.ViewModel
         private const string Update_PlaylistRelatedProgressIndicatorValue_ProgressParameter = "PlaylistRelatedProgressIndicatorValue";
 
         #endregion Downloads and index search
+
+        #region Saving a web page into the outline
+
+        /// <summary>
+        /// The address of the page a save command is about to keep in the outline.
+        /// </summary>
+        public string WebPageToSave { get; private set; }
+
+        /// <summary>
+        /// Takes the page shown in the full browser pane and says whether it may be saved at that place:
+        /// the document must be open for editing, a header selected and the page loaded.
+        /// </summary>
+        private bool PrepareWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, bool newSubLevelYN)
+        {
+            Edit_DP_YouTube_FullBrowserView_UC pane = Edit_DP_YouTube_FullBrowserView_UC._TabbedWPFBrowserView_UC;
+            WebPageToSave = pane == null || pane.SelectedView == null ? null : pane.SelectedView.GetBrowser().Address;
+
+            TreeViewItem_ViewModel item = ti as TreeViewItem_ViewModel;
+            if (item == null || string.IsNullOrEmpty(WebPageToSave) || !EditableDocumentYN) return false;
+
+            return !newSubLevelYN || item.Level < 6;
+        }
+
+        public bool SaveWebPageOnCurrentItem(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
+        public bool SaveWebPageAsSubLevelItem(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, true); }
+        public bool SaveWebPageBeforeCurrentItem(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
+        public bool SaveWebPageAfterCurrentItem(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
+        public bool SaveWebPageFirstItemOnCurrentLevel(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
+        public bool SaveWebPageLastItemOnCurrentLevel(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
+
+        #endregion Saving a web page into the outline
+
+        #region Points grid
+
+        /// <summary>
+        /// A row of the points grid: a document point and the page it stands on.
+        /// </summary>
+        public class Model_DocumentPoint : IComparable<Model_DocumentPoint>
+        {
+            public int D_DocumentPageNumber { get; set; }
+
+            public bool IsDragging { get; set; }
+
+            public int CompareTo(Model_DocumentPoint other)
+            {
+                return other == null ? 1 : D_DocumentPageNumber.CompareTo(other.D_DocumentPageNumber);
+            }
+        }
+
+        /// <summary>
+        /// A header row of the points grid.
+        /// </summary>
+        public class Model_DocumentPoint_DocumentHeader : Model_DocumentPoint
+        {
+        }
+
+        public class Model_DocumentPoints_Header
+        {
+            public List<Model_DocumentPoint> Items { get; } = new List<Model_DocumentPoint>();
+        }
+
+        public ObservableCollection<Model_DocumentPoint> Rows { get; } = new ObservableCollection<Model_DocumentPoint>();
+
+        public Model_DocumentPoints_Header Header { get; } = new Model_DocumentPoints_Header();
+
+        #endregion Points grid
 
         #region Cached commands
 

@@ -23,6 +23,11 @@ namespace MyVideoIndex.ViewModel
 
         public Shell_View Shell_View { get; set; }
 
+        /// <summary>
+        /// Level the index search starts from (1..7); other values switch the index search off.
+        /// </summary>
+        public short CurrentLevelsListNumberForIndexSearch { get; set; }
+
         private bool _IsDownloading;
         /// <summary>
         /// True while a video download runs; the outline items show it.

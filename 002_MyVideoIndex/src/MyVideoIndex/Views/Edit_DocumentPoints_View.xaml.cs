@@ -87,7 +87,7 @@ internal class DocumentPointsWindow : Window
     {
         if (e.Row.IsEditing == false)
         {
-            if (e.Row.DataContext is DocumentPoints_ViewModel.Model_DocumentPoint_DocumentHeader)
+            if (e.Row.DataContext is Edit_DocumentPoints_ViewModel.Model_DocumentPoint_DocumentHeader)
             {
                 DocumentViewModel.Header.Items.Sort();
             }
@@ -103,10 +103,10 @@ internal class DocumentPointsWindow : Window
         var row = FindAncestor<DataGridRow>((DependencyObject)e.OriginalSource);
         e.Effects = DragDropEffects.None;
         if (row == null) return;
-        var dragged = (DocumentPoints_ViewModel.Model_DocumentPoint)e.Data.GetData(typeof(DocumentPoints_ViewModel.Model_DocumentPoint));
+        var dragged = (Edit_DocumentPoints_ViewModel.Model_DocumentPoint)e.Data.GetData(typeof(Edit_DocumentPoints_ViewModel.Model_DocumentPoint));
         if (dragged == null) return;
 
-        var target = (DocumentPoints_ViewModel.Model_DocumentPoint)row.Item;
+        var target = (Edit_DocumentPoints_ViewModel.Model_DocumentPoint)row.Item;
         if (target == dragged) return;
         e.Effects = DragDropEffects.Move;
     }
@@ -116,8 +116,8 @@ internal class DocumentPointsWindow : Window
         DataGridRow row = FindAncestor<DataGridRow>((DependencyObject)e.OriginalSource);
         e.Effects = DragDropEffects.None;
         if (row == null) return;
-        DocumentPoints_ViewModel.Model_DocumentPoint dragged = (DocumentPoints_ViewModel.Model_DocumentPoint)e.Data.GetData(typeof(DocumentPoints_ViewModel.Model_DocumentPoint));
-        DocumentPoints_ViewModel.Model_DocumentPoint target = (DocumentPoints_ViewModel.Model_DocumentPoint)row.Item;
+        Edit_DocumentPoints_ViewModel.Model_DocumentPoint dragged = (Edit_DocumentPoints_ViewModel.Model_DocumentPoint)e.Data.GetData(typeof(Edit_DocumentPoints_ViewModel.Model_DocumentPoint));
+        Edit_DocumentPoints_ViewModel.Model_DocumentPoint target = (Edit_DocumentPoints_ViewModel.Model_DocumentPoint)row.Item;
         if (dragged == null || target == dragged) return;
         int index = DocumentViewModel.Rows.IndexOf(target);
         DocumentViewModel.Rows.Remove(dragged);
@@ -136,9 +136,9 @@ internal class DocumentPointsWindow : Window
             if (current is DataGridRow)
             {
                 var row = current as DataGridRow;
-                if (row.Item is DocumentPoints_ViewModel.Model_DocumentPoint)
+                if (row.Item is Edit_DocumentPoints_ViewModel.Model_DocumentPoint)
                 {
-                    var point = row.Item as DocumentPoints_ViewModel.Model_DocumentPoint;
+                    var point = row.Item as Edit_DocumentPoints_ViewModel.Model_DocumentPoint;
                     point.IsDragging = false;
                 }
             }
@@ -161,5 +161,10 @@ namespace MyVideoIndex.Views
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The document point (paragraph box) the view shows.
+        /// </summary>
+        public MyVideoIndex.ViewModel.ViewModels2.IDP_Lnn_Box TagAsDocumentPoint { get; set; }
     }
 }

@@ -8,7 +8,7 @@ using System.Windows.Input;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class SearchResultCheckableYoutubeVideo : ObservableObject_Base
+    public partial class SearchResultCheckableYoutubeVideo : ObservableObject_Base
     {
         private SearchResultSnippet _YouTubeVideoSnippet;
         private VideoContentDetails _YouTubeVideoContentDetails;

@@ -208,6 +208,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         void RaisePropertyChangedEvent(string propertyName);
 
         void UnitTabItemClosing(MyVideoIndex.CloseableTabControl.CloseableTabItem2 closingTabItem);
+
+        void SaveWebPage(SaveWebPageAsEnum saveWebPageAs = SaveWebPageAsEnum.CurrentItem);
+        object GetYouTubeObj();
+        void Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod();
+        void UpdateSelectedPlaylistsAsPlaylistManagerFilters();
     }
 
     public interface IDI_Lnn_Box

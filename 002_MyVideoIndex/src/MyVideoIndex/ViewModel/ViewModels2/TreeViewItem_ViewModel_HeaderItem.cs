@@ -1020,6 +1020,223 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #endregion IDH_Lnn_TreeViewItem_ViewModel outline editing
 
+        #region Tree navigation and search
+
+        /// <summary>
+        /// The editor's outline tree this item is shown in.
+        /// </summary>
+        public System.Windows.Controls.TreeView ParentTreeView
+        {
+            get
+            {
+                return _Edit_DocumentPoints_ViewModel == null || _Edit_DocumentPoints_ViewModel.ViewModel_RefTo_View == null
+                    ? null : _Edit_DocumentPoints_ViewModel.ViewModel_RefTo_View.DH_L01_TreeView;
+            }
+        }
+
+        /// <summary>
+        /// The item shown above this one in the tree: the last item of the previous sibling's branch, else the parent.
+        /// </summary>
+        public TreeViewItem_ViewModel Previous
+        {
+            get
+            {
+                IList siblings = SiblingItems();
+                int index = siblings == null ? -1 : siblings.IndexOf(this);
+                if (index <= 0) return Parent;
+
+                TreeViewItem_ViewModel item = (TreeViewItem_ViewModel)siblings[index - 1];
+                while (item.IsExpanded && item.Child_Items != null && item.Child_Items.Count > 0)
+                    item = item.Child_Items[item.Child_Items.Count - 1];
+
+                return item;
+            }
+        }
+
+        /// <summary>
+        /// The item shown below this one in the tree: its first child when expanded, else the next sibling of it or of a parent.
+        /// </summary>
+        public TreeViewItem_ViewModel Next
+        {
+            get
+            {
+                if (IsExpanded && Child_Items != null && Child_Items.Count > 0) return Child_Items[0];
+
+                for (TreeViewItem_ViewModel item = this; item != null; item = item.Parent)
+                {
+                    IList siblings = item.SiblingItems();
+                    int index = siblings == null ? -1 : siblings.IndexOf(item);
+                    if (index >= 0 && index + 1 < siblings.Count) return (TreeViewItem_ViewModel)siblings[index + 1];
+                }
+
+                return null;
+            }
+        }
+
+        public void ExpandAllChildren()
+        {
+            SetBranchExpanded(true);
+        }
+
+        public void CollapseAllChildren()
+        {
+            SetBranchExpanded(false);
+        }
+
+        private void SetBranchExpanded(bool isExpanded)
+        {
+            IsExpanded = isExpanded;
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.SetBranchExpanded(isExpanded);
+        }
+
+        public void Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod()
+        {
+            RefereshChild_DH_Lnn_Items(true, true);
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod();
+        }
+
+        /// <summary>
+        /// Loads this item's siblings and everything below them.
+        /// </summary>
+        public void Get_SurroundingItemsAndAllChildren_LongRunningMethod()
+        {
+            IList siblings = SiblingItems();
+            foreach (TreeViewItem_ViewModel item in siblings == null ? new List<TreeViewItem_ViewModel> { this } : siblings.Cast<TreeViewItem_ViewModel>().ToList())
+                item.Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod();
+        }
+
+        public bool EntireBranch_IsExpanded_By_TreeSearchInProgressYN { get; set; }
+
+        private bool _IsMatchYN;
+        /// <summary>
+        /// True when the last tree search found its text in this item.
+        /// </summary>
+        public bool IsMatchYN
+        {
+            get { return _IsMatchYN; }
+            private set { _IsMatchYN = value; OnPropertyChanged("IsMatchYN"); }
+        }
+
+        /// <summary>
+        /// True when the last tree search found its text in this item or below it.
+        /// </summary>
+        public bool IsDescendantMatchYN { get; private set; }
+
+        /// <summary>
+        /// Searches the editor's tree search text in the header texts of this branch, down to the given depth.
+        /// </summary>
+        public void EntireBranch_StartTreeSearch(int depth)
+        {
+            string query = _Edit_DocumentPoints_ViewModel == null ? null : _Edit_DocumentPoints_ViewModel.TreeSearchQuery;
+            SearchBranch(query, depth, false);
+        }
+
+        /// <summary>
+        /// Searches the text in the header texts and in the paragraphs' texts of this branch, down to the given depth.
+        /// </summary>
+        public void EntireBranch_StartTreeAndContentSearch(string query, int depth)
+        {
+            SearchBranch(query, depth, true);
+        }
+
+        private bool SearchBranch(string query, int depth, bool contentTooYN)
+        {
+            if (string.IsNullOrEmpty(query)) return false;
+
+            IsMatchYN = DocHeaderTextContainsText(query)
+                || (contentTooYN && DP_Lnn_Items != null && DP_Lnn_Items.Any(p =>
+                    (p.DParagraph01 != null && p.DParagraph01.IndexOf(query, StringComparison.CurrentCultureIgnoreCase) >= 0)
+                    || (p.RDParagraph01 != null && p.RDParagraph01.IndexOf(query, StringComparison.CurrentCultureIgnoreCase) >= 0)));
+
+            bool childMatchYN = false;
+            if (depth > 0 && Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    childMatchYN |= child.SearchBranch(query, depth - 1, contentTooYN);
+
+            IsDescendantMatchYN = IsMatchYN || childMatchYN;
+            if (EntireBranch_IsExpanded_By_TreeSearchInProgressYN || Parent != null)
+                IsExpanded = childMatchYN;
+            if (IsMatchYN && !childMatchYN) IsSelected = true;
+
+            return IsDescendantMatchYN;
+        }
+
+        /// <summary>
+        /// Clears the marks of the last tree search in this branch.
+        /// </summary>
+        public void HierarchicalBranch_ClearAttributes()
+        {
+            IsMatchYN = false;
+            IsDescendantMatchYN = false;
+            EntireBranch_IsExpanded_By_TreeSearchInProgressYN = false;
+            if (Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.HierarchicalBranch_ClearAttributes();
+        }
+
+        #endregion Tree navigation and search
+
+        #region Web page and online items
+
+        /// <summary>
+        /// Keeps the page the editor is about to save (its address) in this item, or in a new item beside or below it.
+        /// </summary>
+        public virtual void SaveWebPage(SaveWebPageAsEnum saveWebPageAs = SaveWebPageAsEnum.CurrentItem)
+        {
+            string url = _Edit_DocumentPoints_ViewModel == null ? null : _Edit_DocumentPoints_ViewModel.WebPageToSave;
+            if (string.IsNullOrEmpty(url)) return;
+
+            IDH_Lnn_TreeViewItem_ViewModel self = this as IDH_Lnn_TreeViewItem_ViewModel;
+            IDH_Lnn_TreeViewItem_ViewModel target;
+            switch (saveWebPageAs)
+            {
+                case SaveWebPageAsEnum.SubLevelItem: target = self.AddToSubLevel_DH_Lnn_Item(self, url); break;
+                case SaveWebPageAsEnum.BeforeCurrentItem: target = self.AddBeforeCurrentPosition_DH_Lnn_Item(self, url); break;
+                case SaveWebPageAsEnum.AfterCurrentItem: target = self.AddAfterCurrentPosition_DH_Lnn_Item(self, url); break;
+                case SaveWebPageAsEnum.FirstItemOnCurrentLevel: target = self.AddToFirstPosition_DH_Lnn_Item(self, url); break;
+                case SaveWebPageAsEnum.LastItemOnCurrentLevel: target = self.AddToLastPosition_DH_Lnn_Item(self, url); break;
+                default: target = self; break;
+            }
+            if (target == null) return;
+
+            IDP_Lnn_Box box = target.IDP_Lnn_Box_Selected ?? target.AddNewDocumentParagraph_Lnn(false);
+            if (box == null) return;
+
+            box.WebsiteURL = url;
+            target._WpfAwesBrowser_UC_ViewModel.WebPageUrl = url;
+            target.Save_DP_Lnn();
+            target.RaisePropertyChangedEvent("IndicatorOf_WebPageContent_Visibility");
+        }
+
+        /// <summary>
+        /// The online video shown by this header's paragraph.
+        /// </summary>
+        public object GetYouTubeObj()
+        {
+            return IDP_Lnn_Box_Selected == null ? null : IDP_Lnn_Box_Selected.PresentedYouTubeVideo;
+        }
+
+        /// <summary>
+        /// IDs of the playlists the user checked in this header's paragraphs; the playlist manager filters by them.
+        /// </summary>
+        public List<string> PlaylistManagerFilters { get; private set; } = new List<string>();
+
+        public void UpdateSelectedPlaylistsAsPlaylistManagerFilters()
+        {
+            PlaylistManagerFilters = DP_Lnn_Items == null ? new List<string>() : DP_Lnn_Items
+                .Where(p => p.PresentedVideoRelatedPlaylists_OC != null)
+                .SelectMany(p => p.PresentedVideoRelatedPlaylists_OC)
+                .Where(c => c.SelectedYN && c.YoutubePlaylist != null)
+                .Select(c => c.YoutubePlaylist.Id).Distinct().ToList();
+            OnPropertyChanged("PlaylistManagerFilters");
+        }
+
+        #endregion Web page and online items
+
         #region Visibility and settings
 
         /// <summary>

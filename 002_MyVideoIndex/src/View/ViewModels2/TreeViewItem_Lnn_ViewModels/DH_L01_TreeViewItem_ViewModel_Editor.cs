@@ -20,6 +20,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
         }
 
+        /// <summary>
+        /// An item for the header, not yet joined to an editor.
+        /// </summary>
+        public DH_L01_TreeViewItem_ViewModel(DocumentHeader_L01 dh_l01, String_YN manualAddingYN, int delayResizingParameterInMilliseconds)
+        {
+            _DocumentHeader_L01 = dh_l01;
+            _HeaderEntity = dh_l01;
+            EntityKeyGuid = dh_l01.DocumentHeader_L01_ID;
+            init_TreeViewItem_ViewModel(null, dh_l01.DHL_01_ID, typeof(DocumentHeader_L01), dh_l01.DocHeaderText, dh_l01.DocumentFID, null);
+        }
+
         public Edit_DocumentPoints_ViewModel Parent_VM { get; set; }
 
         public Edit_DocumentPoints_View Parent_VM_View { get; set; }

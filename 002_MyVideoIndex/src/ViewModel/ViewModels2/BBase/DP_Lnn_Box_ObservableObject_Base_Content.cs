@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
@@ -52,6 +53,192 @@ namespace MyVideoIndex.UtilityLibrary.Base
         }
 
         #endregion Level entities
+
+        #region Online items delivered
+
+        /// <summary>
+        /// Set when the user cancels a running online load; the load then restores the items it had.
+        /// </summary>
+        public bool ForceCancelButtonIsPressed { get; set; }
+
+        /// <summary>
+        /// The presented playlist's channel playlists and their counters, once loaded.
+        /// </summary>
+        public ChannelPlaylistsCollection PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass { get; private set; }
+
+        public class ChannelPlaylistsCollection
+        {
+            public ChannelPlaylistsData Root_DataProperty { get; } = new ChannelPlaylistsData();
+        }
+
+        public class ChannelPlaylistsData
+        {
+            public List<CheckablePlaylist> Child_CheckablePlaylist { get; } = new List<CheckablePlaylist>();
+
+            /// <summary>Playlists read with their details.</summary>
+            public int CorrectOutput_Counter { get; set; }
+
+            /// <summary>Playlists the channel has, as far as read.</summary>
+            public int TotalItems_Count { get; set; }
+        }
+
+        /// <summary>
+        /// Shows the channel's videos that were read, each marked as read from YouTube.
+        /// </summary>
+        private void DeliverRowStates_By_PlaylistItemsResultCheckableYoutubeVideo(List<PlaylistItemsResultCheckableYoutubeVideo> output)
+        {
+            foreach (PlaylistItemsResultCheckableYoutubeVideo video in output)
+            {
+                video.Owner = this;
+                video.VideoEntryWasLoadedFromYoutube = true;
+                OnlineVideoIndex.Add(video.VideoId);
+                PresentedVideoChannelRelatedVideos_OC.Add(video);
+            }
+
+            PresentedVideoChannelRelated_TotalVideo_Counter = PresentedVideoChannelRelatedVideos_OC.Count;
+            ShowMorePresentedVideoChannelRelatedVideos_ButtonEnabledYN = output.Count >= NumberOfItemsToRetrieveFromYoutube;
+            RaisePropertyChangedEvent("PresentedVideoChannelRelatedVideos_OC");
+        }
+
+        /// <summary>
+        /// Shows the channel's playlists that were read and keeps them with their counters.
+        /// </summary>
+        private void DeliverRowStates_By_Playlist(string channelId, List<CheckablePlaylist> output)
+        {
+            if (PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass == null)
+                PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass = new ChannelPlaylistsCollection();
+            ChannelPlaylistsData data = PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass.Root_DataProperty;
+
+            foreach (CheckablePlaylist playlist in output)
+            {
+                playlist.Owner = Owner;
+                playlist.PlaylistWasLoadedFromYoutube = true;
+                OnlineVideoIndex.AddPlaylist(playlist.OriginalPlaylistId);
+                PresentedVideoRelatedPlaylists_OC.Add(playlist);
+                data.Child_CheckablePlaylist.Add(playlist);
+            }
+
+            data.CorrectOutput_Counter = data.Child_CheckablePlaylist.Count(p => p.YoutubePlaylist != null);
+            data.TotalItems_Count = data.Child_CheckablePlaylist.Count;
+            PresentedVideoRelated_TotalPlaylists_Counter = PresentedVideoRelatedPlaylists_OC.Count;
+            ShowMorePresentedVideoRelatedPlaylists_ButtonEnabledYN = output.Count >= NumberOfItemsToRetrieveFromYoutube;
+            RaisePropertyChangedEvent("PlaylistRelatedPlaylistsBlockTitle");
+        }
+
+        #endregion Online items delivered
+
+        #region Document point
+
+        /// <summary>
+        /// The document point this box presents.
+        /// </summary>
+        public IDP_Lnn_Box Model
+        {
+            get { return this as IDP_Lnn_Box; }
+        }
+
+        private bool _IsSelected;
+        /// <summary>
+        /// Selecting a box shows it as its header's page.
+        /// </summary>
+        public bool IsSelected
+        {
+            get { return _IsSelected; }
+            set
+            {
+                _IsSelected = value;
+                RaisePropertyChangedEvent("IsSelected");
+
+                TreeViewItem_ViewModel owner = Owner as TreeViewItem_ViewModel;
+                if (value && owner != null && owner.DP_Lnn_Items != null && owner.DP_Lnn_Items.Contains(Model))
+                    owner.SetVisibleParagraph(owner.DP_Lnn_Items.IndexOf(Model) + 1);
+            }
+        }
+
+        private Implementation.MediaPlayer EditorPlayer
+        {
+            get
+            {
+                return _Edit_DocumentPoints_ViewModel == null || _Edit_DocumentPoints_ViewModel.AudioVideoPlayer == null
+                    ? null : _Edit_DocumentPoints_ViewModel.AudioVideoPlayer.MediaPlayer;
+            }
+        }
+
+        /// <summary>
+        /// Plays this box's local video in the editor's player.
+        /// </summary>
+        public void Play_VLC_MediaPlayer()
+        {
+            Implementation.MediaPlayer player = EditorPlayer;
+            if (player == null || DV_Lnn_Item == null || !DV_Lnn_Item.LocalVideoFileExistsYN) return;
+
+            player.QueueItem(player.CreateMediaItem(DV_Lnn_Item.VideoFullPathAndName));
+            player.Play();
+            if (DV_Lnn_Item.LastViewedPosition.HasValue)
+                player.Time = (long)(DV_Lnn_Item.LastViewedPosition.Value * 1000);
+        }
+
+        /// <summary>
+        /// Pauses the editor's player and keeps the position on this box's video.
+        /// </summary>
+        public void Pause_VLC_MediaPlayer()
+        {
+            Implementation.MediaPlayer player = EditorPlayer;
+            if (player == null) return;
+
+            player.Pause();
+            if (DV_Lnn_Item != null)
+            {
+                DV_Lnn_Item.LastViewedPosition = player.Time / 1000m;
+                SaveOne();
+            }
+        }
+
+        /// <summary>
+        /// Removes this box's video record; the files stay.
+        /// </summary>
+        public void Delete()
+        {
+            DeleteDocumentVideo_Lnn(false, false);
+        }
+
+        /// <summary>
+        /// The playlist results of the box as the list view shows them: all of them can be checked or unchecked.
+        /// </summary>
+        public PlaylistResultsSelection ListView_PlaylistResultsCollection
+        {
+            get { return new PlaylistResultsSelection(this); }
+        }
+
+        public class PlaylistResultsSelection
+        {
+            private readonly DP_Lnn_Box_ObservableObject_Base _Box;
+
+            internal PlaylistResultsSelection(DP_Lnn_Box_ObservableObject_Base box)
+            {
+                _Box = box;
+            }
+
+            public void SelectAll()
+            {
+                SetAll(true);
+            }
+
+            public void UnselectAll()
+            {
+                SetAll(false);
+            }
+
+            private void SetAll(bool selectedYN)
+            {
+                if (_Box.PresentedPlaylistRelatedVideos_OC == null) return;
+
+                foreach (PlaylistItemsResultCheckableYoutubeVideo video in _Box.PresentedPlaylistRelatedVideos_OC)
+                    video.SelectedYN = selectedYN;
+            }
+        }
+
+        #endregion Document point
 
         #region Images and attachments
 
@@ -258,7 +445,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             SelectedPlaylistId = playlistID;
             CurrentlySelected_OnlineVideoID_OnPlaylistPresentationPage = null;
-            SaveOnlineVideoAndOrPlaylistReference_Lnn(null, playlistID, changeHeaderTextYN && PresentedYouTubePlaylist != null ? PresentedYouTubePlaylist.Snippet.Title : null);
+            SaveOnlineVideoAndOrPlaylistReference_Lnn(null, playlistID, null);
         }
 
         public bool TakeSnapshotOfWebpage_LongRunningMethod(String url)

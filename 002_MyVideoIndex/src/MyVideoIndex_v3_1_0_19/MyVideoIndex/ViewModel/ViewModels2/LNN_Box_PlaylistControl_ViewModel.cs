@@ -26,7 +26,7 @@ using Commands;
 #endregion
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class PlaylistItemsResultCheckableYoutubeVideo
+    public partial class PlaylistItemsResultCheckableYoutubeVideo
         : ObservableObject_Base
     {
 

@@ -1,0 +1,240 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Threading;
+using Google.Apis.Services;
+using Google.Apis.YouTube.v3;
+using Google.Apis.YouTube.v3.Data;
+using MyVideoIndex.UtilityLibrary.Base;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    //******************************************************************************
+    // The online items a paragraph box presents beside its video: the channel's videos, the related videos
+    // and the channel's playlists, read from the YouTube service, and the index of what was read.
+    //******************************************************************************
+
+    /// <summary>
+    /// The part of an online item's source the lists sort by.
+    /// </summary>
+    public class OnlineSourceItem
+    {
+        public OnlineSourceItem(string title)
+        {
+            snippet = new OnlineSourceSnippet { title = title ?? string.Empty };
+        }
+
+        public OnlineSourceSnippet snippet { get; private set; }
+    }
+
+    public class OnlineSourceSnippet
+    {
+        public string title { get; set; }
+    }
+
+    public partial class CheckablePlaylist
+    {
+        public CheckablePlaylist()
+        {
+        }
+
+        private string _OriginalPlaylistId;
+        /// <summary>
+        /// ID of the playlist, also before its details are loaded.
+        /// </summary>
+        public string OriginalPlaylistId
+        {
+            get { return _OriginalPlaylistId ?? (YoutubePlaylist == null ? null : YoutubePlaylist.Id); }
+            set { _OriginalPlaylistId = value; }
+        }
+
+        public bool? PlaylistWasLoadedFromYoutube { get; set; }
+
+        public OnlineSourceItem OriginalSourcePlaylist { get; set; }
+
+        /// <summary>
+        /// "Yes" once the playlist's videos were downloaded.
+        /// </summary>
+        public string DeliveredValue { get; set; }
+    }
+
+    public partial class SearchResultCheckableYoutubeVideo
+    {
+        public SearchResultCheckableYoutubeVideo()
+        {
+        }
+
+        public bool? VideoEntryWasLoadedFromYoutube { get; set; }
+
+        public OnlineSourceItem OriginalSourceSearchResult { get; set; }
+
+        public string DeliveredValue { get; set; }
+    }
+
+    public partial class PlaylistItemsResultCheckableYoutubeVideo
+    {
+        public PlaylistItemsResultCheckableYoutubeVideo()
+        {
+        }
+
+        public bool? VideoEntryWasLoadedFromYoutube { get; set; }
+
+        public OnlineSourceItem OriginalSourcePlaylistItem { get; set; }
+
+        public string DeliveredValue { get; set; }
+    }
+
+    /// <summary>
+    /// The online videos and playlists read so far, and whether their details came from the YouTube service.
+    /// </summary>
+    public static class OnlineVideoIndex
+    {
+        public class OnlineVideoEntry
+        {
+            public string LinkUrlVideo { get; set; }
+            public bool? VideoEntryWasLoadedFromYoutube { get; set; }
+        }
+
+        public class OnlineVideoPlaylistEntry
+        {
+            public string ContentDetailsVideoId { get; set; }
+            public bool? PlaylistWasLoadedFromYoutube { get; set; }
+        }
+
+        public static readonly List<OnlineVideoEntry> DS_OnlineVideos = new List<OnlineVideoEntry>();
+
+        public static readonly List<OnlineVideoPlaylistEntry> OnlineVideo_Lnn_Playlists = new List<OnlineVideoPlaylistEntry>();
+
+        internal static void Add(string videoId)
+        {
+            if (!string.IsNullOrEmpty(videoId) && !DS_OnlineVideos.Any(v => v.LinkUrlVideo == videoId))
+                DS_OnlineVideos.Add(new OnlineVideoEntry { LinkUrlVideo = videoId, VideoEntryWasLoadedFromYoutube = true });
+        }
+
+        internal static void AddPlaylist(string playlistId)
+        {
+            if (!string.IsNullOrEmpty(playlistId) && !OnlineVideo_Lnn_Playlists.Any(p => p.ContentDetailsVideoId == playlistId))
+                OnlineVideo_Lnn_Playlists.Add(new OnlineVideoPlaylistEntry { ContentDetailsVideoId = playlistId, PlaylistWasLoadedFromYoutube = true });
+        }
+    }
+
+    public enum OnlineVideo_View_STATE_ModuleSelector_TypeEnum
+    {
+        DL_VIDEO = 1,
+        DL_PLAYLIST = 2,
+        DL_SEARCH = 3
+    }
+
+    /// <summary>
+    /// Which online module (video, playlist, search) the online video view shows.
+    /// </summary>
+    public static class OnlineVideo_View_STATE_ModuleSelector
+    {
+        public static OnlineVideo_View_STATE_ModuleSelector_TypeEnum GetSelectedSearchModuleTabItem(OnlineVideo_View_STATE_ModuleSelector_TypeEnum current)
+        {
+            return current;
+        }
+    }
+
+    /// <summary>
+    /// State shared by the document points' online views.
+    /// </summary>
+    public class DP_Main
+    {
+        public static readonly DP_Main StaticInstance_DP_Main = new DP_Main();
+
+        public OnlineVideo_View_STATE_ModuleSelector_TypeEnum Current_OnlineVideo_View_STATE_ModuleSelector { get; set; } = OnlineVideo_View_STATE_ModuleSelector_TypeEnum.DL_VIDEO;
+    }
+
+    /// <summary>
+    /// The online video search component: Search_Generic(true) stops the running search.
+    /// </summary>
+    public static class OnlineVideoSearch_Comp_VM
+    {
+        public static event Action<bool> SearchRequested;
+
+        public static void Search_Generic(bool cancelYN)
+        {
+            Action<bool> handler = SearchRequested;
+            if (handler != null) handler(cancelYN);
+        }
+    }
+
+    public static class AppEventsHelper
+    {
+        /// <summary>
+        /// Lets the UI thread work off its queued events for up to the given milliseconds.
+        /// </summary>
+        public static void DoEvents(int milliseconds)
+        {
+            DispatcherFrame frame = new DispatcherFrame();
+            DispatcherTimer timer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(Math.Max(1, milliseconds)) };
+            timer.Tick += (s, e) => { timer.Stop(); frame.Continue = false; };
+            timer.Start();
+            Dispatcher.PushFrame(frame);
+        }
+    }
+
+    /// <summary>
+    /// Reads a channel's videos, a video's related videos and a channel's playlists from the YouTube service.
+    /// </summary>
+    public static class DP_VideoProvider
+    {
+        private static YouTubeService Service()
+        {
+            return new YouTubeService(new BaseClientService.Initializer { ApplicationName = "MyVideoIndex" });
+        }
+
+        /// <summary>
+        /// A channel's uploads playlist has the channel's ID with "UU" in place of "UC".
+        /// </summary>
+        internal static string UploadsPlaylistId(string channelId)
+        {
+            return channelId != null && channelId.StartsWith("UC") ? "UU" + channelId.Substring(2) : channelId;
+        }
+
+        public static Task<List<PlaylistItemsResultCheckableYoutubeVideo>> GetItems_By_ChannelId_PlaylistItemsResultCheckableYoutubeItem(string channelId, int startIndex, int count)
+        {
+            return Task.Run(() =>
+            {
+                PlaylistItemsResource.ListRequest request = Service().PlaylistItems.List("snippet,contentDetails");
+                request.PlaylistId = UploadsPlaylistId(channelId);
+                request.MaxResults = startIndex + count;
+
+                return request.Execute().Items.Skip(startIndex)
+                    .Select(i => new PlaylistItemsResultCheckableYoutubeVideo(i.Snippet, i.ContentDetails, null, null)).ToList();
+            });
+        }
+
+        public static Task<List<SearchResultCheckableYoutubeVideo>> GetItems_By_VideoId_SearchResultCheckableYoutubeVideo(string videoId, int startIndex, int count)
+        {
+            return Task.Run(() =>
+            {
+                SearchResource.ListRequest request = Service().Search.List("snippet");
+                request.RelatedToVideoId = videoId;
+                request.MaxResults = startIndex + count;
+
+                return request.Execute().Items.Skip(startIndex)
+                    .Select(r => new SearchResultCheckableYoutubeVideo(r.Snippet, r.Id == null ? null : r.Id.VideoId, null)).ToList();
+            });
+        }
+
+        public static Task<List<CheckablePlaylist>> GetItems_By_ChannelId_CheckablePlaylist(string channelId, int startIndex, int count)
+        {
+            return Task.Run(() =>
+            {
+                PlaylistsResource.ListRequest request = Service().Playlists.List("snippet");
+                request.ChannelId = channelId;
+                request.MaxResults = startIndex + count;
+
+                return request.Execute().Items.Skip(startIndex)
+                    .Select(p => new CheckablePlaylist
+                    {
+                        YoutubePlaylist = p,
+                        OriginalSourcePlaylist = new OnlineSourceItem(p.Snippet == null ? null : p.Snippet.Title)
+                    }).ToList();
+            });
+        }
+    }
+}
