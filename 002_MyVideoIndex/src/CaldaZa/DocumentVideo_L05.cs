@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 
 namespace CaldaZa
@@ -72,5 +73,11 @@ namespace CaldaZa
         public Guid ObjectGuid { get; set; }
         public Guid? DocumentParagraphID_Ref { get; set; }
         public virtual DocumentParagraph_L05 DocumentParagraph { get; set; }
+
+        /// <summary>
+        /// The local video's path and file name joined, as stored (it may still name %VARIABLES%).
+        /// </summary>
+        [NotMapped]
+        public string VideoFullFilePath { get { return per.IO.VR.JoinPathAndFileName(VideoPath, VideoFileName); } }
     }
 }

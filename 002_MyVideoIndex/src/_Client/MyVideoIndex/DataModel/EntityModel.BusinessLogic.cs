@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CaldaZa {
     public partial class DocumentVideo_L01 {
@@ -29,6 +30,13 @@ namespace CaldaZa {
         public long? CountOnlineVideoViewTimeInSeconds { get; set; }
         public long? CountOfflineVideoViewTimeInSeconds { get; set; }
         public bool MutedYN { get; set; }
+
+        [NotMapped]
+        public string OriginalVideoFilePathAndName { get { return per.IO.VR.OriginalVideoFullFilePath(OriginalVideoPath, OriginalVideoFileName); } }
+        [NotMapped]
+        public string VideoFullPathAndName { get { return per.IO.VR.ExpandEnvironmentVariables(per.IO.VR.JoinPathAndFileName(VideoPath, VideoFileName)); } }
+        [NotMapped]
+        public bool LocalVideoFileExistsYN { get { return per.IO.VR.LocalVideoFileExists(VideoFullPathAndName); } }
 
         public DocumentVideo_L01() {
             DocumentFID = Guid.NewGuid();
