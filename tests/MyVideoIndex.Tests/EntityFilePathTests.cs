@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using CaldaZa;
+using MyVideoIndex.UtilityLibrary.DataSource;
 using Xunit;
 
 namespace MyVideoIndex.Tests
@@ -37,6 +38,43 @@ namespace MyVideoIndex.Tests
 
             var video5 = new DocumentVideo_L05 { VideoPath = "%USERPROFILE%", VideoFileName = "day2.avi" };
             Assert.Equal(Path.Combine("%USERPROFILE%", "day2.avi"), video5.VideoFullFilePath);
+        }
+
+        [Fact]
+        public void Image_and_thumbnail_lie_under_the_images_folder()
+        {
+            string before = Global.DocumentImagesPath;
+            Global.DocumentImagesPath = Path.Combine(Path.GetTempPath(), "KEEPIT");
+            try
+            {
+                var image = new DocumentImage_L01 { ImagePath = "Doc1", ImageFileName = "shot.large.png" };
+                Assert.Equal(Path.Combine(Global.DocumentImagesPath, "Doc1", "shot.large.png"), image.ImageFullPathAndName);
+                Assert.Equal(Path.Combine(Global.DocumentImagesPath, "Doc1", "shot.large_Thumb.png"), image.ThumbImageFullPathAndName);
+
+                var stored = new DocumentImage_L05 { ImagePath = "Doc1", ImageFileName = "shot.png", ImageThumbFileName = "t_shot.jpg" };
+                Assert.Equal(Path.Combine(Global.DocumentImagesPath, "Doc1", "t_shot.jpg"), stored.ThumbImageFullPathAndName);
+            }
+            finally
+            {
+                Global.DocumentImagesPath = before;
+            }
+        }
+
+        [Fact]
+        public void Attachment_type_picks_its_icon()
+        {
+            Assert.EndsWith("PDF_Acrobat_Icon_40x40.png", new DocumentImage_L01 { AttachmentTypeID = 6 }.AttachmentTypeImage);
+            Assert.EndsWith("Page_Attachment_40x40.png", new DocumentImage_L05 { AttachmentTypeID = null }.AttachmentTypeImage);
+        }
+
+        [Fact]
+        public void Creation_date_shows_a_short_year_this_year_and_a_full_year_before()
+        {
+            DateTime thisYear = new DateTime(DateTime.Now.Year, 1, 2, 15, 4, 0);
+            DateTime earlier = new DateTime(2019, 3, 4, 9, 5, 0);
+
+            Assert.Equal(thisYear.ToString("MM/dd/yy h:mm tt"), new DocumentImage_L01 { CreationDateTime = thisYear }.CreationDateTimeFormatted);
+            Assert.Equal(earlier.ToString("MM/dd/yyyy h:mm tt"), new DocumentImage_L05 { CreationDateTime = earlier }.CreationDateTimeFormatted);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace CaldaZa
 {
@@ -75,5 +76,19 @@ namespace CaldaZa
 		public short OrderID { get; set; }
 
 		public Guid ObjectGuid { get; set; }
+
+		// @Method-Scheme: Computed from the columns above
+
+		[NotMapped]
+		public string ImageFullPathAndName { get { return DocumentImage_Lnn_Rules.ImageFullPathAndName(ImagePath, ImageFileName); } }
+
+		[NotMapped]
+		public string ThumbImageFullPathAndName { get { return DocumentImage_Lnn_Rules.ThumbImageFullPathAndName(ImagePath, ImageFileName, ImageThumbFileName); } }
+
+		[NotMapped]
+		public string AttachmentTypeImage { get { return DocumentImage_Lnn_Rules.AttachmentTypeImage(AttachmentTypeID); } }
+
+		[NotMapped]
+		public string CreationDateTimeFormatted { get { return DocumentImage_Lnn_Rules.CreationDateTimeFormatted(CreationDateTime, DateTime.Now); } }
 	}
 }
