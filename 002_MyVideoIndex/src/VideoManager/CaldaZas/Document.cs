@@ -366,6 +366,16 @@ namespace CaldaZa
         public bool IsDeletedYN { get; set; }
 
         /// <summary>
+        /// TextPopupWindowLeft, Int?: where the document's text popup window was last placed (screen pixels)
+        /// </summary>
+        public int? TextPopupWindowLeft { get; set; }
+
+        /// <summary>
+        /// TextPopupWindowTop, Int?
+        /// </summary>
+        public int? TextPopupWindowTop { get; set; }
+
+        /// <summary>
         /// The document's paragraphs and images, by DocumentFID
         /// </summary>
         public virtual System.Collections.Generic.ICollection<DocumentParagraph_L01> DocumentParagraph_L01s { get; set; }
