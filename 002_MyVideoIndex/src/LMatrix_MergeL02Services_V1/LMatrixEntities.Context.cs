@@ -111,6 +111,7 @@ namespace CaldaZa
             modelBuilder.Entity<Document>().HasOptional(e => e.Category).WithMany().HasForeignKey(e => e.DocCategoryFID);
             modelBuilder.Entity<Document>().HasMany(e => e.Tables1).WithRequired().HasForeignKey(e => e.DOC_GridID).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentParagraph_L04>().HasMany(e => e.DocumentImages_L04).WithOptional().HasForeignKey(e => e.DocumentParagraphID_Ref);
+            modelBuilder.Entity<DocumentParagraph_L03>().HasMany(e => e.DocumentVideo_L03).WithOptional().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<DocumentVideo_L04>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<DocumentVideo_L05>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);
             modelBuilder.Entity<DocumentVideo_L06>().HasOptional(e => e.DocumentParagraph).WithMany().HasForeignKey(e => e.DocumentParagraphID_Ref);

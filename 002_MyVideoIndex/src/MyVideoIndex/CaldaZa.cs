@@ -1123,6 +1123,8 @@ public class DocumentParagraph_L03
 	
 	public virtual Document Document { get; set; }
 	
+	public virtual System.Collections.Generic.ICollection<DocumentVideo_L03> DocumentVideo_L03 { get; set; } = new System.Collections.Generic.HashSet<DocumentVideo_L03>();
+	
 	[MethodImpl(MethodImplOptions.NoInlining)]
     public void OnRDParagraph01Changed()
     {

@@ -35,6 +35,7 @@ namespace CaldaZa
         private bool isDeletedYN;
         private short orderID;
         private Guid objectGuid;
+        private Nullable<Guid> documentParagraphID_Ref;
         public Guid DocumentVideo_L03_ID
         {
             get
@@ -282,6 +283,14 @@ namespace CaldaZa
                 return this.objectGuid;
             }
             set { this.objectGuid = value; }
+        }
+        public Nullable<Guid> DocumentParagraphID_Ref
+        {
+            get
+            {
+                return this.documentParagraphID_Ref;
+            }
+            set { this.documentParagraphID_Ref = value; }
         }
     }
 }
