@@ -6,7 +6,7 @@ namespace CaldaZa
     using System.Data.Entity.Validation;
     using System.Diagnostics;
 
-    public class LMatrixEntities : DbContext
+    public partial class LMatrixEntities : DbContext
     {
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
