@@ -1,4 +1,5 @@
 using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.UtilityLibrary.DataSource;
 using CaldaZa;
 using System;
 using System.Collections.Generic;
@@ -8,7 +9,7 @@ using System.Data.Entity;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class DI_L02_Box : ObservableObject_Base, IDI_Lnn_Box
+    public partial class DI_L02_Box : ObservableObject_Base, IDI_Lnn_Box
     {
         private DP_L02_Box _dP_Lnn_Box;
         private DocumentImage_L02 _documentImage_Lnn;
@@ -16,6 +17,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public DI_L02_Box(LMatrixEntities context, DP_L02_Box owner, DocumentImage_L02 documentImage_L02)
         {
             PopUpPanelExpanse = new PopUpPanelExpanseClass();
+            _dP_Lnn_Box = owner;
+            _documentImage_Lnn = documentImage_L02;
+            Owner = owner;
+            DocumentImage = documentImage_L02;
+            LoadFromDocumentImage();
         }
 
         public IDP_Lnn_Box Owner { get; set; }

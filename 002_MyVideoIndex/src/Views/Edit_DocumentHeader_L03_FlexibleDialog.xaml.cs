@@ -5,6 +5,7 @@ using System.Windows.Media;
 using System.Windows.Interop;
 using System.Runtime.InteropServices;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 
 using MyVideoIndex.ViewModel.ViewModels2;
 using System.Windows.Threading;
@@ -96,7 +97,7 @@ namespace MyVideoIndex.Views
             {
 
 
-                return new DH_L02_TreeViewItem_ViewModel();
+                return this.DataContext as DH_L02_TreeViewItem_ViewModel;
             }
 
         }

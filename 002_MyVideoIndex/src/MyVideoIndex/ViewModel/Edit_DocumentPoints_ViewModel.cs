@@ -206,7 +206,7 @@ namespace MyVideoIndex.ViewModel
             }
             _dh_L01_Items.Add(vm_PE);
 
-            if (context.DocumentHeader_L02s.FirstOrDefault(p => p.DocumentFID == this.Document.DocumentID && item.OrderID < p.OrderID && p.DOH_UID == item.DOH_UID) != null)
+            if (context.DocumentHeader_L02s.FirstOrDefault(p => p.DocumentFID == this.Document.DocumentID && item.OrderID < p.OrderID && p.FirstLevelFid == item.DHL_01_ID) != null)
               vm_PE.SublevelState = 1;
             else
               vm_PE.SublevelState = 0;
@@ -380,7 +380,7 @@ namespace MyVideoIndex.ViewModel
         this.DocumentStartupYN = documentStartupYN_PE;
         this.ProgressBarTimer.Elapsed += this.OnProgressBarTimerTick;
 
-        this.web_YoutubeVideoGrid_UC_VM = new WebYoutubeVideoGrid_UC_ViewModel((Window)this.ParentViewModel, this, true);
+        this.web_YoutubeVideoGrid_UC_VM = new WebYoutubeVideoGrid_UC_ViewModel(this);
 
         this.RunIndexingProcess_Profil1.Elapsed += OnProgressBarTimerRefresh;
         this.RunIndexingProcess_Profil2.Elapsed += OnIndexTimerTick;
@@ -475,7 +475,7 @@ namespace MyVideoIndex.ViewModel
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        if (this.Document != null && this.CurrentUsersID == this.Document.PrimaryEmployeeID) return true; else return false;
+        if (this.Document != null && this.CurrentUsersID == this.Document.UserFID) return true; else return false;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set

@@ -24,6 +24,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         private readonly ICommand showOriginalVideoFilePathCommand;
         private byte? myLastVoiceValue;
         private bool myMutedYN;
+        private LMatrixEntities Context;
 
 
          //Constructor(s)

@@ -74,7 +74,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)] // => Tracing -------------------
                 set => _DI_Lnn = value;
         }
-        public Guid DocumentImage_Lnn_ID { [MethodImpl(MethodImplOptions.NoInlining)]get => this.DocumentImage.DocumentImage_Lnn_ID; [MethodImpl(MethodImplOptions.NoInlining)] set => this.DocumentImage.DocumentImage_Lnn_ID = value; }
+        public Guid DocumentImage_Lnn_ID { [MethodImpl(MethodImplOptions.NoInlining)]get => this.DocumentImage.DocumentImage_L05_ID; [MethodImpl(MethodImplOptions.NoInlining)] set => this.DocumentImage.DocumentImage_L05_ID = value; }
         public int ParagraphFID { [MethodImpl(MethodImplOptions.NoInlining)]get => this.DocumentImage.ParagraphFID; [MethodImpl(MethodImplOptions.NoInlining)] set => this.DocumentImage.ParagraphFID = value; }
         public Guid DocumentFID { [MethodImpl(MethodImplOptions.NoInlining)]get => this.DocumentImage.DocumentFID; [MethodImpl(MethodImplOptions.NoInlining)] set => this.DocumentImage.DocumentFID = value; }
         public Int16 ImageID { [MethodImpl(MethodImplOptions.NoInlining)]get => this.DocumentImage.ImageID; [MethodImpl(MethodImplOptions.NoInlining)] set => this.DocumentImage.ImageID = value; }

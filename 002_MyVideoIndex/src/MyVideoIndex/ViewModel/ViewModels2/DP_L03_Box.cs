@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using CaldaZa;
@@ -23,6 +24,28 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public DocumentParagraph_L03 DocumentParagraph_L03
         {
             get { return _DocumentParagraph_L03; }
+        }
+
+        /// <summary>
+        /// The paragraph entity the box's video is saved to.
+        /// </summary>
+        public DocumentParagraph_L03 BPOwner
+        {
+            get { return _DocumentParagraph_L03; }
+        }
+
+        /// <summary>
+        /// Video boxes deleted from the paragraph; they leave the box when it is saved.
+        /// </summary>
+        public List<IDV_Lnn_Box> RemoveAfterSave { get; } = new List<IDV_Lnn_Box>();
+
+        public override void SaveOne()
+        {
+            base.SaveOne();
+
+            if (RemoveAfterSave.Contains(DV_Lnn_Item))
+                DV_Lnn_Item = null;
+            RemoveAfterSave.Clear();
         }
 
         public override void Refresh_DI_DV_Lnn_Items()

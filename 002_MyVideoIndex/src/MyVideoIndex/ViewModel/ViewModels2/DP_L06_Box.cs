@@ -25,6 +25,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return _DocumentParagraph_L06; }
         }
 
+        /// <summary>
+        /// The paragraph entity, as the video boxes name it.
+        /// </summary>
+        public DocumentParagraph_L06 DP_Lnn
+        {
+            get { return _DocumentParagraph_L06; }
+        }
+
         public override void Refresh_DI_DV_Lnn_Items()
         {
             LMatrixEntities context = LMatrixContext;

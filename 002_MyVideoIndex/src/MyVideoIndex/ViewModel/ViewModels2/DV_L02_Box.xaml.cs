@@ -559,7 +559,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void DeleteOne()
             {
-            _owner.OwnedVideos.Remove(this);
+            _owner.DV_Lnn_BoxColl.Remove(this);
             _context.DocumentVideo_L02s.Remove(DV_Lnn);
 
             SaveOne();

@@ -1237,6 +1237,77 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #endregion Web page and online items
 
+        #region Header edit dialogs
+
+        /// <summary>
+        /// The item whose sub headers an edit dialog works on; saving it saves them.
+        /// </summary>
+        public TreeViewItem_ViewModel VirtualTreeView_MVVM_UC
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// Opens the edit dialog of this item's sub headers (L02 headers of an L01 item, L03 of L02, L04 of L03).
+        /// </summary>
+        public System.Windows.Input.ICommand EditSubLevelHeadersCommand
+        {
+            get { return new Commands.RelayCommand(param => OpenSubLevelHeadersDialog(), param => Level >= 1 && Level <= 3); }
+        }
+
+        private void OpenSubLevelHeadersDialog()
+        {
+            Window dialog = Level == 1 ? new Views.Edit_DocumentHeader_L02_FlexibleDialog()
+                : Level == 2 ? (Window)new Views.Edit_DocumentHeader_L03_FlexibleDialog()
+                : new Views.Edit_DocumentHeader_L04_FlexibleDialog();
+
+            dialog.DataContext = this;
+            dialog.Owner = Application.Current == null ? null : Application.Current.MainWindow;
+            dialog.ShowDialog();
+        }
+
+        private TreeViewItem_ViewModel SelectedChildItem()
+        {
+            return Child_Items == null ? null : Child_Items.FirstOrDefault(c => c.IsSelected);
+        }
+
+        /// <summary>
+        /// Adds beside each selected sub header a copy of it with its paragraphs.
+        /// </summary>
+        public void CloneAllRowSelected()
+        {
+            if (Child_Items == null) return;
+
+            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelected).ToList())
+                CopyIntoHere_Core(child, Child_Items.IndexOf(child) + 1, true, true);
+        }
+
+        /// <summary>
+        /// Adds an empty sub header at the end and selects it for editing.
+        /// </summary>
+        public void Add_Another_And_Edit_Document_Header()
+        {
+            TreeViewItem_ViewModel newItem = InsertChildHeaderItem(-1, string.Empty);
+            if (newItem == null) return;
+
+            newItem.IsSelected = true;
+            newItem.IsEdited = true;
+        }
+
+        public void MoveUpSelectedRow()
+        {
+            TreeViewItem_ViewModel selected = SelectedChildItem();
+            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) - 1);
+        }
+
+        public void MoveDownSelectedRow()
+        {
+            TreeViewItem_ViewModel selected = SelectedChildItem();
+            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) + 1);
+        }
+
+        #endregion Header edit dialogs
+
         #region Visibility and settings
 
         /// <summary>

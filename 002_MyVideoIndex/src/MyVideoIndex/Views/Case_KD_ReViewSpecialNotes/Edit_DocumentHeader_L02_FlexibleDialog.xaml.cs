@@ -3,6 +3,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Interop;
 using System.Windows.Media;
@@ -249,7 +250,7 @@ namespace MyVideoIndex.Views
         {
             if (e.EditAction == DataGridEditAction.Cancel)
             {
-                (e.Row.Item as Fif_HD_L01_SentenceLevel).IsInEditMode = false;
+                (e.Row.Item as TreeViewItem_ViewModel).IsEdited = false;
 
                 return;
             }

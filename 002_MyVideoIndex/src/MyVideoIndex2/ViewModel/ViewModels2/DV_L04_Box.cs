@@ -95,15 +95,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return this.DV_Lnn?.DocumentVideo_Lnn_ID ?? Guid.Empty;
+                return this.DV_Lnn?.DocumentVideo_L04_ID ?? Guid.Empty;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                if ((this.DV_Lnn?.DocumentVideo_Lnn_ID ?? Guid.Empty) == value)
+                if ((this.DV_Lnn?.DocumentVideo_L04_ID ?? Guid.Empty) == value)
                     return;
 
-                this.DV_Lnn.DocumentVideo_Lnn_ID = value;
+                this.DV_Lnn.DocumentVideo_L04_ID = value;
 
                 OnPropertyChanged();
             }

@@ -89,8 +89,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       set { DV_Lnn.ParagraphFID = value; }
       }
     public String OriginalVideoPath {
-      get { return DV_Lnn.RelativeVideoPath; }
-      set { DV_Lnn.RelativeVideoPath = value; }
+      get { return DV_Lnn.OriginalVideoPath; }
+      set { DV_Lnn.OriginalVideoPath = value; }
       }
     /// <summary>
     /// FileName.ext optional.
@@ -101,12 +101,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       }
     public String OriginalVideoFilePathAndName {
       get {
-        return Path.Combine(DV_Lnn.RelativeVideoPath, DV_Lnn.OriginalVideoFileName);
+        return Path.Combine(DV_Lnn.OriginalVideoPath, DV_Lnn.OriginalVideoFileName);
         }
       }
     public String VideoPath {
-      get { return DV_Lnn.RelativeVideoPath; }
-      set { DV_Lnn.RelativeVideoPath = value; }
+      get { return DV_Lnn.VideoPath; }
+      set { DV_Lnn.VideoPath = value; }
       }
     /// <summary>
     /// FileName.ext optional.
@@ -120,7 +120,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
     }
     public String VideoFullPathAndName {
       get {
-        return Path.Combine(DV_Lnn.RelativeVideoPath, DV_Lnn.VideoFileName);
+        return Path.Combine(DV_Lnn.VideoPath, DV_Lnn.VideoFileName);
         }
       }
     public String VideoTitle {
@@ -276,7 +276,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       var ownerDP_Lnn = (DP_L03_Box)Owner;
       LMatrixEntities context = _ownerModel.LMatrixContext;
       var ownerBP_Ln =
-        context.ParagraphBM_L01.First(e_ => e_.ParagraphBM_L01_ID == ownerDP_Lnn.ParagraphFID);
+        context.DocumentParagraph_L03s.First(e_ => e_.ParagraphID == ownerDP_Lnn.ParagraphFID);
       var dbDV_Lnn =
         context.DocumentVideo_L03s.First(e_ => e_.DocumentVideo_L03_ID == DocumentVideo_Lnn_ID);
       context.DocumentVideo_L03s.Remove(dbDV_Lnn);
@@ -290,7 +290,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
     /// Persist this video as a new DocumentVideo_L03 added to the owning paragraph.
     /// </summary>
     public void SaveOne() {
-      IBP_Lnn ownerBP_Lnn = _ownerModel.BPOwner;
+      DocumentParagraph_L03 ownerBP_Lnn = _ownerModel.BPOwner;
 
       #region ADD_NEW
       DocumentVideo_L03 dvLnnNew = new DocumentVideo_L03(); // DB new Pn_Lnn()
@@ -299,7 +299,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       dvLnnNew.DocumentVideo_L03_ID = DV_Lnn.DocumentVideo_L03_ID;
       dvLnnNew.DocumentFID = DV_Lnn.DocumentFID;
       dvLnnNew.ParagraphFID = DV_Lnn.ParagraphFID;
-      dvLnnNew.RelativeVideoPath = DV_Lnn.RelativeVideoPath;
+      dvLnnNew.VideoPath = DV_Lnn.VideoPath;
       dvLnnNew.OriginalVideoFileName = DV_Lnn.OriginalVideoFileName;
       dvLnnNew.VideoFileName = DV_Lnn.VideoFileName;
       dvLnnNew.VideoTitle = DV_Lnn.VideoTitle;

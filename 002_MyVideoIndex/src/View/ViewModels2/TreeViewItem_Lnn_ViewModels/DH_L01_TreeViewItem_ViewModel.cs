@@ -799,7 +799,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void AlfanumericSort()
         {
             List<DH_L02_TreeViewItem_ViewModel> dH_L02_Items =
-                this.DH_L02_Items.Cast<DH_L02_TreeViewItem_ViewModel>().OrderBy(p => p.DocumentHeader_L02.DocHeader_Tekst).ToList();
+                this.DH_L02_Items.Cast<DH_L02_TreeViewItem_ViewModel>().OrderBy(p => p.DocumentHeader_L02.DocHeaderText).ToList();
             ObservableCollection<TreeViewItem_ViewModel> DH_Lnn_Items
                 = new ObservableCollection<TreeViewItem_ViewModel>();
 
@@ -813,7 +813,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             //Reset reoccuring index
             for (int i = 0; i < this.DH_L02_Items.Count; i++)
             {
-                (this.DH_L02_Items[i] as DH_L02_TreeViewItem_ViewModel).DocumentHeader_L02.DocHeader_L02_Nr = i + 1;
+                (this.DH_L02_Items[i] as DH_L02_TreeViewItem_ViewModel).DocumentHeader_L02.SecondLevelId = i + 1;
             }
 
             Save();

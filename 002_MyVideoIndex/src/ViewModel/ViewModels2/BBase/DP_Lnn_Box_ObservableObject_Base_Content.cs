@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Windows;
 using System.Windows.Input;
 using CaldaZa;
 using Commands;
 using Microsoft.Win32;
 using MyVideoIndex.Model;
+using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.UtilityLibrary.Base
@@ -334,6 +336,47 @@ namespace MyVideoIndex.UtilityLibrary.Base
         #endregion Images and attachments
 
         #region Video
+
+        /// <summary>
+        /// The box's video boxes: its video, while it has one.
+        /// </summary>
+        public ObservableCollection<IDV_Lnn_Box> DV_Lnn_BoxColl
+        {
+            get
+            {
+                ObservableCollection<IDV_Lnn_Box> videos = new ObservableCollection<IDV_Lnn_Box>();
+                if (DV_Lnn_Item != null) videos.Add(DV_Lnn_Item);
+                videos.CollectionChanged += (s, e) =>
+                {
+                    if (e.OldItems != null && e.OldItems.Contains(DV_Lnn_Item))
+                        DV_Lnn_Item = null;
+                };
+                return videos;
+            }
+        }
+
+        public void SaveDocumentVideoLmatrix()
+        {
+            SaveOne();
+        }
+
+        public Visibility OnlineVideoValidDependentVisibility
+        {
+            get { return DV_Lnn_Item != null && !string.IsNullOrEmpty(DV_Lnn_Item.OnlineVideoID) ? Visibility.Visible : Visibility.Collapsed; }
+        }
+
+        public Visibility OnlineVideoValidDependentReverseVisibility
+        {
+            get { return OnlineVideoValidDependentVisibility == Visibility.Visible ? Visibility.Collapsed : Visibility.Visible; }
+        }
+
+        /// <summary>
+        /// The player's volume, kept on a video when it is muted.
+        /// </summary>
+        public byte? LastVoiceValue
+        {
+            get { return (byte)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value; }
+        }
 
         public IDV_Lnn_Box AddNewEmptyDocumentVideoRecord_Lnn()
         {

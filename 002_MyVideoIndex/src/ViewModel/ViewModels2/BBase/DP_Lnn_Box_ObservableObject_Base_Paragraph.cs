@@ -57,7 +57,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         /// <summary>
         /// Saves the paragraph and what the box changed.
         /// </summary>
-        public void SaveOne()
+        public virtual void SaveOne()
         {
             if (LMatrixContext != null)
                 LMatrixContext.SaveChanges();

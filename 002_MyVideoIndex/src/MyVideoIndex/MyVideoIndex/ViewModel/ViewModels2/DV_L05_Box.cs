@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Input;
 
 using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.UtilityLibrary.Helpers;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {

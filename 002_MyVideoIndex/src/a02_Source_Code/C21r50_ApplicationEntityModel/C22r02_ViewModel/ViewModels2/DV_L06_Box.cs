@@ -506,7 +506,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (this.Owner == null)
             {
                 //delete from database,  don't need to save after delete
-                DocumentVideo.DataIoMethod(DP_L06_Box.METHOD_NAME_DELETE_ALL_THRU_DOCUMENT_VIDEO_PARAGRAPH_TABLE_USING_DBCONTEXT, DP_L06_Box.PARAMETER_DELETE_SOFT22_USING_VIDEO_PARAGRAPH_TABLE, true);
+                DocumentVideo.DataIoMethod(DocumentVideo_L06.METHOD_NAME_DELETE_ALL_THRU_DOCUMENT_VIDEO_PARAGRAPH_TABLE_USING_DBCONTEXT, DocumentVideo_L06.PARAMETER_DELETE_SOFT22_USING_VIDEO_PARAGRAPH_TABLE, true);
             }
             else
             {

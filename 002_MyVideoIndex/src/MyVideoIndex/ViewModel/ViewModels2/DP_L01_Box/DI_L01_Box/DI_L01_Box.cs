@@ -12,6 +12,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         #region Private fields
         DP_L01_Box _owner;
         DocumentImage_L01 _documentImage_L01;
+        LMatrixEntities _context;
         #endregion Private fields
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -23,7 +24,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             Debug.WriteLine($"{_documentImage_L01.ImageID}");
             Debug.WriteLine($"{_documentImage_L01.ImageFileName}");
-            Debug.WriteLine($"{_documentImage_L01.ThumbImagePath}");
+            Debug.WriteLine($"{_documentImage_L01.ImagePath}");
             Debug.WriteLine($"{_documentImage_L01.AttachmentPath}");
             Debug.WriteLine($"{_documentImage_L01.AttachmentFileName}");
         }
@@ -45,11 +46,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region DocumentImage_Lnn_ID
         public Guid DocumentImage_Lnn_ID {
-            get => _documentImage_L01.DocumentImage_Lnn_ID;
+            get => _documentImage_L01.DocumentImage_L01_ID;
             set {
-                if (_documentImage_L01.DocumentImage_Lnn_ID != value)
+                if (_documentImage_L01.DocumentImage_L01_ID != value)
                 {
-                    _documentImage_L01.DocumentImage_Lnn_ID = value;
+                    _documentImage_L01.DocumentImage_L01_ID = value;
                     NotifyPropertyChanged(nameof(DocumentImage_Lnn_ID));
                 }
             }

@@ -204,6 +204,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         void CancelDownloadOnlineVideo_Lnn();
         void CancelDownloadMP3_Lnn();
 
+        System.Collections.ObjectModel.ObservableCollection<IDV_Lnn_Box> DV_Lnn_BoxColl { get; }
+        void SaveDocumentVideoLmatrix();
+
     }
 
 

@@ -1,0 +1,22 @@
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    public partial class DV_L02_Box
+    {
+        /// <summary>
+        /// True when the video record names an online video.
+        /// </summary>
+        public bool OnlineVideoValid
+        {
+            get { return _documentVideo_L02 != null && !string.IsNullOrEmpty(_documentVideo_L02.OnlineVideoID); }
+        }
+
+        /// <summary>
+        /// Takes the stored voice and mute values into the box.
+        /// </summary>
+        private void Work1()
+        {
+            _lastVoiceValue = _documentVideo_L02.LastVoiceValue;
+            _mutedYN = _documentVideo_L02.MutedYN;
+        }
+    }
+}
