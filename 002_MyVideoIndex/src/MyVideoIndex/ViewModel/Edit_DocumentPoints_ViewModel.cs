@@ -38,35 +38,36 @@ namespace MyVideoIndex.ViewModel
     {
       try
       {
+        Guid documentID = this.Document.DocumentID;
         using (var context = new LMatrixEntities())
         {
-          this.DH_L01s = new ObservableCollection<DocumentHeader_L01>(from x in context.DocumentHeader_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L02s = new ObservableCollection<DocumentHeader_L02>(from x in context.DocumentHeader_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L03s = new ObservableCollection<DocumentHeader_L03>(from x in context.DocumentHeader_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L04s = new ObservableCollection<DocumentHeader_L04>(from x in context.DocumentHeader_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L05s = new ObservableCollection<DocumentHeader_L05>(from x in context.DocumentHeader_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DH_L06s = new ObservableCollection<DocumentHeader_L06>(from x in context.DocumentHeader_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L01s = new ObservableCollection<DocumentHeader_L01>(from x in context.DocumentHeader_L01s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L02s = new ObservableCollection<DocumentHeader_L02>(from x in context.DocumentHeader_L02s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L03s = new ObservableCollection<DocumentHeader_L03>(from x in context.DocumentHeader_L03s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L04s = new ObservableCollection<DocumentHeader_L04>(from x in context.DocumentHeader_L04s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L05s = new ObservableCollection<DocumentHeader_L05>(from x in context.DocumentHeader_L05s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DH_L06s = new ObservableCollection<DocumentHeader_L06>(from x in context.DocumentHeader_L06s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DP_L01s = new ObservableCollection<DocumentParagraph_L01>(from x in context.DocumentParagraph_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L02s = new ObservableCollection<DocumentParagraph_L02>(from x in context.DocumentParagraph_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L03s = new ObservableCollection<DocumentParagraph_L03>(from x in context.DocumentParagraph_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L04s = new ObservableCollection<DocumentParagraph_L04>(from x in context.DocumentParagraph_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L05s = new ObservableCollection<DocumentParagraph_L05>(from x in context.DocumentParagraph_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DP_L06s = new ObservableCollection<DocumentParagraph_L06>(from x in context.DocumentParagraph_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L01s = new ObservableCollection<DocumentParagraph_L01>(from x in context.DocumentParagraph_L01s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L02s = new ObservableCollection<DocumentParagraph_L02>(from x in context.DocumentParagraph_L02s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L03s = new ObservableCollection<DocumentParagraph_L03>(from x in context.DocumentParagraph_L03s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L04s = new ObservableCollection<DocumentParagraph_L04>(from x in context.DocumentParagraph_L04s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L05s = new ObservableCollection<DocumentParagraph_L05>(from x in context.DocumentParagraph_L05s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DP_L06s = new ObservableCollection<DocumentParagraph_L06>(from x in context.DocumentParagraph_L06s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DI_L01s = new ObservableCollection<DocumentImage_L01>(from x in context.DocumentImage_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L02s = new ObservableCollection<DocumentImage_L02>(from x in context.DocumentImage_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L03s = new ObservableCollection<DocumentImage_L03>(from x in context.DocumentImage_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L04s = new ObservableCollection<DocumentImage_L04>(from x in context.DocumentImage_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L05s = new ObservableCollection<DocumentImage_L05>(from x in context.DocumentImage_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DI_L06s = new ObservableCollection<DocumentImage_L06>(from x in context.DocumentImage_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L01s = new ObservableCollection<DocumentImage_L01>(from x in context.DocumentImage_L01s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L02s = new ObservableCollection<DocumentImage_L02>(from x in context.DocumentImage_L02s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L03s = new ObservableCollection<DocumentImage_L03>(from x in context.DocumentImage_L03s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L04s = new ObservableCollection<DocumentImage_L04>(from x in context.DocumentImage_L04s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L05s = new ObservableCollection<DocumentImage_L05>(from x in context.DocumentImage_L05s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DI_L06s = new ObservableCollection<DocumentImage_L06>(from x in context.DocumentImage_L06s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
-          this.DV_L01s = new ObservableCollection<DocumentVideo_L01>(from x in context.DocumentVideo_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L02s = new ObservableCollection<DocumentVideo_L02>(from x in context.DocumentVideo_L02s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L03s = new ObservableCollection<DocumentVideo_L03>(from x in context.DocumentVideo_L03s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L04s = new ObservableCollection<DocumentVideo_L04>(from x in context.DocumentVideo_L04s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L05s = new ObservableCollection<DocumentVideo_L05>(from x in context.DocumentVideo_L05s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
-          this.DV_L06s = new ObservableCollection<DocumentVideo_L06>(from x in context.DocumentVideo_L06s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L01s = new ObservableCollection<DocumentVideo_L01>(from x in context.DocumentVideo_L01s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L02s = new ObservableCollection<DocumentVideo_L02>(from x in context.DocumentVideo_L02s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L03s = new ObservableCollection<DocumentVideo_L03>(from x in context.DocumentVideo_L03s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L04s = new ObservableCollection<DocumentVideo_L04>(from x in context.DocumentVideo_L04s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L05s = new ObservableCollection<DocumentVideo_L05>(from x in context.DocumentVideo_L05s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
+          this.DV_L06s = new ObservableCollection<DocumentVideo_L06>(from x in context.DocumentVideo_L06s where x.DocumentFID == documentID && x.IsDeletedYN == false orderby x.OrderID select x);
 
         }
       }
@@ -462,7 +463,7 @@ namespace MyVideoIndex.ViewModel
       [MethodImpl(MethodImplOptions.NoInlining)]
       get
       {
-        return short.MinValue;
+        return UserEnvironmentSingleton.Instance == null ? short.MinValue : UserEnvironmentSingleton.Instance.UserID;
       }
       [MethodImpl(MethodImplOptions.NoInlining)]
       set

@@ -160,6 +160,13 @@ namespace MyVideoIndex.Views
         public Edit_DocumentPoints_View()
         {
             InitializeComponent();
+
+            RegisterOutlineCommands();
+            Loaded += (sender, e) =>
+            {
+                Edit_DocumentPoints_ViewModel viewModel = DataContext as Edit_DocumentPoints_ViewModel;
+                if (viewModel != null && viewModel.DH_L01_Items == null) viewModel.StartIndexing();
+            };
         }
 
         /// <summary>

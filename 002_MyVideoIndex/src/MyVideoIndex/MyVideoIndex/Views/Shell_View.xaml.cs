@@ -92,7 +92,7 @@ namespace MyVideoIndex.Views
                 {
                     if (((UserControl) closeableTabItem.Content).DataContext is ViewModel_Base)
                     {
-                        ViewModel_Base tabViewModel = (ViewModel_Base) closeableTabItem.DataContext;
+                        ViewModel_Base tabViewModel = (ViewModel_Base) ((UserControl) closeableTabItem.Content).DataContext;
                         if (tabViewModel.Id == viewModel.Id)
                         {
                             closeableTabItem.IsSelected = true;

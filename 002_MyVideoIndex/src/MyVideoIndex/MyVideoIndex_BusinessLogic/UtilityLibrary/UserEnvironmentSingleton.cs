@@ -17,6 +17,11 @@ namespace MyVideoIndex.UtilityLibrary
         }
 
         /// <summary>
+        /// ID of the signed-in user.
+        /// </summary>
+        public short UserID { get; set; }
+
+        /// <summary>
         /// The shared environment; it is created on first use.
         /// </summary>
         public static UserEnvironmentSingleton CreateNewOrPullFromSingleton
