@@ -6,7 +6,7 @@ namespace MyVideoIndex.ViewModel
     /// <summary>
     /// View model of the main window: the window itself and the state its tabs share.
     /// </summary>
-    public class Shell_ViewModel : ObservableObject_Base
+    public partial class Shell_ViewModel : ObservableObject_Base
     {
         private static Shell_ViewModel _Instance;
 

@@ -3,7 +3,7 @@ namespace MyVideoIndex.UtilityLibrary
     /// <summary>
     /// The environment of the user signed in to this program, created once and shared by every screen.
     /// </summary>
-    public class UserEnvironmentSingleton
+    public partial class UserEnvironmentSingleton
     {
         private static UserEnvironmentSingleton _Instance;
 
