@@ -184,7 +184,7 @@ namespace MyVideoIndex.ViewModel
             vm_PE.DocumentHeader = item;
             vm_PE.Parent_VM = this;
             if (this.ViewModel_RefTo_View.DH_L01_TreeView.Parent != null)
-              vm_PE.Parent_VM_View = ((this.ViewModel_RefTo_View.DH_L01_TreeView.Parent as System.Windows.Controls.Control).Parent as Views.Edit_DocumentPoints_View);
+              vm_PE.Parent_VM_View = this.ViewModel_RefTo_View;
 
             if (expandYN == false && currentOrderID != int.MinValue && currentOrderID != int.MaxValue)
             {
@@ -696,6 +696,7 @@ namespace MyVideoIndex.ViewModel
       set
       {
         this._dh_L01_Items = value;
+        this.RaisePropertyChanged("DH_L01_Items");
       }
     }
 

@@ -54,27 +54,23 @@ namespace MyVideoIndex.ViewModel
         public void StartIndexing()
         {
             IndexedTreeState_ProgressBar.Value = 0;
-            ActivateProgressBarTimer();
+            StatusBarProgressBarValue = 0;
             RunIndexingProcess_Profil1.Start();
         }
 
         public void IndexWorker_RunWorkerAsync_01()
         {
             Setup_FillIndex();
-            SystemTypeCache.Invoke(() => IndexedTreeState_ProgressBar.Value = 50);
+            SystemTypeCache.Invoke(() => StatusBarProgressBarValue = IndexedTreeState_ProgressBar.Value = 50);
             RunIndexingProcess_Profil2.Start();
         }
 
         public void IndexWorker_RunWorkerAsync_02()
         {
-            if (ViewModel_RefTo_View == null)
-            {
-                RunIndexingProcess_Profil2.Start();
-                return;
-            }
+            if (ViewModel_RefTo_View == null) return;
 
             SystemTypeCache.Invoke(() => Referesh_DH_L01_Items());
-            SystemTypeCache.Invoke(() => IndexedTreeState_ProgressBar.Value = 100);
+            SystemTypeCache.Invoke(() => StatusBarProgressBarValue = IndexedTreeState_ProgressBar.Value = 100);
             RunIndexingProcess_Profil3.Start();
         }
 
@@ -82,7 +78,6 @@ namespace MyVideoIndex.ViewModel
         {
             SystemTypeCache.Invoke(() =>
             {
-                DisactivateProgressBarTimer();
                 DH_L01_TreeViewItem_ViewModel firstItem = DH_L01_Items == null ? null : DH_L01_Items.FirstOrDefault();
                 if (firstItem != null && DH_L01_Items.All(i => !i.IsSelected))
                     firstItem.IsSelected = true;

@@ -67,11 +67,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return _DocumentHeader_L01; }
             set
             {
-                _DocumentHeader_L01 = value;
                 _Context = Parent_VM.Context;
+                _DocumentHeader_L01 = _Context.DocumentHeader_L01s.Find(value.DocumentHeader_L01_ID) ?? value;
                 __WpfAwesBrowser_UC_ViewModel = new WpfAwesBrowser_UC_ViewModel();
 
-                init_HeaderItem(Parent_VM, _Context, value, value.DocumentHeader_L01_ID, value.DHL_01_ID, UserEnvironmentSingleton.Instance);
+                init_HeaderItem(Parent_VM, _Context, _DocumentHeader_L01, _DocumentHeader_L01.DocumentHeader_L01_ID, _DocumentHeader_L01.DHL_01_ID, UserEnvironmentSingleton.Instance);
                 SyncParagraphBoxes();
             }
         }

@@ -176,7 +176,9 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
             player.QueueItem(player.CreateMediaItem(DV_Lnn_Item.VideoFullPathAndName));
             player.Play();
-            if (DV_Lnn_Item.LastViewedPosition.HasValue)
+
+            // The position the user left this document's video at, else the one kept on the video.
+            if (_Edit_DocumentPoints_ViewModel.LastViewedPosition == null && DV_Lnn_Item.LastViewedPosition.HasValue)
                 player.Time = (long)(DV_Lnn_Item.LastViewedPosition.Value * 1000);
         }
 
@@ -193,6 +195,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             {
                 DV_Lnn_Item.LastViewedPosition = player.Time / 1000m;
                 SaveOne();
+                _Edit_DocumentPoints_ViewModel.LastViewedPosition = DV_Lnn_Item.LastViewedPosition;
             }
         }
 
