@@ -521,7 +521,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void RefereshChild_DH_Lnn_Items
             (bool repositoryRefreshYN = true, bool expandYN = true)
         {
-            RefreshChildFlags(repositoryRefreshYN, expandYN);
+            base.RefereshChild_DH_Lnn_Items(repositoryRefreshYN, expandYN);
         }
 
         private void RefreshChildFlags(bool repositoryRefreshYN, bool expandYN) { }
@@ -530,17 +530,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void Refresh_DH_Lnn_Items_IfAny(IDH_Lnn_TreeViewItem_ViewModel dh_L01_Item)
         {
-
+            base.Refresh_DH_Lnn_Items_IfAny(dh_L01_Item);
         }
 
         public void Save_DP_Lnn()
         {
-
+            base.Save_DP_Lnn();
         }
 
         public override void Save()
         {
-
+            base.Save();
         }
 
         public override void DeleteColoredText()
@@ -555,12 +555,16 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void SetVisibleParagraph(int newPageNumber)
         {
-
+            base.SetVisibleParagraph(newPageNumber);
+            DP_Lnn_Box_Selected = base.IDP_Lnn_Box_Selected as DP_L01_Box;
         }
 
         public override IDP_Lnn_Box AddNewDocumentParagraph_Lnn(bool openAddSelectorDialogYN)
         {
-            return null;
+            IDP_Lnn_Box dP_L01_Box = base.AddNewDocumentParagraph_Lnn(openAddSelectorDialogYN);
+            SyncParagraphBoxes();
+            DP_Lnn_Box_Selected = dP_L01_Box as DP_L01_Box;
+            return dP_L01_Box;
         }
 
         private IDP_Lnn_Box CreateNewParagraphBox(bool openAddSelectorDialogYN) { return null; }
@@ -569,7 +573,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void DeleteDocumentParagraph_Lnn(IDP_Lnn_Box dP_L01_Box, bool permissionCheckYN)
         {
-
+            base.DeleteDocumentParagraph_Lnn(dP_L01_Box, permissionCheckYN);
+            SyncParagraphBoxes();
         }
 
         private void RemoveParagraphBox(IDP_Lnn_Box dP_L01_Box, bool permissionCheckYN) { }
@@ -582,7 +587,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             , bool withCascadingUpdateRefreshYN = true)
         {
             IDH_Lnn_TreeViewItem_ViewModel newDHLnnItem =
-                AddHeaderItemCore
+                base.AddBeforeCurrentPosition_DH_Lnn_Item
                 (selected_dh_l01, docHeaderText
                 , blockAddingParagraphTooYN, videoID, playlistID, shiftIDsByThisNumber, withCascadingUpdateRefreshYN);
             return newDHLnnItem;
@@ -628,7 +633,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             , bool withCascadingUpdateRefreshYN = true)
         {
             IDH_Lnn_TreeViewItem_ViewModel newDHLnnItem =
-                AddHeaderItemCore
+                base.AddAfterCurrentPosition_DH_Lnn_Item
                 (selected_dh_l01, docHeaderText,
                 blockAddingParagraphTooYN, videoID, playlistID, shiftIDsByThisNumber, withCascadingUpdateRefreshYN);
             return newDHLnnItem;
@@ -641,7 +646,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public bool ModifyCurrentPosition_DH_Lnn_Item
             (IDH_Lnn_TreeViewItem_ViewModel selected_dh_l01, int newIndexPosition)
         {
-            return true;
+            return base.ModifyCurrentPosition_DH_Lnn_Item(selected_dh_l01, newIndexPosition);
         }
 
         public IDH_Lnn_TreeViewItem_ViewModel AddToFirstPosition_DH_Lnn_Item
@@ -651,7 +656,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 , int shiftIDsByThisNumber = 1
                 , bool withCascadingUpdateRefreshYN = true)
         {
-            return null;
+            return base.AddToFirstPosition_DH_Lnn_Item(selected_dh_l01, docHeaderText, blockAddingParagraphTooYN, videoID, playlistID, shiftIDsByThisNumber, withCascadingUpdateRefreshYN);
         }
 
         public IDH_Lnn_TreeViewItem_ViewModel AddToLastPosition_DH_Lnn_Item
@@ -661,7 +666,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 , int shiftIDsByThisNumber = 1
                 , bool withCascadingUpdateRefreshYN = false)
         {
-            return null;
+            return base.AddToLastPosition_DH_Lnn_Item(selected_dh_l01, docHeaderText, blockAddingParagraphTooYN, videoID, playlistID, shiftIDsByThisNumber, withCascadingUpdateRefreshYN);
         }
 
         public IDH_Lnn_TreeViewItem_ViewModel AddToSubLevel_DH_Lnn_Item
@@ -670,12 +675,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 , string videoID = null, string playlistID = null
                 , bool withCascadingUpdateRefreshYN = true)
         {
-            return null;
+            return base.AddToSubLevel_DH_Lnn_Item(selected_dh_l01, docHeaderText, blockAddingParagraphTooYN, videoID, playlistID, withCascadingUpdateRefreshYN);
         }
 
         public void DeleteSelectedSubLevelHeaderItems()
         {
-
+            base.DeleteSelectedSubLevelHeaderItems();
         }
 
         public bool DeleteCurrentHeaderItem_DH_Lnn_Item
@@ -685,7 +690,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             , bool deleteAttachmentsFromSystemYN
             , bool canDeleteLastIndexItemTooYN = false)
         {
-            return true;
+            return base.DeleteCurrentHeaderItem_DH_Lnn_Item(selected_dh_l01, deleteSystemStoredVideoFileYN, deletePicturesFromSystemYN, deleteAttachmentsFromSystemYN, canDeleteLastIndexItemTooYN);
         }
 
         #region RefreshEverythingUnderDHL01
@@ -708,7 +713,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             (IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn
                 , TreeViewItem_ViewModel DH_Lnn_Item_CopySource, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
         {
-            return true;
+            return base.Copy_Header_Content_DH_Lnn_Item(selected_paste_position_dh_Lnn, DH_Lnn_Item_CopySource, pasteWithDataYN, pasteWithImagesYN);
         }
 
         public bool CopyIntoHere_DH_Lnn_Item
@@ -716,7 +721,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 , TreeViewItem_ViewModel DH_Lnn_Item_CopySource
                 , int index, bool pastAfterYN = false, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
         {
-            return true;
+            return base.CopyIntoHere_DH_Lnn_Item(selected_paste_position_dh_l01, DH_Lnn_Item_CopySource, index, pastAfterYN, pasteWithDataYN, pasteWithImagesYN);
         }
 
         public bool CopyIntoSubLevel_DH_Lnn_Item
@@ -724,14 +729,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             , TreeViewItem_ViewModel DH_Lnn_Item_CopySource
             , int index, bool pastAfterYN = false, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
         {
-            return true;
+            return base.CopyIntoSubLevel_DH_Lnn_Item(selected_paste_position_dh_l01, DH_Lnn_Item_CopySource, index, pastAfterYN, pasteWithDataYN, pasteWithImagesYN);
         }
 
         public bool MoveIntoHere_DH_Lnn_Item
             (IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_l01
                 , TreeViewItem_ViewModel DH_Lnn_Item_MoveSource, int index, bool pastAfterYN = false)
         {
-            return true;
+            return base.MoveIntoHere_DH_Lnn_Item(selected_paste_position_dh_l01, DH_Lnn_Item_MoveSource, index, pastAfterYN);
         }
 
         private void ApplyHeaderText(DH_L01_TreeViewItem_ViewModel item, string docHeaderText, string docHeaderIDs) { }
@@ -753,7 +758,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             (IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_l01
                 , TreeViewItem_ViewModel DH_Lnn_Item_MoveSource, int index, bool pastAfterYN = false)
         {
-            return true;
+            return base.MoveIntoSubLevel_DH_Lnn_Item(selected_paste_position_dh_l01, DH_Lnn_Item_MoveSource, index, pastAfterYN);
         }
 
         private bool CanCopyItem(TreeViewItem_ViewModel item) { return true; }
@@ -775,7 +780,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public bool Duplicate_DP_DI_DV_Lnn_Items
             (TreeViewItem_ViewModel DH_Lnn_Item_CopySource, bool pasteWithImagesYN)
         {
-            return true;
+            bool duplicatedYN = base.Duplicate_DP_DI_DV_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+            SyncParagraphBoxes();
+            return duplicatedYN;
         }
 
         public bool PasteSubLevels_DH_Lnn_Item
@@ -784,7 +791,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         bool pasteWithDataYN, bool pasteWithImagesYN,
         CalledFrom_CopyOrMove_Enum calledFrom_CopyOrMove)
         {
-            return true;
+            return base.PasteSubLevels_DH_Lnn_Item(dh_L01_parent, DH_Lnn_Child_Item_ToAdd, index, pasteWithDataYN, pasteWithImagesYN, calledFrom_CopyOrMove);
         }
 
         public void NumericSort()
@@ -794,6 +801,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private void RebuildChildOrder()
         {
+            NumericSort_Core();
         }
 
         public void AlfanumericSort()
@@ -836,7 +844,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void UnitTabItemClosing(CloseableTabItem2 closingTabItem)
         {
-
+            base.UnitTabItemClosing(closingTabItem);
         }
 
         private DP_L01_Box CreateParagraphItem(DocumentParagraph_L01 dp_l01) { return null; }
