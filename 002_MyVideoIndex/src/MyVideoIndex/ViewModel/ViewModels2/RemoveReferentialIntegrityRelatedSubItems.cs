@@ -21,11 +21,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         LMatrixEntities _context,
         TreeViewItem_ViewModel DH_Lnn_Item_CopySource)
         {
-            var DH_Lnn_Item_CopySource_Header_L02 = _context.DocumentHeader_L01s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);
-            var DH_Lnn_Item_CopySource_Header_L03 = _context.DocumentHeader_L02s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);
-            var DH_Lnn_Item_CopySource_Header_L04 = _context.DocumentHeader_L03s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);
-            var DH_Lnn_Item_CopySource_Header_L05 = _context.DocumentHeader_L04s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);
-            var DH_Lnn_Item_CopySource_Header_L06 = _context.DocumentHeader_L05s.FirstOrDefault(h => h.DocumentHeaderPartitionKey == DH_Lnn_Item_CopySource.EntityKeyGuid);
+            var DH_Lnn_Item_CopySource_Header_L02 = _context.DocumentHeader_L01s.FirstOrDefault(h => h.DocumentHeader_L01_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
+            var DH_Lnn_Item_CopySource_Header_L03 = _context.DocumentHeader_L02s.FirstOrDefault(h => h.DocumentHeader_L02_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
+            var DH_Lnn_Item_CopySource_Header_L04 = _context.DocumentHeader_L03s.FirstOrDefault(h => h.DocumentHeader_L03_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
+            var DH_Lnn_Item_CopySource_Header_L05 = _context.DocumentHeader_L04s.FirstOrDefault(h => h.DocumentHeader_L04_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
+            var DH_Lnn_Item_CopySource_Header_L06 = _context.DocumentHeader_L05s.FirstOrDefault(h => h.DocumentHeader_L05_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
 
 
 
@@ -44,8 +44,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L02 = _context.DocumentVideo_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
             foreach (var item in collection_DocumentVideo_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -53,8 +53,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L03 = _context.DocumentVideo_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -62,8 +62,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L04 = _context.DocumentVideo_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -71,8 +71,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L05 = _context.DocumentVideo_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -81,8 +81,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L06 = _context.DocumentVideo_L06s
               .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ParentEntityKeyGuid
+              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
+              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
               ).ToList();
             foreach (var item in collection_DocumentVideo_L06)
             {
@@ -98,8 +98,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L02 = _context.DocumentImage_L02s
               .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.ParentEntityKeyGuid).ToList();
+              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
+              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
             foreach (var item in collection_DocumentImage_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -107,8 +107,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L03 = _context.DocumentImage_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -116,8 +116,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L04 = _context.DocumentImage_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -125,8 +125,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L05 = _context.DocumentImage_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -134,8 +134,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L06 = _context.DocumentImage_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L06)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -150,8 +150,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L02 = _context.DocumentParagraph_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.ParentEntityKeyGuid
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID
                 ).ToList();
 
             foreach (var item in collection_DocumentParagraph_L02)
@@ -161,8 +161,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L03 = _context.DocumentParagraph_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -170,8 +170,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L04 = _context.DocumentParagraph_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -179,8 +179,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L05 = _context.DocumentParagraph_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -189,8 +189,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L06 = _context.DocumentParagraph_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ParentEntityKeyGuid
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
                                 ).ToList();
             foreach (var item in collection_DocumentParagraph_L06)
             {
@@ -200,7 +200,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (DH_Lnn_Item_CopySource_Header_L02 != null)
             {
                 var collection_DocumentHeader_L02 = _context.DocumentHeader_L02s
-                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
+                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
                 .ToList();
                 foreach (var item in collection_DocumentHeader_L02)
                 {
@@ -211,7 +211,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (DH_Lnn_Item_CopySource_Header_L03 != null)
             {
                 var collection_DocumentHeader_L03 = _context.DocumentHeader_L03s
-                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid).ToList();
+                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID).ToList();
                 foreach (var item in collection_DocumentHeader_L03)
                 {
                     _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -221,7 +221,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (DH_Lnn_Item_CopySource_Header_L04 != null)
             {
                 var collection_DocumentHeader_L04 = _context.DocumentHeader_L04s
-                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid).ToList();
+                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID).ToList();
                 foreach (var item in collection_DocumentHeader_L04)
                 {
                     _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -231,7 +231,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (DH_Lnn_Item_CopySource_Header_L05 != null)
             {
                 var collection_DocumentHeader_L05 = _context.DocumentHeader_L05s
-                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid).ToList();
+                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID).ToList();
                 foreach (var item in collection_DocumentHeader_L05)
                 {
                     _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -242,7 +242,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
 
                 var collection_DocumentHeader_L06 = _context.DocumentHeader_L06s
-                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid).ToList();
+                .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID).ToList();
                 foreach (var item in collection_DocumentHeader_L06)
                 {
                     _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -259,8 +259,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L02 = _context.TreeViewItem_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
             foreach (var item in collection_TreeViewItem_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -268,8 +268,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L03 = _context.TreeViewItem_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -277,8 +277,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L04 = _context.TreeViewItem_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -286,8 +286,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L05 = _context.TreeViewItem_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ParentEntityKeyGuid).ToList();
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -295,8 +295,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L06 = _context.TreeViewItem_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ParentEntityKeyGuid
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
+                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
                 ).ToList();
             foreach (var item in collection_TreeViewItem_L06)
             {
@@ -308,32 +308,32 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                 var collection_DocumentHeader_L01 = _context.DocumentHeader_L02s
                .Where(
-                   d => d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                        || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
+                   d => _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                        || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
 
-                     || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
+                     || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
 
-                         || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                         || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L02.EntityKeyGuid)
+                         || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                         || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID)
 
-                    || d.TreeViewItem_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-              || d.TreeViewItem_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-               || d.TreeViewItem_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.TreeViewItem_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+              || _context.TreeViewItem_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+               || _context.TreeViewItem_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L02_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
 
                      )
 
@@ -351,50 +351,50 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                 var collection_DocumentHeader_L01 = _context.DocumentHeader_L03s
                 .Where(
-                    d => d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                         || d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                       || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
+                    d => _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                         || _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                       || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
 
-                    || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                         || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                         || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                         || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                         || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                         || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
+                    || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                         || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                         || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                         || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                         || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                         || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
 
-                    || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L03.EntityKeyGuid)
+                    || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID)
 
-                     || d.TreeViewItem_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-              || d.TreeViewItem_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-               || d.TreeViewItem_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.TreeViewItem_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+              || _context.TreeViewItem_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+               || _context.TreeViewItem_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L03_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
 
                 )
                 .ToList();
@@ -408,50 +408,50 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 var collection_DocumentHeader_L01 = _context.DocumentHeader_L04s
                 .Where(
-                    d => d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                     || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                     || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                          || d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
+                    d => _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                          || _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
 
-                    || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                     || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                          || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                         || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
+                    || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                          || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                         || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
 
-                    || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L04.EntityKeyGuid)
+                    || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID)
 
-                     || d.TreeViewItem_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-              || d.TreeViewItem_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-               || d.TreeViewItem_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.TreeViewItem_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+              || _context.TreeViewItem_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+               || _context.TreeViewItem_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L04_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
 
                     )
                     .ToList();
@@ -468,50 +468,50 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                 var collection_DocumentHeader_L01 = _context.DocumentHeader_L05s
                 .Where(
-                    d => d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                         || d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                       || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
+                    d => _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                         || _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                       || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
 
-                    || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                     || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                          || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                         || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                         || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                         || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                         || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
+                    || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                          || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                         || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                         || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                         || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                         || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
 
-                    || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
-                        || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L05.EntityKeyGuid)
+                    || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
+                        || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID)
 
-                     || d.TreeViewItem_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-              || d.TreeViewItem_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-               || d.TreeViewItem_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.TreeViewItem_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+              || _context.TreeViewItem_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+               || _context.TreeViewItem_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L05_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
 
                     )
                     .ToList();
@@ -525,50 +525,50 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 var collection_DocumentHeader_L01 = _context.DocumentHeader_L06s
                .Where(
-                   d => d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                  || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                  || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                      || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                        || d.DocumentVideo_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentVideo_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentVideo_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentVideo_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentVideo_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                      || d.DocumentVideo_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
+                   d => _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                  || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                  || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                      || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                        || _context.DocumentVideo_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentVideo_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentVideo_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentVideo_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentVideo_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                      || _context.DocumentVideo_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
 
-                   || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                   || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                    || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                         || d.DocumentImage_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                        || d.DocumentImage_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                        || d.DocumentImage_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                        || d.DocumentImage_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                        || d.DocumentImage_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentImage_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
+                   || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                   || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                    || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                         || _context.DocumentImage_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                        || _context.DocumentImage_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                        || _context.DocumentImage_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                        || _context.DocumentImage_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                        || _context.DocumentImage_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentImage_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
 
-                   || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                       || d.DocumentParagraph_L01s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentParagraph_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentParagraph_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentParagraph_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentParagraph_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
-                       || d.DocumentParagraph_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource_Header_L06.EntityKeyGuid)
+                   || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                       || _context.DocumentParagraph_L01s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentParagraph_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentParagraph_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentParagraph_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentParagraph_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
+                       || _context.DocumentParagraph_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID)
 
-                     || d.TreeViewItem_L02s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-              || d.TreeViewItem_L03s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-               || d.TreeViewItem_L05s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L06s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
-                || d.TreeViewItem_L04s.Select(d2 => d2.ObjectGuid).Contains(DH_Lnn_Item_CopySource.EntityKeyGuid)
+                     || _context.TreeViewItem_L02s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+              || _context.TreeViewItem_L03s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+               || _context.TreeViewItem_L05s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L06s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
+                || _context.TreeViewItem_L04s.Any(d2 => d2.ObjectGuid == d.DocumentHeader_L06_ID && d2.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid)
 
                        )
                    .ToList();
