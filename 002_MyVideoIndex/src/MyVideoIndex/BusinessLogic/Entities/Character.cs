@@ -1,0 +1,5 @@
+namespace MyVideoIndex.BusinessLogic.Entities {
+    public class Character {
+        public string Name { get; set; }
+    }
+}

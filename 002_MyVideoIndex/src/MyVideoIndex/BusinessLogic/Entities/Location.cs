@@ -1,0 +1,5 @@
+namespace MyVideoIndex.BusinessLogic.Entities {
+    public class Location {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace MyVideoIndex.BusinessLogic.Entities {
+    public class Tag {
+        public string Name { get; set; }
+    }
+}

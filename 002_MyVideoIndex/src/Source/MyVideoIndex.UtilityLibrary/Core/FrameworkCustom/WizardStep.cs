@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace MyVideoIndex.UtilityLibrary.Core.FrameworkCustom {
+    /// <summary>
+    /// One step of a wizard, with what it does to the previous/next/finish/cancel buttons.
+    /// </summary>
+    public class WizardStep {
+        public IEnumerable<WizardStep> StepOperations { get; set; }
+        public StepOperation PreviousOperation { get; set; }
+        public StepOperation NextOperation { get; set; }
+        public StepOperation FinishOperation { get; set; }
+        public StepOperation CancelOperation { get; set; }
+    }
+}
