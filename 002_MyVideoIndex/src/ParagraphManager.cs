@@ -5,14 +5,10 @@ using System.Runtime.CompilerServices;
 using System.Resources;
 using System.Windows;
 using System.Windows.Controls;
-using SMI;
-using static SMILib.LibFunctions;
-using static SMILib.PopupFunctions;
 using HtmlAgilityPack;
 using System.Runtime.InteropServices;
 using System.Windows.Documents;
 using System.Web;
-using SMILib;
 using Google.Apis.Services;
 using System.ServiceModel.Syndication;
 

@@ -1,0 +1,7 @@
+namespace RuntimeBootstrap
+{
+    internal static class Bootstrapper
+    {
+        internal static void Initialize() { }
+    }
+}

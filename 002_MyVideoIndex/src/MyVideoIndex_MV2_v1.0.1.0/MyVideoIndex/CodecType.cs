@@ -1,0 +1,9 @@
+namespace Codecs
+{
+    /// <summary>
+    /// Resize direction of the templated grid splitter.
+    /// </summary>
+    internal enum CodecType
+    {
+    }
+}
