@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
-using Geometry;
+using System.Windows.Media;
 
 namespace Comparison2
 {

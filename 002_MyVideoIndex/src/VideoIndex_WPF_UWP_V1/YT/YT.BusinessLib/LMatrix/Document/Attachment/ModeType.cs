@@ -1,0 +1,9 @@
+namespace DragDropHandling
+{
+    /// <summary>
+    /// Where a drag handled by an IDragDropHandler comes from.
+    /// </summary>
+    internal enum ModeType
+    {
+    }
+}
