@@ -1,6 +1,7 @@
 #region Using Directives
 
 using MyVideoIndex.UtilityLibrary;
+using XMLExportImport;
 
 using System;
 using System.ComponentModel;
