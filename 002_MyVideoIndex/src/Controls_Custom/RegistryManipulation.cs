@@ -8,9 +8,14 @@ namespace XMLExportImport
         public static string GetRegistryStoredGarteLixKEEPITStoragePath()
         {
             RegistryKey NCKeypath;
-            NCKeypath = Registry.LocalMachine.CreateSubKey(@"Software\WOW6432Node\RenroRex-files\GarteLix\");
+            NCKeypath = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\RenroRex-files\GarteLix\");
 
-            return NCKeypath.GetValue("KEEPIT_Storage_FileShare_Root").ToString();
+            if (NCKeypath == null) return null;
+            using (NCKeypath)
+            {
+                object value = NCKeypath.GetValue("KEEPIT_Storage_FileShare_Root");
+                return value == null ? null : value.ToString();
+            }
         }
 
         /// <summary>
@@ -26,6 +31,14 @@ namespace XMLExportImport
             }
 
             return path;
+        }
+
+        /// <summary>
+        /// True for a network (UNC) path, \\server\share, that has no extra third slash yet.
+        /// </summary>
+        public static bool ContainsNetworkPath(string path)
+        {
+            return !string.IsNullOrEmpty(path) && path.StartsWith(@"\\") && !path.StartsWith(@"\\\");
         }
 
         public static string AppendSlashToTheEndOfThePathIfItIsMissing(string path)

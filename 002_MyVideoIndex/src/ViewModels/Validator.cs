@@ -1,8 +1,6 @@
 using BusinessLib;
 using BusinessLib.BusinessLogic;
 using CaldaZa;
-using MediaCatalog.BusinessObjects;
-using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.Views;
@@ -20,7 +18,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         internal static bool IsValid(object input)
         {
-            return regex.IsMatch(Convert.ToString(input));
+            return !regex.IsMatch(Convert.ToString(input));
         }
     }
 }

@@ -1,4 +1,5 @@
 namespace GalreRen.GarteLixService {
+    using YouTubeIndexClientService.YouTubeIndexService;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class GarteLixServiceClient : System.ServiceModel.ClientBase<IGarteLixService>, IGarteLixService {

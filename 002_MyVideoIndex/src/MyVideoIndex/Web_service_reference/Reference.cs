@@ -170,10 +170,10 @@ namespace GalreRen.GarteLixService {
         System.Threading.Tasks.Task<string> GetServerTimeAsync();
         
         [System.ServiceModel.OperationContractAttribute(Name="W12DF6EAB733B4CD1BDA4B1CC168DDF66", Action="http://tempuri.org/IGarteLixService/W12DF6EAB733B4CD1BDA4B1CC168DDF66", ReplyAction="http://tempuri.org/IGarteLixService/W12DF6EAB733B4CD1BDA4B1CC168DDF66Response")]
-        long AttachCustomer(string p1, GalreRen.GarteLixService.OCCustomer p2);
+        long AttachCustomer(string p1, YouTubeIndexClientService.YouTubeIndexService.OCCustomer p2);
         
         [System.ServiceModel.OperationContractAttribute(Name="W12DF6EAB733B4CD1BDA4B1CC168DDF66", Action="http://tempuri.org/IGarteLixService/W12DF6EAB733B4CD1BDA4B1CC168DDF66", ReplyAction="http://tempuri.org/IGarteLixService/W12DF6EAB733B4CD1BDA4B1CC168DDF66Response")]
-        System.Threading.Tasks.Task<long> AttachCustomerAsync(string p1, GalreRen.GarteLixService.OCCustomer p2);
+        System.Threading.Tasks.Task<long> AttachCustomerAsync(string p1, YouTubeIndexClientService.YouTubeIndexService.OCCustomer p2);
         
         [System.ServiceModel.OperationContractAttribute(Name="WEA95FE303C494813A4D40366B4938989", Action="http://tempuri.org/IGarteLixService/WEA95FE303C494813A4D40366B4938989", ReplyAction="http://tempuri.org/IGarteLixService/WEA95FE303C494813A4D40366B4938989Response")]
         string GetCustomerKey(string p1);
@@ -218,15 +218,15 @@ namespace GalreRen.GarteLixService {
         System.Threading.Tasks.Task<string> GetServiceStatusAsync();
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IGarteLixService/RegisterCustomer", ReplyAction="http://tempuri.org/IGarteLixService/RegisterCustomerResponse")]
-        long RegisterCustomer(GalreRen.GarteLixService.OCCustomer ocCustomer);
+        long RegisterCustomer(YouTubeIndexClientService.YouTubeIndexService.OCCustomer ocCustomer);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IGarteLixService/RegisterCustomer", ReplyAction="http://tempuri.org/IGarteLixService/RegisterCustomerResponse")]
-        System.Threading.Tasks.Task<long> RegisterCustomerAsync(GalreRen.GarteLixService.OCCustomer ocCustomer);
+        System.Threading.Tasks.Task<long> RegisterCustomerAsync(YouTubeIndexClientService.YouTubeIndexService.OCCustomer ocCustomer);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IGarteLixService/UploadStatisticalData", ReplyAction="http://tempuri.org/IGarteLixService/UploadStatisticalDataResponse")]
-        bool UploadStatisticalData(System.Guid guuserID, GalreRen.GarteLixService.StatisticalData statisticalData);
+        bool UploadStatisticalData(System.Guid guuserID, YouTubeIndexClientService.YouTubeIndexService.StatisticalData statisticalData);
                 
         [System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/IGarteLixService/UploadStatisticalData", ReplyAction="http://tempuri.org/IGarteLixService/UploadStatisticalDataResponse")]
-        System.Threading.Tasks.Task<bool> UploadStatisticalDataAsync(System.Guid guuserID, GalreRen.GarteLixService.StatisticalData statisticalData);
+        System.Threading.Tasks.Task<bool> UploadStatisticalDataAsync(System.Guid guuserID, YouTubeIndexClientService.YouTubeIndexService.StatisticalData statisticalData);
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 namespace CaldaZa
 {
-    public class SystemLicense
+    public partial class SystemLicense
     {
         public int LicenseId { get; set; }
         public string email { get; set; }

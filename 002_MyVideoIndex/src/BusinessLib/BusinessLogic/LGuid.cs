@@ -1,0 +1,37 @@
+using System.Collections.Specialized;
+using System.Globalization;
+
+namespace BusinessLib.BusinessLogic
+{
+    /// <summary>
+    /// Stores licence GUIDs on the registration server.
+    /// </summary>
+    public sealed class LGuid
+    {
+        private static readonly LGuid _Instance = new LGuid();
+
+        private LGuid()
+        {
+        }
+
+        public static LGuid Instance
+        {
+            get { return _Instance; }
+        }
+
+        /// <summary>
+        /// Posts the licence GUID of a local user to the server's script and answers the server's reply.
+        /// A server that can't be reached throws a WebException.
+        /// </summary>
+        public string LGuid_Write_Post(string url, string lguid, short userID, string phpUrl)
+        {
+            var fields = new NameValueCollection
+            {
+                { "LGuid", lguid },
+                { "UserID", userID.ToString(CultureInfo.InvariantCulture) }
+            };
+
+            return ServerPost.Post(url, phpUrl, fields);
+        }
+    }
+}

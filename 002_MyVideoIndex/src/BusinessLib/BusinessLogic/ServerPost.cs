@@ -1,0 +1,55 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+
+namespace BusinessLib.BusinessLogic
+{
+    /// <summary>
+    /// Posts a form to one of the registration server's scripts.
+    /// </summary>
+    internal static class ServerPost
+    {
+        internal const int TimeoutMilliseconds = 30000;
+
+        /// <summary>
+        /// Posts the fields as a form to the script's path on the server and answers the server's reply text.
+        /// A server that can't be reached or that answers with an error throws a WebException.
+        /// </summary>
+        internal static string Post(string serverUrl, string scriptUrl, NameValueCollection fields)
+        {
+            Uri address = ScriptAddress(serverUrl, scriptUrl);
+
+            byte[] body = Encoding.UTF8.GetBytes(string.Join("&", fields.AllKeys.Select(key =>
+                Uri.EscapeDataString(key) + "=" + Uri.EscapeDataString(fields[key] ?? string.Empty))));
+
+            var request = (HttpWebRequest)WebRequest.Create(address);
+            request.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            request.Timeout = TimeoutMilliseconds;
+            request.ContentLength = body.Length;
+            using (Stream requestStream = request.GetRequestStream())
+            {
+                requestStream.Write(body, 0, body.Length);
+            }
+
+            using (var response = (HttpWebResponse)request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+            {
+                return reader.ReadToEnd().Trim();
+            }
+        }
+
+        /// <summary>
+        /// The script's path (given as a full address or as a path) on the server.
+        /// </summary>
+        internal static Uri ScriptAddress(string serverUrl, string scriptUrl)
+        {
+            Uri script;
+            string path = Uri.TryCreate(scriptUrl, UriKind.Absolute, out script) ? script.PathAndQuery : scriptUrl;
+            return new Uri(new Uri(serverUrl), path);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace CaldaZa
+{
+    /// <summary>
+    /// A message (e-mail) the registration server sends for the program.
+    /// </summary>
+    public class Message
+    {
+        public DateTime _Event_DateAndTime;
+        public string _LGuid;
+        public string _Recipient;
+        public string _Sender;
+        public string _Subject;
+        public string _Body;
+        public string _DescriptionOverride;
+    }
+}
