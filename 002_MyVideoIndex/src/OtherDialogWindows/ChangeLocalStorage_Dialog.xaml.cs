@@ -19,14 +19,30 @@ namespace MyVideoIndex.Views
             InitializeComponent();
 
             _inicializeSystem_Dialog_ViewModel = inicializeSystem_Dialog_ViewModel;
+
+            DataContext = _inicializeSystem_Dialog_ViewModel;
+            _previous_KEEPITStoragePath = _inicializeSystem_Dialog_ViewModel.KEEPITStoragePath;
+            TitleLabel.Content = "Storage folder";
+            PathTextBox.Text = _previous_KEEPITStoragePath;
+            BrowseButton.Content = "Browse...";
+            BrowseButton.Command = _inicializeSystem_Dialog_ViewModel.GetNewKEEPITStoragePathCommand;
+            BrowseButton.CommandParameter = PathTextBox;
+            OkButton.Content = "OK";
+            OkButton.Command = _inicializeSystem_Dialog_ViewModel.Close_ChangeLocalStorageDialogCommand;
+            OkButton.CommandParameter = this;
+            CancelButton.Content = "Cancel";
+            CancelButton.Click += btnCancel_Click;
         }
 
         public void btnCancel_Click(object sender, RoutedEventArgs e)
         {
+            _inicializeSystem_Dialog_ViewModel.KEEPITStoragePath = _previous_KEEPITStoragePath;
+            DialogResult = false;
         }
 
         protected override void OnClosed(EventArgs e)
         {
+            base.OnClosed(e);
         }
     }
 }

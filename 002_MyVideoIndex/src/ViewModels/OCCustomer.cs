@@ -1,8 +1,6 @@
 using BusinessLib;
 using BusinessLib.BusinessLogic;
 using CaldaZa;
-using MediaCatalog.BusinessObjects;
-using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex;

@@ -1,8 +1,6 @@
 using BusinessLib;
 using BusinessLib.BusinessLogic;
 using CaldaZa;
-using MediaCatalog.BusinessObjects;
-using MVI.Objects.PlaylistManager;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.Views;
@@ -116,7 +114,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 _AcceptPrivacyPolicyYN = value;
                 OnPropertyChanged(() => PrivacyPolicyAcceptedYN);
 
-                RegisterNewUserOnineCommand.CanExecute(null);
+                CommandManager.InvalidateRequerySuggested();
             }
         }
 
@@ -159,10 +157,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             dialog.Close();
 
-            MainWindow ow = App.Current.MainWindow as MainWindow;
-            ow.Dispatcher.BeginInvoke(new Action(() =>
+            Shell_View ow = App.Current.MainWindow as Shell_View;
+            if (ow != null) ow.Dispatcher.BeginInvoke(new Action(() =>
             {
-                ow.Moveup_window_to_top();
+                ow.Activate();
             }));
         }
 
@@ -171,7 +169,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             try
             {
                 
-                _NewRegisteredUserID = BusinessLib.BusinessLogic.OCCustomer.Instance.OCCustomer_Write_Post("http://203.0.113.10/", OCCustomer.FirstName, OCCustomer.LastName,  OCCustomer.Password, OCCustomer.Email,  OCCustomer.CountryCode3, "http://www.server.example/generictemplate/ocCustomer.php");
+                _NewRegisteredUserID = BusinessLib.BusinessLogic.OCCustomer.Instance.OCCustomer_Write_Post(MyVideoIndex.Properties.Settings.Default.RegistrationServer, OCCustomer.FirstName, OCCustomer.LastName,  OCCustomer.Password, OCCustomer.Email,  OCCustomer.CountryCode3, MyVideoIndex.Properties.Settings.Default.RegistrationCustomerScript);
 
                 if (string.IsNullOrEmpty(_NewRegisteredUserID))  
                 {//Server Error occured. User not written into server.
@@ -191,7 +189,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 _Current_Lxoc._TrashedYN = false;
 
                 //---------------WRITE THIS LGUID TO SERVER-------------------------------------------
-                BusinessLib.BusinessLogic.LGuid.Instance.LGuid_Write_Post("http://203.0.113.10/", _Current_Lxoc._LGuid, _UserEnvironmentSingleton.UserID, "http://www.server.example/generictemplate/LGuid.php");
+                BusinessLib.BusinessLogic.LGuid.Instance.LGuid_Write_Post(MyVideoIndex.Properties.Settings.Default.RegistrationServer, _Current_Lxoc._LGuid, _UserEnvironmentSingleton.UserID, MyVideoIndex.Properties.Settings.Default.RegistrationLGuidScript);
                 //---------------WRITE THIS Lxoc TO SERVER------------------------------------------
                 _Current_Lxoc.Write_This_Entity_Using_ChangeAware_Encapsulation(SystemLicense.Collection());
                 //--------------------REPLICATE NEW GUID'S----------------------------------------------------
@@ -207,10 +205,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 message._Body = "New online Registration Completed. Lxoc.LGuid =" + _Current_Lxoc._LGuid;
                 message._DescriptionOverride = "";
 
-                BusinessLib.BusinessLogic.Message.Instance.Message_Write_Post("http://203.0.113.10/", message, "http://www.server.example/generictemplate/message.php");
+                BusinessLib.BusinessLogic.Message.Instance.Message_Write_Post(MyVideoIndex.Properties.Settings.Default.RegistrationServer, message, MyVideoIndex.Properties.Settings.Default.RegistrationMessageScript);
 
                 _UserEnvironmentSingleton.All_Lxoc_U.user_Lxoc.LGuid = _Current_Lxoc._LGuid;
-                ((MainWindow)_UserEnvironmentSingleton.View_MainWindow).TabViewOrderAndTabSelection(SystemLicense.Collection(), _UserEnvironmentSingleton.All_Lxoc_U, _UserEnvironmentSingleton.UserID, false, false);
+                if (_UserEnvironmentSingleton.View_MainWindow != null) _UserEnvironmentSingleton.View_MainWindow.TabViewOrderAndTabSelection(SystemLicense.Collection(), _UserEnvironmentSingleton.All_Lxoc_U, _UserEnvironmentSingleton.UserID, false, false);
             }
             catch (Exception ex)
             {
@@ -233,6 +231,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                     ViewCloses();
                     return;
                 }
+
+                ErrorMessage = "The registration server could not register you. Please try again later.";
 
            }
             catch (Exception ex)

@@ -3,9 +3,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using MyVideoIndex.ViewModel;
-using MyVideoIndex.DAL;
 using MyVideoIndex.UtilityLibrary;
 using System.ComponentModel.DataAnnotations;
+using YouTubeIndexClientService.YouTubeIndexService;
 
 namespace MyVideoIndex.Views
 {
@@ -21,6 +21,7 @@ namespace MyVideoIndex.Views
         private long __currentTickkCounter;
         private int __metaModalForInfo;
         private string __fixedMdbFileLocation;
+        private YouTubeIndexServiceClient _licenceService;
 
         public InicializeSystem_RegPostponed_Dialog(UserEnvironmentSingleton userEnvironmentSingleton)
         {
@@ -28,6 +29,7 @@ namespace MyVideoIndex.Views
 
             this._userEnvironmentSingleton = userEnvironmentSingleton;
             this._strNewUserName = string.Empty;
+            this.ConnectControls();
         }
 
         public InicializeSystem_RegPostponed_Dialog(UserEnvironmentSingleton userEnvironmentSingleton, string strUserName)
@@ -39,33 +41,130 @@ namespace MyVideoIndex.Views
 
             KeyTextBox.Text = this._strNewUserName;
             KeyTextBox.Select(KeyTextBox.Text.Length, 0);
+            this.ConnectControls();
+        }
+
+        /// <summary>
+        /// Labels the dialog's controls and connects its buttons; continuing and postponing wait for the licence to
+        /// be accepted.
+        /// </summary>
+        private void ConnectControls()
+        {
+            this._startTickCounter = Environment.TickCount;
+            Title = "MyVideoIndex - Registration";
+            TitleLabel.Content = "The program is not registered yet.";
+            AcceptLicenseCheckBox.Content = "I accept the licence agreement.";
+            ShowKeyCheckBox.Content = "I have a licence key (type it above, with the user name it was given to).";
+            CancelButton.Content = "Cancel";
+            ContinueButton.Content = "Register with the key";
+            PostponeButton.Content = "Register later";
+            ContinueButton.IsEnabled = false;
+            PostponeButton.IsEnabled = false;
+
+            CancelButton.Click += btnCancel_Click;
+            ContinueButton.Click += btnContinue_Click;
+            PostponeButton.Click += btnPostpone_Click;
         }
 
         #region Events
 
         public void chkAcceptLicenc_Checked(object sender, RoutedEventArgs e)
         {
+            ContinueButton.IsEnabled = true;
+            PostponeButton.IsEnabled = true;
         }
         public void chkAcceptLicenc_Unchecked(object sender, RoutedEventArgs e)
         {
+            ContinueButton.IsEnabled = false;
+            PostponeButton.IsEnabled = false;
         }
 
         public void btnCancel_Click(object sender, RoutedEventArgs e)
         {
+            DialogResult = false;
+        }
+
+        /// <summary>
+        /// Registers with the licence key typed in: only the licence server can confirm it.
+        /// </summary>
+        private void btnContinue_Click(object sender, RoutedEventArgs e)
+        {
+            MessageText.Text = string.Empty;
+            try
+            {
+                if (LicenceService().ActivateWithKey(_userEnvironmentSingleton.All_Lxoc_U.user_Lxoc, KeyTextBox.Text.Trim()))
+                {
+                    DialogResult = true;
+                    return;
+                }
+                MessageText.Text = "The licence server did not confirm this licence key.";
+            }
+            catch (Exception ex)
+            {
+                MessageText.Text = "The licence server could not be reached: " + ex.Message;
+                UserEnvironmentSingleton.CloseOrAbort(_licenceService);
+                _licenceService = null;
+            }
+        }
+
+        private void btnPostpone_Click(object sender, RoutedEventArgs e)
+        {
+            if (doRegPostponedEvent()) DialogResult = true;
         }
 
         public void InicializeSystem_DialogWindow_Closed(object sender, EventArgs e)
         {
+            UserEnvironmentSingleton.CloseOrAbort(_licenceService);
+            _licenceService = null;
         }
 
 
         protected override void OnClosed(EventArgs e)
         {
+            base.OnClosed(e);
         }
 
+        /// <summary>
+        /// Postpones the registration: the licence must be accepted, and the licence server must let the user (the
+        /// name typed in, else the Windows user) postpone it.
+        /// </summary>
         private bool doRegPostponedEvent()
         {
-            return true;
+            this.__currentTickkCounter = Environment.TickCount;
+            MessageText.Text = string.Empty;
+            if (AcceptLicenseCheckBox.IsChecked != true)
+            {
+                MessageText.Text = "Please accept the licence agreement first.";
+                return false;
+            }
+
+            string userName = string.IsNullOrWhiteSpace(KeyTextBox.Text) ? Environment.UserName : KeyTextBox.Text.Trim();
+            try
+            {
+                if (LicenceService().PostponeRegistration(_userEnvironmentSingleton.All_Lxoc_U.user_Lxoc, userName))
+                    return true;
+
+                MessageText.Text = "The licence server does not let the registration be postponed any more. Please register.";
+            }
+            catch (Exception ex)
+            {
+                MessageText.Text = "The licence server could not be reached: " + ex.Message;
+                UserEnvironmentSingleton.CloseOrAbort(_licenceService);
+                _licenceService = null;
+            }
+
+            return false;
+        }
+
+        private Licensing2.UserService LicenceService()
+        {
+            if (_licenceService == null)
+            {
+                _licenceService = new YouTubeIndexServiceClient(UserEnvironmentSingleton.IndexServiceEndpoint);
+                _userService = new Licensing2.UserService(_licenceService);
+            }
+
+            return _userService;
         }
         #endregion
     }

@@ -50,16 +50,76 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
 
         }
 
+        /// <summary>
+        /// Checks the update address (setting UpdateAddress) for a newer version than the one recorded in the shared
+        /// storage folder; a newer descriptor is downloaded into its version's folder and recorded, and the user is
+        /// told. A check that is running already, an address that can't be reached or a broken descriptor end the
+        /// check without an update.
+        /// </summary>
         public bool CheckForUpdates(App app)
         {
-          
+            if (_CheckInProgress) return false;
+            _CheckInProgress = true;
+            try
+            {
+                string storageRoot = Settings.Default.KEEPIT_Storage_FileShare_Root;
+                if (string.IsNullOrEmpty(storageRoot) || !System.IO.Directory.Exists(storageRoot)) return false;
+
+                string updateAddress = Settings.Default.UpdateAddress;
+                if (GetFileLength(updateAddress) <= 0) return false;
+
+                string remoteContents = RemoteVersion(updateAddress);
+                if (!ValidateFile(remoteContents)) return false;
+
+                string localVersionFile = System.IO.Path.Combine(storageRoot, DefaultConfigFile);
+                if (!UpdateDescriptor.IsNewerVersion(remoteContents, localVersionFile)) return false;
+
+                string version = UpdateDescriptor.VersionOf(XDocument.Parse(remoteContents));
+                string target = CreateTargetLocation(storageRoot, version);
+                DownloadDescriptor(updateAddress, target);
+                CreateLocalVersionFile(storageRoot, DefaultConfigFile, remoteContents);
+
+                if (app != null)
+                {
+                    app.Dispatcher.BeginInvoke(new Action(() => System.Windows.MessageBox.Show(
+                        "Version " + version + " of MyVideoIndex is available; it is being downloaded to " + target + ".",
+                        "MyVideoIndex update", MessageBoxButton.OK, MessageBoxImage.Information)));
+                }
+
                 return true;
+            }
+            catch (Exception ex)
+            {
+                BusinessLib.Logging.Logger.Instance.Error("Update check: " + ex);
+                return false;
+            }
+            finally
+            {
+                _CheckInProgress = false;
+            }
+        }
+
+        /// <summary>
+        /// Starts the update checks for the application: the first after FirstCheckDelay seconds, then every
+        /// DefaultCheckInterval seconds.
+        /// </summary>
+        public void Start(App app)
+        {
+            _Application = app;
+            StartTimer();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private long GetFileLength(string url)
         {
-            return 1;
+            Fetch fetch = new Fetch();
+            fetch.Retries = 1;
+            fetch.Load(url);
+            if (!fetch.Success) return 0;
+
+            long length;
+            if (long.TryParse(fetch.Headers[HttpResponseHeader.ContentLength], out length) && length > 0) return length;
+            return fetch.ResponseData == null ? 0 : fetch.ResponseData.LongLength;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -213,10 +273,11 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         private void StartTimer()
         {
             this._Timer = new System.Timers.Timer();
-            TimeSpan timeSpan = TimeSpan.FromSeconds(15.0);
+            TimeSpan timeSpan = TimeSpan.FromSeconds(FirstCheckDelay);
             this._Timer.Interval = timeSpan.TotalMilliseconds;
             this._Timer.Elapsed += delegate (object sender, ElapsedEventArgs e)
             {
+                this._Timer.Interval = TimeSpan.FromSeconds(DefaultCheckInterval).TotalMilliseconds;
                 this.CheckForUpdates(this._Application);
             };
                 

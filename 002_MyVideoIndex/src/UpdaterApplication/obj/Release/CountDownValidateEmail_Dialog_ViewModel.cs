@@ -36,6 +36,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             this.shellView = shell_view;
             this.dialog = countDownValidateEmail_Dialog;
             this.timer = new System.Timers.Timer();
+            this.openRegistrationDialogCommand = new RelayCommand(this.OnOpenRegistrationDialog);
+            this.verifyCodeCommand = new RelayCommand(d => this.OnVerifyCode(), d => !string.IsNullOrEmpty(this.DialogVerificationCode));
+            this.sendVerificationEmailAgainCommand = new RelayCommand(d => this.OnSendVerificationEmailAgainCommand());
             if (this.dialog.ThisDialogWindow == null)
             {
                 this.dialog.ThisDialogWindow = this.dialog.GetWindow();
@@ -122,7 +125,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             CountDown_Dialog countDownDialog = new CountDown_Dialog(this.currentLoginCounter, this.shellView);
             countDownDialog.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
             countDownDialog.Owner = shellView;
-            countDownDialog.Activate();
+            countDownDialog.ShowDialog();
             this.dialog.Close();
         }
 
@@ -166,7 +169,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 else
                 {
                     this.dialog.DialogResult = true;
-                    ShellView_ViewModel.CurrentAccountStatus = AccountStatus.AccountPaidUp;
+                    Shell_ViewModel.CurrentAccountStatus = AccountStatus.AccountPaidUp;
                 }
             }
         }

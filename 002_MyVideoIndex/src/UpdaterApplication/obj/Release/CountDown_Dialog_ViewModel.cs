@@ -24,6 +24,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             this.shellView = shell_view;
             this.timer = new System.Timers.Timer();
             this.timer.Elapsed += this.OnTimerElapsed;
+            this.openRegistrationDialogCommand = new RelayCommand(this.OnOpenRegistrationDialog);
+            this.postponeButtonEnabled = this.countdownCounter > 0;
             this.timer.Interval = 10000;
             this.timer.Start();
         }
@@ -79,7 +81,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Login_Dialog loginDialog = new Login_Dialog();
             loginDialog.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
             loginDialog.Owner = this.shellView;
-            loginDialog.Activate();
+            loginDialog.ShowDialog();
             Window window = System.Windows.Window.GetWindow(param as DependencyObject);
             if (window != null)
             {

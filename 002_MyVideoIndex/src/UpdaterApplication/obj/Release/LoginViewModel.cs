@@ -4,13 +4,14 @@ using System.Linq;
 using System.Security.Principal;
 using System.Windows;
 using System.Windows.Input;
+using MyVideoIndex;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
 using MyVideoIndex.Views;
 
 namespace Authentication
 {
-    internal class LoginViewModel : ObservableObject_Base
+    internal partial class LoginViewModel : ObservableObject_Base
     {
         private object userName;
         private int dialogMode;
@@ -32,6 +33,9 @@ namespace Authentication
         {
             this.showLoginCommand = new ICommand_CSharp.ActionCommand(new Action<object>(this.ShowLoginDialog));
             this.showAboutCommand = new ICommand_CSharp.ActionCommand(new Action<object>(this.ShowAbout));
+            this.loginCommand = new ICommand_CSharp.ActionCommand(new Action<object>(this.Login));
+            this.cancelCommand = new ICommand_CSharp.ActionCommand(new Action<object>(this.Cancel));
+            this.modeCommand = new ICommand_CSharp.ActionCommand(new Action<object>(this.SwitchMode));
         }
 
         internal string GetUserName()
@@ -64,10 +68,24 @@ namespace Authentication
 
         internal string GetEmail()
         {
-            return (string)this.passwordRepeat;
+            return (string)this.email;
         }
 
         internal void SetEmail(string e)
+        {
+            if (!object.ReferenceEquals(this.email, e))
+            {
+                this.email = e;
+                base.OnPropertyChanged("Account_Email");
+            }
+        }
+
+        internal string GetPasswordRepeat()
+        {
+            return (string)this.passwordRepeat;
+        }
+
+        internal void SetPasswordRepeat(string e)
         {
             if (!object.ReferenceEquals(this.passwordRepeat, e))
             {
@@ -122,17 +140,17 @@ namespace Authentication
                             break;
                         }
                         e.DialogResult = new bool?(true);
-                        MyVideoIndex.ViewModel.ViewModels2.ShellView_ViewModel.CurrentAccountStatus = item.AccountStatus;
+                        MyVideoIndex.ViewModel.Shell_ViewModel.CurrentAccountStatus = item.AccountStatus;
                         MyVideoIndex.UtilityLibrary.SingletonDB.CurrentGUUserID = item.AccountID;
                         if (item.AccountStatus == AccountStatus.NoAccount)
                         {
-                            MyVideoIndex.ViewModel.ViewModels2.ShellView_ViewModel.mergeLocalDBWithRemoteDB_YN = false;
+                            MyVideoIndex.ViewModel.Shell_ViewModel.mergeLocalDBWithRemoteDB_YN = false;
                             break;
                         }
                         UtilityClass.saveUserDefaults();
                         string str1 = ConfigurationManager.AppSettings["RemoteConnectionString"];
                         MyVideoIndex.UtilityLibrary.SingletonDB.NewRemoteEFDatabaseID(str1);
-                        if (item.AccountStatus != AccountStatus.AccountVerified)
+                        if (item.AccountStatus == AccountStatus.AccountNotVerified)
                         {
                             MyVideoIndex.Views.Shell_View shellView = ((App)System.Windows.Application.Current).ShellView;
                             CountDownValidateEmail_Dialog countDownValidateEmailDialog = new CountDownValidateEmail_Dialog(item.CurrentLoginCounter, item.AccountVerificationID, item.AccountID);
@@ -145,7 +163,7 @@ namespace Authentication
                         {
                             (new CountDown_Dialog(item.CurrentLoginCounter, ((App)System.Windows.Application.Current).ShellView)).ShowDialog();
                         }
-                        MyVideoIndex.ViewModel.ViewModels2.ShellView_ViewModel.MergeLocalAndRemotePoints(item.AccountStatus == AccountStatus.AccountPaidUp);
+                        MyVideoIndex.ViewModel.Shell_ViewModel.MergeLocalAndRemotePoints(item.AccountStatus == AccountStatus.AccountPaidUp);
                         break;
                     }
                 case 1:
@@ -192,7 +210,7 @@ namespace Authentication
             {
                 str = "帳號 (電子信箱) 必須輸入內容。";
             }
-            if ((this.dialogMode != 0 ? false : !this.GetUserName().ContainsEmoji()))
+            if ((this.dialogMode != 0 ? false : this.GetUserName().ContainsEmoji()))
             {
                 str = (str.IsNullOrEmptyOrWhiteSpace() ? "帳號 (電子信箱) 內含有特殊符號，請修改。" : string.Concat(str, Environment.NewLine, "帳號 (電子信箱) 內含有特殊符號，請修改。"));
             }
@@ -219,7 +237,7 @@ namespace Authentication
                     {
                         str = (str.IsNullOrEmptyOrWhiteSpace() ? "帳號 (電子信箱) 格式不正確。" : string.Concat(str, Environment.NewLine, "帳號 (電子信箱) 格式不正確。"));
                     }
-                    if (!this.GetUserName().ContainsEmoji())
+                    if (this.GetUserName().ContainsEmoji())
                     {
                         str = (str.IsNullOrEmptyOrWhiteSpace() ? "帳號 (電子信箱) 內含有特殊符號，請修改。" : string.Concat(str, Environment.NewLine, "帳號 (電子信箱) 內含有特殊符號，請修改。"));
                     }
@@ -228,19 +246,19 @@ namespace Authentication
                 {
                     str = (str.IsNullOrEmptyOrWhiteSpace() ? "密碼只能是英文或數字。" : string.Concat(str, Environment.NewLine, "密碼只能是英文或數字。"));
                 }
-                if (string.IsNullOrEmpty(this.GetEmail()))
+                if (string.IsNullOrEmpty(this.GetPasswordRepeat()))
                 {
                     str = (str.IsNullOrEmptyOrWhiteSpace() ? "請輸入再次確認密碼。" : string.Concat(str, Environment.NewLine, "請輸入再次確認密碼。"));
                 }
-                if (!string.IsNullOrEmpty(this.GetEmail()))
+                if (!string.IsNullOrEmpty(this.GetPasswordRepeat()))
                 {
                     try
                     {
-                        if (!this.GetEmail().ContainsOnlyLettersAndNumbers())
+                        if (!this.GetPasswordRepeat().ContainsOnlyLettersAndNumbers())
                         {
                             str = (str.IsNullOrEmptyOrWhiteSpace() ? "再次確認密碼只能是英文或數字。" : string.Concat(str, Environment.NewLine, "再次確認密碼只能是英文或數字。"));
                         }
-                        if (this.GetEmail() != this.GetPassword())
+                        if (this.GetPasswordRepeat() != this.GetPassword())
                         {
                             str = (str.IsNullOrEmptyOrWhiteSpace() ? "兩次輸入的密碼錯誤，請重試。" : string.Concat(str, Environment.NewLine, "兩次輸入的密碼錯誤，請重試。"));
                         }

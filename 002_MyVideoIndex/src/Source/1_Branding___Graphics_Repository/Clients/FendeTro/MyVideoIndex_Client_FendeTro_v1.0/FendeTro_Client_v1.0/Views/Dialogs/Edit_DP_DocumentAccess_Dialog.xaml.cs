@@ -1,4 +1,3 @@
-using BusinessLib.BusinessLayer;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
@@ -16,7 +15,7 @@ namespace MyVideoIndex.Views
         private HwndSource m_hwndSource;
         private int m_hwndDpiAwarenessContext;
 
-        private Shell_View SVvm = new Shell_View();
+        private Shell_View SVvm = ((App)Application.Current).ShellView;
 
         private bool m_isInitialized;
 

@@ -1,0 +1,115 @@
+using System;
+using System.Windows;
+using BusinessLib.Logging;
+using MyVideoIndex.Properties;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.UtilityLibrary.ApplicationUpdate;
+using MyVideoIndex.ViewModel;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex
+{
+    /// <summary>
+    /// The start: creates the user environment, lets the user through the licence and account gate (first-run
+    /// initialisation or a postponed registration, then the account login and its trial checks), then opens the main
+    /// window with the documents list and starts the update checks. A gate that refuses ends the program.
+    /// </summary>
+    public partial class App : Application
+    {
+        private Updater _Updater;
+
+        /// <summary>
+        /// The main window, once the gate let the user in.
+        /// </summary>
+        public Shell_View ShellView { get; private set; }
+
+        /// <summary>
+        /// Short code of the website (brand) this program belongs to.
+        /// </summary>
+        public static string WebsiteShortCode
+        {
+            get { return Settings.Default.WebsiteShortCode; }
+        }
+
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+
+            UserEnvironmentSingleton userEnvironment = UserEnvironmentSingleton.CreateNewOrPullFromSingleton;
+            try
+            {
+                userEnvironment.LoadStoredLicence();
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.Error(ex.ToString());
+                MessageBox.Show("The program's database could not be opened:" + Environment.NewLine + ex.Message, "MyVideoIndex", MessageBoxButton.OK, MessageBoxImage.Error);
+                Shutdown(-1);
+                return;
+            }
+
+            if (!PassLicenceAndAccountGate(userEnvironment))
+            {
+                Shutdown();
+                return;
+            }
+
+            Views.Buffer.Instance.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath = userEnvironment.KEEPIT_Storage_Root_URL;
+
+            Shell_View shellView = new Shell_View(userEnvironment.CurrentUserLoginName, e.Args);
+            ShellView = shellView;
+            Shell_ViewModel.Instance.Shell_View = shellView;
+            MainWindow = shellView;
+            ShutdownMode = ShutdownMode.OnMainWindowClose;
+
+            OpenDocumentsList(shellView);
+            shellView.Show();
+
+            _Updater = new Updater(userEnvironment, userEnvironment.All_Lxoc_U.user_Lxoc);
+            _Updater.Start(this);
+        }
+
+        /// <summary>
+        /// The licence and account gate. On the first run the licence must be activated (InicializeSystem_Dialog),
+        /// else the registration postponed with the licence server's leave (InicializeSystem_RegPostponed_Dialog).
+        /// Then the account must log in on the maker's server (Login_Dialog, which shows the e-mail verification and
+        /// the trial countdown); an account that is not paid up needs logins left in its trial.
+        /// </summary>
+        private bool PassLicenceAndAccountGate(UserEnvironmentSingleton userEnvironment)
+        {
+            if (userEnvironment.IsFirstRun)
+            {
+                InicializeSystem_Dialog inicializeSystem = new InicializeSystem_Dialog(userEnvironment);
+                if (inicializeSystem.ShowDialog() != true)
+                {
+                    InicializeSystem_RegPostponed_Dialog regPostponed = new InicializeSystem_RegPostponed_Dialog(userEnvironment);
+                    if (regPostponed.ShowDialog() != true)
+                        return false;
+                }
+            }
+
+            Login_Dialog login = new Login_Dialog();
+            if (login.ShowDialog() != true)
+                return false;
+
+            if (Shell_ViewModel.CurrentAccountStatus != AccountStatus.AccountPaidUp && userEnvironment.CurrentLoginCounter <= 0)
+            {
+                MessageBox.Show("The trial of this account has ended. Please register it to go on.", "MyVideoIndex", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Opens the documents list as the main window's first tab.
+        /// </summary>
+        private void OpenDocumentsList(Shell_View shell)
+        {
+            // The documents list (List_Documents_ViewModel, List_Documents_View) is not in the build yet. It opens here:
+            //     List_Documents_ViewModel documentsList = new List_Documents_ViewModel();
+            //     ViewModel_Base.SetView(documentsList, new List_Documents_View(), true);
+            //     shell.AddTab(documentsList);
+        }
+    }
+}

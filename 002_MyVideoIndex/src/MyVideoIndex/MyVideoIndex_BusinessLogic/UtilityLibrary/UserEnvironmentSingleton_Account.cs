@@ -1,0 +1,379 @@
+using System;
+using System.ServiceModel;
+using CaldaZa;
+using MyVideoIndex.Views;
+using Records;
+using YouTubeIndexClientService.YouTubeIndexService;
+
+namespace MyVideoIndex.UtilityLibrary
+{
+    /// <summary>
+    /// The user environment's licence and account part: the stored licence record, the storage folder, and the
+    /// account requests to the maker's YouTubeIndexService (login, new account, e-mail verification). The servers can't be had:
+    /// their addresses (App.config) point at this machine, so every request ends refused.
+    /// </summary>
+    public partial class UserEnvironmentSingleton
+    {
+        /// <summary>
+        /// The App.config endpoint of the GarteLix service (the EC server: customers, licences, documents).
+        /// </summary>
+        public const string GarteLixServiceEndpoint = "BasicHttpBinding_IGarteLixService";
+
+        /// <summary>
+        /// The App.config endpoint of the YouTubeIndexService (accounts, sessions, trials).
+        /// </summary>
+        public const string IndexServiceEndpoint = "BasicHttpBinding_IYouTubeIndexService";
+
+        private const string ServerNotReached = "The account server could not be reached. Please try again later.";
+        private const string WrongLogin = "The account name or the password is not right.";
+
+        private readonly Lxoc_U _All_Lxoc_U = new Lxoc_U();
+        private readonly UserStyle _UserStyle = new UserStyle { TitleTextColor = "#FFFFFFFF", BackgroundColor = "#FF2D2D30" };
+        private ViewModel.ViewModels2.OCCustomer _RegistrationCustomer;
+        private RecordEntry _CurrentUserEnvironmentState;
+
+        /// <summary>
+        /// The licence records of this installation.
+        /// </summary>
+        public Lxoc_U All_Lxoc_U
+        {
+            get { return _All_Lxoc_U; }
+        }
+
+        /// <summary>
+        /// The licence record the first-run dialog works on.
+        /// </summary>
+        public SystemLicense SolsatoContext
+        {
+            get { return _All_Lxoc_U.user_Lxoc; }
+        }
+
+        /// <summary>
+        /// The customer the registration dialog fills in.
+        /// </summary>
+        public ViewModel.ViewModels2.OCCustomer _OCCustomer
+        {
+            get
+            {
+                if (_RegistrationCustomer == null)
+                {
+                    _RegistrationCustomer = new ViewModel.ViewModels2.OCCustomer();
+                    if (_All_Lxoc_U.user_Lxoc != null) _RegistrationCustomer.Email = _All_Lxoc_U.user_Lxoc.email;
+                }
+
+                return _RegistrationCustomer;
+            }
+        }
+
+        public UserStyle _UserStyle_TraversDark
+        {
+            get { return _UserStyle; }
+        }
+
+        /// <summary>
+        /// The main window, once it is open.
+        /// </summary>
+        public Shell_View View_MainWindow
+        {
+            get { return ViewModel.Shell_ViewModel.Instance.Shell_View; }
+        }
+
+        internal RecordEntry CurrentUserEnvironmentState
+        {
+            get
+            {
+                if (_CurrentUserEnvironmentState == null)
+                    _CurrentUserEnvironmentState = new RecordEntry(Environment.UserName);
+
+                return _CurrentUserEnvironmentState;
+            }
+        }
+
+        /// <summary>
+        /// The account name the user logged in with.
+        /// </summary>
+        public string CurrentUserLoginName { get; private set; }
+
+        /// <summary>
+        /// The logins left in the account's trial, as the server counted them at the last login.
+        /// </summary>
+        public long CurrentLoginCounter { get; set; }
+
+        public int DaysTillCheckNextTimeUserLogin { get; set; }
+
+        /// <summary>
+        /// Root of the shared (KEEPIT) storage folder: the user's setting, else the licence's, else the one a GarteLix
+        /// installation keeps in the registry.
+        /// </summary>
+        public string KEEPIT_Storage_Root_URL
+        {
+            get
+            {
+                string root = Properties.Settings.Default.KEEPIT_Storage_FileShare_Root;
+                if (string.IsNullOrEmpty(root) && _All_Lxoc_U.user_Lxoc != null) root = _All_Lxoc_U.user_Lxoc.MapDriveSharedCenter;
+                if (string.IsNullOrEmpty(root)) root = XMLExportImport.RegistryManipulation.GetRegistryStoredGarteLixKEEPITStoragePath();
+                return root;
+            }
+        }
+
+        #region Licence record
+
+        /// <summary>
+        /// Reads this installation's stored licence record (the first of the Lxocs table). With none stored yet the
+        /// user environment holds a new record, which the registration and the activation store.
+        /// </summary>
+        public void LoadStoredLicence()
+        {
+            SystemLicense stored = new Services.RecordDialog(SystemLicense.Store).GetRecord();
+            _All_Lxoc_U.user_Lxoc = stored ?? new SystemLicense { IsTrial = true };
+        }
+
+        /// <summary>
+        /// True on the first run: no licence record is stored yet, or the stored one was never activated. The
+        /// initialise-system dialog runs then.
+        /// </summary>
+        public bool IsFirstRun
+        {
+            get { return !IsSystemInitialized(_All_Lxoc_U.user_Lxoc); }
+        }
+
+        /// <summary>
+        /// A licence record that was registered (it has the registration server's GUID), activated, and not trashed.
+        /// </summary>
+        public static bool IsSystemInitialized(SystemLicense licence)
+        {
+            Guid lguid;
+            return licence != null
+                && licence.LDActiveYN
+                && !licence.TrashedYN
+                && Guid.TryParse(licence.LGuid, out lguid);
+        }
+
+        #endregion
+
+        #region Account requests
+
+        /// <summary>
+        /// Logs the account in on the YouTubeIndexService (App.config endpoint).
+        /// </summary>
+        public LoginResult Login_Get(string accountLoginName, string password, Guid? version, string toOpenURL)
+        {
+            var result = new LoginResult();
+            YouTubeIndexServiceClient service = null;
+            try
+            {
+                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
+                return Login_Get(service, accountLoginName, password, version, toOpenURL);
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+                return result;
+            }
+            finally
+            {
+                CloseOrAbort(service);
+            }
+        }
+
+        /// <summary>
+        /// Logs the account in: the service answers the account's encrypted ID for a known login name and its GUID,
+        /// opens a session when the password is right, allows this build of the program, tells whether the
+        /// account's e-mail was verified and whether it is paid up, and counts the login (answering the logins left
+        /// in the trial). A service that can't be reached, or any answer short of these, ends the login refused.
+        /// </summary>
+        public LoginResult Login_Get(IYouTubeIndexService service, string accountLoginName, string password, Guid? version, string toOpenURL)
+        {
+            var result = new LoginResult();
+            try
+            {
+                string encryptedUserGuid = service.GetEncryptedId(accountLoginName);
+                Guid accountID;
+                if (string.IsNullOrEmpty(encryptedUserGuid) || !Guid.TryParse(service.GetUserGuidKey(encryptedUserGuid), out accountID))
+                {
+                    result.MessageForUser = WrongLogin;
+                    return result;
+                }
+
+                string userGuid = accountID.ToString();
+                string sessionID = Guid.NewGuid().ToString();
+                if (!service.ValidateUserSession(userGuid, sessionID, Environment.MachineName, password))
+                {
+                    result.MessageForUser = WrongLogin;
+                    return result;
+                }
+
+                if (!service.CheckAccessRights(userGuid, sessionID, Environment.MachineName, (version ?? Guid.Empty).ToString()))
+                {
+                    result.MessageForUser = "This account may not use this version of the program.";
+                    return result;
+                }
+
+                result.AccountID = accountID;
+                result.AccountVerificationID = encryptedUserGuid;
+                if (!service.IsUserGuidValid(encryptedUserGuid))
+                    result.AccountStatus = AccountStatus.AccountNotVerified;
+                else
+                    result.AccountStatus = service.HasSubscription(userGuid) ? AccountStatus.AccountPaidUp : AccountStatus.AccountVerified;
+                result.CurrentLoginCounter = service.UpdateCustomer(userGuid, new OCCustomer { LoginName = accountLoginName });
+
+                result.LoginSuccess = true;
+                result.ResultSuccess = true;
+                CurrentUserLoginName = accountLoginName;
+                CurrentLoginCounter = result.CurrentLoginCounter;
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Creates a new account on the YouTubeIndexService (App.config endpoint).
+        /// </summary>
+        public ResultBase NewAccount_Create(string accountLoginName, string password, string email, string referrer)
+        {
+            var result = new ResultBase();
+            YouTubeIndexServiceClient service = null;
+            try
+            {
+                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
+                return NewAccount_Create(service, accountLoginName, password, email, referrer);
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+                return result;
+            }
+            finally
+            {
+                CloseOrAbort(service);
+            }
+        }
+
+        /// <summary>
+        /// Creates a new account under a new GUID: the service registers the user (refusing a name or e-mail that is
+        /// taken) and sends the verification e-mail.
+        /// </summary>
+        public ResultBase NewAccount_Create(IYouTubeIndexService service, string accountLoginName, string password, string email, string referrer)
+        {
+            var result = new ResultBase();
+            try
+            {
+                result.ResultSuccess = service.RegisterUser(Guid.NewGuid().ToString(), accountLoginName, email, password);
+                result.MessageForUser = result.ResultSuccess
+                    ? "The account was created. A verification e-mail was sent to " + email + "."
+                    : "The server did not create the account: the name or the e-mail address may be taken.";
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Checks the code of the verification e-mail on the YouTubeIndexService (App.config endpoint).
+        /// </summary>
+        public VerificationResult AccountVerificationId_Verify(string accountVerificationID, string verificationCode)
+        {
+            var result = new VerificationResult();
+            YouTubeIndexServiceClient service = null;
+            try
+            {
+                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
+                return AccountVerificationId_Verify(service, accountVerificationID, verificationCode);
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+                return result;
+            }
+            finally
+            {
+                CloseOrAbort(service);
+            }
+        }
+
+        /// <summary>
+        /// Checks the code of the verification e-mail: the service opens a session for the account (found by its
+        /// verification ID, its encrypted GUID) with the code as its token, and then counts the account verified; it
+        /// tells whether the account is paid up.
+        /// </summary>
+        public VerificationResult AccountVerificationId_Verify(IYouTubeIndexService service, string accountVerificationID, string verificationCode)
+        {
+            var result = new VerificationResult();
+            try
+            {
+                Guid accountID;
+                if (string.IsNullOrEmpty(verificationCode)
+                    || !Guid.TryParse(service.GetUserGuidKey(accountVerificationID), out accountID)
+                    || !service.ValidateUserSession(accountID.ToString(), accountVerificationID, Environment.MachineName, verificationCode)
+                    || !service.IsUserGuidValid(accountVerificationID))
+                {
+                    result.MessageForUser = "The verification code is not right.";
+                    return result;
+                }
+
+                result.ResultSuccess = true;
+                result.AccountStatus = service.HasSubscription(accountID.ToString()) ? AccountStatus.AccountPaidUp : AccountStatus.AccountVerified;
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Asks the registration server to send the verification e-mail again.
+        /// </summary>
+        public ResultBase AccountVerificationResendYN(string accountVerificationID, string currentUserID, long currentLoginCounter)
+        {
+            var result = new ResultBase();
+            try
+            {
+                var message = new CaldaZa.Message();
+                message._Event_DateAndTime = DateTime.Now;
+                message._LGuid = currentUserID;
+                message._Recipient = CurrentUserLoginName;
+                message._Sender = Properties.Settings.Default.EmailAdminAccount;
+                message._Subject = "Account verification";
+                message._Body = "Send the verification e-mail again. Verification ID = " + accountVerificationID + ", logins left = " + currentLoginCounter;
+                message._DescriptionOverride = "";
+
+                BusinessLib.BusinessLogic.Message.Instance.Message_Write_Post(Properties.Settings.Default.RegistrationServer, message, Properties.Settings.Default.RegistrationMessageScript);
+                result.ResultSuccess = true;
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Closes a WCF client, or aborts it when its channel failed.
+        /// </summary>
+        public static void CloseOrAbort(ICommunicationObject client)
+        {
+            if (client == null) return;
+            try
+            {
+                if (client.State == CommunicationState.Faulted) client.Abort();
+                else client.Close();
+            }
+            catch (Exception)
+            {
+                client.Abort();
+            }
+        }
+
+        #endregion
+    }
+}
