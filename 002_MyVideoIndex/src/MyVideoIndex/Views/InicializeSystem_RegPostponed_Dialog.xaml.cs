@@ -54,7 +54,11 @@ namespace MyVideoIndex.Views
             Title = "MyVideoIndex - Registration";
             TitleLabel.Content = "The program is not registered yet.";
             AcceptLicenseCheckBox.Content = "I accept the licence agreement.";
-            ShowKeyCheckBox.Content = "I have a licence key (type it above, with the user name it was given to).";
+            KeyTextBox.ToolTip = "Your licence key (to register with it), or your user name (to register later).";
+            ShowKeyCheckBox.Content = "Show the key field";
+            ShowKeyCheckBox.IsChecked = true;
+            ShowKeyCheckBox.Checked += (sender, e) => KeyTextBox.Visibility = Visibility.Visible;
+            ShowKeyCheckBox.Unchecked += (sender, e) => KeyTextBox.Visibility = Visibility.Collapsed;
             CancelButton.Content = "Cancel";
             ContinueButton.Content = "Register with the key";
             PostponeButton.Content = "Register later";
