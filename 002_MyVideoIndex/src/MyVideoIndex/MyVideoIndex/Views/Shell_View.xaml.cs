@@ -16,6 +16,7 @@ namespace MyVideoIndex.Views
     using MyVideoIndex.ViewModel;
     using System.ComponentModel;
 
+    using MyVideoIndex.Properties;
 
     using MyVideoIndex.Views;
 
