@@ -4,30 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Data.SqlClient;
 using System.Data.Entity.Core.Objects;
-using MyVideoIndex.ViewModel.Utilities;
-using MyVideoIndex.UtilityLibrary.UserMessages2;
-using MyVideoIndex.UtilityLibrary.Extensions;
-using MyVideoIndex.UtilityLibrary.DatabaseExceptions;
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.HttpConnector;
-using MyVideoIndex.UtilityLibrary.Messages2;
-using MyVideoIndex.UtilityLibrary.HtmlProcessing;
-using MyVideoIndex.UtilityLibrary.DataAccess;
-using MyVideoIndex.UtilityLibrary.Utilities;
-using MyVideoIndex.UtilityLibrary.Download;
-using MyVideoIndex.UtilityLibrary.DatabaseUpdate;
-using MyVideoIndex.UtilityLibrary.DatabaseIntegrityCheck;
-using MyVideoIndex.UtilityLibrary.Converters;
-using MyVideoIndex.UtilityLibrary.InfrastructureStructures;
-using MyVideoIndex.UtilityLibrary.InfrastructureManagers;
-using MyVideoIndex.ViewModel.UserControlWindows2;
-using MyVideoIndex.ViewModel.Windows2;
 using MyVideoIndex.Model;
-using MyVideoIndex.Model.Model;
 using MyVideoIndex.ViewModel.ViewModels2;
-using MyVideoIndex.ViewModel.ViewModels2.MainMenu2;
 using System.ServiceModel;
-using MyVideoIndex.ViewModel.Utilities.Behaviours;
 using System.Windows.Shell;
 
 using Google.Apis.Services;
@@ -38,17 +18,8 @@ using NLog;
 using Ionic.Zip;
 using BusinessLib;
 using Google;
-using MyVideoIndex.UtilityLibrary._UserMessagesUsage;
 using System.Resources;
-using MyVideoIndex.UtilityLibrary.DatabaseUpdate2;
-using MyVideoIndex.GenericReports_FromLocalFile;
-using MyVideoIndex.Addenda;
 using CaldaZa;
-using LMatrix_Utilities;
-using LMatrix_Utilities.Utilities;
-using LMatrix_Utilities._Start;
-using LMatrix_Utilities._Start._UserMessagesUsage;
-using LMatrix_Addenda;
 using System.Web;
 
 
@@ -56,6 +27,11 @@ namespace CodeListModels
 {
     class NumericCodeListModel: ObservableObject_Base
     {
+        /// <summary>
+        /// The database the code lists are read from.
+        /// </summary>
+        internal LMatrixEntities Context { get; private set; }
+
         //CodeListGeneric related stuff
         private ObservableCollection<CodeListNumeric> myCL01PlaybackSpeed;
 

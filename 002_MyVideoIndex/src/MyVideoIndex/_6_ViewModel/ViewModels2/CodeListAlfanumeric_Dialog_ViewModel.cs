@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using App.Codes.AlphanumericItems;
@@ -17,6 +18,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CodeListAlfanumeric_Dialog_ViewModel(LMatrixEntities context, short? codeListAlfanumericFID)
         {
+            alphanumericItemList = new AlphanumericItemList(context.CodeListItemsAlfanumerics.Where(i => i.CodeListAlfanumericFID == codeListAlfanumericFID), codeListAlfanumericFID);
+            codeListItemsAlfanumerics = new ObservableCollection<CodeListItemsAlfanumeric>(alphanumericItemList);
         }
         #endregion
 
@@ -25,10 +28,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public ObservableCollection<CodeListItemsAlfanumeric> CodeListItemsAlfanumerics
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return codeListItemsAlfanumerics; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { codeListItemsAlfanumerics = value; RaisePropertyChanged("CodeListItemsAlfanumerics"); }
         }
         #endregion
     }

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using App.Codes.NumericItems;
@@ -17,6 +18,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CodeListNumeric_Dialog_ViewModel(LMatrixEntities context, short? codeListNumericFID)
         {
+            numericItemList = new NumericItemList(context.CodeListItemsNumerics.Where(i => i.CodeListNumericFID == codeListNumericFID), codeListNumericFID);
+            codeListItemsNumerics = new ObservableCollection<CodeListItemsNumeric>(numericItemList);
         }
         #endregion
 
@@ -25,10 +28,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public ObservableCollection<CodeListItemsNumeric> CodeListItemsNumerics
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get { return null; }
+            get { return codeListItemsNumerics; }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { }
+            set { codeListItemsNumerics = value; RaisePropertyChanged("CodeListItemsNumerics"); }
         }
     }
 }
