@@ -1,5 +1,4 @@
 using MyVideoIndex.UtilityLibrary.Base;
-using MyVideoIndex.UtilityLibrary.FrameworkWrappers;
 using MyVideoIndex.UtilityLibrary.WPF;
 using System;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Windows.Input;
 using System.Windows.Media;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.ViewModel;
-using MyVideoIndex.UserControls;
 using System.Windows.Controls;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
@@ -20,7 +18,7 @@ using Commands;
 
 namespace MyVideoIndex.ViewModel
 {
-    public class DocumentFiltering_UC_ViewModel : ObservableObject_Base
+    public partial class DocumentFiltering_UC_ViewModel : ObservableObject_Base
     {
 
         #region Fields
@@ -61,6 +59,7 @@ namespace MyVideoIndex.ViewModel
         public DocumentFiltering_UC_ViewModel(List_Documents_ViewModel list_Documents_ViewModel, CaldaZa.LMatrixEntities context)
         {
             this.Owner = list_Documents_ViewModel;
+            Initialize(context);
         }
 
         #endregion
@@ -1084,7 +1083,10 @@ namespace MyVideoIndex.ViewModel
                 (this.DF_LastPublishingDateTime_UpperDate == null) &&
                 (this.DF_LastWithdrawalDateTime_LowerDate == null) &&
                 (this.DF_LastWithdrawalDateTime_UpperDate == null) &&
-                (String.IsNullOrWhiteSpace(this.DF_DocCreatorText)))
+                (String.IsNullOrWhiteSpace(this.DF_DocCreatorText)) &&
+                (String.IsNullOrWhiteSpace(this.DF_DocName)) &&
+                (this.DF_DocCategoryFID == null) &&
+                (String.IsNullOrWhiteSpace(this.DF_DocCodeID)))
             {
                 return false;
             }
@@ -1110,6 +1112,9 @@ namespace MyVideoIndex.ViewModel
             this.DF_LastWithdrawalDateTime_LowerDate = null;
             this.DF_LastWithdrawalDateTime_UpperDate = null;
             this.DF_DocCreatorText = null;
+            this.DF_DocName = null;
+            this.DF_DocCategoryFID = null;
+            this.DF_DocCodeID = null;
         }
         #endregion
     }

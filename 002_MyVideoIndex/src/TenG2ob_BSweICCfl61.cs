@@ -27,7 +27,7 @@ namespace MyVideoIndex.ViewModel
 	#endregion
 
 	#region --- List_Documents_ViewModel ---
-	public class List_Documents_ViewModel : ViewModel_Base<MyVideoIndex.Views.List_Documents_View>
+	public partial class List_Documents_ViewModel : ViewModel_Base<MyVideoIndex.Views.List_Documents_View>
 	{ 
 		#region Define Variables
 		public event EventHandler<StatusBarTextEventArgs> ChangeStatusBarText_EVENT;
@@ -35,6 +35,9 @@ namespace MyVideoIndex.ViewModel
 		private ObservableCollection<Document> _Documents;
 
         UtilityLibrary.Enums.CatalogID currentCatalogID;
+
+        // What a check found missing, for the status bar.
+        string StatusBarText;
 		#endregion
 		
 		#region --- Properties ---
@@ -116,14 +119,14 @@ namespace MyVideoIndex.ViewModel
         {
             get
             {
-                return true;
+                return MarketingTextPointer > 0;
             }
         }
         public bool MarketingTextMoveLastButtonEnabledYN
         {
             get
             {
-                return true;
+                return MarketingTextPointer < MarketingTextCount - 1;
             }
         }
         #endregion Marketing Texts
@@ -372,9 +375,9 @@ namespace MyVideoIndex.ViewModel
 			int CounterEmptyStatus = 0;
 			foreach(Document document in SortedDocuments)
 			{
-				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) && !String.IsNullOrEmpty(document.DocCategoryFID.ToString()) && (document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video)) )
+				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.PublisherGUUserFID.ToString()) && !String.IsNullOrEmpty(document.DocCategoryFID.ToString()) && (document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video)) )
 					exportDocuments.Add(document);
-				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.WebsiteCompanyBrandFK.ToString()) || String.IsNullOrEmpty(document.DocCategoryFID.ToString())))
+				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.PublisherGUUserFID.ToString()) || String.IsNullOrEmpty(document.DocCategoryFID.ToString())))
 				{
 					ChangeStatusBarText(String.Format(LanguageTool.CurrentCultureDictionary.Document_Incomplete,(++CounterEmptyStatus)), "Red");
 					return;
@@ -412,7 +415,8 @@ namespace MyVideoIndex.ViewModel
 			if(fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
 				Task.Run(async()=>{
-		             await ImportCatalogFileAsync(fileDialog.FileName);
+		             if (await ImportCatalogFileAsync(fileDialog.FileName) > 0)
+		                 await RefreshSortedDocumentsAsync();
 		         });
 			}
 		}
@@ -442,24 +446,24 @@ namespace MyVideoIndex.ViewModel
 							// Update Document in the context ...
 							Document importedDocument = LoadExportCatalogIntoContext(destinationFilePath);
 							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
-							importedDocument.WebsiteCompanyBrand = this.Context.WebsiteCompanyBrands.FirstOrDefault(m => m.WebsiteCompanyBrandID == importedDocument.WebsiteCompanyBrandFK && m.IsActive);
-							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.DocCategoryFID && m.IsActive);
-							importedDocument.Industry = this.Context.Industries.FirstOrDefault(m => m.IndustryID == importedDocument.IndustryFK && m.IsActive);
+							importedDocument.PublisherGUUserFID = this.Context.LMatrixUsers.Where(m => m.GUUserID == importedDocument.PublisherGUUserFID && m.ActiveUserYN != 0).Select(m => m.GUUserID).FirstOrDefault() ?? _CurrentGUUserID;
+							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.DocCategoryFID);
+							importedDocument.DocumentTypeFID = importedDocument.DocumentTypeFID ?? (short)Enums.DocumentType.Document;
 
                             #region Load Videos
                             if (importedDocument.Videos != null)
                             {
-                                foreach (Video video in importedDocument.Videos.Where(i => i.IsActive))
+                                foreach (DocumentVideo_L01 video in importedDocument.Videos.Where(i => !i.IsDeletedYN))
                                 {
                                     var vid = video;
 
-                                    var videoQuery = Context.Videos.Where(m => m.IsActive)
-                                        .Where(l => (l.VideoID == vid.VideoID || l.CodeID == vid.CodeID)).ToList();
+                                    var videoQuery = Context.DocumentVideo_L01s.Where(m => !m.IsDeletedYN)
+                                        .Where(l => (l.DocumentVideo_L01_ID == vid.DocumentVideo_L01_ID || (l.OnlineVideoID == vid.OnlineVideoID && l.DocumentFID == vid.DocumentFID))).ToList();
 
                                     var existingVideo = videoQuery.FirstOrDefault();
 
                                     // When neither VideoId nor CodeId are existing in Database
-                                    if (Context.Videos.Count(m => (m.VideoID == video.VideoID || m.CodeID == video.CodeID) && m.IsActive == true) == 0)
+                                    if (existingVideo == null)
                                     {
                                         Context.Entry(video).State = System.Data.Entity.EntityState.Added;
                                         Context.SaveChanges();
@@ -467,14 +471,14 @@ namespace MyVideoIndex.ViewModel
                                     else
                                     {
                                         var propertyInfos =
-                                        typeof(Video).GetProperties().Where(m => m.Name != "CreationDate" && m.Name.IsValidName());
-                                        foreach (var propertyInfo in propertyInfos.Where(x => x.CanWrite && x.Name != "VideoID"))
+                                        typeof(DocumentVideo_L01).GetProperties().Where(m => m.Name != "CreationDateTime" && m.Name.IsValidName());
+                                        foreach (var propertyInfo in propertyInfos.Where(x => x.CanWrite && x.Name != "DocumentVideo_L01_ID"))
                                         {
                                             //When current property value is not the default value, then overwrite the value, otherwise not
                                             if (Convert.ToString(propertyInfo.GetValue(video, null)) != Convert.ToString(propertyInfo.PropertyType.GetDefaultValue()))
                                             {
-                                                if (propertyInfo.Name == "IsActive")
-                                                    existingVideo.IsActive = Convert.ToBoolean(propertyInfo.GetValue(video, null));
+                                                if (propertyInfo.Name == "IsDeletedYN")
+                                                    existingVideo.IsDeletedYN = Convert.ToBoolean(propertyInfo.GetValue(video, null));
                                                 else
                                                     propertyInfo.SetValue(existingVideo,
                                                         propertyInfo.GetValue(video, null));
@@ -486,6 +490,7 @@ namespace MyVideoIndex.ViewModel
                                 }
                             }
                             #endregion Load Videos
+                            Context.SaveChanges();
 
 							importedCount = 1;
 						}
@@ -511,6 +516,12 @@ namespace MyVideoIndex.ViewModel
 			
 			DeleteDocumentDialogAlreadyOpenedYN = true;
 			SelectedDocument = document;
+
+			_List_Documents_DeleteDocument_ViewModel = new List_Documents_DeleteDocument_ViewModel(this, document);
+			List_Documents_DeleteDocument_View deleteDocumentView = new List_Documents_DeleteDocument_View { DataContext = _List_Documents_DeleteDocument_ViewModel };
+			deleteDocumentView.Owner = Application.Current == null ? null : Application.Current.MainWindow;
+			deleteDocumentView.ShowDialog();
+			DeleteDocumentDialogAlreadyOpenedYN = false;
 		}
 		
 		public void DeleteDocument(Document document, string KEEPIT_Storage_FileShare_Root)
@@ -544,7 +555,7 @@ namespace MyVideoIndex.ViewModel
 		
 		public void RefilterDocuments()
 		{
-			Filter(DocumentFilter.FilterMode, DocumentFilter.InputFilterType, DocumentFilter.InputFilter, false);
+			Filter(DocumentFilter.FilterMode, DocumentFilter.DF_DocContentToo, DocumentFilter.DF_DocName, false);
 		}
 		
 		public void SaveDocumentFilter()
@@ -565,11 +576,11 @@ namespace MyVideoIndex.ViewModel
 		async void OnRefreshDocuments(object param)
 		{
 			await RefreshSortedDocumentsAsync();
-			if (string.IsNullOrEmpty(DocumentFilter.InputFilter))
+			if (string.IsNullOrEmpty(DocumentFilter.DF_DocName))
 			{
 				DocumentFilter.FilterMode = Enums.FilterMode.None;
 			}
-			Filter(DocumentFilter.FilterMode, DocumentFilter.InputFilterType, DocumentFilter.InputFilter, false);
+			Filter(DocumentFilter.FilterMode, DocumentFilter.DF_DocContentToo, DocumentFilter.DF_DocName, false);
 		}
 		
 		Task<int> RefreshSortedDocumentsAsync()
@@ -594,9 +605,12 @@ namespace MyVideoIndex.ViewModel
 		{
 			Document document = DocumentBusiness.AddNewDocumentToCatalog((int)currentCatalogID, _CurrentGUUserID, App.WebsiteShortCode, LanguageTool.GetLUCultureInfo().Name);
 			
-			ObservableCollection< Document > sorted = new ObservableCollection<Document>(from i in (from d in this.Context.Documents where d.IsActive && d.CatalogFK == (int)currentCatalogID && d.PublisherGUUserFID == _CurrentGUUserID && d.DocumentTypeFID != (int)Enums.DocumentType.Category && d.DocumentTypeFID != (int)Enums.DocumentType.Marketing select d).AsNoTracking() orderby i.DocumentOrderNumber select i);
+			ObservableCollection< Document > sorted = new ObservableCollection<Document>(from i in (from d in this.Context.Documents where !d.IsDeletedYN && d.CatalogFK == (int)currentCatalogID && d.PublisherGUUserFID == _CurrentGUUserID && d.DocumentTypeFID != (int)Enums.DocumentType.Category && d.DocumentTypeFID != (int)Enums.DocumentType.Marketing select d).AsNoTracking() orderby i.OrderNumber select i);
 			_SortedDocuments = sorted;
 			_SelectedDocument = _SortedDocuments.First(m => m.DocumentID == document.DocumentID);
+			RaisePropertyChanged("SortedDocuments");
+			RaisePropertyChanged("SelectedDocument");
+			RefilterDocuments();
 			
 		}
 		
@@ -630,6 +644,8 @@ namespace MyVideoIndex.ViewModel
         {
             if (DocumentBusiness.AreDocumentPropertiesFilled(SelectedDocument, ref StatusBarText))
                 OpenPropertyDocumentCopyTo(SelectedDocument);
+            else
+                ChangeStatusBarText(StatusBarText);
             
         }
         private ICommand _CopyDocumentContentCommand;
@@ -661,7 +677,7 @@ namespace MyVideoIndex.ViewModel
 		
 		public void OnOpenDocumentPoints(object param)
 		{
-			ObservableCollection<Document> _documents = new ObservableCollection<Document>(from doc in Context.Documents where doc.DocumentFK == SelectedDocument.DocumentID && doc.IsActive && doc.DocumentTypeFID == (int)Enums.DocumentType.Point select doc);
+			ObservableCollection<Document> _documents = new ObservableCollection<Document>(from doc in Context.Documents where doc.DocumentID == SelectedDocument.DocumentID && !doc.IsDeletedYN && doc.DocumentTypeFID != (int)Enums.DocumentType.Category && doc.DocumentTypeFID != (int)Enums.DocumentType.Marketing select doc);
 			(new List_DocumentPoints_View(_documents)).ShowDialog();
 		}
 
@@ -683,6 +699,21 @@ namespace MyVideoIndex.ViewModel
 		
 		public void OpenExportCatalogDialog(Document document)
 		{
+			System.Windows.Forms.FolderBrowserDialog folderDialog = new System.Windows.Forms.FolderBrowserDialog();
+			folderDialog.Description = "The folder the catalogue files are written into";
+			if (folderDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+				return;
+
+			document.LastExportDateTime = DateTime.Now;
+			document.LastExportServerFilePathName = folderDialog.SelectedPath;
+			int exportedCount = 0;
+			foreach (Document exportDocument in SortedDocuments.Where(d => d.IsSelectedForExport).ToList())
+			{
+				ExportDocumentToCatalogFile(exportDocument, folderDialog.SelectedPath);
+				exportDocument.IsSelectedForExport = false;
+				exportedCount++;
+			}
+			ChangeStatusBarText(exportedCount + " document(s) exported into " + folderDialog.SelectedPath, "#006400");
 		}
 		
 		internal void ResetFilterState()
@@ -699,7 +730,7 @@ namespace MyVideoIndex.ViewModel
 		
 		internal void ClearDocumentFilter()
 		{
-			DocumentFilter.InputFilter = string.Empty;
+			DocumentFilter.DF_DocName = string.Empty;
 			DocumentFilter.FilterMode = Enums.FilterMode.None;
 			FilterActiveYN = false;
 		}
@@ -790,9 +821,9 @@ namespace MyVideoIndex.ViewModel
 		{
 			if ((param as System.Windows.Input.KeyEventArgs).Key == System.Windows.Input.Key.Return)
 			{
-				if (!string.IsNullOrEmpty(DocumentFilter.InputFilter))
+				if (!string.IsNullOrEmpty(DocumentFilter.DF_DocName))
 				{
-					Filter(Enums.FilterMode.Name, true, DocumentFilter.InputFilter, true);
+					Filter(Enums.FilterMode.Name, true, DocumentFilter.DF_DocName, true);
 				}
 			}
 		}

@@ -28,14 +28,24 @@ namespace MyVideoIndex.ViewModel
         {
             try
             {
+                // Overwrite: the destination takes the source's properties.
+                if (DestinationDocument != null && SourceDocument != null && DestinationDocument.DocumentID != SourceDocument.DocumentID)
+                {
+                    SourceDocument = SourceDocument.CopyPropertiesTo(DestinationDocument);
+                    DestinationDocument = null;
+                    SourceDocument.SaveChangesToDatabase();
+                    SourceDocument.CreateToolTip();
+                    Close();
+                    return;
+                }
                 if(DocumentLookup == null || DocumentLookup.Count == 0)
                 {
                     if (System.Windows.MessageBox.Show($@"{Constants.docinexist} Would you like to continue?", "Do you want to continue anyway?", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
-                    SourceDocument.CopyFromParentDocumentIDtoDocumentID = Guid.Empty;
+                    SourceDocument.OriginalSourceDocumentID = Guid.Empty;
                     if (GUnitID == 0) SourceDocument.GUnitID = (short?)null;
                     else SourceDocument.GUnitID = GUnitID;
-                    if (DocumentID == Guid.Empty) SourceDocument.CopyFromParentDocumentIDtoDocumentID = (Guid?)null;
-                    else SourceDocument.CopyFromParentDocumentIDtoDocumentID = new Nullable<Guid>(DocumentID);
+                    if (DocumentID == Guid.Empty) SourceDocument.OriginalSourceDocumentID = (Guid?)null;
+                    else SourceDocument.OriginalSourceDocumentID = new Nullable<Guid>(DocumentID);
                     SourceDocument.GUnit = GlobalConfig.GUnitRepo.Find(FilterBuilder<GUnit>.Create(x => x.GUnitID == SourceDocument.GUnitID));
                     SourceDocument.SavedInMyVideoIndex = (bool?)true;
                     SourceDocument.IsChanged = true;
@@ -45,23 +55,23 @@ namespace MyVideoIndex.ViewModel
                 }
                 else
                 {
-                    Document documentfileback = new Document(SourceDocument.FilePath);
+                    Document documentfileback = new Document(SourceDocument.LastExportServerFilePathName);
                     documentfileback.PopulateMyDocument();
-                    if (SourceDocument.DocName != documentfileback.DocName && SourceDocument.TextData != documentfileback.TextData && SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
+                    if (SourceDocument.DocName != documentfileback.DocName && SourceDocument.DocDescription != documentfileback.DocDescription && SourceDocument.DocThumbnailFullPathAndName != documentfileback.DocThumbnailFullPathAndName) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
                     if (SourceDocument.DocName != documentfileback.DocName) documentfileback.DocName = SourceDocument.DocName;
-                    if (SourceDocument.TextData != documentfileback.TextData) documentfileback.TextData = SourceDocument.TextData;
-                    if (SourceDocument.ThumbNailImage != documentfileback.ThumbNailImage)
+                    if (SourceDocument.DocDescription != documentfileback.DocDescription) documentfileback.DocDescription = SourceDocument.DocDescription;
+                    if (SourceDocument.DocThumbnailFullPathAndName != documentfileback.DocThumbnailFullPathAndName)
                     {
-                        documentfileback.ThumbImageString = SourceDocument.ThumbImageString;
-                        documentfileback.ThumbNailImage = SourceDocument.ThumbNailImage;
+                        documentfileback.DocThumbnailFileName = SourceDocument.DocThumbnailFileName;
+                        documentfileback.DocThumbnailFullPathAndName = SourceDocument.DocThumbnailFullPathAndName;
                         if (System.Windows.MessageBox.Show($@"{Constants.dataincorruption} Would you like to sync the thumb image to be the {Constants.datarecovered} and overwrite the current media file?", "Do you want to fix the media file data and update it?", MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                         {
                             if (System.Windows.MessageBox.Show($@"{Constants.sureoverwrite} This will permanently change your media file", "Is this the file you want to overwrite?", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
                             documentfileback.ImageQuality = 100;
                             documentfileback.CreateMediaFile(isrecovering: true);
                         }
-                        SourceDocument.ThumbImageString = documentfileback.ThumbImageString;
-                        SourceDocument.ThumbNailImage = documentfileback.ThumbNailImage;
+                        SourceDocument.DocThumbnailFileName = documentfileback.DocThumbnailFileName;
+                        SourceDocument.DocThumbnailFullPathAndName = documentfileback.DocThumbnailFullPathAndName;
                     }
                     SourceDocument.SaveChangesToDatabase();
                     SourceDocument.CreateToolTip();

@@ -13,7 +13,7 @@ using System.Xaml;
 
 namespace MyVideoIndex.ViewModel
 {
-    public class List_DocumentsForCopy_ViewModel : ViewModel_Base<List_DocumentsForCopy_View>
+    public partial class List_DocumentsForCopy_ViewModel : ViewModel_Base<List_DocumentsForCopy_View>
     {
         public ObservableCollection<Document> Documents { get; } = new ObservableCollection<Document>();
         public string TabHeader { get; }

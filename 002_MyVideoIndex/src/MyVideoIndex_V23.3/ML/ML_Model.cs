@@ -23,8 +23,9 @@ namespace CaldaZa
 
     }
 
-    public class DocumentFilter
+    public partial class DocumentFilter
     {
+        [DatabaseGenerated(DatabaseGeneratedOption.None)]
         public Int16 UserID { get; set; }
 
         public string DF_DocName { get; set; }

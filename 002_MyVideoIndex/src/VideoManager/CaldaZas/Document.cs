@@ -8,7 +8,7 @@ namespace CaldaZa
     /// <summary>
     /// A document with its publishing, pricing and usage data.
     /// </summary>
-    public class Document
+    public partial class Document
     {
         /// <summary>
         /// DocumentID, Guid

@@ -1,0 +1,108 @@
+using System;
+using System.Linq;
+using CaldaZa;
+using MyVideoIndex.Parameters;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.UtilityLibrary.Base;
+
+namespace MyVideoIndex.ViewModel
+{
+    /// <summary>
+    /// The cloud document filter: a name (or path) text and, when switched on, a creation date range. It filters the
+    /// owner's documents list through the list's filter, and keeps the text in the user's CloudDocumentFilter row.
+    /// </summary>
+    public class CloudDocumentFilter_UC_ViewModel : ObservableObject_Base
+    {
+        private readonly LMatrixEntities _Context;
+        private readonly CloudDocumentFilter _CloudDocumentFilter;
+        private readonly SearchFilterCloudDocument_Parameters _SearchFilterCloudDocument_Parameters = new SearchFilterCloudDocument_Parameters();
+        private bool _HasCreatedDateRange;
+
+        public CloudDocumentFilter_UC_ViewModel(List_Documents_ViewModel owner, LMatrixEntities context)
+        {
+            Owner = owner;
+            _Context = context;
+
+            short userID = UserEnvironmentSingleton.CreateNewOrPullFromSingleton.UserID;
+            _CloudDocumentFilter = context.CloudDocumentFilters.FirstOrDefault(f => f.UserID == userID) ?? new CloudDocumentFilter { UserID = userID };
+            _SearchFilterCloudDocument_Parameters.SearchPath = _CloudDocumentFilter.DF_DocName;
+            _SearchFilterCloudDocument_Parameters.SearchCriteriasChanged += (sender, e) => ApplyToOwner();
+        }
+
+        public List_Documents_ViewModel Owner { get; private set; }
+
+        public SearchFilterCloudDocument_Parameters SearchFilterCloudDocument_Parameters
+        {
+            get { return _SearchFilterCloudDocument_Parameters; }
+        }
+
+        /// <summary>
+        /// The name or path text the documents are searched by; the list is filtered as it changes.
+        /// </summary>
+        public string SearchPath
+        {
+            get { return _SearchFilterCloudDocument_Parameters.SearchPath; }
+            set
+            {
+                _SearchFilterCloudDocument_Parameters.SearchPath = value;
+                RaisePropertyChanged("SearchPath");
+                _SearchFilterCloudDocument_Parameters.Call_OnSearchCriteriasChanged();
+            }
+        }
+
+        public bool HasCreatedDateRange
+        {
+            get { return _HasCreatedDateRange; }
+            set
+            {
+                _HasCreatedDateRange = value;
+                RaisePropertyChanged("HasCreatedDateRange");
+            }
+        }
+
+        public DateTime? CreatedFrom
+        {
+            get { return _SearchFilterCloudDocument_Parameters.CreatedFrom; }
+            set
+            {
+                _SearchFilterCloudDocument_Parameters.CreatedFrom = value == null ? (DateTime?)null : value.Value.Date;
+                RaisePropertyChanged("CreatedFrom");
+                if (HasCreatedDateRange)
+                    _SearchFilterCloudDocument_Parameters.Call_OnSearchCriteriasChanged();
+            }
+        }
+
+        public DateTime? CreatedTo
+        {
+            get { return _SearchFilterCloudDocument_Parameters.CreatedTo; }
+            set
+            {
+                _SearchFilterCloudDocument_Parameters.CreatedTo = value == null ? (DateTime?)null : value.Value.Date;
+                RaisePropertyChanged("CreatedTo");
+                if (HasCreatedDateRange)
+                    _SearchFilterCloudDocument_Parameters.Call_OnSearchCriteriasChanged();
+            }
+        }
+
+        // The text filters the list by name (and content); the range by creation date while it is switched on.
+        private void ApplyToOwner()
+        {
+            DocumentFilter filter = Owner.DocumentFilter;
+            string text = _SearchFilterCloudDocument_Parameters.SearchPath;
+            filter.DF_DocName = text;
+            filter.DF_DocContentToo = true;
+            filter.FilterMode = string.IsNullOrWhiteSpace(text) ? Enums.FilterMode.None : Enums.FilterMode.Name;
+            filter.DF_CreationDateTime_LowerDate = _SearchFilterCloudDocument_Parameters.HasCreatedDateRange ? _SearchFilterCloudDocument_Parameters.CreatedFrom : null;
+            filter.DF_CreationDateTime_UpperDate = _SearchFilterCloudDocument_Parameters.HasCreatedDateRange ? _SearchFilterCloudDocument_Parameters.CreatedTo : null;
+            Owner.ApplyFilterChanges();
+
+            if (_CloudDocumentFilter.DF_DocName != text)
+            {
+                _CloudDocumentFilter.DF_DocName = text;
+                if (_Context.CloudDocumentFilters.Find(_CloudDocumentFilter.UserID) == null)
+                    _Context.CloudDocumentFilters.Add(_CloudDocumentFilter);
+                _Context.SaveChanges();
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Linq;
+using CaldaZa;
+
+namespace MyVideoIndex.Model2
+{
+    /// <summary>
+    /// Reads and stores the documents filter of a user (one DocumentFilter row per UserID).
+    /// </summary>
+    public class DocumentFilter_Repository
+    {
+        private readonly LMatrixEntities _Context;
+
+        public DocumentFilter_Repository(LMatrixEntities context)
+        {
+            _Context = context;
+        }
+
+        /// <summary>
+        /// The user's stored filter, or a new empty one (stored on the first PersistFilter).
+        /// </summary>
+        public DocumentFilter GetFilter(short userID)
+        {
+            DocumentFilter filter = _Context.DocumentFilters.FirstOrDefault(f => f.UserID == userID);
+            return filter ?? new DocumentFilter { UserID = userID };
+        }
+
+        public void PersistFilter(DocumentFilter documentFilter)
+        {
+            if (_Context.DocumentFilters.Find(documentFilter.UserID) == null)
+                _Context.DocumentFilters.Add(documentFilter);
+
+            _Context.SaveChanges();
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Diagnostics;
+using NLog;
+
+namespace MyCaseExtensionClasses
+{
+    /// <summary>
+    /// Times a long step and writes its duration into the log.
+    /// </summary>
+    public class NLogExecutionTimer
+    {
+        private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
+        private readonly Stopwatch _Stopwatch = Stopwatch.StartNew();
+        private readonly string _Name;
+        private double _LastSeconds;
+
+        public NLogExecutionTimer(string name)
+        {
+            _Name = name;
+        }
+
+        /// <summary>
+        /// When set, the duration is logged as an error-level entry as well.
+        /// </summary>
+        public bool AlwaysLogIfErrorFlagEnabled { get; set; }
+
+        public double GetSecondsFromStart()
+        {
+            _LastSeconds = _Stopwatch.Elapsed.TotalSeconds;
+            return _LastSeconds;
+        }
+
+        /// <summary>
+        /// Stops the timer and logs the step's duration.
+        /// </summary>
+        public void CloseUnclosedSQL_SpecialCaptureMetaData()
+        {
+            _Stopwatch.Stop();
+            string message = _Name + ": " + _Stopwatch.Elapsed.TotalSeconds.ToString("0.000") + " s";
+            if (AlwaysLogIfErrorFlagEnabled)
+                _Logger.Error(message);
+            else
+                _Logger.Info(message);
+        }
+    }
+}

@@ -1,0 +1,308 @@
+namespace MyVideoIndex.ViewModel
+{
+    #region Using Directives
+
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Data;
+
+    using CaldaZa;
+
+    using MyVideoIndex.AppRoot;
+    using MyVideoIndex.UtilityLibrary;
+    using MyVideoIndex.Views;
+
+    #endregion
+
+    /// <summary>
+    /// The documents list's start, its filter, order, export and import, and the screens it opens.
+    /// </summary>
+    public partial class List_Documents_ViewModel
+    {
+        #region Construction
+
+        /// <summary>
+        /// The documents list of the user's current catalogue, read through the context. Connect its view with
+        /// ViewModel_Base.SetView(viewModel, new List_Documents_View(), true) and show it with Shell_View.AddTab.
+        /// </summary>
+        public List_Documents_ViewModel(LMatrixEntities context)
+        {
+            Current = this;
+            Context = context;
+            Shell_ViewModel = Shell_ViewModel.Instance;
+            _UserEnvironmentSingleton = UserEnvironmentSingleton.CreateNewOrPullFromSingleton;
+            _UserEnvironmentSingleton.LoadCatalog(context);
+            _CurrentGUUserID = _UserEnvironmentSingleton.CurrentLUUser_GUUserID;
+            currentCatalogID = (Enums.CatalogID)_UserEnvironmentSingleton.CurrentCatalogFK;
+            DisplayName = TabHeader;
+
+            bool publisher = _UserEnvironmentSingleton.CurrentLUUser_LUUserRole != Enums.LUUserRole.Subscriber;
+            PropertyEditorButtonsAreVisibleYN = publisher;
+            PropertyEditorButtonsVisibility = publisher ? Visibility.Visible : Visibility.Collapsed;
+            TabHeaderVisible = true;
+
+            Filter_Documents_VM = new DocumentFiltering_UC_ViewModel(this, context);
+            CloudDocumentFilter_VM = new CloudDocumentFilter_UC_ViewModel(this, context);
+            DocumentFilter = Filter_Documents_VM.DocumentFilter;
+            DocumentFilter.FilterMode = string.IsNullOrWhiteSpace(DocumentFilter.DF_DocName) ? Enums.FilterMode.None : Enums.FilterMode.Name;
+            FilterActiveYN = DocumentBusiness.IsFilterSet(DocumentFilter);
+
+            MenuCommandsSection = new List_Documents_MenuCommands_View { DataContext = this };
+
+            DocumentBusiness.UpdateSortedDocumentsCollection(SortedDocuments, _CurrentGUUserID, currentCatalogID, _UserEnvironmentSingleton.CurrentCategoryID);
+            RefilterDocuments();
+            DisplayMarketingTextInPreView();
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// The documents list the main window shows (the last one created).
+        /// </summary>
+        internal static List_Documents_ViewModel Current { get; private set; }
+
+        /// <summary>
+        /// The cloud document filter of the list.
+        /// </summary>
+        public CloudDocumentFilter_UC_ViewModel CloudDocumentFilter_VM { get; private set; }
+
+        private Document _DocumentInformation;
+
+        /// <summary>
+        /// The document whose details the list shows.
+        /// </summary>
+        public Document DocumentInformation
+        {
+            get { return _DocumentInformation; }
+            set
+            {
+                if (_DocumentInformation != value)
+                {
+                    _DocumentInformation = value;
+                    RaisePropertyChanged("DocumentInformation");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The count of the documents the list shows (after the filter).
+        /// </summary>
+        public int Total
+        {
+            get { return CollectionViewSource.GetDefaultView(SortedDocuments).Cast<object>().Count(); }
+        }
+
+        /// <summary>
+        /// The marketing text the preview shows, "n / count".
+        /// </summary>
+        public string MarketingTextPosition
+        {
+            get { return MarketingTextCount == 0 ? string.Empty : (MarketingTextPointer + 1) + " / " + MarketingTextCount; }
+        }
+
+        #endregion
+
+        #region Filter
+
+        /// <summary>
+        /// Filters the list: by the typed name when the mode is Name (with the description and keywords when
+        /// docContentToo), and by every criterion of the filter block. Saves the filter when asked.
+        /// </summary>
+        private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
+        {
+            DocumentFilter.DF_DocName = inputFilter;
+            DocumentFilter.DF_DocContentToo = docContentToo;
+            DocumentFilter.FilterMode = string.IsNullOrWhiteSpace(inputFilter) ? Enums.FilterMode.None : filterMode;
+            FilterActiveYN = DocumentBusiness.IsFilterSet(DocumentFilter);
+
+            ICollectionView view = CollectionViewSource.GetDefaultView(SortedDocuments);
+            DocumentFilter filter = DocumentFilter;
+            view.Filter = item => DocumentBusiness.MatchesFilter((Document)item, filter);
+
+            bool anyShown = !view.IsEmpty;
+            _NoMatchingCatalog_Visibility = anyShown || SortedDocuments.Count == 0 ? Visibility.Collapsed : Visibility.Visible;
+            _MatchingCatalogList_Visibility = anyShown ? Visibility.Visible : Visibility.Collapsed;
+            RaisePropertyChanged("NoMatchingCatalog_Visibility");
+            RaisePropertyChanged("MatchingCatalogList_Visibility");
+            RaisePropertyChanged("Total");
+
+            if (saveFilterYN)
+                Filter_Documents_VM.SaveDocumentFilter();
+        }
+
+        /// <summary>
+        /// The filter block was closed: the list is filtered by what it holds.
+        /// </summary>
+        private void InvokeCloseDocumentFilterBlockView()
+        {
+            HideFilterBlock();
+            ApplyFilterChanges();
+        }
+
+        #endregion
+
+        #region Order
+
+        /// <summary>
+        /// Writes the order the list stands in (the order it is sorted by) into the documents' OrderNumber.
+        /// </summary>
+        private void SetFilterExpressionText()
+        {
+            int changed = DocumentBusiness.SaveDocumentOrder(Context, SortedDocuments);
+            ChangeStatusBarText(changed == 0 ? "The order is unchanged." : "The new order of " + changed + " document(s) is saved.", "#006400");
+        }
+
+        #endregion
+
+        #region Marketing texts
+
+        /// <summary>
+        /// Shows the marketing text the pointer stands on.
+        /// </summary>
+        private void DisplayMarketingTextInPreView()
+        {
+            if (MarketingTextCount == 0)
+            {
+                Marketing = null;
+            }
+            else
+            {
+                MarketingTextPointer = Math.Max(0, Math.Min(MarketingTextPointer, MarketingTextCount - 1));
+                Marketing = MarketingTexts[MarketingTextPointer];
+            }
+
+            RaisePropertyChanged("MarketingTextPointer");
+            RaisePropertyChanged("MarketingTextPosition");
+            RaisePropertyChanged("MarketingTextMoveFirstButtonEnabledYN");
+            RaisePropertyChanged("MarketingTextMoveLastButtonEnabledYN");
+        }
+
+        #endregion
+
+        #region Screens the list opens
+
+        /// <summary>
+        /// Opens the copy list for the document: its properties are edited, or copied over another document of the
+        /// catalogue, and its content duplicated.
+        /// </summary>
+        private void OpenPropertyDocumentCopyTo(Document document)
+        {
+            if (document == null)
+                return;
+
+            List_DocumentsForCopy_ViewModel viewModel = new List_DocumentsForCopy_ViewModel(Context, document, SortedDocuments.Where(d => d.DocumentID != document.DocumentID));
+            List_DocumentsForCopy_View view = new List_DocumentsForCopy_View(viewModel);
+            view.Owner = Application.Current == null ? null : Application.Current.MainWindow;
+            view.ShowDialog();
+            OnRefreshDocuments(null);
+        }
+
+        /// <summary>
+        /// Opens the document's points in the points editor, in a tab of the main window.
+        /// </summary>
+        internal static void OpenDocumentPointsEditor(Document document)
+        {
+            Shell_View shell = Shell_ViewModel.Instance.Shell_View;
+            if (document == null || shell == null)
+                return;
+
+            Edit_DocumentPoints_ViewModel viewModel = new Edit_DocumentPoints_ViewModel(shell, document, true);
+            ViewModel_Base.SetView(viewModel, new Edit_DocumentPoints_View(), true);
+            shell.AddTab(viewModel);
+        }
+
+        private void OpenShell_Failing_Services_Home_View()
+        {
+            OpenShell_List_PrivateCatalog_View();
+        }
+
+        private void OpenShell_List_PublicCatalog_View()
+        {
+            ShowCatalog(Enums.CatalogID.PublicCatalog);
+        }
+
+        private void OpenShell_List_PrivateCatalog_View()
+        {
+            ShowCatalog(Enums.CatalogID.PrivateCatalog);
+        }
+
+        private void OpenShell_DetailInformation_View()
+        {
+            DocumentInformation = SelectedDocument;
+        }
+
+        // Shows this list in the main window with the documents of the catalogue.
+        private void ShowCatalog(Enums.CatalogID catalogID)
+        {
+            if (currentCatalogID != catalogID)
+            {
+                currentCatalogID = catalogID;
+                _UserEnvironmentSingleton.CurrentCatalogFK = (int)catalogID;
+                OnRefreshDocuments(null);
+            }
+
+            Shell_View shell = Shell_ViewModel.Instance.Shell_View;
+            if (shell != null && OperationalSection != null)
+                shell.AddTab(this);
+        }
+
+        #endregion
+
+        #region Export and import
+
+        /// <summary>
+        /// Writes the document with its first-level videos into an encrypted catalogue file.
+        /// </summary>
+        internal string ExportDocumentToCatalogFile(Document document, string folder)
+        {
+            Guid documentID = document.DocumentID;
+            List<DocumentVideo_L01> videos = Context.DocumentVideo_L01s.Where(v => v.DocumentFID == documentID && !v.IsDeletedYN).ToList();
+
+            string fileName = string.Join("_", (document.DocName ?? "Document").Split(Path.GetInvalidFileNameChars())) + Constants.CatalogImportFileExtension;
+            string filePath = Path.Combine(folder, fileName);
+            PathUtility.EncryptTextToFile(CatalogFile.Write(document, videos), filePath);
+
+            Document stored = Context.Documents.Find(documentID);
+            if (stored != null)
+            {
+                stored.LastExportDateTime = DateTime.Now;
+                stored.LastExportServerFilePathName = filePath;
+                Context.SaveChanges();
+            }
+            return filePath;
+        }
+
+        /// <summary>
+        /// Reads the decrypted catalogue file into the database: the document is added, or its stored values are
+        /// replaced when it is already there. Its videos come back in Document.Videos.
+        /// </summary>
+        private Document LoadExportCatalogIntoContext(string catalogFilePath)
+        {
+            Document fromFile = CatalogFile.Read(PathUtility.GetCMVIFileContent(catalogFilePath));
+            List<DocumentVideo_L01> videos = fromFile.Videos;
+
+            Document document = Context.Documents.Find(fromFile.DocumentID);
+            if (document == null)
+            {
+                document = Context.Documents.Add(fromFile);
+            }
+            else
+            {
+                Context.Entry(document).CurrentValues.SetValues(fromFile);
+            }
+
+            document.IsDeletedYN = false;
+            Context.SaveChanges();
+            document.Videos = videos;
+            return document;
+        }
+
+        #endregion
+    }
+}

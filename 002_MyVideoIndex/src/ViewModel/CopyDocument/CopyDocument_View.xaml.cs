@@ -1,0 +1,30 @@
+using System.Windows;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.ViewModel;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// Edits a document's properties, or shows the document whose properties are copied over another; Save stores them.
+    /// </summary>
+    public partial class CopyDocument_View : Window
+    {
+        public CopyDocument_View()
+        {
+            InitializeComponent();
+            CategoryComboBox.ItemsSource = UserEnvironmentSingleton.CreateNewOrPullFromSingleton.Categories;
+            _viewModel = new CopyDocument_ViewModel();
+            ViewModel_Base.SetView(_viewModel, this, true);
+
+            // The copy list sets the documents after the dialog is made: its fields show them once it opens.
+            Loaded += (sender, e) => { DataContext = null; DataContext = _viewModel; };
+        }
+
+        public CopyDocument_ViewModel _viewModel { get; private set; }
+
+        private void SaveButton_Click(object sender, RoutedEventArgs e)
+        {
+            _viewModel.Save();
+        }
+    }
+}

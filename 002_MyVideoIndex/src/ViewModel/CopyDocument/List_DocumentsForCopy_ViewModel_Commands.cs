@@ -1,0 +1,82 @@
+using System.Collections.Generic;
+using System.Windows.Input;
+using CaldaZa;
+using Commands;
+using MyVideoIndex.AppRoot;
+using MyVideoIndex.UtilityLibrary;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel
+{
+    /// <summary>
+    /// The copy list of a document: edit its properties, copy them over another document of the catalogue or into a
+    /// new one, and duplicate its content into another document.
+    /// </summary>
+    public partial class List_DocumentsForCopy_ViewModel
+    {
+        private RelayCommand _EditSourceDocumentCommand;
+        private RelayCommand _OverwriteDocumentCommand;
+        private RelayCommand _CopyToNewDocumentCommand;
+        private RelayCommand _DuplicateContentCommand;
+
+        public List_DocumentsForCopy_ViewModel(LMatrixEntities context, Document sourceDocument, IEnumerable<Document> documents)
+        {
+            Context = context;
+            SourceDocument = sourceDocument;
+            TabHeader = "Copy " + sourceDocument.DocName;
+            DisplayName = TabHeader;
+            foreach (Document document in documents)
+                Documents.Add(document);
+        }
+
+        public LMatrixEntities Context { get; private set; }
+
+        /// <summary>
+        /// The document that is copied.
+        /// </summary>
+        public Document SourceDocument { get; private set; }
+
+        public ICommand EditSourceDocumentCommand
+        {
+            get { return _EditSourceDocumentCommand ?? (_EditSourceDocumentCommand = new RelayCommand(param => OpenDocument(SourceDocument))); }
+        }
+
+        /// <summary>
+        /// Copies the source's properties over the document given as the parameter (after the copy dialog).
+        /// </summary>
+        public ICommand OverwriteDocumentCommand
+        {
+            get { return _OverwriteDocumentCommand ?? (_OverwriteDocumentCommand = new RelayCommand(param => OpenDocumentForCopy((Document)param), param => param is Document)); }
+        }
+
+        /// <summary>
+        /// Adds a new document to the source's catalogue and copies the source's properties into it.
+        /// </summary>
+        public ICommand CopyToNewDocumentCommand
+        {
+            get { return _CopyToNewDocumentCommand ?? (_CopyToNewDocumentCommand = new RelayCommand(param => CopyToNewDocument())); }
+        }
+
+        /// <summary>
+        /// Duplicates the source's content into the document given as the parameter.
+        /// </summary>
+        public ICommand DuplicateContentCommand
+        {
+            get { return _DuplicateContentCommand ?? (_DuplicateContentCommand = new RelayCommand(param => DuplicateContent((Document)param), param => param is Document)); }
+        }
+
+        private void CopyToNewDocument()
+        {
+            Document newDocument = DocumentBusiness.AddNewDocumentToCatalog(SourceDocument.CatalogFK, SourceDocument.PublisherGUUserFID, App.WebsiteShortCode, LanguageTool.GetLUCultureInfo().Name);
+            Documents.Add(newDocument);
+            OpenDocumentForCopy(newDocument);
+        }
+
+        private void DuplicateContent(Document destinationDocument)
+        {
+            DuplicateDocument_View view = new DuplicateDocument_View(Context, SourceDocument, destinationDocument);
+            view.Owner = _view;
+            view.ShowDialog();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Collections.ObjectModel;
+using System.Windows;
+using CaldaZa;
+using MyVideoIndex.ViewModel;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// The documents whose points can be opened; the chosen one opens in the points editor, in a tab of the main window.
+    /// </summary>
+    public partial class List_DocumentPoints_View : Window
+    {
+        public List_DocumentPoints_View(ObservableCollection<Document> documents)
+        {
+            InitializeComponent();
+            Owner = Application.Current == null ? null : Application.Current.MainWindow;
+            DocumentsListBox.ItemsSource = documents;
+            if (documents.Count > 0)
+                DocumentsListBox.SelectedIndex = 0;
+        }
+
+        private void OpenButton_Click(object sender, RoutedEventArgs e)
+        {
+            Document document = DocumentsListBox.SelectedItem as Document;
+            if (document == null)
+                return;
+
+            Close();
+            List_Documents_ViewModel.OpenDocumentPointsEditor(document);
+        }
+    }
+}
