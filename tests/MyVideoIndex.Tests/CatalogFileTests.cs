@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CaldaZa;
+using MyVideoIndex.AppRoot;
+using Xunit;
+
+namespace MyVideoIndex.Tests
+{
+    // A document is exported into an encrypted catalogue file (.cmvi) and imported from one; a copy takes another
+    // document's properties.
+    public class CatalogFileTests
+    {
+        [Fact]
+        public void An_exported_document_with_its_videos_is_read_back_from_the_encrypted_file()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "MyVideoIndexTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                var document = new Document
+                {
+                    DocumentID = Guid.NewGuid(), DocName = "Cooking & <baking>", DocCategoryFID = 3, DocumentTypeFID = 1,
+                    ViewPriceCurrency = 12.5m, CreationDateTime = new DateTime(2021, 3, 4, 5, 6, 7), IsSelectedForExport = true
+                };
+                var video = new DocumentVideo_L01 { DocumentVideo_L01_ID = Guid.NewGuid(), OnlineVideoID = "abc123", VideoTitle = "Bread", MutedYN = true };
+
+                string file = Path.Combine(folder, "Cooking.cmvi");
+                PathUtility.EncryptTextToFile(CatalogFile.Write(document, new List<DocumentVideo_L01> { video }), file);
+                Assert.DoesNotContain("Cooking", File.ReadAllText(file));
+
+                string decrypted = PathUtility.DecryptFile2GivenDestinationFile(file, folder, Constants.CatalogImportFileExtension);
+                Assert.Equal("Cooking.xml", decrypted);
+                Document read = CatalogFile.Read(PathUtility.GetCMVIFileContent(Path.Combine(folder, decrypted)));
+
+                Assert.Equal(document.DocumentID, read.DocumentID);
+                Assert.Equal("Cooking & <baking>", read.DocName);
+                Assert.Equal(12.5m, read.ViewPriceCurrency);
+                Assert.Equal(document.CreationDateTime, read.CreationDateTime);
+                Assert.Null(read.DocDescription);
+                Assert.False(read.IsSelectedForExport);
+                Assert.Single(read.Videos);
+                Assert.Equal("abc123", read.Videos[0].OnlineVideoID);
+                Assert.True(read.Videos[0].MutedYN);
+                Assert.Equal(document.DocumentID, read.Videos[0].DocumentFID);
+            }
+            finally
+            {
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void Files_that_are_no_catalogue_are_refused()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "MyVideoIndexTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Directory.CreateDirectory(folder);
+                string text = Path.Combine(folder, "notes.txt");
+                File.WriteAllText(text, "hello");
+                Assert.Throws<InvalidDataException>(() => PathUtility.DecryptFile2GivenDestinationFile(text, folder, Constants.CatalogImportFileExtension));
+
+                string garbage = Path.Combine(folder, "garbage.cmvi");
+                File.WriteAllBytes(garbage, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 });
+                Assert.Throws<InvalidDataException>(() => PathUtility.DecryptFile2GivenDestinationFile(garbage, folder, Constants.CatalogImportFileExtension));
+
+                Assert.Throws<InvalidDataException>(() => CatalogFile.Read("not xml"));
+                Assert.Throws<InvalidDataException>(() => CatalogFile.Read("<OtherFile/>"));
+                Assert.Throws<InvalidDataException>(() => CatalogFile.Read("<MyVideoIndexCatalogue version=\"1\"><Document><DocName>x</DocName></Document></MyVideoIndexCatalogue>"));
+                Assert.Throws<InvalidDataException>(() => CatalogFile.Read("<MyVideoIndexCatalogue version=\"1\"><Document><DocumentID>" + Guid.NewGuid() + "</DocumentID><OrderNumber>many</OrderNumber></Document></MyVideoIndexCatalogue>"));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void A_copied_document_takes_the_properties_and_keeps_its_identity_and_place()
+        {
+            var source = new Document { DocumentID = Guid.NewGuid(), DocName = "Source", DocDescription = "Text", DocCategoryFID = 2, OrderNumber = 1, DocCodeID = "MVI-1" };
+            var destination = new Document { DocumentID = Guid.NewGuid(), DocName = "Old", OrderNumber = 7, DocCodeID = "MVI-7", CatalogFK = 1 };
+            Guid destinationID = destination.DocumentID;
+
+            Assert.Same(destination, source.CopyPropertiesTo(destination));
+            Assert.Equal("Source", destination.DocName);
+            Assert.Equal("Text", destination.DocDescription);
+            Assert.Equal(2, destination.DocCategoryFID);
+            Assert.Equal(destinationID, destination.DocumentID);
+            Assert.Equal(7, destination.OrderNumber);
+            Assert.Equal("MVI-7", destination.DocCodeID);
+            Assert.Equal(1, destination.CatalogFK);
+            Assert.Equal(source.DocumentID, destination.OriginalSourceDocumentID);
+            Assert.True(destination.IsChanged);
+        }
+    }
+}
