@@ -2,8 +2,6 @@ using System;
 using System.Data.Entity;
 using System.Linq;
 using BusinessLib;
-using MyVideoIndex.Models;
-using MyVideoIndex.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -20,10 +18,8 @@ namespace MyVideoIndex.Views
 
     using BusinessLib;
 
-    using MyVideoIndex.Models;
-    using MyVideoIndex.UtilityLibrary.WPF_Utilities;
-    using MyVideoIndex.ViewModels;
-
+        using MyVideoIndex.UtilityLibrary.WPF_Utilities;
+    
     using NLog;
     
     
@@ -245,10 +241,12 @@ namespace MyVideoIndex.Views
 
         public static void RemoveRichTextBoxNewLines(RichTextBox target)
         {
+            ColoredTextEdits.JoinParagraphs(target.Document);
         }
 
         public static void AddDoubleNewLinesAfterDot(RichTextBox target)
         {
+            ColoredTextEdits.BreakAfterSentences(target.Document);
         }
 
 

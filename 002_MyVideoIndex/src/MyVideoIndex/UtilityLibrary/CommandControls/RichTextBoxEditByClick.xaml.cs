@@ -12,28 +12,28 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     {
       get
       {
-        return null;
+        return removeNewLines;
       }
     }
     public static RoutedUICommand AddDoubleNewLinesAfterDot
     {
       get
       {
-        return null;
+        return addDoubleNewLinesAfterDot;
       }
     }
     public static RoutedUICommand IncreaseFontSizeBy3Notches
     {
       get
       {
-        return null;
+        return increaseFontSizeBy3Notches;
       }
     }
     public static RoutedUICommand DecreaseFontSizeBy3Notches
     {
       get
       {
-        return null;
+        return decreaseFontSizeBy3Notches;
       }
     }
     #endregion

@@ -14,5 +14,17 @@ namespace MyVideoIndex.Views
             InitializeComponent();
             DataContext = new CodeListAlfanumeric_Dialog_ViewModel(context, codeListAlfanumericFID);
         }
+
+        /// <summary>
+        /// The item the user chose (DialogResult true), or null.
+        /// </summary>
+        public CodeListItemsAlfanumeric SelectedItem { get; private set; }
+
+        private void ChooseButton_Click(object sender, RoutedEventArgs e)
+        {
+            SelectedItem = ItemsListView.SelectedItem as CodeListItemsAlfanumeric;
+            if (SelectedItem != null)
+                DialogResult = true;
+        }
     }
 }

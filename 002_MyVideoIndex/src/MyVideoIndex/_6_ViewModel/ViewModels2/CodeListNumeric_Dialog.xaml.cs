@@ -14,5 +14,17 @@ namespace MyVideoIndex.Views
             InitializeComponent();
             DataContext = new CodeListNumeric_Dialog_ViewModel(context, codeListNumericFID);
         }
+
+        /// <summary>
+        /// The item the user chose (DialogResult true), or null.
+        /// </summary>
+        public CodeListItemsNumeric SelectedItem { get; private set; }
+
+        private void ChooseButton_Click(object sender, RoutedEventArgs e)
+        {
+            SelectedItem = ItemsListView.SelectedItem as CodeListItemsNumeric;
+            if (SelectedItem != null)
+                DialogResult = true;
+        }
     }
 }
