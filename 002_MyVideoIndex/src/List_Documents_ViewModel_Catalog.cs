@@ -287,18 +287,19 @@ namespace MyVideoIndex.ViewModel
             Document fromFile = CatalogFile.Read(PathUtility.GetCMVIFileContent(catalogFilePath));
             List<DocumentVideo_L01> videos = fromFile.Videos;
 
-            Document document = Context.Documents.Find(fromFile.DocumentID);
+            fromFile.IsDeletedYN = false;
+            XMLExportImport.Document_Repository repository = new XMLExportImport.Document_Repository(Context);
+            Document document = repository.FindById(fromFile.DocumentID);
             if (document == null)
             {
                 document = Context.Documents.Add(fromFile);
+                Context.SaveChanges();
             }
             else
             {
-                Context.Entry(document).CurrentValues.SetValues(fromFile);
+                repository.SaveOne(fromFile);
             }
 
-            document.IsDeletedYN = false;
-            Context.SaveChanges();
             document.Videos = videos;
             return document;
         }

@@ -22,7 +22,7 @@ namespace XMLExportImport
 
         internal Document FindById(Guid id)
         {
-            return null;
+            return this.objContext.Documents.Find(id);
         }
 
         public Document_Repository(LMatrixEntities context, short? _currentUsersID, short? currentUsersGUnitID)
@@ -36,7 +36,7 @@ namespace XMLExportImport
         {
             this.objContext = context;
             
-            this.document = this.objContext.Documents.SqlQuery("SELECT * from tDocument WITH (NOLOCK) WHERE rDocument='" + documentID.ToString() + "'").First<Document>();
+            this.document = this.objContext.Documents.SqlQuery("SELECT * FROM [Document] WITH (NOLOCK) WHERE DocumentID = @p0", documentID).First<Document>();
         }
 
         public void SaveOne(Document document)
@@ -76,22 +76,22 @@ namespace XMLExportImport
             const string view = null;
             var types = DA.DocumentAccessCenter_DocumentType.TypesAvailableInCentralOrReceptionOfGUnit(this.CurrentUsersGUnitID ?? 0);
 
-            var raw = from d in objContext.Documents.Include("gContact")
+            var raw = from d in objContext.Documents.Include("Category").AsEnumerable()
                       where (d.rView == view
                             || (string.IsNullOrEmpty(view) && d.rView == null)
                             || (view == "Z1"
-                               && ((types & DocumentTypes.not_yet_validated) == d.DocumentType.ToFlags()
-                                  || (types & DocumentTypes.sent) == d.DocumentType.ToFlags())
+                               && ((types & DocumentTypes.not_yet_validated) == d.PublishStatusFID.ToFlags()
+                                  || (types & DocumentTypes.sent) == d.PublishStatusFID.ToFlags())
                                )
                             )
-                      orderby d.Title ascending
+                      orderby d.DocName ascending
                       select d;
 
             list = new ObservableCollection<Document>();
 
             foreach (Document documentItem in raw)
             {
-                objContext.Entry(documentItem).Reference(d => d.gContact).Load(); // zajistí naplnění reference na gContact, kterou SQL query jinak nenačetla                     
+                objContext.Entry(documentItem).Reference(d => d.Category).Load(); // zajistí naplnění reference na gContact, kterou SQL query jinak nenačetla                     
                 list.Add(documentItem);
             }
 
@@ -103,15 +103,15 @@ namespace XMLExportImport
             const string view = null;
             var types = DA.DocumentAccessCenter_DocumentType.TypesAvailableInCentralOrReceptionOfGUnit(this.CurrentUsersGUnitID ?? 0);
 
-            var raw = from d in objContext.Documents.Include("gContact")
+            var raw = from d in objContext.Documents.Include("Category").AsEnumerable()
                       where (d.rView == view
                             || (string.IsNullOrEmpty(view) && d.rView == null)
                             || (view == "Z1"
-                               && ((types & DocumentTypes.not_yet_validated) == d.DocumentType.ToFlags()
-                                  || (types & DocumentTypes.sent) == d.DocumentType.ToFlags())
+                               && ((types & DocumentTypes.not_yet_validated) == d.PublishStatusFID.ToFlags()
+                                  || (types & DocumentTypes.sent) == d.PublishStatusFID.ToFlags())
                                )
                             )
-                      orderby d.Title ascending
+                      orderby d.DocName ascending
                          select d;
 
             list = new ObservableCollection<Document>();
@@ -120,7 +120,7 @@ namespace XMLExportImport
             {
                 if (documentItem.DocumentID != sourceDocument.DocumentID)  // fix bugu u nonstop providne, kde zdroj=cíl - dalo se tím obejít - taky se muze list nastavit jako Read Only
                 {
-                    objContext.Entry(documentItem).Reference(d => d.gContact).Load(); // zajistí naplnění reference na gContact, která jinak se SQL query přímo nenačetla 
+                    objContext.Entry(documentItem).Reference(d => d.Category).Load(); // zajistí naplnění reference na gContact, která jinak se SQL query přímo nenačetla 
                     list.Add(documentItem);
                 }
             }

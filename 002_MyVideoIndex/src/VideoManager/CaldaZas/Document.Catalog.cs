@@ -25,5 +25,11 @@ namespace CaldaZa
         /// </summary>
         [NotMapped]
         public List<DocumentVideo_L01> Videos { get; set; }
+
+        /// <summary>
+        /// The named view the export repository lists the document under; null for a document of no special view (not stored)
+        /// </summary>
+        [NotMapped]
+        public string rView { get; set; }
     }
 }
