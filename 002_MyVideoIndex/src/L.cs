@@ -20,6 +20,9 @@ namespace DocumentEditor
 
         public ObservableCollection<DocumentParagraph_L03> GetParagraphs(DocumentHeader_L03 e)
         {
+            Paragraphs = new ObservableCollection<DocumentParagraph_L03>(
+                entities.DocumentParagraph_L03s.Where(p => p.DocumentFID == e.DocumentFID && p.DHL_01_FID == e.FirstLevelFid && p.DHL_02_FID == e.SecondLevelFid && p.DHL_03_FID == e.ThirdLevelId && !p.IsDeletedYN)
+                                               .OrderBy(p => p.OrderID).ThenBy(p => p.ParagraphID));
             return Paragraphs;
         }
 
@@ -35,7 +38,7 @@ namespace DocumentEditor
             DocumentHeader_L03 DestinationDocumentHeaderForLoop = DestDocument.DocumentHeader;
 
             IEnumerable<DocumentParagraph_L03> ParagraphsToCopy = from s in sourceEntities.DocumentParagraph_L03s
-                                                                 where s.DocumentHeader.Id == SourceDocumentHeaderForLoop.Id
+                                                                 where s.DocumentFID == SourceDocumentHeaderForLoop.DocumentFID && s.DHL_01_FID == SourceDocumentHeaderForLoop.FirstLevelFid && s.DHL_02_FID == SourceDocumentHeaderForLoop.SecondLevelFid && s.DHL_03_FID == SourceDocumentHeaderForLoop.ThirdLevelId && !s.IsDeletedYN
                                                                  select s;
 
             if (ParagraphsToCopy.Count() > 0)
@@ -83,22 +86,30 @@ namespace DocumentEditor
 
                     destParagraph.ResetAssociations();
 
-                    if (LMatrixEditorMainWindow.DocumentTypesWithParagraphAutomationMessages.Contains(DestDocument.DocumentTypeUserField_L03.Code))
+                    // The copy goes under the destination's header.
+                    destParagraph.DocumentFID = DestinationDocumentHeaderForLoop.DocumentFID;
+                    destParagraph.DHL_01_FID = DestinationDocumentHeaderForLoop.FirstLevelFid;
+                    destParagraph.DHL_02_FID = DestinationDocumentHeaderForLoop.SecondLevelFid;
+                    destParagraph.DHL_03_FID = DestinationDocumentHeaderForLoop.ThirdLevelId;
+                    entities.DocumentParagraph_L03s.Add(destParagraph);
+
+                    if (LMatrixEditorMainWindow.DocumentTypesWithParagraphAutomationMessages.Contains(DestDocument.DocCodeID))
                     {
-                        bool addAutomationForThisParagraph = (DestDocument.DocumentTypeUserField_L03.Code == "MAILING" &&
+                        bool addAutomationForThisParagraph = (DestDocument.DocCodeID == "MAILING" &&
                                                                             destParagraph.DocumentAttachmentDetail_L03 == null) ||
-                                                                           (DestDocument.DocumentTypeUserField_L03.Code == "EXHIBIT");
+                                                                           (DestDocument.DocCodeID == "EXHIBIT");
 
                         if (addAutomationForThisParagraph)
                         {
-                            if (DestDocument.DocumentTypeUserField_L03.Code == "MAILING")
+                            if (DestDocument.DocCodeID == "MAILING")
                                 destParagraph.Comment = "{AUTOMATION - CONSOLIDATED - MAILING?}";
-                            else if (DestDocument.DocumentTypeUserField_L03.Code == "EXHIBIT")
+                            else if (DestDocument.DocCodeID == "EXHIBIT")
                                 destParagraph.Comment = "{AUTOMATION - CONSOLIDATED - EXHIBIT?}";
                         }
                     }
                 }
 
+                entities.SaveChanges();
                 return true;
             }
 

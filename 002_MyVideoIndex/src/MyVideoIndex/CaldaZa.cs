@@ -13,7 +13,7 @@ using System.Reflection;
 
 namespace CaldaZa
 {
-public class DocumentParagraph_L03
+public partial class DocumentParagraph_L03
 {
 	public virtual Guid DocumentParagraph_L03_ID
 	{

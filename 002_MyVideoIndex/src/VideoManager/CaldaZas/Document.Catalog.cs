@@ -31,5 +31,11 @@ namespace CaldaZa
         /// </summary>
         [NotMapped]
         public string rView { get; set; }
+
+        /// <summary>
+        /// The level-3 header the paragraph editor works on in this document (set by the editor's caller; not stored)
+        /// </summary>
+        [NotMapped]
+        public DocumentHeader_L03 DocumentHeader { get; set; }
     }
 }

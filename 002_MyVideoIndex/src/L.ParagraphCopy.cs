@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using CaldaZa;
+using MyVideoIndex.AppRoot;
+
+namespace DocumentEditor
+{
+    /// <summary>
+    /// The paragraph editor's copy of a level-3 paragraph and the associations it resets on the copy.
+    /// </summary>
+    partial class ParagraphEditor
+    {
+        private static readonly List<DestinationRelationshipProperty> _DestinationRelationshipProperties = new List<DestinationRelationshipProperty>
+        {
+            new DestinationRelationshipProperty("DocumentHeader", "ResetAssociations"),
+            new DestinationRelationshipProperty("ButtonType_L03", "ResetAssociations"),
+            new DestinationRelationshipProperty("DocumentParagraphParent", "ResetAssociations"),
+            new DestinationRelationshipProperty("ConstituentApplication_L03", "ResetAssociations"),
+            new DestinationRelationshipProperty("DocumentParagraph1", "ResetAssociations"),
+            new DestinationRelationshipProperty("DocumentAttachmentDetail_L03", "ResetAssociations"),
+            new DestinationRelationshipProperty("ImportedLibraryMatch_L03", "ResetAssociations"),
+        };
+
+        /// <summary>
+        /// The associations of a copied paragraph and the method that resets each.
+        /// </summary>
+        private static IEnumerable<DestinationRelationshipProperty> DestinationRelationshipProperties
+        {
+            get { return _DestinationRelationshipProperties; }
+        }
+
+        /// <summary>
+        /// A new paragraph with the stored values of the paragraph (a new key, no associations).
+        /// </summary>
+        public static DocumentParagraph_L03 InsertContentParagraph(DocumentParagraph_L03 paragraph)
+        {
+            DocumentParagraph_L03 copy = EntityCopy.Clone(paragraph);
+            copy.DocumentParagraph_L03_ID = Guid.NewGuid();
+            copy.CreateDateTime = DateTime.Now;
+            copy.ModificiationDateTime = DateTime.Now;
+            return copy;
+        }
+    }
+
+    /// <summary>
+    /// An association of a copied paragraph: its property and the method of the associated object that resets it.
+    /// </summary>
+    class DestinationRelationshipProperty
+    {
+        public DestinationRelationshipProperty(string propertyName, string resetMethodName)
+        {
+            PropertyName = propertyName;
+            ResetMethodName = resetMethodName;
+        }
+
+        public string PropertyName { get; private set; }
+
+        public string ResetMethodName { get; private set; }
+    }
+
+    /// <summary>
+    /// Reads and writes entity properties by name.
+    /// </summary>
+    static class EntityFrameworkStuff
+    {
+        public static object GetPropertyValue(object entity, string propertyName)
+        {
+            PropertyInfo property = entity.GetType().GetProperty(propertyName);
+            return property == null ? null : property.GetValue(entity, null);
+        }
+
+        /// <summary>
+        /// Sets the property; returns null when it is set, else the reason it is not.
+        /// </summary>
+        public static object SetPropertyValue(Type valueType, object entity, string propertyName, object value)
+        {
+            PropertyInfo property = entity.GetType().GetProperty(propertyName);
+            if (property == null || !property.CanWrite)
+                return "No settable property " + propertyName;
+            if (value != null && !property.PropertyType.IsAssignableFrom(valueType))
+                return "A " + valueType.Name + " does not fit " + propertyName;
+
+            property.SetValue(entity, value, null);
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// The paragraph editor's settings.
+    /// </summary>
+    static class LMatrixEditorMainWindow
+    {
+        /// <summary>
+        /// The document codes whose copied paragraphs get an automation note.
+        /// </summary>
+        public static readonly List<string> DocumentTypesWithParagraphAutomationMessages = new List<string> { "MAILING", "EXHIBIT" };
+    }
+
+    static class AssociationExtensions
+    {
+        /// <summary>
+        /// Clears the reference associations of a copied entity (its properties that hold other objects), so that it is
+        /// stored on its own; nothing happens for no entity.
+        /// </summary>
+        public static void ResetAssociations(this object entity)
+        {
+            if (entity == null)
+                return;
+
+            foreach (PropertyInfo property in entity.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (property.CanWrite && property.GetIndexParameters().Length == 0 && !property.PropertyType.IsValueType
+                    && property.PropertyType != typeof(string) && property.PropertyType != typeof(byte[])
+                    && !typeof(System.Collections.IEnumerable).IsAssignableFrom(property.PropertyType))
+                {
+                    property.SetValue(entity, null, null);
+                }
+            }
+        }
+    }
+}
