@@ -279,6 +279,36 @@ namespace MyVideoIndex.ViewModel
         }
 
         /// <summary>
+        /// Imports a web document file (its XML) as a new document through the web document import; the list shows it
+        /// once the import is done.
+        /// </summary>
+        private void ImportWebDocumentFile(string fileName)
+        {
+            bool started;
+            try
+            {
+                started = XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
+                {
+                    if (e.Error != null)
+                        ChangeStatusBarText("The web document was not imported: " + e.Error.Message);
+                    else
+                    {
+                        ChangeStatusBarText("Imported: " + Path.GetFileName(fileName), "#006400");
+                        OnRefreshDocuments(null);
+                    }
+                });
+            }
+            catch (InvalidDataException ex)
+            {
+                ChangeStatusBarText(ex.Message);
+                return;
+            }
+
+            if (!started)
+                ChangeStatusBarText("Web documents cannot be imported in this build.");
+        }
+
+        /// <summary>
         /// Reads the decrypted catalogue file into the database: the document is added, or its stored values are
         /// replaced when it is already there. Its videos come back in Document.Videos.
         /// </summary>

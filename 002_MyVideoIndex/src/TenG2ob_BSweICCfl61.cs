@@ -414,6 +414,11 @@ namespace MyVideoIndex.ViewModel
 			fileDialog.Filter = Constants.CatalogImportFileExtensionDialog;
 			if(fileDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
+				if (string.Equals(Path.GetExtension(fileDialog.FileName), Constants.WebDocumentFileExtension, StringComparison.OrdinalIgnoreCase))
+				{
+					ImportWebDocumentFile(fileDialog.FileName);
+					return;
+				}
 				Task.Run(async()=>{
 		             if (await ImportCatalogFileAsync(fileDialog.FileName) > 0)
 		                 await RefreshSortedDocumentsAsync();

@@ -15,6 +15,11 @@ namespace MyVideoIndex.AppRoot
         /// </summary>
         public const string CatalogDecryptedFileExtension = ".xml";
 
-        public const string CatalogImportFileExtensionDialog = "MyVideoIndex catalogue files (*.cmvi)|*.cmvi";
+        public const string CatalogImportFileExtensionDialog = "MyVideoIndex catalogue files (*.cmvi)|*.cmvi|Web documents (*.xml)|*.xml";
+
+        /// <summary>
+        /// The extension of a web document file (its XML), imported through the web document import.
+        /// </summary>
+        public const string WebDocumentFileExtension = ".xml";
     }
 }

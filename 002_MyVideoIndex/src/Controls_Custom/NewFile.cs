@@ -83,6 +83,7 @@ namespace XMLExportImport
             #region Convert parameter into the given argument type of the backgroundworker
             // Konvertáljuk a könnyen használható argumentum típusvá, hogy be tudjuk tenni a dowork paramétereit ebbe az objektumba.
             GalreRen.GarteLixService.WebDocument webDocumentLocal = (GalreRen.GarteLixService.WebDocument)doWorkerEventArgs.Argument;
+            DroppedWebDocument = webDocumentLocal;
 
             CaldaZa.LMatrixEntities context = CreateDBMainEssentialUsageContext(CurrentlyUsedDB);
             #endregion
@@ -98,7 +99,7 @@ namespace XMLExportImport
 
                     if (context.IsReallyOpened())
                     {
-                        doWorkerEventArgs.Result = Execute_ImportDocumentFiles(context, garteLix.GetRegistryStoredRootPath(), CurrentlyUsedDB, CurrentGUUserID, webDocumentLocal.FileName); 
+                        doWorkerEventArgs.Result = NewDocument = Execute_ImportDocumentFiles(context, garteLix.GetRegistryStoredRootPath(), CurrentlyUsedDB, CurrentGUUserID, webDocumentLocal.WebDocArchiveFileName); 
                     }
                     else
                     {
@@ -129,6 +130,13 @@ namespace XMLExportImport
 
             #region ClientContextSetup
 
+            // The document is imported already (shared folder or managed file): no second one.
+            if (NewDocument != null)
+            {
+                doWorkerEventArgs.Result = NewDocument;
+                return;
+            }
+
             try
             {
                 #region Create a local database contexct for CaldaZa.LMatrixEntities
@@ -138,9 +146,9 @@ namespace XMLExportImport
                     // Insert into database a single row. Use the context, that is given for all methods in the metodc chain
                     NewDocument = context.Documents.Add(new CaldaZa.Document()
                     {
-                        DocName = "Import_Title_" + DroppedWebDocument.FileName,
+                        DocName = "Import_Title_" + DroppedWebDocument.WebDocArchiveFileName,
                         CreationDateTime = DateTime.Now,
-                        ReferenceDate = DateTime.Now,
+                        LastModificationDate = DateTime.Now,
                         DocumentID = Guid.NewGuid(),
                         PublisherGUUserFID = CurrentGUUserID
                     });
@@ -181,7 +189,7 @@ namespace XMLExportImport
                         }
                         else
                         {
-                            table.Attributes.Add(new GalreRen.GarteLixService.XDocumentModel.NodeAttribute(){ Key = GalreRen.GarteLixService.XDocumentModel.TABLE_GridID, Value = new Guid().ToString() + GalreRen.GarteLixService.XDocumentModel.underline + queryTableStartTimeInNanosecToBeComparedTo.ToString() }); // [Guid]
+                            table.Attributes.Add(new GalreRen.GarteLixService.XDocumentModel.NodeAttribute(){ Key = GalreRen.GarteLixService.XDocumentModel.TABLE_GridID, Value = Guid.NewGuid().ToString() + GalreRen.GarteLixService.XDocumentModel.underline + queryTableStartTimeInNanosecToBeComparedTo.ToString() }); // [Guid]
                         }
                     }
                     #endregion
@@ -260,7 +268,7 @@ namespace XMLExportImport
                     {
                         DocName = "Import_Minden_Project_XML_InformációkBÓL-" + FileDatabaseObject.Name.ToString(),
                         CreationDateTime = DateTime.Now,
-                        ReferenceDate = DateTime.Now,
+                        LastModificationDate = DateTime.Now,
                         DocumentID = Guid.NewGuid(),
                         PublisherGUUserFID = currentGUUserID
                     });
@@ -322,12 +330,12 @@ namespace XMLExportImport
                 #region Create new document in the database
                 CaldaZa.Document newDocument = context.Documents.Add(new CaldaZa.Document()
                 {
-                    DocName = "Import_Minden_Project_XML_InformációkBÓL-" + webDocument.OriginalPathAndFileName,
+                    DocName = "Import_Minden_Project_XML_InformációkBÓL-" + Path.Combine(webDocument.WebDocArchivePath ?? string.Empty, webDocument.WebDocArchiveFileName ?? string.Empty),
                     CreationDateTime = DateTime.Now,
-                    ReferenceDate = DateTime.Now,
+                    LastModificationDate = DateTime.Now,
                     DocumentID = Guid.NewGuid(),
                     PublisherGUUserFID = CurrentGUUserID,
-                    FullURLAddress = webDocument.OriginalPathAndFileName,
+                    LastExportServerFilePathName = Path.Combine(webDocument.WebDocArchivePath ?? string.Empty, webDocument.WebDocArchiveFileName ?? string.Empty),
                 });
 
                 if (context.SaveChanges() <= 0)
