@@ -76,6 +76,30 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
+        public void A_web_documents_tables_become_tables_of_the_imported_document()
+        {
+            Guid grid = Guid.NewGuid();
+            Guid external = Guid.NewGuid();
+            var model = GalreRen.GarteLixService.XDocumentModel.Parse(
+                "<WebDocument version=\"1.0.1\"><Table GridID=\"" + grid + "_637000\" Description=\"Prices\" ExternalFileGuid=\"" + external + "\" /><Paragraph /><Table /></WebDocument>");
+            Assert.Equal(XMLExportImport.enmExportEncodingScheme.XDocument_Version_1_0_1, XMLExportImport.FileTypeHelper.determineExportEncodingScheme(model, null));
+
+            var document = new Document { DocumentID = Guid.NewGuid(), PublisherGUUserFID = Guid.NewGuid() };
+            new GalreRen.GarteLixService.XDocumentModel.XmlDocumentUnTyped(model).PersistIntoLocalDatabase(null, document);
+
+            var tables = new List<Table>(document.Tables1);
+            Assert.Equal(2, tables.Count);
+            Assert.Equal(grid, tables[0].GridID);
+            Assert.Equal("Prices", tables[0].Description);
+            Assert.Equal(external, tables[0].PUB_GridID);
+            Assert.Equal(document.DocumentID, tables[1].DOC_GridID);
+            Assert.NotEqual(Guid.Empty, tables[1].GridID);
+
+            Assert.Throws<InvalidDataException>(() => GalreRen.GarteLixService.XDocumentModel.Parse("<unclosed>"));
+            Assert.Equal(XMLExportImport.enmExportEncodingScheme.Unknown, XMLExportImport.FileTypeHelper.determineExportEncodingScheme(GalreRen.GarteLixService.XDocumentModel.Parse("<WebDocument />"), null));
+        }
+
+        [Fact]
         public void A_copied_document_takes_the_properties_and_keeps_its_identity_and_place()
         {
             var source = new Document { DocumentID = Guid.NewGuid(), DocName = "Source", DocDescription = "Text", DocCategoryFID = 2, OrderNumber = 1, DocCodeID = "MVI-1" };
