@@ -1,0 +1,23 @@
+using System;
+
+namespace MyVideoIndex.ViewModel.Helpers
+{
+    public static class StringHelpers
+    {
+        /// <summary>
+        /// The address the text names: as written when it is absolute, else as a web address (http://); null for an
+        /// empty text or one that is no address.
+        /// </summary>
+        public static Uri GetUri(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return null;
+
+            Uri uri;
+            if (Uri.TryCreate(text, UriKind.Absolute, out uri) && (uri.IsFile || !string.IsNullOrEmpty(uri.Host)))
+                return uri;
+
+            return Uri.TryCreate("http://" + text, UriKind.Absolute, out uri) ? uri : null;
+        }
+    }
+}
