@@ -217,9 +217,12 @@ namespace MyVideoIndex.ViewModel
             shell.AddTab(viewModel);
         }
 
+        // The list's own tab is the home of the main window.
         private void OpenShell_Failing_Services_Home_View()
         {
-            OpenShell_List_PrivateCatalog_View();
+            Shell_View shell = Shell_ViewModel.Instance.Shell_View;
+            if (shell != null && OperationalSection != null)
+                shell.AddTab(this);
         }
 
         private void OpenShell_List_PublicCatalog_View()

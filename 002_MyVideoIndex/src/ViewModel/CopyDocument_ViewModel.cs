@@ -55,7 +55,7 @@ namespace MyVideoIndex.ViewModel
                 }
                 else
                 {
-                    Document documentfileback = new Document(SourceDocument.LastExportServerFilePathName);
+                    Document documentfileback = new Document(SourceDocument.LastExportServerFilePathName) { DocumentID = SourceDocument.DocumentID };
                     documentfileback.PopulateMyDocument();
                     if (SourceDocument.DocName != documentfileback.DocName && SourceDocument.DocDescription != documentfileback.DocDescription && SourceDocument.DocThumbnailFullPathAndName != documentfileback.DocThumbnailFullPathAndName) System.Windows.MessageBox.Show($@"{Constants.dataincorruption}");
                     if (SourceDocument.DocName != documentfileback.DocName) documentfileback.DocName = SourceDocument.DocName;
