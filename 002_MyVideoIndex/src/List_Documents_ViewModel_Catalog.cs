@@ -108,6 +108,11 @@ namespace MyVideoIndex.ViewModel
 
         #endregion
 
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
         #region Filter
 
         /// <summary>

@@ -65,6 +65,12 @@ namespace MyVideoIndex.ViewModel
             get { return _DuplicateContentCommand ?? (_DuplicateContentCommand = new RelayCommand(param => DuplicateContent((Document)param), param => param is Document)); }
         }
 
+        // Equal copy lists have equal tab headers (Equals).
+        public override int GetHashCode()
+        {
+            return TabHeader == null ? 0 : TabHeader.GetHashCode();
+        }
+
         private void CopyToNewDocument()
         {
             Document newDocument = DocumentBusiness.AddNewDocumentToCatalog(SourceDocument.CatalogFK, SourceDocument.PublisherGUUserFID, App.WebsiteShortCode, LanguageTool.GetLUCultureInfo().Name);
