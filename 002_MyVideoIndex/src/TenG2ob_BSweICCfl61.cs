@@ -677,7 +677,7 @@ namespace MyVideoIndex.ViewModel
 		
 		bool CanOpenDocumentPoints()
 		{
-			return true;
+			return SelectedDocument != null;
 		}
 		
 		public void OnOpenDocumentPoints(object param)
