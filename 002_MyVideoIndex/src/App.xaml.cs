@@ -106,10 +106,9 @@ namespace MyVideoIndex
         /// </summary>
         private void OpenDocumentsList(Shell_View shell)
         {
-            // The documents list (List_Documents_ViewModel, List_Documents_View) is not in the build yet. It opens here:
-            //     List_Documents_ViewModel documentsList = new List_Documents_ViewModel();
-            //     ViewModel_Base.SetView(documentsList, new List_Documents_View(), true);
-            //     shell.AddTab(documentsList);
+            List_Documents_ViewModel documentsList = new List_Documents_ViewModel(new CaldaZa.LMatrixEntities());
+            ViewModel_Base.SetView(documentsList, new List_Documents_View(), true);
+            shell.AddTab(documentsList);
         }
     }
 }

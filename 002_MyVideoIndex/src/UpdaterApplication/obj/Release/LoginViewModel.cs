@@ -152,7 +152,7 @@ namespace Authentication
                         MyVideoIndex.UtilityLibrary.SingletonDB.NewRemoteEFDatabaseID(str1);
                         if (item.AccountStatus == AccountStatus.AccountNotVerified)
                         {
-                            MyVideoIndex.Views.Shell_View shellView = ((App)System.Windows.Application.Current).ShellView;
+                            MyVideoIndex.Views.Shell_View shellView = ((MyVideoIndex.App)System.Windows.Application.Current).ShellView;
                             CountDownValidateEmail_Dialog countDownValidateEmailDialog = new CountDownValidateEmail_Dialog(item.CurrentLoginCounter, item.AccountVerificationID, item.AccountID);
                             countDownValidateEmailDialog.WindowStartupLocation = System.Windows.WindowStartupLocation.CenterOwner;
                             countDownValidateEmailDialog.Owner = shellView;
@@ -161,7 +161,7 @@ namespace Authentication
                         }
                         else if (item.AccountStatus != AccountStatus.AccountPaidUp)
                         {
-                            (new CountDown_Dialog(item.CurrentLoginCounter, ((App)System.Windows.Application.Current).ShellView)).ShowDialog();
+                            (new CountDown_Dialog(item.CurrentLoginCounter, ((MyVideoIndex.App)System.Windows.Application.Current).ShellView)).ShowDialog();
                         }
                         MyVideoIndex.ViewModel.Shell_ViewModel.MergeLocalAndRemotePoints(item.AccountStatus == AccountStatus.AccountPaidUp);
                         break;
