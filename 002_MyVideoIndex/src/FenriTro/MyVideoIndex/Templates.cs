@@ -38,7 +38,7 @@ namespace BackgroundTasks
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion
@@ -90,7 +90,7 @@ namespace ScanJobs
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion
@@ -148,7 +148,7 @@ namespace ConversionJobs
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion

@@ -1,4 +1,3 @@
-using BusinessLib.BusinessLayer;
 using System;
 using System.Linq;
 using System.Windows;
@@ -14,7 +13,6 @@ using System.Net.Mail;
 using System.Windows.Input;
 using System.Windows.Threading;
 using BusinessLib;
-using BusinessLib.Classes;
 using System.Windows.Markup;
 using System.Drawing.Imaging;
 
@@ -51,7 +49,7 @@ namespace  MyVideoIndex.ViewModel
         {
             try
             {
-                if (videoUrl == MyVideoIndex.Settings.FavoriteSeperator)
+                if (videoUrl == MyVideoIndex.Properties.Settings.FavoriteSeperator)
                 {
                     return true;
                 }
