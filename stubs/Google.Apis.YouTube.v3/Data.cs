@@ -6,6 +6,27 @@ namespace Google.Apis.YouTube.v3.Data
 {
     public class Video
     {
+        public string Id { get; set; }
+        public VideoSnippet Snippet { get; set; }
+        public VideoContentDetails ContentDetails { get; set; }
+        public VideoStatistics Statistics { get; set; }
+    }
+
+    public class VideoSnippet
+    {
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string ChannelId { get; set; }
+        public string ChannelTitle { get; set; }
+        public string PublishedAt { get; set; }
+        public IList<string> Tags { get; set; }
+        public ThumbnailDetails Thumbnails { get; set; }
+    }
+
+    public class VideoListResponse
+    {
+        public IList<Video> Items { get; set; }
+        public string NextPageToken { get; set; }
     }
 
     public class Playlist
@@ -18,7 +39,11 @@ namespace Google.Apis.YouTube.v3.Data
     public class PlaylistSnippet
     {
         public string ChannelId { get; set; }
+        public string ChannelTitle { get; set; }
         public string Title { get; set; }
+        public string Description { get; set; }
+        public string PublishedAt { get; set; }
+        public ThumbnailDetails Thumbnails { get; set; }
     }
 
     public class PlaylistListResponse
@@ -37,7 +62,9 @@ namespace Google.Apis.YouTube.v3.Data
 
     public class ResourceId
     {
+        public string Kind { get; set; }
         public string VideoId { get; set; }
+        public string PlaylistId { get; set; }
     }
 
     public class SearchListResponse
@@ -48,6 +75,7 @@ namespace Google.Apis.YouTube.v3.Data
 
     public class ThumbnailDetails
     {
+        [Newtonsoft.Json.JsonProperty("default")]
         public Thumbnail Default__ { get; set; }
         public Thumbnail Medium { get; set; }
         public Thumbnail High { get; set; }
@@ -56,14 +84,23 @@ namespace Google.Apis.YouTube.v3.Data
 
     public class Thumbnail
     {
+        public string Url { get; set; }
     }
 
     public class SearchResultSnippet
     {
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string ChannelId { get; set; }
+        public string ChannelTitle { get; set; }
+        public string PublishedAt { get; set; }
+        public ThumbnailDetails Thumbnails { get; set; }
     }
 
     public class VideoContentDetails
     {
+        /// <summary>The length of the video, as an ISO 8601 duration ("PT4M13S").</summary>
+        public string Duration { get; set; }
     }
 
     public class VideoFileDetails
@@ -84,10 +121,17 @@ namespace Google.Apis.YouTube.v3.Data
     public class PlaylistItemSnippet
     {
         public string PlaylistId { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public string ChannelTitle { get; set; }
+        public string PublishedAt { get; set; }
+        public ThumbnailDetails Thumbnails { get; set; }
+        public ResourceId ResourceId { get; set; }
     }
 
     public class PlaylistItemContentDetails
     {
+        public string VideoId { get; set; }
     }
 
     public class PlaylistItemListResponse

@@ -12,7 +12,8 @@ namespace Google.Apis.YouTube.v3
     /// <summary>
     /// The YouTube Data API service. It answers from a local catalogue instead of the server: a JSON file, named by the
     /// application setting YouTubeCatalogueFile, of the form { "playlistItems": [ { "snippet": { "playlistId": ... }, "contentDetails": { ... } } ],
-    /// "playlists": [ { "id": ..., "snippet": { "channelId": ..., "title": ... } } ], "searchResults": [ { "id": { "videoId": ... }, "relatedToVideoId": ... } ] }.
+    /// "playlists": [ { "id": ..., "snippet": { "channelId": ..., "title": ... } } ], "searchResults": [ { "id": { "videoId": ... }, "relatedToVideoId": ... } ],
+    /// "videos": [ { "id": ..., "snippet": { "title": ..., "channelId": ... }, "contentDetails": { "duration": ... }, "statistics": { "viewCount": ... } } ] }.
     /// </summary>
     public class YouTubeService : BaseClientService
     {
@@ -26,6 +27,7 @@ namespace Google.Apis.YouTube.v3
             PlaylistItems = new PlaylistItemsResource(this);
             Playlists = new PlaylistsResource(this);
             Search = new SearchResource(this);
+            Videos = new VideosResource(this);
         }
 
         public PlaylistItemsResource PlaylistItems { get; private set; }
@@ -33,6 +35,8 @@ namespace Google.Apis.YouTube.v3
         public PlaylistsResource Playlists { get; private set; }
 
         public SearchResource Search { get; private set; }
+
+        public VideosResource Videos { get; private set; }
 
         public override string Name
         {
@@ -80,6 +84,16 @@ namespace Google.Apis.YouTube.v3
         public IList<PlaylistItem> PlaylistItems { get; set; } = new List<PlaylistItem>();
         public IList<Playlist> Playlists { get; set; } = new List<Playlist>();
         public IList<SearchResult> SearchResults { get; set; } = new List<SearchResult>();
+        public IList<Video> Videos { get; set; } = new List<Video>();
+    }
+
+    internal static class IdList
+    {
+        /// <summary>The IDs of a comma-separated list, as the API's id parameters take them.</summary>
+        internal static string[] Split(string ids)
+        {
+            return (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
+        }
     }
 
     /// <summary>A request to the YouTube service, answered by Execute.</summary>
@@ -159,7 +173,7 @@ namespace Google.Apis.YouTube.v3
             _Service = service;
         }
 
-        /// <summary>Lists the playlists of a channel.</summary>
+        /// <summary>Lists the playlists of a channel, or the playlists Id names.</summary>
         public ListRequest List(string part)
         {
             return new ListRequest(_Service);
@@ -173,13 +187,16 @@ namespace Google.Apis.YouTube.v3
             }
 
             public string ChannelId { get; set; }
+            public string Id { get; set; }
             public long? MaxResults { get; set; }
             public string PageToken { get; set; }
 
             public override PlaylistListResponse Execute()
             {
+                string[] ids = IdList.Split(Id);
                 List<Playlist> matching = Service.Catalogue.Playlists
-                    .Where(p => ChannelId == null || (p.Snippet != null && p.Snippet.ChannelId == ChannelId)).ToList();
+                    .Where(p => ChannelId == null || (p.Snippet != null && p.Snippet.ChannelId == ChannelId))
+                    .Where(p => ids.Length == 0 || ids.Contains(p.Id)).ToList();
                 string nextPageToken;
                 List<Playlist> page = Page(matching, PageToken, MaxResults, out nextPageToken);
                 return new PlaylistListResponse { Items = page, NextPageToken = nextPageToken };
@@ -220,6 +237,55 @@ namespace Google.Apis.YouTube.v3
                 string nextPageToken;
                 List<SearchResult> page = Page(matching, PageToken, MaxResults, out nextPageToken);
                 return new SearchListResponse { Items = page, NextPageToken = nextPageToken };
+            }
+        }
+    }
+
+    public class VideosResource
+    {
+        private readonly YouTubeService _Service;
+
+        public VideosResource(YouTubeService service)
+        {
+            _Service = service;
+        }
+
+        /// <summary>Lists the videos Id names (comma-separated); part names the parts to return ("snippet", "contentDetails", "statistics").</summary>
+        public ListRequest List(string part)
+        {
+            return new ListRequest(_Service, part);
+        }
+
+        public class ListRequest : YouTubeBaseServiceRequest<VideoListResponse>
+        {
+            private readonly string _Part;
+
+            public ListRequest(YouTubeService service, string part)
+                : base(service)
+            {
+                _Part = part;
+            }
+
+            public string Id { get; set; }
+            public long? MaxResults { get; set; }
+            public string PageToken { get; set; }
+
+            public override VideoListResponse Execute()
+            {
+                string[] parts = (_Part ?? "").Split(',').Select(p => p.Trim()).ToArray();
+                string[] ids = IdList.Split(Id);
+                List<Video> matching = Service.Catalogue.Videos
+                    .Where(v => ids.Contains(v.Id))
+                    .Select(v => new Video
+                    {
+                        Id = v.Id,
+                        Snippet = parts.Contains("snippet") ? v.Snippet : null,
+                        ContentDetails = parts.Contains("contentDetails") ? v.ContentDetails : null,
+                        Statistics = parts.Contains("statistics") ? v.Statistics : null
+                    }).ToList();
+                string nextPageToken;
+                List<Video> page = Page(matching, PageToken, MaxResults, out nextPageToken);
+                return new VideoListResponse { Items = page, NextPageToken = nextPageToken };
             }
         }
     }

@@ -5,11 +5,9 @@ using System.Web;
 
 using NLog;
 
-using MyVideoIndex.ClientIntegration.IntegrationAPI;
 
 using MyVideoIndex.Model;
 using MyVideoIndex.UtilityLibrary.CommandControls;
-using MyVideoIndex.UtilityLibrary.CommandControls.CommandControls_Helpers;
 using MyVideoIndex.UtilityLibrary.Adorners;
 using MyVideoIndex.ViewModel;
 

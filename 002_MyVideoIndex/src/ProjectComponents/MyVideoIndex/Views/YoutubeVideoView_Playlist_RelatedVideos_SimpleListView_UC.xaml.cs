@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
-using MyVideoIndex.ViewModels;
 
 namespace MyVideoIndex.Views
 {

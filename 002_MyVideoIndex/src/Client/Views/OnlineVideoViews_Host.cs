@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls;
+using MyVideoIndex.ViewModel.ViewModels2;
+
+namespace MyVideoIndex.Views
+{
+    /// <summary>
+    /// Shows the online view its OnlineVideoViews_ViewModel asks for: the playlist view for ViewMode.Playlist (through the
+    /// views' template selector), else the video alone, with details or with all related items.
+    /// </summary>
+    public class OnlineVideoViews_Host : ContentControl
+    {
+        private static readonly Dictionary<OnlineVideoViewKind, Type> VideoViews = new Dictionary<OnlineVideoViewKind, Type>
+        {
+            { OnlineVideoViewKind.VideoOnly, typeof(YoutubeVideoView_VideoOnly_UC) },
+            { OnlineVideoViewKind.VideoWithDetails, typeof(YoutubeVideoView_VideoWithDetails_UC) },
+            { OnlineVideoViewKind.VideoWithAllRelatedItems, typeof(YoutubeVideoView_VideoWithAllRelatedItems_UC) },
+        };
+
+        private readonly VideoTemplates.ViewTemplateSelector _Selector = new VideoTemplates.ViewTemplateSelector
+        {
+            PlaylistDataTemplate = ViewTemplate(typeof(YoutubeVideoView_Playlist_UC))
+        };
+
+        private OnlineVideoViews_ViewModel _ViewModel;
+
+        public OnlineVideoViews_Host()
+        {
+            DataContextChanged += (sender, e) => Connect(e.NewValue as OnlineVideoViews_ViewModel);
+        }
+
+        private static DataTemplate ViewTemplate(Type viewType)
+        {
+            DataTemplate template = new DataTemplate { VisualTree = new FrameworkElementFactory(viewType) };
+            template.Seal();
+            return template;
+        }
+
+        private void Connect(OnlineVideoViews_ViewModel viewModel)
+        {
+            if (_ViewModel != null) _ViewModel.PropertyChanged -= ViewModel_PropertyChanged;
+            _ViewModel = viewModel;
+            if (_ViewModel != null) _ViewModel.PropertyChanged += ViewModel_PropertyChanged;
+            SelectView();
+        }
+
+        private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "ViewKind") SelectView();
+        }
+
+        private void SelectView()
+        {
+            if (_ViewModel == null)
+            {
+                Content = null;
+                return;
+            }
+
+            Type videoView;
+            if (VideoViews.TryGetValue(_ViewModel.ViewKind, out videoView))
+                _Selector.ViewDataTemplate = ViewTemplate(videoView);
+            ContentTemplate = _Selector.SelectTemplate(_ViewModel.CurrentViewMode, this);
+            Content = _ViewModel;
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System.Windows.Input;
+using MyVideoIndex.UtilityLibrary.Base;
+using MyVideoIndex.ViewModel.ViewModels2;
+
+namespace MyVideoIndex.ViewModel
+{
+    //******************************************************************************
+    // The online views of the points editor: the video (or playlist) kept on the selected paragraph box.
+    //******************************************************************************
+
+    public partial class Edit_DocumentPoints_ViewModel
+    {
+        private OnlineVideoViews_ViewModel _OnlineVideoViews;
+
+        /// <summary>
+        /// The online video views of the selected paragraph box's video.
+        /// </summary>
+        public OnlineVideoViews_ViewModel OnlineVideoViews
+        {
+            get { return _OnlineVideoViews ?? (_OnlineVideoViews = new OnlineVideoViews_ViewModel()); }
+        }
+
+        private ICommand showOnlineVideoOfSelectedParagraphCommand;
+
+        /// <summary>
+        /// Shows the online video of the selected paragraph box in the view the box was set to (video only, with the
+        /// video's data, with its related items), or the box's playlist when it keeps a playlist only.
+        /// </summary>
+        public ICommand ShowOnlineVideoOfSelectedParagraphCommand
+        {
+            get
+            {
+                return showOnlineVideoOfSelectedParagraphCommand ?? (showOnlineVideoOfSelectedParagraphCommand = new Commands.RelayCommand(
+                    param => ShowOnlineVideoOfSelectedParagraph(),
+                    param => SelectedOnlineVideoBox != null));
+            }
+        }
+
+        /// <summary>
+        /// The selected paragraph box when it keeps an online video or playlist.
+        /// </summary>
+        private DP_Lnn_Box_ObservableObject_Base SelectedOnlineVideoBox
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+                DP_Lnn_Box_ObservableObject_Base box = selected == null ? null : selected.IDP_Lnn_Box_Selected as DP_Lnn_Box_ObservableObject_Base;
+                if (box == null || box.DV_Lnn_Item == null) return null;
+
+                return string.IsNullOrEmpty(box.DV_Lnn_Item.OnlineVideoID) && string.IsNullOrEmpty(box.DV_Lnn_Item.OnlineVideoPlaylistID) ? null : box;
+            }
+        }
+
+        public void ShowOnlineVideoOfSelectedParagraph()
+        {
+            DP_Lnn_Box_ObservableObject_Base box = SelectedOnlineVideoBox;
+            if (box == null) return;
+
+            OnlineVideoViewKind viewKind = string.IsNullOrEmpty(box.DV_Lnn_Item.OnlineVideoID) ? OnlineVideoViewKind.Playlist
+                : box.PlayVideoView_VideoRelatedPlaylistViewActiveYN ? OnlineVideoViewKind.VideoWithAllRelatedItems
+                : box.PlayVideoEntryDataViewActiveYN ? OnlineVideoViewKind.VideoWithDetails
+                : OnlineVideoViewKind.VideoOnly;
+            OnlineVideoViews.Show(box.DV_Lnn_Item.OnlineVideoID, box.DV_Lnn_Item.OnlineVideoPlaylistID, viewKind);
+        }
+    }
+}

@@ -1,0 +1,97 @@
+namespace MyVideoIndex.UtilityLibrary.CommandControls
+{
+    using System;
+    using System.IO;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// The state of the video players: the video last shown and the sound settings. It is kept on disk in
+    /// %LOCALAPPDATA%\MyVideoIndex\PlayerState.xml.
+    /// </summary>
+    public static class StateManagerServices
+    {
+        private static readonly object StateLock = new object();
+
+        public static PlayerState Current { get; private set; } = new PlayerState();
+
+        public static string StateFilePathName { get; set; } =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "PlayerState.xml");
+
+        /// <summary>
+        /// Takes the state kept on disk, when there is one, and writes the state back, so that the file holds it.
+        /// </summary>
+        public static void SyncStateManager()
+        {
+            lock (StateLock)
+            {
+                if (File.Exists(StateFilePathName))
+                {
+                    try
+                    {
+                        using (FileStream stream = File.OpenRead(StateFilePathName))
+                            Current = (PlayerState)new XmlSerializer(typeof(PlayerState)).Deserialize(stream) ?? new PlayerState();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // A state file that does not read is written anew.
+                    }
+                }
+                Write();
+            }
+        }
+
+        public static void SaveState()
+        {
+            lock (StateLock)
+                Write();
+        }
+
+        private static void Write()
+        {
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(StateFilePathName));
+                using (FileStream stream = File.Create(StateFilePathName))
+                    new XmlSerializer(typeof(PlayerState)).Serialize(stream, Current);
+            }
+            catch (IOException)
+            {
+                // The state is kept in memory while the file can't be written.
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+        }
+    }
+
+    public class PlayerState
+    {
+        public string LastVideoID { get; set; }
+
+        public bool IsMute { get; set; }
+
+        public int Volume { get; set; } = 100;
+    }
+
+    /// <summary>
+    /// The VLC player instance the program's video players share.
+    /// </summary>
+    public static class CoreServices
+    {
+        private static readonly Lazy<Implementation.MediaPlayer> SharedPlayer = new Lazy<Implementation.MediaPlayer>(() => new Implementation.MediaPlayer());
+
+        public static Implementation.MediaPlayer Player
+        {
+            get { return SharedPlayer.Value; }
+        }
+
+        /// <summary>
+        /// Loads the VLC instance once.
+        /// </summary>
+        public static void LoadVLC()
+        {
+            Implementation.MediaPlayer player = SharedPlayer.Value;
+            player.Audio.IsMute = StateManagerServices.Current.IsMute;
+        }
+    }
+}
