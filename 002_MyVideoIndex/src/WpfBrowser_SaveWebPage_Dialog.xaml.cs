@@ -17,15 +17,15 @@ namespace MyVideoIndex.Views
 
 
             SaveButton.Click += new RoutedEventHandler(DialogButtonAccpet_Click);
-            UpButton.TouchDown += new EventHandler<TouchEventArgs>(DialogButtonAccpet_TouchDown);
+            SaveButton.TouchDown += new EventHandler<TouchEventArgs>(DialogButtonAccpet_TouchDown);
 
 
 
             DownButton.Click += new RoutedEventHandler(DialogButtonClose_Click);
-            BrowseButton.TouchDown += new EventHandler<TouchEventArgs>(DialogButtonClose_TouchDown);
+            DownButton.TouchDown += new EventHandler<TouchEventArgs>(DialogButtonClose_TouchDown);
 
             OpenButton.Click += new RoutedEventHandler(optionCompleteWebPage_Click);
-            CloseButton.TouchDown += new EventHandler<TouchEventArgs>(optionCompleteWebPage_TouchDown);
+            OpenButton.TouchDown += new EventHandler<TouchEventArgs>(optionCompleteWebPage_TouchDown);
 
 
             CancelButton.Click += new RoutedEventHandler(optionTextOnly_Click);
@@ -74,7 +74,7 @@ namespace MyVideoIndex.Views
             else
                 return;
 
-            this.Close();
+            this.DialogResult = true;
         }
         void DialogButtonClose_TouchDown(object sender, TouchEventArgs e)
         {
@@ -85,7 +85,7 @@ namespace MyVideoIndex.Views
             else
                 return;
 
-            this.Close();
+            this.DialogResult = true;
         }
 
         void optionCompleteWebPage_Click(object sender, RoutedEventArgs e)

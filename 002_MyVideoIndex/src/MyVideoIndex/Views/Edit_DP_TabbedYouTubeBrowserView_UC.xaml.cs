@@ -41,10 +41,12 @@ namespace MyVideoIndex.Views
 
         public void OpenInCurrentTab(ViewModel.ViewModels2.IDH_Lnn_TreeViewItem_ViewModel iDH_Lnn_TreeViewItem_ViewModel, Uri url, bool isSource = false)
         {
+            OpenAddress(url, false, isSource);
         }
 
         public void OpenInNewTab(Uri url, bool isSource = false)
         {
+            OpenAddress(url, true, isSource);
         }
 
         public void OpenURL(IntPtr nativeView)
@@ -366,7 +368,7 @@ namespace MyVideoIndex.Views
 
         private static object CoerceRestart(object target, object baseValue)
         {
-            return null;
+            return baseValue;
         }
 
         #region Connection properites
@@ -387,6 +389,7 @@ namespace MyVideoIndex.Views
 
         void View_Loaded(object sender, RoutedEventArgs args)
         {
+            ConnectToPointsEditor();
         }
 
         void InitializeTabsAndCommands()
@@ -470,11 +473,12 @@ namespace MyVideoIndex.Views
 
         void NewTab_Executed(object sender, ExecutedRoutedEventArgs args)
         {
+            OpenInNewTab(args.Parameter as Uri ?? new Uri("about:blank"));
         }
 
         void UncheckItem_Executed(object sender, ExecutedRoutedEventArgs args)
         {
-            ((ViewModel.ViewModels2.IDH_Lnn_TreeViewItem_ViewModel)args.Parameter).IsChecked = false;
+            ((ViewModel.ViewModels2.IDH_Lnn_TreeViewItem_ViewModel)args.Parameter).IsSelectedForDelete = false;
         }
 
         void SelectActiveFolder_Executed(object sender, ExecutedRoutedEventArgs args)
@@ -490,6 +494,7 @@ namespace MyVideoIndex.Views
 
         void AddLinkToTempWebHistory_Executed(object sender, ExecutedRoutedEventArgs args)
         {
+            AddSelectedPageToTempWebHistory();
         }
                 
         void OnViewPropertyChanged(object sender, DependencyPropertyChangedEventArgs args)
@@ -511,9 +516,9 @@ namespace MyVideoIndex.Views
 
         void AddressBox_Submitted(object sender, EventArgs args)
         {
-            if (UpdateURL.CanExecute(System.Windows.Input.Keyboard.FocusedElement, Application.Current.MainWindow))
+            if (UpdateURL.CanExecute(AddressUri(sender), this))
             {
-                UpdateURL.Execute(System.Windows.Input.Keyboard.FocusedElement, Application.Current.MainWindow);
+                UpdateURL.Execute(AddressUri(sender), this);
             }
         }
 
@@ -703,10 +708,12 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageOnCurrentItem(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.CurrentItem);
         }
 
         private static void SaveWebPage(object param, ViewModel.ViewModels2.SaveWebPageAsEnum saveAs)
         {
+            SavePageOfTab(param, saveAs);
         }
 
         #endregion SaveWebPageOnCurrentItemCommand
@@ -734,6 +741,7 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageAsSubLevelItem(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.SubLevelItem);
         }
 
         #endregion SaveWebPageAsSubLevelItemCommand
@@ -761,6 +769,7 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageBeforeCurrentItem(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.BeforeCurrentItem);
         }
 
         #endregion SaveWebPageBeforeCurrentItemCommand
@@ -788,6 +797,7 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageAfterCurrentItem(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.AfterCurrentItem);
         }
 
         #endregion SaveWebPageAfterCurrentItemCommand
@@ -815,6 +825,7 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageFirstItemOnCurrentLevel(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.FirstItemOnCurrentLevel);
         }
 
         #endregion SaveWebPageFirstItemOnCurrentLevelCommand
@@ -842,6 +853,7 @@ namespace MyVideoIndex.Views
 
         public static void OnSaveWebPageLastItemOnCurrentLevel(object param)
         {
+            SaveWebPage(param, ViewModel.ViewModels2.SaveWebPageAsEnum.LastItemOnCurrentLevel);
         }
 
         #endregion SaveWebPageLastItemOnCurrentLevelCommand
@@ -869,6 +881,7 @@ namespace MyVideoIndex.Views
 
         public static void OnBrowseBack(object param)
         {
+            RunScript(param, "history.back()");
         }
 
         #endregion BrowseBackCommand
@@ -896,6 +909,7 @@ namespace MyVideoIndex.Views
 
         public static void OnBrowseForward(object param)
         {
+            RunScript(param, "history.forward()");
         }
 
         #endregion BrowseForwardCommand
@@ -923,6 +937,8 @@ namespace MyVideoIndex.Views
 
         public static void OnBrowserRefresh(object param)
         {
+            TabView_YouTube tab = TabOf(param) as TabView_YouTube;
+            if (tab != null) tab.Refresh();
         }
 
         #endregion BrowserRefreshCommand
@@ -950,6 +966,8 @@ namespace MyVideoIndex.Views
 
         public static void OnOpenUrlInDefultBrowser(object param)
         {
+            TabView tab = TabOf(param);
+            if (tab != null && tab.Address != null) System.Diagnostics.Process.Start(tab.Address.AbsoluteUri);
         }
 
         #endregion OpenUrlInDefultBrowserCommand
@@ -1064,10 +1082,15 @@ namespace MyVideoIndex.Views
 
         private void SetDownloadsVisible(object value)
         {
+            SetValue(DownloadsVisiblePropertyKey, value);
         }
 
         private bool SetSelectedView(object value)
         {
+            TabView_YouTube previous = SelectedView;
+            SetValue(SelectedViewPropertyKey, value);
+            if (previous != null && previous != value) previous.IsActive = false;
+            if (value is TabView_YouTube) ((TabView_YouTube)value).IsActive = true;
             return true;
         }
     }

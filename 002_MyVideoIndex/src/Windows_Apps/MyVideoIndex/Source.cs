@@ -26,7 +26,7 @@ namespace TabbedWPFBrowser
 
         private const string GetFaviconUrlJavascript = @"(function(){ links = document.getElementsByTagName('link'); wHref = window.location.protocol + '//' + window.location.hostname + '/favicon.ico'; for(i=0; i<links.length; i++){s=links[i].rel; if(s.indexOf('icon') != -1){ wHref = links[i].href }; }; return wHref; })();";
 
-        private Edit_DP_TabbedCefBrowserView_UC mParentUserControl;
+        private Edit_DP_TabbedYouTubeBrowserView_UC mParentUserControl;
         bool isBeingDragged;
         bool mIsBusy;
         bool mToggleWatchedValue;
@@ -127,7 +127,7 @@ namespace TabbedWPFBrowser
 
         #region Bindable Properties
 
-        public Edit_DP_TabbedCefBrowserView_UC ParentUserControl
+        public Edit_DP_TabbedYouTubeBrowserView_UC ParentUserControl
         {
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get

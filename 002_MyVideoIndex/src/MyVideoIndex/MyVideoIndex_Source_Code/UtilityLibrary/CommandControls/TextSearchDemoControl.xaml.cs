@@ -1,10 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using MyVideoIndex.UtilityLibrary.UsefulMethodsGeneral;
 using MyVideoIndex.ViewModel.ViewModels2;
-using MyVideoIndex.Models;
-using MyVideoIndex.WPF_UserControlView.MainPlayer;
 using MyVideoIndex.WPF_UserControlView.SearchFunctionality;
 
 namespace MyVideoIndex.UtilityLibrary.CommandControls
@@ -23,10 +20,21 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
 		private void SearchTextBox_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (e.Key == Key.Enter) FindText();
 		}
 
 		private void SearchButton_Click(object sender, RoutedEventArgs e)
 		{
+			FindText();
+		}
+
+		/// <summary>
+		/// Asks the view the control stands in (the tabbed browser) to find the text in its page.
+		/// </summary>
+		private void FindText()
+		{
+			if (!string.IsNullOrEmpty(searchTextBox.Text) && ApplicationCommands.Find.CanExecute(searchTextBox.Text, this))
+				ApplicationCommands.Find.Execute(searchTextBox.Text, this);
 		}
 	}
 }

@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using MyVideoIndex.ViewModel.ViewModels2;
+
+namespace MyVideoIndex.ViewModel
+{
+    //******************************************************************************
+    // Saving the page of the tabbed YouTube browser into the outline.
+    //******************************************************************************
+
+    public partial class Edit_DocumentPoints_ViewModel
+    {
+        /// <summary>
+        /// Takes the page of a tab of the tabbed browser as the page to save, and says whether it may be saved at
+        /// that place: the document must be open for editing, and a sub-level item needs a level below the header's.
+        /// </summary>
+        public bool PrepareTabbedWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, string url, SaveWebPageAsEnum saveAs)
+        {
+            WebPageToSave = url;
+
+            TreeViewItem_ViewModel item = ti as TreeViewItem_ViewModel;
+            if (item == null || string.IsNullOrEmpty(url) || !EditableDocumentYN) return false;
+
+            return saveAs != SaveWebPageAsEnum.SubLevelItem || item.Level < 6;
+        }
+
+        /// <summary>
+        /// Keeps a saved page's text in the paragraph of the item that holds the page: the item itself, or the new
+        /// item (beside or below it) that the page was saved as.
+        /// </summary>
+        public void KeepWebPageText(IDH_Lnn_TreeViewItem_ViewModel ti, string url, SaveWebPageAsEnum saveAs, string text)
+        {
+            if (string.IsNullOrEmpty(text)) return;
+
+            IEnumerable<TreeViewItem_ViewModel> candidates = saveAs == SaveWebPageAsEnum.CurrentItem ? new[] { (TreeViewItem_ViewModel)ti }
+                : saveAs == SaveWebPageAsEnum.SubLevelItem ? (IEnumerable<TreeViewItem_ViewModel>)ti.Child_Items
+                : ti.Parent != null ? ti.Parent.Child_Items
+                : DH_L01_Items.Cast<TreeViewItem_ViewModel>();
+
+            IDH_Lnn_TreeViewItem_ViewModel target = (candidates ?? Enumerable.Empty<TreeViewItem_ViewModel>())
+                .OfType<IDH_Lnn_TreeViewItem_ViewModel>()
+                .LastOrDefault(i => i.IDP_Lnn_Box_Selected != null && i.IDP_Lnn_Box_Selected.WebsiteURL == url
+                    && (saveAs == SaveWebPageAsEnum.CurrentItem || i.DocHeaderText == url));
+            if (target == null) return;
+
+            target.IDP_Lnn_Box_Selected.RDParagraph01 = text;
+            target.Save_DP_Lnn();
+        }
+    }
+}

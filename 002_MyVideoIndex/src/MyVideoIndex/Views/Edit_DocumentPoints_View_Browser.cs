@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using MyVideoIndex.DataLayer.DataBaseMaster;
+using MyVideoIndex.ViewModel.ViewModels2;
+using TabbedWPFBrowser;
+
+namespace MyVideoIndex.Views
+{
+    //******************************************************************************
+    // What the browser panels read from the points editor's view: the selected header and its neighbours,
+    // the tab that shows the selected header's web page, and the folders saved pages go into.
+    //******************************************************************************
+
+    public partial class Edit_DocumentPoints_View
+    {
+        private BrowserParts _BrowserParts;
+
+        /// <summary>
+        /// The header item selected in the outline.
+        /// </summary>
+        public IDH_Lnn_TreeViewItem_ViewModel SelectedCurrentItem
+        {
+            get { return DH_L01_TreeView.SelectedItem as IDH_Lnn_TreeViewItem_ViewModel; }
+        }
+
+        /// <summary>
+        /// The item below the selected one; setting it selects it.
+        /// </summary>
+        public IDH_Lnn_TreeViewItem_ViewModel SelectedNextSiblingOfCurrentItem
+        {
+            get
+            {
+                TreeViewItem_ViewModel current = SelectedCurrentItem as TreeViewItem_ViewModel;
+                return current == null ? null : current.Next as IDH_Lnn_TreeViewItem_ViewModel;
+            }
+            set { Select(value); }
+        }
+
+        /// <summary>
+        /// The first item under the selected one; setting it selects it.
+        /// </summary>
+        public IDH_Lnn_TreeViewItem_ViewModel SelectedFirstChildOfCurrentItem
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel current = SelectedCurrentItem;
+                return current == null || current.Child_Items == null || current.Child_Items.Count == 0
+                    ? null : current.Child_Items[0] as IDH_Lnn_TreeViewItem_ViewModel;
+            }
+            set { Select(value); }
+        }
+
+        private static void Select(IDH_Lnn_TreeViewItem_ViewModel item)
+        {
+            if (item == null) return;
+            if (item.Parent != null) item.Parent.IsExpanded = true;
+            item.IsSelected = true;
+        }
+
+        /// <summary>
+        /// The browser parts of the view.
+        /// </summary>
+        public BrowserParts DP_V
+        {
+            get { return _BrowserParts ?? (_BrowserParts = new BrowserParts(this)); }
+        }
+
+        public class BrowserParts
+        {
+            internal BrowserParts(Edit_DocumentPoints_View view)
+            {
+                D_F = new BrowserFrame(view);
+            }
+
+            /// <summary>
+            /// The frame of the tabbed browser.
+            /// </summary>
+            public BrowserFrame D_F { get; private set; }
+        }
+
+        public class BrowserFrame
+        {
+            private readonly Edit_DocumentPoints_View _View;
+            private TabView_YouTube _LUd;
+
+            internal BrowserFrame(Edit_DocumentPoints_View view)
+            {
+                _View = view;
+            }
+
+            /// <summary>
+            /// The tabbed browser's first tab: it opens on the web page of the selected header's paragraph.
+            /// </summary>
+            public TabView_YouTube LUd
+            {
+                get
+                {
+                    if (_LUd == null)
+                    {
+                        IDH_Lnn_TreeViewItem_ViewModel current = _View.SelectedCurrentItem;
+                        string webPage = current == null || current.IDP_Lnn_Box_Selected == null ? null : current.IDP_Lnn_Box_Selected.WebsiteURL;
+                        Uri address;
+                        _LUd = new TabView_YouTube(null, Uri.TryCreate(webPage, UriKind.Absolute, out address) ? address : null);
+                    }
+                    return _LUd;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The folders saved web pages can go into, one list a level (index 0: level 1).
+        /// </summary>
+        public List<DefaultFolderJoinList> ListOf_DFJ { get; } = new List<DefaultFolderJoinList>
+        {
+            new DefaultFolderJoinList(), new DefaultFolderJoinList(), new DefaultFolderJoinList(),
+            new DefaultFolderJoinList(), new DefaultFolderJoinList(), new DefaultFolderJoinList()
+        };
+
+        public class DefaultFolderJoinList
+        {
+            public List<DefaultFolderJoin> _Lnn_Xr_DefaultFolderJoin_DocumentPoints_V { get; } = new List<DefaultFolderJoin>();
+        }
+
+        /// <summary>
+        /// The folder saved web pages go into.
+        /// </summary>
+        public DefaultFolderJoin ActiveFolder { get; set; }
+    }
+}
