@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using MyVideoIndex.Model;
 using MyVideoIndex.UtilityLibrary;
-using MyVideoIndex.WindowListeners;
 using System.Windows.Input;
 using System.Runtime.InteropServices;
 using System.Windows.Interop;

@@ -28,7 +28,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton b = new HoverToggleButton();
 
             b.Content = "Images";
-            b.Command = null;
+            b.Command = FilterCommand(b);
             b.isSelected = true;
 
             b.Click += B_Click;
@@ -42,7 +42,7 @@ namespace MyVideoIndex.Views
                 var temp = new HoverToggleButton();
 
                 temp.Content = type.ToString();
-                temp.Command = null;
+                temp.Command = FilterCommand(temp);
 
                 temp.Click += B_Click;
 

@@ -27,7 +27,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton b = SixthFilterToggle;
 
             b.Content = "Months";
-            b.Command = null;
+            b.Command = FilterCommand(viewHistory, b);
             b.isSelected = false;
 
             b.Click += B_Click;
@@ -37,7 +37,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton c = SecondFilterToggle;
 
             c.Content = "Years";
-            c.Command = null;
+            c.Command = FilterCommand(viewHistory, c);
             c.isSelected = false;
 
             c.Click += B_Click;
@@ -46,7 +46,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton d = ThirdFilterToggle;
 
             d.Content = "Videos";
-            d.Command = null;
+            d.Command = FilterCommand(viewHistory, d);
             d.isSelected = false;
 
             d.Click += B_Click;
@@ -55,7 +55,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton e = FourthFilterToggle;
 
             e.Content = "Images";
-            e.Command = null;
+            e.Command = FilterCommand(viewHistory, e);
             e.isSelected = false;
 
             e.Click += B_Click;
@@ -64,7 +64,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton f = FifthFilterToggle;
 
             f.Content = "Docs";
-            f.Command = null;
+            f.Command = FilterCommand(viewHistory, f);
             f.isSelected = false;
 
             f.Click += B_Click;
@@ -73,7 +73,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton g = FirstFilterToggle;
 
             g.Content = "Web Docs";
-            g.Command = null;
+            g.Command = FilterCommand(viewHistory, g);
             g.isSelected = true;
 
             g.Click += B_Click;
@@ -82,7 +82,7 @@ namespace MyVideoIndex.Views
             HoverToggleButton h = SeventhFilterToggle;
 
             h.Content = "Web Videos";
-            h.Command = null;
+            h.Command = FilterCommand(viewHistory, h);
             h.isSelected = false;
 
             h.Click += B_Click;

@@ -13,11 +13,22 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// What to add to a first-level header: a new paragraph, where the add-selector's "add new" leads.
+        /// What to add to a first-level header: the add selector of the item's points editor, whose "Add" adds a new
+        /// paragraph; without an editor view, the new paragraph is added at once.
         /// </summary>
         public void AddSelector_L01_DialogInvoke()
         {
-            _DH_Lnn_Item.AddNewDocumentParagraph_Lnn(false);
+            TreeViewItem_ViewModel item = _DH_Lnn_Item as TreeViewItem_ViewModel;
+            MyVideoIndex.Views.Edit_DocumentPoints_View view = item == null || item._Edit_DocumentPoints_ViewModel == null
+                ? null : item._Edit_DocumentPoints_ViewModel.ViewModel_RefTo_View;
+            if (view == null)
+            {
+                _DH_Lnn_Item.AddNewDocumentParagraph_Lnn(false);
+                return;
+            }
+
+            _DH_Lnn_Item.IsSelected = true;
+            new MyVideoIndex.Views.AddSelector_Dialog(view) { Owner = System.Windows.Window.GetWindow(view) }.Show();
         }
     }
 }

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Data;
+using MyVideoIndex.Model;
+using MyVideoIndex.ViewModel;
+
+namespace MyVideoIndex.PersistenceModel
+{
+    /// <summary>
+    /// The web history of the points editor shown in the main window: the pages its paragraphs visited (TempWebHistory),
+    /// newest first, shown through one of the history panel's filters.
+    /// </summary>
+    public class View_HistoryPoints
+    {
+        private ObservableCollection<TempWebHistory> _Points = new ObservableCollection<TempWebHistory>();
+        private string _Filter;
+
+        public View_HistoryPoints()
+        {
+            ViewHistorySource = new ListCollectionView(_Points);
+        }
+
+        /// <summary>
+        /// The history points as the panel lists them.
+        /// </summary>
+        public ListCollectionView ViewHistorySource { get; private set; }
+
+        /// <summary>
+        /// Takes the web history of the points editor shown; the history goes on growing while the editor visits pages.
+        /// </summary>
+        public void UpdatePointsSource()
+        {
+            Edit_DocumentPoints_ViewModel editor = new ViewModelLocator().Edit_DocumentPoints_ViewModel_Instance;
+            if (editor != null)
+            {
+                if (editor.TempWebHistoryItems == null) editor.TempWebHistoryItems = new ObservableCollection<TempWebHistory>();
+                _Points = editor.TempWebHistoryItems;
+            }
+
+            ViewHistorySource = new ListCollectionView(_Points);
+            ViewHistorySource.SortDescriptions.Add(new SortDescription("CreationDateTime", ListSortDirection.Descending));
+            ShowOnly(_Filter);
+        }
+
+        /// <summary>
+        /// Shows the points one of the panel's filters takes (see HistoryPointFilter); all of them for no filter.
+        /// </summary>
+        public void ShowOnly(string filter)
+        {
+            _Filter = filter;
+            DateTime now = DateTime.Now;
+            ViewHistorySource.Filter = string.IsNullOrEmpty(filter) ? (Predicate<object>)null
+                : item => HistoryPointFilter.Matches(filter, ((TempWebHistory)item).WebsiteURL, ((TempWebHistory)item).CreationDateTime, now);
+        }
+    }
+
+    /// <summary>
+    /// The filters of the web history panel: "Web Docs" (web pages), "Web Videos" (pages of video sites), "Videos",
+    /// "Images" and "Docs" (addresses of such files), "Months" (visited this month) and "Years" (visited this year).
+    /// </summary>
+    public static class HistoryPointFilter
+    {
+        private static readonly string[] VideoSites = { "youtube.com", "youtu.be", "vimeo.com", "dailymotion.com", "rumble.com", "bitchute.com", "vidlii.com", "ok.ru" };
+        private static readonly string[] VideoFiles = { ".mp4", ".m4v", ".avi", ".mkv", ".mov", ".wmv", ".webm", ".flv", ".mpg", ".mpeg" };
+        private static readonly string[] ImageFiles = { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".webp", ".svg", ".tif", ".tiff" };
+        private static readonly string[] DocumentFiles = { ".pdf", ".doc", ".docx", ".xls", ".xlsx", ".ppt", ".pptx", ".txt", ".rtf", ".odt", ".ods", ".csv" };
+
+        public static bool Matches(string filter, string address, DateTime? visited, DateTime now)
+        {
+            switch (filter)
+            {
+                case "Months":
+                    return visited.HasValue && visited.Value.Year == now.Year && visited.Value.Month == now.Month;
+                case "Years":
+                    return visited.HasValue && visited.Value.Year == now.Year;
+            }
+
+            Uri uri;
+            if (!Uri.TryCreate(address, UriKind.Absolute, out uri)) return false;
+
+            string extension = Path.GetExtension(uri.AbsolutePath).ToLowerInvariant();
+            switch (filter)
+            {
+                case "Videos":
+                    return VideoFiles.Contains(extension);
+                case "Images":
+                    return ImageFiles.Contains(extension);
+                case "Docs":
+                    return DocumentFiles.Contains(extension);
+                case "Web Videos":
+                    return IsVideoSite(uri) && !IsFile(extension);
+                case "Web Docs":
+                    return (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps) && !IsVideoSite(uri) && !IsFile(extension);
+                default:
+                    return false;
+            }
+        }
+
+        private static bool IsVideoSite(Uri uri)
+        {
+            string host = uri.Host.ToLowerInvariant();
+            return VideoSites.Any(site => host == site || host.EndsWith("." + site));
+        }
+
+        private static bool IsFile(string extension)
+        {
+            return VideoFiles.Contains(extension) || ImageFiles.Contains(extension) || DocumentFiles.Contains(extension);
+        }
+    }
+}

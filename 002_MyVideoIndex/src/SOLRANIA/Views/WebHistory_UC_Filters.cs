@@ -1,0 +1,57 @@
+using System.Linq;
+using System.Windows;
+using System.Windows.Input;
+using MyVideoIndex.PersistenceModel;
+using MyVideoIndex.UtilityLibrary.CommandControls;
+
+namespace MyVideoIndex.Views
+{
+    public partial class WebHistory_UC
+    {
+        private View_HistoryPoints _ViewHistory;
+
+        static WebHistory_UC()
+        {
+            EventManager.RegisterClassHandler(typeof(WebHistory_UC), LoadedEvent, new RoutedEventHandler((sender, e) => ((WebHistory_UC)sender).ShowEditorsHistory()));
+        }
+
+        /// <summary>
+        /// Shown, the panel lists the web history of the points editor it is shown with, through the selected filter.
+        /// </summary>
+        private void ShowEditorsHistory()
+        {
+            if (_ViewHistory == null) return;
+
+            _ViewHistory.UpdatePointsSource();
+            DataContext = _ViewHistory.ViewHistorySource;
+            ApplySelectedFilter();
+        }
+
+        /// <summary>
+        /// The command of a filter toggle: it becomes the one selected toggle, and the history shows what its filter
+        /// (the toggle's text) takes.
+        /// </summary>
+        private ICommand FilterCommand(View_HistoryPoints viewHistory, HoverToggleButton toggle)
+        {
+            _ViewHistory = viewHistory;
+            return new Commands.RelayCommand(param =>
+            {
+                foreach (HoverToggleButton other in HistoryDock.Children.OfType<HoverToggleButton>())
+                {
+                    other.isSelected = other == toggle;
+                    other.IsChecked = other == toggle;
+                }
+                viewHistory.ShowOnly(toggle.Content as string);
+            });
+        }
+
+        /// <summary>
+        /// The history shows what the selected toggle's filter takes.
+        /// </summary>
+        private void ApplySelectedFilter()
+        {
+            HoverToggleButton selected = HistoryDock.Children.OfType<HoverToggleButton>().FirstOrDefault(t => t.isSelected);
+            if (selected != null && selected.Command != null) selected.Command.Execute(null);
+        }
+    }
+}
