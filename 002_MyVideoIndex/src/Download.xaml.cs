@@ -45,7 +45,7 @@ namespace MyVideoIndex.Views
             try
             {
                 this.downloadFolder = VideoInfo.GetDownloadFolder();
-                this.filePath = System.IO.Path.Combine(this.downloadFolder, this.videoId + ".mp4");
+                this.filePath = System.IO.Path.Combine(this.downloadFolder, MyVideoIndex.ViewModel.ViewModels2.OnlineVideoDownloadWorker.FileName(this.videoId, this.format));
 
                 if (File.Exists(this.filePath))
                     File.Delete(this.filePath);
@@ -68,6 +68,16 @@ namespace MyVideoIndex.Views
             }
 
             // Download video
+            try
+            {
+                this.downloadUrl = MyVideoIndex.ViewModel.ViewModels2.OnlineVideoDownloadWorker.DownloadAddress(this.videoId, this.format, this.Resolution);
+            }
+            catch (InvalidOperationException ex)
+            {
+                completion.SetException(ex);
+                return completion.Task;
+            }
+
             this.webClient = new WebClient();
             this.webClient.DownloadProgressChanged += this.OnDownloadProgressChanged;
 
@@ -99,6 +109,7 @@ namespace MyVideoIndex.Views
         private void OnDownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
             this.progressBar.Value = e.ProgressPercentage;
+            this.percentLabel.Content = e.ProgressPercentage + " %";
         }
     }
 }

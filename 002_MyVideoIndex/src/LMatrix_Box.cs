@@ -13,7 +13,231 @@ using CaldaZa;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
+	/// <summary>
+	/// Downloads the online videos of paragraph boxes (as MP4, or their sound as MP3) into the download folder, one
+	/// window with its progress each, and what the download options add: the thumbnail, the poster and a metadata file.
+	/// The address a video is downloaded from is the setting OnlineVideoDownloadAddress, where {0} stands for the video's
+	/// ID, {1} for the file type ("mp4" or "mp3") and {2} for the resolution.
+	/// </summary>
 	public static class OnlineVideoDownloadWorker
     {
+		public const string DownloadAddressSetting = "OnlineVideoDownloadAddress";
+
+		public const int FormatMP4 = (int)YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload.MP4;
+		public const int FormatMP3 = (int)YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload.MP3;
+
+		private static readonly System.Collections.Generic.Dictionary<object, System.Threading.CancellationTokenSource> Running
+			= new System.Collections.Generic.Dictionary<object, System.Threading.CancellationTokenSource>();
+
+		/// <summary>
+		/// The options last chosen in the download options dialog.
+		/// </summary>
+		public static DownloadOptions Options { get; set; } = new DownloadOptions();
+
+		#region Rules
+
+		/// <summary>
+		/// The file type of a download format: "mp4" for MP4, "mp3" for MP3.
+		/// </summary>
+		public static string Extension(int format)
+		{
+			if (format == FormatMP4) return "mp4";
+			if (format == FormatMP3) return "mp3";
+			throw new System.ArgumentOutOfRangeException("format", format, "A download is MP4 (0) or MP3 (1).");
+		}
+
+		/// <summary>
+		/// The name of a downloaded file: the video's ID and the format's file type.
+		/// </summary>
+		public static string FileName(string videoId, int format)
+		{
+			RequireVideoId(videoId);
+			return videoId + "." + Extension(format);
+		}
+
+		/// <summary>
+		/// The address to download a video from, by the setting OnlineVideoDownloadAddress.
+		/// </summary>
+		public static string DownloadAddress(string videoId, int format, int resolution)
+		{
+			return DownloadAddress(System.Configuration.ConfigurationManager.AppSettings[DownloadAddressSetting], videoId, format, resolution);
+		}
+
+		/// <summary>
+		/// The address to download a video from: the template with the video's ID (escaped), the file type and the resolution.
+		/// </summary>
+		public static string DownloadAddress(string addressTemplate, string videoId, int format, int resolution)
+		{
+			if (string.IsNullOrWhiteSpace(addressTemplate))
+				throw new System.InvalidOperationException("No address to download videos from is set (setting " + DownloadAddressSetting + ").");
+			RequireVideoId(videoId);
+
+			string address = string.Format(System.Globalization.CultureInfo.InvariantCulture, addressTemplate.Trim(),
+				System.Uri.EscapeDataString(videoId), Extension(format), resolution);
+			System.Uri uri;
+			if (!System.Uri.TryCreate(address, System.UriKind.Absolute, out uri))
+				throw new System.InvalidOperationException("The download address " + address + " is no address.");
+			return uri.AbsoluteUri;
+		}
+
+		/// <summary>
+		/// The metadata file of a downloaded video: its title, address and description, and the fields the options choose.
+		/// </summary>
+		public static string MetadataText(Google.Apis.YouTube.v3.Data.Video video, DownloadOptions options, int resolution, long? fileSize = null)
+		{
+			Google.Apis.YouTube.v3.Data.VideoSnippet snippet = video.Snippet ?? new Google.Apis.YouTube.v3.Data.VideoSnippet();
+			System.Text.StringBuilder text = new System.Text.StringBuilder();
+			text.AppendLine("Title: " + snippet.Title);
+			text.AppendLine("Address: " + OnlineVideoRequests.WatchAddress(video.Id));
+			if (options.Quality) text.AppendLine("Quality: " + resolution + "p");
+			if (options.Size && fileSize.HasValue) text.AppendLine("Size: " + fileSize.Value + " bytes");
+			if (options.Duration && video.ContentDetails != null) text.AppendLine("Duration: " + OnlineVideoRequests.FormatDuration(video.ContentDetails.Duration));
+			if (options.Year && !string.IsNullOrEmpty(snippet.PublishedAt) && snippet.PublishedAt.Length >= 4) text.AppendLine("Year: " + snippet.PublishedAt.Substring(0, 4));
+			if (options.Genre && snippet.Tags != null) text.AppendLine("Genre: " + string.Join(", ", snippet.Tags));
+			if (options.Rating && video.Statistics != null && video.Statistics.ViewCount.HasValue) text.AppendLine("Views: " + video.Statistics.ViewCount.Value);
+			if (options.Cast) text.AppendLine("Channel: " + snippet.ChannelTitle);
+			text.AppendLine();
+			text.AppendLine(snippet.Description);
+			return text.ToString();
+		}
+
+		private static void RequireVideoId(string videoId)
+		{
+			if (string.IsNullOrWhiteSpace(videoId) || videoId.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) >= 0)
+				throw new System.ArgumentException("The video ID " + videoId + " can't name a file.", "videoId");
+		}
+
+		#endregion Rules
+
+		#region Downloads
+
+		/// <summary>
+		/// Starts downloading a box's online video (or its sound), first asking for the download options when askForOptions:
+		/// its progress shows in a window of its own; done, the file is in the download folder and done gets its path
+		/// (null when cancelled). False when nothing was started.
+		/// </summary>
+		public static bool Start(DP_Lnn_Box_ObservableObject_Base box, string videoId, int format, int resolution, bool askForOptions, System.Action<string> done)
+		{
+			try
+			{
+				FileName(videoId, format);
+				DownloadAddress(videoId, format, resolution);
+			}
+			catch (System.Exception ex) when (ex is System.ArgumentException || ex is System.InvalidOperationException)
+			{
+				System.Windows.MessageBox.Show(ex.Message, "MyVideoIndex");
+				return false;
+			}
+
+			if (askForOptions)
+			{
+				MyVideoIndex.Views.Edit_DP_SetDownloadOptions_Dialog dialog = new MyVideoIndex.Views.Edit_DP_SetDownloadOptions_Dialog(Shell_ViewModel.Instance.Shell_View);
+				if (System.Windows.Application.Current != null && System.Windows.Application.Current.MainWindow != dialog)
+					dialog.Owner = System.Windows.Application.Current.MainWindow;
+				if (dialog.ShowDialog() != true) return false;
+				Options = dialog.Options;
+			}
+
+			Cancel(box);
+			System.Threading.CancellationTokenSource cancel = new System.Threading.CancellationTokenSource();
+			Running[box] = cancel;
+			box.CurrentTransferType = format == FormatMP3 ? TransferType.DOWNLOADMP3 : TransferType.DOWNLOADONLINEVIDEO;
+			Shell_ViewModel.Instance.IsDownloading = true;
+
+			MyVideoIndex.Views.Download download = new MyVideoIndex.Views.Download(videoId, format) { Resolution = resolution };
+			System.Windows.Window window = new System.Windows.Window
+			{
+				Title = "Download " + FileName(videoId, format),
+				Content = download,
+				Width = 360,
+				SizeToContent = System.Windows.SizeToContent.Height,
+				Owner = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow
+			};
+			window.Closed += (sender, e) => cancel.Cancel();
+			window.Show();
+
+			DownloadOptions options = Options;
+			download.StartDownload(cancel.Token).ContinueWith(t =>
+			{
+				if (Running.ContainsKey(box) && Running[box] == cancel) Running.Remove(box);
+				Shell_ViewModel.Instance.IsDownloading = Running.Count > 0;
+				box.CurrentTransferType = TransferType.NOT_DOWNLOADED;
+				window.Close();
+
+				if (t.IsFaulted)
+				{
+					System.Windows.MessageBox.Show("The video " + videoId + " was not downloaded: " + t.Exception.GetBaseException().Message, "MyVideoIndex");
+					return;
+				}
+				if (t.Result != null)
+					System.Threading.Tasks.Task.Run(() => AddOptionalFiles(videoId, t.Result, options, resolution));
+				done(t.Result);
+			}, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+			return true;
+		}
+
+		/// <summary>
+		/// Cancels the running download of a box.
+		/// </summary>
+		public static void Cancel(DP_Lnn_Box_ObservableObject_Base box)
+		{
+			System.Threading.CancellationTokenSource cancel;
+			if (Running.TryGetValue(box, out cancel))
+			{
+				Running.Remove(box);
+				cancel.Cancel();
+			}
+		}
+
+		/// <summary>
+		/// The thumbnail ("id.jpg"), the poster ("id.poster.jpg") and the metadata file ("id.txt") the options ask for.
+		/// </summary>
+		private static void AddOptionalFiles(string videoId, string downloadedFile, DownloadOptions options, int resolution)
+		{
+			if (!options.Thumbnails && !options.Poster && !options.Metadata) return;
+			string folder = System.IO.Path.GetDirectoryName(downloadedFile);
+			try
+			{
+				Google.Apis.YouTube.v3.Data.Video video = OnlineVideoRequests.ReadVideo(OnlineVideoRequests.Service(), videoId);
+				if (video == null) return;
+
+				Google.Apis.YouTube.v3.Data.ThumbnailDetails thumbnails = video.Snippet == null ? null : video.Snippet.Thumbnails;
+				using (System.Net.WebClient client = new System.Net.WebClient())
+				{
+					if (options.Thumbnails && thumbnails != null && (thumbnails.Medium ?? thumbnails.Default__) != null)
+						client.DownloadFile((thumbnails.Medium ?? thumbnails.Default__).Url, System.IO.Path.Combine(folder, videoId + ".jpg"));
+					if (options.Poster && thumbnails != null && (thumbnails.Maxres ?? thumbnails.High) != null)
+						client.DownloadFile((thumbnails.Maxres ?? thumbnails.High).Url, System.IO.Path.Combine(folder, videoId + ".poster.jpg"));
+				}
+				if (options.Metadata)
+					System.IO.File.WriteAllText(System.IO.Path.Combine(folder, videoId + ".txt"),
+						MetadataText(video, options, resolution, new System.IO.FileInfo(downloadedFile).Length));
+			}
+			catch (System.Exception ex)
+			{
+				PublicDataAccess.Logger.Error("The extra files of the download of " + videoId + " were not written: " + ex.Message);
+			}
+		}
+
+		#endregion Downloads
+	}
+
+	/// <summary>
+	/// What a download brings besides the video: subtitles, thumbnail, poster, a metadata file, and the fields the
+	/// metadata file holds (quality, size, duration, genre, year, rating, cast).
+	/// </summary>
+	public class DownloadOptions
+	{
+		public bool Subtitles { get; set; }
+		public bool Thumbnails { get; set; }
+		public bool Metadata { get; set; }
+		public bool Poster { get; set; }
+		public bool Quality { get; set; }
+		public bool Size { get; set; }
+		public bool Duration { get; set; }
+		public bool Genre { get; set; }
+		public bool Year { get; set; }
+		public bool Rating { get; set; }
+		public bool Cast { get; set; }
 	}
 }

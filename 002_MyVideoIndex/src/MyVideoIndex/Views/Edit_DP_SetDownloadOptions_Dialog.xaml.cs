@@ -6,16 +6,8 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Interop;
 
-using MyVideoIndex.DAL;
 using MyVideoIndex.UtilityLibrary;
-using MyVideoIndex.UtilityToolbox;
-using MyVideoIndex.UtilityLibrary.DataTypesSlanted;
 using MyVideoIndex.ViewModel.ViewModels2;
-using BusinessModelLibrary.MyVideoIndex.DataTypes;
-using BusinessModelLibrary.DataTypes;
-using MyVideoIndex.BusinessModels.DAL.DataTypes1;
-using MyVideoIndex.ViewModel.IndexProvider_Lnn_ViewModel;
-using MyVideoIndex.ViewModel.SchemeServerResource_Lnn_ViewModel;
 
 namespace MyVideoIndex.Views
 {
@@ -61,29 +53,37 @@ namespace MyVideoIndex.Views
 
         private void EditGenerateHtmlDialog_Loaded(object sender, RoutedEventArgs e)
         {
+            ShowOptions(OnlineVideoDownloadWorker.Options);
         }
 
         #region Events
 
         void ToggleSection_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            ToggleOptionRows();
         }
 
         private void DialogWindow_MouseMove(object sender, System.Windows.Input.MouseEventArgs e)
         {
+            if (e.LeftButton == MouseButtonState.Pressed && !(e.OriginalSource is CheckBox) && !(e.OriginalSource is Button))
+                DragMove();
         }
 
         private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
+            DialogResult = false;
         }
 
         #endregion
         private void Cancel_Click(object sender, RoutedEventArgs e)
         {
+            DialogResult = false;
         }
 
         private void Download_Click(object sender, RoutedEventArgs e)
         {
+            Options = ReadOptions();
+            DialogResult = true;
         }
     }
 }

@@ -449,27 +449,47 @@ namespace MyVideoIndex.UtilityLibrary.Base
         }
 
         /// <summary>
-        /// Online downloads run through the download worker of the video views; a box starts none itself.
+        /// Downloads the box's online video (as MP4) through the download worker into the download folder; the download
+        /// options are asked for once a session of downloads (dialogHasAlreadyBeenShownYN). Done, the box's video record
+        /// plays the downloaded file. False when no download was started.
         /// </summary>
         public bool DownloadNewDocumentOnlineVideo_Lnn(String onlineVideoID, int resolution, int sessionDownloadCounter, ref bool dialogHasAlreadyBeenShownYN)
         {
             SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
-            return false;
+
+            bool askForOptions = !dialogHasAlreadyBeenShownYN;
+            dialogHasAlreadyBeenShownYN = true;
+            return OnlineVideoDownloadWorker.Start(this, onlineVideoID, OnlineVideoDownloadWorker.FormatMP4, resolution, askForOptions, downloadedFile =>
+            {
+                if (downloadedFile == null) return;
+
+                object documentVideo = VideoEntity();
+                TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoPath", Path.GetDirectoryName(downloadedFile));
+                TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoFileName", Path.GetFileName(downloadedFile));
+                SaveOne();
+                Refresh_DI_DV_Lnn_Items();
+            });
         }
 
+        /// <summary>
+        /// Downloads the sound of the box's online video (as MP3) into the download folder, with the options last chosen.
+        /// </summary>
         public bool DownloadNewDocumentMP3_Lnn(String onlineVideoID)
         {
             SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
-            return false;
+
+            return OnlineVideoDownloadWorker.Start(this, onlineVideoID, OnlineVideoDownloadWorker.FormatMP3, 360, false, downloadedFile => { });
         }
 
         public void CancelDownloadOnlineVideo_Lnn()
         {
+            OnlineVideoDownloadWorker.Cancel(this);
             CurrentTransferType = TransferType.NOT_DOWNLOADED;
         }
 
         public void CancelDownloadMP3_Lnn()
         {
+            OnlineVideoDownloadWorker.Cancel(this);
             CurrentTransferType = TransferType.NOT_DOWNLOADED;
         }
 
