@@ -1,4 +1,5 @@
 using System.Windows;
+using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
@@ -19,6 +20,24 @@ namespace MyVideoIndex.Views
         {
             get { return ((Edit_DocumentPoints_View)Content).TagAsDocumentPoint; }
             set { ((Edit_DocumentPoints_View)Content).TagAsDocumentPoint = value; }
+        }
+
+        /// <summary>
+        /// Shows the editor on the whole screen until the window closes (Escape closes it): meanwhile the editor works on
+        /// this window's points view and its player.
+        /// </summary>
+        public void ShowFor(Edit_DocumentPoints_ViewModel viewModel)
+        {
+            if (Application.Current != null && Application.Current.MainWindow != this && Application.Current.MainWindow.IsLoaded)
+                Owner = Application.Current.MainWindow;
+            KeyDown += (sender, e) =>
+            {
+                if (e.Key == System.Windows.Input.Key.Escape) Close();
+            };
+
+            ViewModel_Base.SetView(viewModel, Content, false);
+            ShowDialog();
+            ViewModel_Base.SetView(viewModel, this, false);
         }
     }
 }

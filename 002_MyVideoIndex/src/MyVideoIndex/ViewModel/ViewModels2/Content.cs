@@ -20,6 +20,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         void Save();
         void SetVisibleParagraph(int newPageIndex);
         IDP_Lnn_Box AddNewDocumentParagraph_Lnn(bool openAddSelectorDialogYN);
+        TreeViewItem_MediaModel Model { get; }
         void DeleteDocumentParagraph_Lnn(IDP_Lnn_Box dP_Lnn_Box, bool executePermissionCheckYN);
 
 

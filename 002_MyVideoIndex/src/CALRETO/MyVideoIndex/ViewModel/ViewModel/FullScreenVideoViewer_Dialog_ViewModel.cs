@@ -1,9 +1,6 @@
 using System;
 using System.Windows;
-using MyVideoIndex.ViewModel.ViewModels2.Base;
-using SP = MyVideoIndex.ViewModel.ViewModels2.SP_Base;
 using VM = MyVideoIndex.ViewModel.ViewModels2;
-using CMS = MyVideoIndex.ViewModel.Support2.Commands_MenuCommands_Shared;
 using System.Windows.Threading;
 using System.Windows.Input;
 using Declarations.Media;
@@ -13,31 +10,23 @@ using MediaPlayer = Implementation.MediaPlayer;
 using System.Windows.Forms;
 using SCS = Support_DLL.Support_DLL_Csharp;
 using System.Windows.Controls;
-using Commands = MyVideoIndex.ViewModel.Support2.Commands_MenuCommands;
 using MyVideoIndex.Views;
-using CoreXAML;
 using GalaSoft.MvvmLight.CommandWpf;	//https://www.codeproject.com/articles/456118/windows-phone-relaycommand-learn-and-build-mvvm-pa
 using BL = ClassLibrary1.BL;
 using System.Security.Policy;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using ClassLibrary1;
-using MyVideoIndex.ViewModel.ViewModels;
 using System.Windows.Media;
 using MessageBox = System.Windows.MessageBox;
 using System.Windows.Controls.Primitives;
 using System.Data.Entity;
 using Helper = ClassLibrary1.BL.Helper;
-using B = CoreXAML.Behaviors;
-using ClutchMemAccess;
-using BusinessLib.BusinessLayer;
-using Clutch2;
-using Controller = MyVideoIndex.ViewModel.Controller.Controller;
 using ViewModel = MyVideoIndex.ViewModel.ViewModel_Base<MyVideoIndex.Views.FullScreenVideoViewer_Dialog>;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    public class FullScreenVideoViewer_Dialog_ViewModel : ViewModel_Base<FullScreenVideoViewer_Dialog>
+    public partial class FullScreenVideoViewer_Dialog_ViewModel : ViewModel_Base<FullScreenVideoViewer_Dialog>
     {
 
         decimal audioVideoVoiceSliderValue = SCS.GetSettingFromAppConfig(typeof(decimal), 100);

@@ -540,8 +540,11 @@ namespace MyVideoIndex.ViewModel
         Fullscreen_Edit_DocumentPoints_View view = new Fullscreen_Edit_DocumentPoints_View();
             view.TagAsDocumentPoint = tagAsDocumentPoint;
 
+            object editorView = ConnectedView;
             ViewModel_Base.SetView(this, view, true);
+            view.ShowFor(this);
             ViewModel_Base.DestroyView(this);
+            ViewModel_Base.SetView(this, editorView, false);
         }
 
         #endregion

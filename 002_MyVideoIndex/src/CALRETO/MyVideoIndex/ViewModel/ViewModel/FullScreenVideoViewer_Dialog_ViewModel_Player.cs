@@ -1,0 +1,342 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows;
+using System.Windows.Media.Animation;
+using System.Windows.Threading;
+using Declarations;
+using Declarations.Events;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel.ViewModels2
+{
+    //******************************************************************************
+    // The full-screen video viewer: it plays a playlist of local videos in its own VLC player, full screen, with
+    // play, pause, stop, mute, snapshots and the position; leaving full screen fades the viewer out and hands the
+    // play time back to the window that opened it.
+    //******************************************************************************
+
+    public partial class FullScreenVideoViewer_Dialog_ViewModel
+    {
+        /// <summary>
+        /// The rights on the video: bit 1 lets the viewer play it.
+        /// </summary>
+        private const int PlayRight = 1;
+
+        private Implementation.MediaPlayer mediaPlayer;
+        private MediaState playerState = MediaState.NothingSpecial;
+        private DispatcherTimer snapshotTimer;
+        private readonly MediaPlayerOptions mediaPlayerOptions = new MediaPlayerOptions();
+
+        public FullScreenVideoViewer_Dialog_ViewModel(FullScreenVideoViewer_Dialog view)
+            : base(view)
+        {
+            view.DataContext = this;
+            WindowsFormsPanel = view.VideoPanel;
+        }
+
+        /// <summary>
+        /// The viewer window.
+        /// </summary>
+        private FullScreenVideoViewer_Dialog W
+        {
+            get { return ViewModel_RefTo_View; }
+        }
+
+        /// <summary>
+        /// What the user may do with the video (bit 1: play); all of it unless the opener restricts it.
+        /// </summary>
+        public int AddOrUpdateOrDelete { get; set; } = PlayRight | 2 | 4;
+
+        /// <summary>
+        /// The local videos the viewer plays.
+        /// </summary>
+        public List<string> CurrentPlayList { get; } = new List<string>();
+
+        /// <summary>
+        /// The index of the playlist's video the viewer plays.
+        /// </summary>
+        public int CurrentPlayListJustOpenedOrCreatedID { get; set; }
+
+        private string _GotoFullScreenTimeText;
+        /// <summary>
+        /// The play time the opener goes on from after full screen.
+        /// </summary>
+        public string GotoFullScreenTimeText
+        {
+            get { return _GotoFullScreenTimeText; }
+            set { _GotoFullScreenTimeText = value; OnPropertyChanged("GotoFullScreenTimeText"); }
+        }
+
+        private Visibility _GridVisibility = Visibility.Collapsed;
+        /// <summary>
+        /// The player's area is shown once the player has a window to draw in.
+        /// </summary>
+        public Visibility GridVisibility
+        {
+            get { return _GridVisibility; }
+            set { _GridVisibility = value; OnPropertyChanged("GridVisibility"); }
+        }
+
+        /// <summary>
+        /// The viewer's player, made once; its events move the time, state and position of the viewer.
+        /// </summary>
+        public Implementation.MediaPlayer Player
+        {
+            get { return mediaPlayer; }
+        }
+
+        #region Opening
+
+        /// <summary>
+        /// Plays a local video full screen, from the given second, for the window that opened the viewer.
+        /// </summary>
+        public void ShowFullScreen(string videoFullPathAndName, decimal? startSeconds, Edit_DocumentPoints_View parentWindow)
+        {
+            CurrentPlayList.Clear();
+            CurrentPlayList.Add(videoFullPathAndName);
+            CurrentPlayListJustOpenedOrCreatedID = 0;
+            VideoFullPathAndName = videoFullPathAndName;
+            mediaPlayerOptions.media = videoFullPathAndName;
+            W.ParentWindow = parentWindow;
+
+            LoadSettings();
+            if (FullScreenCommand.CanExecute(null)) FullScreenCommand.Execute(null);
+            if (startSeconds.HasValue && mediaPlayer != null) mediaPlayer.Time = (long)(startSeconds.Value * 1000);
+        }
+
+        /// <summary>
+        /// The node's local video becomes the viewer's playlist.
+        /// </summary>
+        private void SelectNode_L(IDH_Lnn_TreeViewItem_ViewModel node)
+        {
+            IDP_Lnn_Box box = node.IDP_Lnn_Box_Selected;
+            if (box == null || box.DV_Lnn_Item == null) return;
+
+            CurrentPlayList.Clear();
+            CurrentPlayList.Add(box.DV_Lnn_Item.VideoFullPathAndName);
+            CurrentPlayListJustOpenedOrCreatedID = 0;
+            VideoFullPathAndName = box.DV_Lnn_Item.VideoFullPathAndName;
+            mediaPlayerOptions.media = VideoFullPathAndName;
+        }
+
+        private static string ReturnVideoNameAndPath(string playListItem)
+        {
+            return playListItem;
+        }
+
+        #endregion Opening
+
+        #region Player
+
+        /// <summary>
+        /// What the player was set up with: the media it plays.
+        /// </summary>
+        private class MediaPlayerOptions
+        {
+            public string media;
+        }
+
+        private Implementation.MediaPlayer CreateMediaPlayer()
+        {
+            if (mediaPlayer == null)
+            {
+                mediaPlayer = new Implementation.MediaPlayer();
+                mediaPlayer.Events.TimeChanged += (sender, e) =>
+                {
+                    DoLaterVoid(() => AudioVideoCurrentTime = TimeSpan.FromMilliseconds(e.NewTime).ToString(@"h\:mm\:ss"));
+                    Events_TimeChanged(sender, e);
+                };
+                mediaPlayer.Events.StateChanged += (sender, e) => playerState = e.NewState;
+                mediaPlayer.Events.StateChanged += Events_StateChanged;
+                mediaPlayer.Events.PlayerPositionChanged += (sender, e) => DoLaterVoid(() => Events_PlayerPositionChanged(sender, e));
+                mediaPlayer.Audio.IsMute = MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Current.IsMute;
+                if (WindowsFormsPanel != null) SetAudioVideoPlayerWindowHandle(WindowsFormsPanel.Handle);
+            }
+            return mediaPlayer;
+        }
+
+        private void DoLaterVoid(Action action)
+        {
+            Dispatcher dispatcher = W != null ? W.Dispatcher : Application.Current == null ? null : Application.Current.Dispatcher;
+            if (dispatcher == null || dispatcher.CheckAccess()) action();
+            else dispatcher.BeginInvoke(action);
+        }
+
+        private bool HasVideo
+        {
+            get { return CurrentPlayList.Count > 0 && CurrentPlayListJustOpenedOrCreatedID >= 0 && CurrentPlayListJustOpenedOrCreatedID < CurrentPlayList.Count; }
+        }
+
+        private void AudioVideoPlay_Command()
+        {
+            if (playerState == MediaState.Paused && mediaPlayer != null)
+                mediaPlayer.Play();
+            else if (playerState != MediaState.Playing && HasVideo)
+                LocalVideoPlay_Command();
+        }
+
+        private bool CanAudioVideoPlay_Command()
+        {
+            return HasVideo && Support_DLL.Support_DLL_Csharp.CheckBit(AddOrUpdateOrDelete, PlayRight);
+        }
+
+        private void AudioVideoPause_Command()
+        {
+            if (mediaPlayer != null) mediaPlayer.Pause();
+        }
+
+        private bool CanAudioVideoPause_Command()
+        {
+            return playerState == MediaState.Playing;
+        }
+
+        private void AudioVideoStop_Command()
+        {
+            if (mediaPlayer != null) mediaPlayer.Stop();
+        }
+
+        private bool CanAudioVideoStop_Command()
+        {
+            return playerState == MediaState.Playing || playerState == MediaState.Paused;
+        }
+
+        /// <summary>
+        /// Takes the playing video off the viewer's playlist.
+        /// </summary>
+        private void AudioVideoDelete_Command()
+        {
+            AudioVideoStop_Command();
+            if (HasVideo) CurrentPlayList.RemoveAt(CurrentPlayListJustOpenedOrCreatedID);
+            CurrentPlayListJustOpenedOrCreatedID = Math.Min(CurrentPlayListJustOpenedOrCreatedID, CurrentPlayList.Count - 1);
+            VideoFullPathAndName = HasVideo ? CurrentPlayList[CurrentPlayListJustOpenedOrCreatedID] : string.Empty;
+        }
+
+        private bool CanAudioVideoDelete_Command()
+        {
+            return HasVideo;
+        }
+
+        /// <summary>
+        /// Adds videos the user picks to the viewer's playlist.
+        /// </summary>
+        private void DoAddVideo_Command()
+        {
+            Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = true, Filter = "Videos|*.mp4;*.avi;*.mkv;*.mov;*.wmv;*.mpg|All files|*.*" };
+            if (dialog.ShowDialog() != true) return;
+
+            CurrentPlayList.AddRange(dialog.FileNames);
+            if (string.IsNullOrEmpty(VideoFullPathAndName)) VideoFullPathAndName = CurrentPlayList[CurrentPlayListJustOpenedOrCreatedID = 0];
+        }
+
+        private bool CanDoAddVideoCommand()
+        {
+            return Support_DLL.Support_DLL_Csharp.CheckBit(AddOrUpdateOrDelete, 2);
+        }
+
+        private void AudioVideoMute_Command()
+        {
+            Implementation.MediaPlayer player = CreateMediaPlayer();
+            player.Audio.IsMute = !player.Audio.IsMute;
+            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Current.IsMute = player.Audio.IsMute;
+        }
+
+        private bool CanAudioVideoMute_Command()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Takes a snapshot now and every five seconds after, until the command is given again.
+        /// </summary>
+        private void StartTakeSnapShotTimer_Command()
+        {
+            if (snapshotTimer != null && snapshotTimer.IsEnabled)
+            {
+                snapshotTimer.Stop();
+                return;
+            }
+
+            Implementation.MediaPlayer player = CreateMediaPlayer();
+            player.TakeSnapshot();
+            snapshotTimer = new DispatcherTimer { Interval = TimeSpan.FromSeconds(5) };
+            snapshotTimer.Tick += (sender, e) => player.TakeSnapshot();
+            snapshotTimer.Start();
+        }
+
+        private bool StartCanSnapShot_Command()
+        {
+            return playerState == MediaState.Playing || playerState == MediaState.Paused;
+        }
+
+        private void SetAudioVideoMediaState(AudioVideoMediaStateEnum state)
+        {
+            switch (state)
+            {
+                case AudioVideoMediaStateEnum.Stop:
+                    AudioVideoStop_Command();
+                    break;
+                case AudioVideoMediaStateEnum.Mute:
+                    AudioVideoMute_Command();
+                    break;
+                default:
+                    AudioVideoMediaState = state;
+                    break;
+            }
+        }
+
+        #endregion Player
+
+        #region Full screen
+
+        /// <summary>
+        /// Shows the viewer on the whole screen and plays its video.
+        /// </summary>
+        private void GoToFullScreen_Command()
+        {
+            W.WindowStyle = WindowStyle.None;
+            W.WindowState = WindowState.Maximized;
+            W.Opacity = 1;
+            W.Show();
+            W.Activate();
+            AudioVideoPlay_Command();
+        }
+
+        /// <summary>
+        /// Stops playing and keeps the play time for the window that opened the viewer.
+        /// </summary>
+        private void LeaveFullScreen_Command()
+        {
+            if (snapshotTimer != null) snapshotTimer.Stop();
+            GotoFullScreenTimeText = AudioVideoCurrentTime;
+            AudioVideoPause_Command();
+            SetCurrentAppStartState_App();
+        }
+
+        /// <summary>
+        /// Fades the window out, then hides it.
+        /// </summary>
+        private static void Fadeout(Window window)
+        {
+            DoubleAnimation fade = new DoubleAnimation(1, 0, TimeSpan.FromMilliseconds(300));
+            fade.Completed += (sender, e) =>
+            {
+                window.Hide();
+                window.BeginAnimation(UIElement.OpacityProperty, null);
+                window.Opacity = 1;
+            };
+            window.BeginAnimation(UIElement.OpacityProperty, fade);
+        }
+
+        /// <summary>
+        /// Keeps the player's mute setting as the state the players start with.
+        /// </summary>
+        private void SetCurrentAppStartState_App()
+        {
+            if (mediaPlayer != null) MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Current.IsMute = mediaPlayer.Audio.IsMute;
+            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.SaveState();
+        }
+
+        #endregion Full screen
+    }
+}

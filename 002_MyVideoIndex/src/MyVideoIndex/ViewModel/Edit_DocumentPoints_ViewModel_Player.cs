@@ -1,0 +1,96 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Input;
+using MyVideoIndex.ViewModel.ViewModels2;
+using MyVideoIndex.Views;
+
+namespace MyVideoIndex.ViewModel
+{
+    //******************************************************************************
+    // The editor's local player as its toolbar shows it: the play time, and the full-screen video viewer that
+    // plays the selected paragraph's video and hands the play time back.
+    //******************************************************************************
+
+    public partial class Edit_DocumentPoints_ViewModel : IDH_WindowMedia_ViewModel
+    {
+        private Implementation.MediaPlayer _ConnectedPlayer;
+        private FullScreenVideoViewer_Dialog_ViewModel _FullScreenVideoViewer;
+
+        private Implementation.MediaPlayer ConnectedPlayer
+        {
+            get
+            {
+                Implementation.MediaPlayer player = AudioVideoPlayer == null ? null : AudioVideoPlayer.MediaPlayer;
+                if (player != null && player != _ConnectedPlayer)
+                {
+                    _ConnectedPlayer = player;
+                    player.Events.TimeChanged += (sender, e) => RaisePropertyChanged("PlayerTimeSeconds");
+                    player.Events.StateChanged += (sender, e) => RaisePropertyChanged("PlayerTimeSeconds");
+                }
+                return player;
+            }
+        }
+
+        /// <summary>
+        /// The play time of the editor's player, in seconds; setting it moves the player there.
+        /// </summary>
+        public double PlayerTimeSeconds
+        {
+            get { return ConnectedPlayer == null ? 0 : ConnectedPlayer.Time / 1000d; }
+            set
+            {
+                if (ConnectedPlayer != null && Math.Abs(ConnectedPlayer.Time / 1000d - value) >= 0.5)
+                    ConnectedPlayer.Time = (long)(value * 1000);
+            }
+        }
+
+        private ICommand showFullScreenVideoPlayerCommand;
+
+        /// <summary>
+        /// Plays the selected paragraph's local video in the full-screen viewer, from where the editor's player stands.
+        /// </summary>
+        public ICommand ShowFullScreenVideoPlayerCommand
+        {
+            get
+            {
+                return showFullScreenVideoPlayerCommand ?? (showFullScreenVideoPlayerCommand = new Commands.RelayCommand(
+                    param => ShowFullScreenVideoPlayer(),
+                    param => SelectedLocalVideoBox != null));
+            }
+        }
+
+        private UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base SelectedLocalVideoBox
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+                UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base box = selected == null ? null : selected.IDP_Lnn_Box_Selected as UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base;
+                return box == null || box.DV_Lnn_Item == null || !box.DV_Lnn_Item.LocalVideoFileExistsYN ? null : box;
+            }
+        }
+
+        private void ShowFullScreenVideoPlayer()
+        {
+            UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base box = SelectedLocalVideoBox;
+            if (box == null) return;
+
+            ExecutePauseLocalVideo(null);
+            if (_FullScreenVideoViewer == null)
+            {
+                _FullScreenVideoViewer = new FullScreenVideoViewer_Dialog_ViewModel(new FullScreenVideoViewer_Dialog());
+                _FullScreenVideoViewer.PropertyChanged += FullScreenVideoViewer_PropertyChanged;
+            }
+            _FullScreenVideoViewer.ShowFullScreen(box.DV_Lnn_Item.VideoFullPathAndName, (decimal)PlayerTimeSeconds, ViewModel_RefTo_View);
+        }
+
+        /// <summary>
+        /// Leaving full screen, the editor's player goes on from the viewer's play time.
+        /// </summary>
+        private void FullScreenVideoViewer_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            TimeSpan time;
+            if (e.PropertyName == "GotoFullScreenTimeText" && TimeSpan.TryParse(_FullScreenVideoViewer.GotoFullScreenTimeText, out time))
+                PlayerTimeSeconds = time.TotalSeconds;
+        }
+    }
+}
