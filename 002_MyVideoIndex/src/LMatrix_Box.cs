@@ -132,8 +132,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			if (askForOptions)
 			{
 				MyVideoIndex.Views.Edit_DP_SetDownloadOptions_Dialog dialog = new MyVideoIndex.Views.Edit_DP_SetDownloadOptions_Dialog(Shell_ViewModel.Instance.Shell_View);
-				if (System.Windows.Application.Current != null && System.Windows.Application.Current.MainWindow != dialog)
-					dialog.Owner = System.Windows.Application.Current.MainWindow;
+				SetOwner(dialog);
 				if (dialog.ShowDialog() != true) return false;
 				Options = dialog.Options;
 			}
@@ -150,9 +149,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 				Title = "Download " + FileName(videoId, format),
 				Content = download,
 				Width = 360,
-				SizeToContent = System.Windows.SizeToContent.Height,
-				Owner = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow
+				SizeToContent = System.Windows.SizeToContent.Height
 			};
+			SetOwner(window);
 			window.Closed += (sender, e) => cancel.Cancel();
 			window.Show();
 
@@ -174,6 +173,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 				done(t.Result);
 			}, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
 			return true;
+		}
+
+		/// <summary>
+		/// The main window owns the worker's windows, once it is shown.
+		/// </summary>
+		private static void SetOwner(System.Windows.Window window)
+		{
+			System.Windows.Window mainWindow = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow;
+			if (mainWindow != null && mainWindow != window && mainWindow.IsLoaded) window.Owner = mainWindow;
 		}
 
 		/// <summary>

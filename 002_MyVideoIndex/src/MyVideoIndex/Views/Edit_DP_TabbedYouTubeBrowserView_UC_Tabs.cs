@@ -173,7 +173,7 @@ namespace MyVideoIndex.Views
             if (tab == null || tab.Address == null || view == null || view._Edit_DocumentPoints_ViewModel == null || item == null) return;
 
             SaveWebPageAsEnum content;
-            if (!AskWhatToSave(saveAs, out content)) return;
+            if (!AskWhatToSave(view, saveAs, out content)) return;
 
             string url = tab.Address.AbsoluteUri;
             if (!view._Edit_DocumentPoints_ViewModel.PrepareTabbedWebPageSave(item, url, saveAs)) return;
@@ -186,17 +186,17 @@ namespace MyVideoIndex.Views
         /// <summary>
         /// The save-page dialog: the page on the current item, else as a new item. False when the user closes it.
         /// </summary>
-        private static bool AskWhatToSave(SaveWebPageAsEnum saveAs, out SaveWebPageAsEnum content)
+        private static bool AskWhatToSave(Edit_DP_TabbedYouTubeBrowserView_UC view, SaveWebPageAsEnum saveAs, out SaveWebPageAsEnum content)
         {
             if (saveAs == SaveWebPageAsEnum.CurrentItem)
             {
-                WpfBrowser_SaveWebPage_Dialog dialog = new WpfBrowser_SaveWebPage_Dialog(SaveWebPageAsEnum.CompleteWebPage) { Owner = Application.Current.MainWindow };
+                WpfBrowser_SaveWebPage_Dialog dialog = new WpfBrowser_SaveWebPage_Dialog(SaveWebPageAsEnum.CompleteWebPage) { Owner = Window.GetWindow(view) };
                 bool accepted = dialog.ShowDialog() == true;
                 content = dialog.SaveWebPageAs;
                 return accepted;
             }
 
-            WpfBrowser_SaveWebPage_Dialog2 dialog2 = new WpfBrowser_SaveWebPage_Dialog2(SaveWebPageAsEnum.CompleteWebPage) { Owner = Application.Current.MainWindow };
+            WpfBrowser_SaveWebPage_Dialog2 dialog2 = new WpfBrowser_SaveWebPage_Dialog2(SaveWebPageAsEnum.CompleteWebPage) { Owner = Window.GetWindow(view) };
             bool accepted2 = dialog2.ShowDialog() == true;
             content = dialog2.SaveWebPageAs;
             return accepted2;

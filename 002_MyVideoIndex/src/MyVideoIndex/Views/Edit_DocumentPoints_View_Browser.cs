@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows;
 using MyVideoIndex.DataLayer.DataBaseMaster;
 using MyVideoIndex.ViewModel.ViewModels2;
 using TabbedWPFBrowser;
@@ -15,12 +16,24 @@ namespace MyVideoIndex.Views
     {
         private BrowserParts _BrowserParts;
 
+        private static readonly DependencyPropertyKey SelectedCurrentItemPropertyKey = DependencyProperty.RegisterReadOnly("SelectedCurrentItem",
+            typeof(IDH_Lnn_TreeViewItem_ViewModel), typeof(Edit_DocumentPoints_View), new FrameworkPropertyMetadata(null));
+
+        public static readonly DependencyProperty SelectedCurrentItemProperty = SelectedCurrentItemPropertyKey.DependencyProperty;
+
         /// <summary>
-        /// The header item selected in the outline.
+        /// The header item selected in the outline; the browsers' save buttons pass it on.
         /// </summary>
         public IDH_Lnn_TreeViewItem_ViewModel SelectedCurrentItem
         {
-            get { return DH_L01_TreeView.SelectedItem as IDH_Lnn_TreeViewItem_ViewModel; }
+            get { return (IDH_Lnn_TreeViewItem_ViewModel)GetValue(SelectedCurrentItemProperty); }
+        }
+
+        protected override void OnInitialized(EventArgs e)
+        {
+            base.OnInitialized(e);
+            DH_L01_TreeView.SelectedItemChanged += (sender, args) =>
+                SetValue(SelectedCurrentItemPropertyKey, DH_L01_TreeView.SelectedItem as IDH_Lnn_TreeViewItem_ViewModel);
         }
 
         /// <summary>
