@@ -1,6 +1,7 @@
 #region Using Directives
 
 using MyVideoIndex.UtilityLibrary;
+using XMLExportImport;
 
 using System;
 using System.ComponentModel;
@@ -38,7 +39,7 @@ namespace BackgroundTasks
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion
@@ -90,7 +91,7 @@ namespace ScanJobs
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion
@@ -148,7 +149,7 @@ namespace ConversionJobs
         internal BackgroundWorker Worker { get; private set; }
 
         internal event EventHandler Completed;
-        internal event EventHandler<XMLExportImport.ProgressEventArgs> ProgressChanged;
+        internal event EventHandler<ProgressEventArgs> ProgressChanged;
         internal event EventHandler Cancelled;
 
         #endregion
