@@ -5,11 +5,16 @@ using MyVideoIndex.ViewModel.ViewModels2;
 namespace MyVideoIndex.ViewModel
 {
     //******************************************************************************
-    // Saving the page of the tabbed YouTube browser into the outline.
+    // Saving the page of the tabbed YouTube browser into the outline, and whether the document may be shown.
     //******************************************************************************
 
     public partial class Edit_DocumentPoints_ViewModel
     {
+        /// <summary>
+        /// True once the document's password was given (or it needs none): its points may be shown.
+        /// </summary>
+        public bool DocumentAccessGrantedYN { get; set; }
+
         /// <summary>
         /// Takes the page of a tab of the tabbed browser as the page to save, and says whether it may be saved at
         /// that place: the document must be open for editing, and a sub-level item needs a level below the header's.
