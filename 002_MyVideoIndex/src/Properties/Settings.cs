@@ -7,7 +7,7 @@ namespace MyVideoIndex.Properties
     /// MyVideoIndexViewer.exe.config (002_MyVideoIndex/App.config); the user-scoped one is kept per user.
     /// The maker's servers can't be had: their addresses point at this machine, where nothing answers.
     /// </summary>
-    public sealed class Settings : ApplicationSettingsBase
+    public sealed partial class Settings : ApplicationSettingsBase
     {
         private static readonly Settings _Default = (Settings)Synchronized(new Settings());
 
