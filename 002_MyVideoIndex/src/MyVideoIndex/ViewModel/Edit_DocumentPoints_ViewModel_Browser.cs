@@ -48,7 +48,9 @@ namespace MyVideoIndex.ViewModel
                     && (saveAs == SaveWebPageAsEnum.CurrentItem || i.DocHeaderText == url));
             if (target == null) return;
 
-            target.IDP_Lnn_Box_Selected.RDParagraph01 = text;
+            // the paragraph's coloured text is kept as a FlowDocument (RichTextboxAssistant.BoundDocument)
+            target.IDP_Lnn_Box_Selected.RDParagraph01 = System.Windows.Markup.XamlWriter.Save(
+                new System.Windows.Documents.FlowDocument(new System.Windows.Documents.Paragraph(new System.Windows.Documents.Run(text))));
             target.Save_DP_Lnn();
         }
     }
