@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Input;
 using MyVideoIndex.ViewModel.ViewModels2;
+using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
@@ -14,6 +17,33 @@ namespace MyVideoIndex.ViewModel
         /// True once the document's password was given (or it needs none): its points may be shown.
         /// </summary>
         public bool DocumentAccessGrantedYN { get; set; }
+
+        private ICommand openFullBrowserPaneCommand;
+
+        /// <summary>
+        /// Opens the full browser pane (Edit_DP_YouTube_FullBrowserView_UC) as a tab of the main window, on the web page
+        /// of the selected header's paragraph; its save buttons keep the page in this outline.
+        /// </summary>
+        public ICommand OpenFullBrowserPaneCommand
+        {
+            get
+            {
+                return openFullBrowserPaneCommand ?? (openFullBrowserPaneCommand = new Commands.RelayCommand(
+                    param => OpenFullBrowserPane(), param => Shell_ViewModel.Instance.Shell_View != null));
+            }
+        }
+
+        private void OpenFullBrowserPane()
+        {
+            Edit_DP_YouTube_FullBrowserView_UC pane = new Edit_DP_YouTube_FullBrowserView_UC { _Edit_DocumentPoints_ViewModel = this, EditDocumentPointsView = ViewModel_RefTo_View };
+            Shell_ViewModel.Instance.Shell_View.AddTab(pane);
+
+            IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+            Uri address;
+            if (selected != null && selected.IDP_Lnn_Box_Selected != null
+                && Uri.TryCreate(selected.IDP_Lnn_Box_Selected.WebsiteURL, UriKind.Absolute, out address))
+                pane.OpenInCurrentTab(selected, address);
+        }
 
         /// <summary>
         /// Takes the page of a tab of the tabbed browser as the page to save, and says whether it may be saved at
