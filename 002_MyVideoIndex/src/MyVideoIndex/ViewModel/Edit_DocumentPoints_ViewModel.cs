@@ -180,7 +180,7 @@ namespace MyVideoIndex.ViewModel
 
           foreach (var item in items)
           {
-            DH_L01_TreeViewItem_ViewModel vm_PE = new DH_L01_TreeViewItem_ViewModel();
+            DH_L01_TreeViewItem_ViewModel vm_PE = new DH_L01_TreeViewItem_ViewModel { Parent_VM = this };
             vm_PE.DocumentHeader = item;
             vm_PE.Parent_VM = this;
             if (this.ViewModel_RefTo_View.DH_L01_TreeView.Parent != null)
