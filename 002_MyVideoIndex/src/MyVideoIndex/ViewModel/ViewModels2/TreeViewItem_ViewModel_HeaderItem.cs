@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
@@ -177,7 +178,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             EntityKeyGuid = entityKeyGuid;
 
             init_TreeViewItem_ViewModel
-                (edit_DocumentPoints_ViewModel, headerID, headerEntity.GetType()
+                (edit_DocumentPoints_ViewModel, headerID, EntityType(headerEntity)
                 , HeaderValue<string>("DocHeaderText"), HeaderValue<Guid>("DocumentFID"), null);
 
             IsExpanded = HeaderValue<bool>("ExpandedYN");
@@ -242,6 +243,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             SetEntityValue(paragraph, "CreateDateTime", DateTime.Now);
 
             return paragraph;
+        }
+
+        /// <summary>
+        /// The entity's own class, also for an entity that Entity Framework read as a proxy of it (whose type name
+        /// ends in a hash, not in the level).
+        /// </summary>
+        internal static Type EntityType(object entity)
+        {
+            return ObjectContext.GetObjectType(entity.GetType());
         }
 
         private static Type LevelEntityType(string entityName, int level)

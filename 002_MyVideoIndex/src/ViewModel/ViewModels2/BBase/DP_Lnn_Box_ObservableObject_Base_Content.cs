@@ -26,7 +26,8 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private Type LevelEntityType(string entityName)
         {
-            string level = Paragraph.GetType().Name.Substring(Paragraph.GetType().Name.Length - 3);
+            string paragraphType = TreeViewItem_ViewModel.EntityType(Paragraph).Name;
+            string level = paragraphType.Substring(paragraphType.Length - 3);
             return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + level);
         }
 
@@ -42,7 +43,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             foreach (string name in new[] { "DocumentFID", "ObjectGuid", "DHL_01_FID", "DHL_02_FID", "DHL_03_FID", "DHL_04_FID", "DHL_05_FID", "DHL_06_FID" })
                 TreeViewItem_ViewModel.SetEntityValue(entity, name, TreeViewItem_ViewModel.EntityValue<object>(Paragraph, name));
             TreeViewItem_ViewModel.SetEntityValue(entity, "ParagraphFID", ParagraphID);
-            TreeViewItem_ViewModel.SetEntityValue(entity, "DocumentParagraphID_Ref", TreeViewItem_ViewModel.EntityValue<Guid>(Paragraph, Paragraph.GetType().Name + "_ID"));
+            TreeViewItem_ViewModel.SetEntityValue(entity, "DocumentParagraphID_Ref", TreeViewItem_ViewModel.EntityValue<Guid>(Paragraph, TreeViewItem_ViewModel.EntityType(Paragraph).Name + "_ID"));
             TreeViewItem_ViewModel.SetEntityValue(entity, "CreationDateTime", DateTime.Now);
 
             LMatrixContext.Set(entityType).Add(entity);
