@@ -268,7 +268,7 @@ namespace MyVideoIndex.ViewModel
         }
         else
         {
-          Employee.EmployeeFavoriteAnswerForVolume empFavAnswVolume = new Employee.EmployeeFavoriteAnswerForVolume(value);
+          Employee.EmployeeFavoriteAnswerForVolume empFavAnswVolume = new Employee.EmployeeFavoriteAnswerForVolume(value) { UserID = this.CurrentUsersID };
           this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(empFavAnswVolume));
         }
         SystemTypeCache.LoadFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
@@ -334,13 +334,13 @@ namespace MyVideoIndex.ViewModel
             else
             {
               var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
-              this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000))));
+              this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
             }
           }
           else
           {
             var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
-            this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000))));
+            this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
           }
           SystemTypeCache.LoadFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
           this._DefineLastViewedPositionYN = true;
