@@ -182,10 +182,10 @@ namespace MyVideoIndex.ViewModel
             IDH_Lnn_TreeViewItem_ViewModel target = targetNode as IDH_Lnn_TreeViewItem_ViewModel;
             if (target == null) return;
 
-            TreeViewItem_ViewModel source = (TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem ?? TreeViewItem_ViewModel.CopiedIDH_LnnTreeViewItem) as TreeViewItem_ViewModel;
+            TreeViewItem_ViewModel source = DH_Lnn_Item_MoveSource ?? DH_Lnn_Item_CopySource;
             if (source == null) return;
 
-            if (Move && TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem != null)
+            if (Move && DH_Lnn_Item_MoveSource != null)
                 target.MoveIntoSubLevel_DH_Lnn_Item(target, source, -1);
             else
                 target.CopyIntoSubLevel_DH_Lnn_Item(target, source, -1, false, CopyContent, CopyContent);

@@ -27,9 +27,9 @@ namespace MyVideoIndex.Views
         /// <summary>
         /// The item marked for a move, else the one marked for a copy.
         /// </summary>
-        private static TreeViewItem_ViewModel MarkedSourceItem
+        private TreeViewItem_ViewModel MarkedSourceItem
         {
-            get { return (TreeViewItem_ViewModel.MovedIDH_LnnTreeViewItem ?? TreeViewItem_ViewModel.CopiedIDH_LnnTreeViewItem) as TreeViewItem_ViewModel; }
+            get { return ViewModel.DH_Lnn_Item_MoveSource ?? ViewModel.DH_Lnn_Item_CopySource; }
         }
 
         private void RegisterOutlineCommands()
