@@ -62,7 +62,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 new ObservableCollection<TreeViewItem_ViewModel>();
 
             foreach (DocumentHeader_L02 dH_L02 in
-                dh_l01.DocumentHeader_L02s.OrderBy(d => d.SecondLevelId))
+                dh_l01.DocumentHeader_L02s.OrderBy(d => d.OrderID))
             {
                 DH_L02_TreeViewItem_ViewModel dH_L02_Item =
                     new DH_L02_TreeViewItem_ViewModel
@@ -821,7 +821,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             //Reset reoccuring index
             for (int i = 0; i < this.DH_L02_Items.Count; i++)
             {
-                (this.DH_L02_Items[i] as DH_L02_TreeViewItem_ViewModel).DocumentHeader_L02.SecondLevelId = i + 1;
+                (this.DH_L02_Items[i] as DH_L02_TreeViewItem_ViewModel).DocumentHeader_L02.OrderID = (short)(i + 1);
             }
 
             Save();
