@@ -46,7 +46,7 @@ namespace MyVideoIndex.ViewModel
         }
 
         /// <summary>
-        /// Takes the page of a tab of the tabbed browser as the page to save, and says whether it may be saved at
+        /// Takes the page of a browser tab (tabbed browser or full browser pane) as the page to save, and says whether it may be saved at
         /// that place: the document must be open for editing, and a sub-level item needs a level below the header's.
         /// </summary>
         public bool PrepareTabbedWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, string url, SaveWebPageAsEnum saveAs)

@@ -405,12 +405,9 @@ namespace MyVideoIndex.ViewModel
         private bool PrepareWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, bool newSubLevelYN)
         {
             Edit_DP_YouTube_FullBrowserView_UC pane = Edit_DP_YouTube_FullBrowserView_UC._TabbedWPFBrowserView_UC;
-            WebPageToSave = pane == null || pane.SelectedView == null ? null : pane.SelectedView.GetBrowser().Address;
+            string address = pane == null || pane.SelectedView == null ? null : pane.SelectedView.GetBrowser().Address;
 
-            TreeViewItem_ViewModel item = ti as TreeViewItem_ViewModel;
-            if (item == null || string.IsNullOrEmpty(WebPageToSave) || !EditableDocumentYN) return false;
-
-            return !newSubLevelYN || item.Level < 6;
+            return PrepareTabbedWebPageSave(ti, address, newSubLevelYN ? SaveWebPageAsEnum.SubLevelItem : SaveWebPageAsEnum.CurrentItem);
         }
 
         public bool SaveWebPageOnCurrentItem(IDH_Lnn_TreeViewItem_ViewModel ti) { return PrepareWebPageSave(ti, false); }
