@@ -53,13 +53,5 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return new DP_L03_Box(_Edit_DocumentPoints_ViewModel, _HeaderContext, (DocumentParagraph_L03)paragraphEntity, threadDelayCounter++) { Owner = this };
         }
-
-        public void executed_RefreshEverythingUnder_L03_SM(object sender, EventArgs e)
-        {
-            BackupTreeViewItemSettings();
-            ReloadParagraphBoxes();
-            ReloadChildItems();
-            ReCreateTreeViewItemSettings();
-        }
     }
 }

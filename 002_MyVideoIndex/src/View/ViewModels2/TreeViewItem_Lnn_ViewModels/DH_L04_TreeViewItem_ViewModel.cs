@@ -53,13 +53,5 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return new DP_L04_Box(_Edit_DocumentPoints_ViewModel, _HeaderContext, (DocumentParagraph_L04)paragraphEntity, threadDelayCounter++) { Owner = this };
         }
-
-        public void executed_RefreshEverythingUnder_L04_SM(object sender, EventArgs e)
-        {
-            BackupTreeViewItemSettings();
-            ReloadParagraphBoxes();
-            ReloadChildItems();
-            ReCreateTreeViewItemSettings();
-        }
     }
 }

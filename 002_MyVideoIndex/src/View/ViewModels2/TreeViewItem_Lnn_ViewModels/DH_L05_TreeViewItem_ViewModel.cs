@@ -53,13 +53,5 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return new DP_L05_Box(_Edit_DocumentPoints_ViewModel, _HeaderContext, (DocumentParagraph_L05)paragraphEntity, threadDelayCounter++) { Owner = this };
         }
-
-        public void executed_RefreshEverythingUnder_L05_SM(object sender, EventArgs e)
-        {
-            BackupTreeViewItemSettings();
-            ReloadParagraphBoxes();
-            ReloadChildItems();
-            ReCreateTreeViewItemSettings();
-        }
     }
 }

@@ -40,13 +40,5 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return new DP_L06_Box(_Edit_DocumentPoints_ViewModel, _HeaderContext, (DocumentParagraph_L06)paragraphEntity, threadDelayCounter++) { Owner = this };
         }
-
-        public void executed_RefreshEverythingUnder_L06_SM(object sender, EventArgs e)
-        {
-            BackupTreeViewItemSettings();
-            ReloadParagraphBoxes();
-            ReloadChildItems();
-            ReCreateTreeViewItemSettings();
-        }
     }
 }
