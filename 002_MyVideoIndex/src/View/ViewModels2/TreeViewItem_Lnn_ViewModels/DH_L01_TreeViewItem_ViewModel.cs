@@ -448,7 +448,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         WpfAwesBrowser_UC_ViewModel __WpfAwesBrowser_UC_ViewModel;
-        public WpfAwesBrowser_UC_ViewModel _WpfAwesBrowser_UC_ViewModel
+        public override WpfAwesBrowser_UC_ViewModel _WpfAwesBrowser_UC_ViewModel
         {
             get
             {
@@ -553,7 +553,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         }
 
-        public void SetVisibleParagraph(int newPageNumber)
+        public override void SetVisibleParagraph(int newPageNumber)
         {
             base.SetVisibleParagraph(newPageNumber);
             DP_Lnn_Box_Selected = base.IDP_Lnn_Box_Selected as DP_L01_Box;
