@@ -165,7 +165,7 @@ namespace MyVideoIndex.Views
             Loaded += (sender, e) =>
             {
                 Edit_DocumentPoints_ViewModel viewModel = DataContext as Edit_DocumentPoints_ViewModel;
-                if (viewModel != null && viewModel.DH_L01_Items == null) viewModel.StartIndexing();
+                if (viewModel != null && viewModel.DH_L01_Items == null && CheckDocumentAccess(viewModel)) viewModel.StartIndexing();
             };
         }
 

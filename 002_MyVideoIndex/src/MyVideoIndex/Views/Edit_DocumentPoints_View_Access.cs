@@ -10,28 +10,22 @@ namespace MyVideoIndex.Views
 
     public partial class Edit_DocumentPoints_View
     {
-        static Edit_DocumentPoints_View()
-        {
-            EventManager.RegisterClassHandler(typeof(Edit_DocumentPoints_View), LoadedEvent, new RoutedEventHandler(CheckDocumentAccess));
-        }
-
         /// <summary>
-        /// Runs before the view's own Loaded handler, which loads the outline: a refused password stops it.
+        /// True when the view model's document may be shown: its password was given before or now, or it needs none.
+        /// A refused password leaves a note in the status bar.
         /// </summary>
-        private static void CheckDocumentAccess(object sender, RoutedEventArgs e)
+        private bool CheckDocumentAccess(Edit_DocumentPoints_ViewModel viewModel)
         {
-            Edit_DocumentPoints_View view = (Edit_DocumentPoints_View)sender;
-            Edit_DocumentPoints_ViewModel viewModel = view.DataContext as Edit_DocumentPoints_ViewModel;
-            if (viewModel == null || viewModel.DocumentAccessGrantedYN || viewModel.DH_L01_Items != null) return;
+            if (viewModel.DocumentAccessGrantedYN) return true;
 
-            if (Edit_DP_DocumentAccess_Dialog.Unlock(viewModel.Document, Window.GetWindow(view)))
+            if (Edit_DP_DocumentAccess_Dialog.Unlock(viewModel.Document, Window.GetWindow(this)))
             {
                 viewModel.DocumentAccessGrantedYN = true;
-                return;
+                return true;
             }
 
-            e.Handled = true;
-            view.StatusBar_TextBlock.Text = "The document is locked: its points show once its password is given.";
+            StatusBar_TextBlock.Text = "The document is locked: its points show once its password is given.";
+            return false;
         }
     }
 }
