@@ -246,6 +246,18 @@ namespace MyVideoIndex.ViewModel
         #region Document points and player
 
         /// <summary>
+        /// The box the selected header shows.
+        /// </summary>
+        private DP_Lnn_Box_ObservableObject_Base SelectedBox
+        {
+            get
+            {
+                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
+                return selected == null ? null : selected.IDP_Lnn_Box_Selected as DP_Lnn_Box_ObservableObject_Base;
+            }
+        }
+
+        /// <summary>
         /// The paragraph boxes selected in the editor: the shown box of the selected header.
         /// </summary>
         public ObservableCollection<IDP_Lnn_Box> SelectedItems

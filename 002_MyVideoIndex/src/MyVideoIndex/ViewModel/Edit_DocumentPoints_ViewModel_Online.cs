@@ -43,8 +43,7 @@ namespace MyVideoIndex.ViewModel
         {
             get
             {
-                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
-                DP_Lnn_Box_ObservableObject_Base box = selected == null ? null : selected.IDP_Lnn_Box_Selected as DP_Lnn_Box_ObservableObject_Base;
+                DP_Lnn_Box_ObservableObject_Base box = SelectedBox;
                 if (box == null || box.DV_Lnn_Item == null) return null;
 
                 return string.IsNullOrEmpty(box.DV_Lnn_Item.OnlineVideoID) && string.IsNullOrEmpty(box.DV_Lnn_Item.OnlineVideoPlaylistID) ? null : box;

@@ -63,8 +63,7 @@ namespace MyVideoIndex.ViewModel
         {
             get
             {
-                IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
-                UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base box = selected == null ? null : selected.IDP_Lnn_Box_Selected as UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base;
+                UtilityLibrary.Base.DP_Lnn_Box_ObservableObject_Base box = SelectedBox;
                 return box == null || box.DV_Lnn_Item == null || !box.DV_Lnn_Item.LocalVideoFileExistsYN ? null : box;
             }
         }
