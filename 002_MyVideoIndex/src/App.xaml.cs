@@ -88,9 +88,14 @@ namespace MyVideoIndex
                 }
             }
 
-            Login_Dialog login = new Login_Dialog();
-            if (login.ShowDialog() != true)
-                return false;
+            // The dialog also closes accepted when it created a new account; that account still has to log in.
+            do
+            {
+                Login_Dialog login = new Login_Dialog();
+                if (login.ShowDialog() != true)
+                    return false;
+            }
+            while (userEnvironment.CurrentUserLoginName == null);
 
             if (Shell_ViewModel.CurrentAccountStatus != AccountStatus.AccountPaidUp && userEnvironment.CurrentLoginCounter <= 0)
             {
