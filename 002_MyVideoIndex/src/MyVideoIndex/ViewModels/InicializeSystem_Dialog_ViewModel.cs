@@ -527,6 +527,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                     return;
                 }
 
+                Directory.CreateDirectory(KEEPITStoragePath);
+
                 SystemLicense licence = _blackBoxDbcontext;
                 licence.LGuid = customer_guid.ToString();
                 licence.email = EndUserEmail;
@@ -536,7 +538,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 licence.MapDriveSharedCenter = KEEPITStoragePath;
                 licence.Write_This_Entity_Using_ChangeAware_Encapsulation(SystemLicense.Collection());
 
-                Directory.CreateDirectory(KEEPITStoragePath);
                 MyVideoIndex.Properties.Settings.Default.KEEPIT_Storage_FileShare_Root = KEEPITStoragePath;
                 MyVideoIndex.Properties.Settings.Default.Save();
                 activatedYN = true;
