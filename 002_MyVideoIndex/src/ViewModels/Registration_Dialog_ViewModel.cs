@@ -187,6 +187,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 _Current_Lxoc._LGuid = _NewRegisteredUserID;
                 _Current_Lxoc._UndisclosedField2_String = "This guid was stored localy after successful registration on the server.";
                 _Current_Lxoc._TrashedYN = false;
+                _Current_Lxoc.email = OCCustomer.Email;
 
                 //---------------WRITE THIS LGUID TO SERVER-------------------------------------------
                 BusinessLib.BusinessLogic.LGuid.Instance.LGuid_Write_Post(MyVideoIndex.Properties.Settings.Default.RegistrationServer, _Current_Lxoc._LGuid, _UserEnvironmentSingleton.UserID, MyVideoIndex.Properties.Settings.Default.RegistrationLGuidScript);
