@@ -156,22 +156,7 @@ namespace MyVideoIndex.UtilityLibrary
         /// </summary>
         public LoginResult Login_Get(string accountLoginName, string password, Guid? version, string toOpenURL)
         {
-            var result = new LoginResult();
-            YouTubeIndexServiceClient service = null;
-            try
-            {
-                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
-                return Login_Get(service, accountLoginName, password, version, toOpenURL);
-            }
-            catch (Exception ex)
-            {
-                result.Failed(ex, ServerNotReached);
-                return result;
-            }
-            finally
-            {
-                CloseOrAbort(service);
-            }
+            return WithIndexService(service => Login_Get(service, accountLoginName, password, version, toOpenURL));
         }
 
         /// <summary>
@@ -233,22 +218,7 @@ namespace MyVideoIndex.UtilityLibrary
         /// </summary>
         public ResultBase NewAccount_Create(string accountLoginName, string password, string email, string referrer)
         {
-            var result = new ResultBase();
-            YouTubeIndexServiceClient service = null;
-            try
-            {
-                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
-                return NewAccount_Create(service, accountLoginName, password, email, referrer);
-            }
-            catch (Exception ex)
-            {
-                result.Failed(ex, ServerNotReached);
-                return result;
-            }
-            finally
-            {
-                CloseOrAbort(service);
-            }
+            return WithIndexService(service => NewAccount_Create(service, accountLoginName, password, email, referrer));
         }
 
         /// <summary>
@@ -278,22 +248,7 @@ namespace MyVideoIndex.UtilityLibrary
         /// </summary>
         public VerificationResult AccountVerificationId_Verify(string accountVerificationID, string verificationCode)
         {
-            var result = new VerificationResult();
-            YouTubeIndexServiceClient service = null;
-            try
-            {
-                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
-                return AccountVerificationId_Verify(service, accountVerificationID, verificationCode);
-            }
-            catch (Exception ex)
-            {
-                result.Failed(ex, ServerNotReached);
-                return result;
-            }
-            finally
-            {
-                CloseOrAbort(service);
-            }
+            return WithIndexService(service => AccountVerificationId_Verify(service, accountVerificationID, verificationCode));
         }
 
         /// <summary>
@@ -353,6 +308,30 @@ namespace MyVideoIndex.UtilityLibrary
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Sends one request to the YouTubeIndexService (App.config endpoint) on a client of its own, which is closed
+        /// afterwards; a client that can't be made or a request that throws ends the result refused.
+        /// </summary>
+        private static TResult WithIndexService<TResult>(Func<IYouTubeIndexService, TResult> request) where TResult : ResultBase, new()
+        {
+            var result = new TResult();
+            YouTubeIndexServiceClient service = null;
+            try
+            {
+                service = new YouTubeIndexServiceClient(IndexServiceEndpoint);
+                return request(service);
+            }
+            catch (Exception ex)
+            {
+                result.Failed(ex, ServerNotReached);
+                return result;
+            }
+            finally
+            {
+                CloseOrAbort(service);
+            }
         }
 
         /// <summary>
