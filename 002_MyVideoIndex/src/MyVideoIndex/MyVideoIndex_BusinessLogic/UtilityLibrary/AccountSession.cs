@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using System.Windows;
 using CaldaZa;
 using MyVideoIndex.Views;
@@ -123,19 +122,17 @@ namespace MyVideoIndex.UtilityLibrary
     /// </summary>
     public static class AccountInputExtensions
     {
-        private static readonly Regex LettersAndNumbers = new Regex("^[A-Za-z0-9]+$");
-
         public static bool IsNullOrEmptyOrWhiteSpace(this string text)
         {
             return string.IsNullOrWhiteSpace(text);
         }
 
         /// <summary>
-        /// True when the text holds only English letters and digits (and at least one).
+        /// True when the text holds only English letters and digits (and at least one), as Validator checks them.
         /// </summary>
         public static bool ContainsOnlyLettersAndNumbers(this string text)
         {
-            return text != null && LettersAndNumbers.IsMatch(text);
+            return !string.IsNullOrEmpty(text) && ViewModel.ViewModels2.Validator.IsValid(text);
         }
 
         /// <summary>
