@@ -36,7 +36,6 @@ namespace MyVideoIndex.Views
 
         public void btnCancel_Click(object sender, RoutedEventArgs e)
         {
-            _inicializeSystem_Dialog_ViewModel.KEEPITStoragePath = _previous_KEEPITStoragePath;
             DialogResult = false;
         }
 

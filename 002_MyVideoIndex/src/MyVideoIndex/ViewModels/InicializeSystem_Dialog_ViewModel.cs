@@ -706,7 +706,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void OnClose_ChangeLocalStorageDialog(object param)
         {
             ChangeLocalStorage_Dialog changeLocalStorage = param as ChangeLocalStorage_Dialog;
-            string newPath = changeLocalStorage != null ? changeLocalStorage.PathTextBox.Text : _localStorageLocationDraftPendingChange;
+            if (changeLocalStorage == null) return;
+            string newPath = changeLocalStorage.PathTextBox.Text;
 
             if (string.IsNullOrWhiteSpace(newPath) || !Path.IsPathRooted(newPath))
             {
@@ -717,7 +718,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             KEEPITStoragePath = newPath.Trim();
             _localStorageLocationDraftPendingChange = null;
 
-            if (changeLocalStorage != null) changeLocalStorage.DialogResult = true;
+            changeLocalStorage.DialogResult = true;
         }
 
         #endregion "Change LOCAL EC Storage_Location"
