@@ -19,9 +19,12 @@ namespace MyVideoIndex
         private Updater _Updater;
 
         /// <summary>
-        /// The main window, once the gate let the user in.
+        /// The main window, once the gate let the user in (kept by Shell_ViewModel).
         /// </summary>
-        public Shell_View ShellView { get; private set; }
+        public Shell_View ShellView
+        {
+            get { return Shell_ViewModel.Instance.Shell_View; }
+        }
 
         /// <summary>
         /// Short code of the website (brand) this program belongs to.
@@ -57,7 +60,6 @@ namespace MyVideoIndex
             Views.Buffer.Instance.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath = userEnvironment.KEEPIT_Storage_Root_URL;
 
             Shell_View shellView = new Shell_View(userEnvironment.CurrentUserLoginName, e.Args);
-            ShellView = shellView;
             Shell_ViewModel.Instance.Shell_View = shellView;
             MainWindow = shellView;
             ShutdownMode = ShutdownMode.OnMainWindowClose;
