@@ -50,7 +50,6 @@ namespace MyVideoIndex.Views
         /// </summary>
         private void ConnectControls()
         {
-            this._startTickCounter = Environment.TickCount;
             Title = "MyVideoIndex - Registration";
             TitleLabel.Content = "The program is not registered yet.";
             AcceptLicenseCheckBox.Content = "I accept the licence agreement.";
@@ -106,8 +105,7 @@ namespace MyVideoIndex.Views
             catch (Exception ex)
             {
                 MessageText.Text = "The licence server could not be reached: " + ex.Message;
-                UserEnvironmentSingleton.CloseOrAbort(_licenceService);
-                _licenceService = null;
+                DropLicenceService();
             }
         }
 
@@ -118,8 +116,7 @@ namespace MyVideoIndex.Views
 
         public void InicializeSystem_DialogWindow_Closed(object sender, EventArgs e)
         {
-            UserEnvironmentSingleton.CloseOrAbort(_licenceService);
-            _licenceService = null;
+            DropLicenceService();
         }
 
 
@@ -134,7 +131,6 @@ namespace MyVideoIndex.Views
         /// </summary>
         private bool doRegPostponedEvent()
         {
-            this.__currentTickkCounter = Environment.TickCount;
             MessageText.Text = string.Empty;
             if (AcceptLicenseCheckBox.IsChecked != true)
             {
@@ -153,8 +149,7 @@ namespace MyVideoIndex.Views
             catch (Exception ex)
             {
                 MessageText.Text = "The licence server could not be reached: " + ex.Message;
-                UserEnvironmentSingleton.CloseOrAbort(_licenceService);
-                _licenceService = null;
+                DropLicenceService();
             }
 
             return false;
@@ -169,6 +164,15 @@ namespace MyVideoIndex.Views
             }
 
             return _userService;
+        }
+
+        /// <summary>
+        /// Closes the licence server's client; the next request opens a new one.
+        /// </summary>
+        private void DropLicenceService()
+        {
+            UserEnvironmentSingleton.CloseOrAbort(_licenceService);
+            _licenceService = null;
         }
         #endregion
     }
