@@ -512,6 +512,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             try
             {
                 _activationService = new GarteLixServiceClient(UserEnvironmentSingleton.GarteLixServiceEndpoint);
+                _ecServerConnectionString = _activationService.Endpoint.Address.ToString();
 
                 string request = _activationService.GetSessionToken(customer_guid.ToString());
                 if (!VerifyActivationRequest(request))
