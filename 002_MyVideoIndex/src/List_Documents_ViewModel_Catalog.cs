@@ -292,10 +292,9 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         private void ImportWebDocumentFile(string fileName)
         {
-            bool started;
             try
             {
-                started = XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
+                XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
                 {
                     if (e.Error != null)
                         ChangeStatusBarText("The web document was not imported: " + e.Error.Message);
@@ -309,11 +308,7 @@ namespace MyVideoIndex.ViewModel
             catch (InvalidDataException ex)
             {
                 ChangeStatusBarText(ex.Message);
-                return;
             }
-
-            if (!started)
-                ChangeStatusBarText("Web documents cannot be imported in this build.");
         }
 
         /// <summary>

@@ -258,9 +258,9 @@ namespace XMLExportImport
     {
         /// <summary>
         /// Imports the web document file (its XML) into the configured database in a background worker, as a new
-        /// document of the user; completed gets the worker's result. False when the import is not in this build.
+        /// document of the user; completed gets the worker's result.
         /// </summary>
-        public static bool StartWebDocumentImport(string webDocumentFile, Guid currentGUUserID, RunWorkerCompletedEventHandler completed)
+        public static void StartWebDocumentImport(string webDocumentFile, Guid currentGUUserID, RunWorkerCompletedEventHandler completed)
         {
             WebDocument webDocument = new WebDocument
             {
@@ -273,21 +273,11 @@ namespace XMLExportImport
             };
 
             BackgroundWorker worker = new BackgroundWorker();
-            ImportDocument_LongRunningProcess process = null;
-            CreateProcess(worker, currentGUUserID, ref process);
-            if (process == null)
-                return false;
-
-            worker.DoWork += (sender, e) => process.RunExecute(e);
+            ImportDocument_LongRunningProcess process = new ImportDocument_LongRunningProcess(null, worker, currentGUUserID);
+            worker.DoWork += (sender, e) => process.Execute(e);
             worker.RunWorkerCompleted += completed;
             worker.RunWorkerAsync(webDocument);
-            return true;
         }
-
-        // The process on the configured database, for the user (null where the import is not in the build).
-        static partial void CreateProcess(BackgroundWorker worker, Guid currentGUUserID, ref ImportDocument_LongRunningProcess process);
-
-        partial void RunExecute(DoWorkEventArgs doWorkerEventArgs);
 
         /// <summary>
         /// A context on the named database of the configured server (the configured database when none is named).
@@ -302,6 +292,17 @@ namespace XMLExportImport
                 context.Database.Connection.ConnectionString = builder.ConnectionString;
             }
             return context;
+        }
+    }
+
+    public static class GarteLixServiceClientExtensions
+    {
+        /// <summary>
+        /// The root of the GarteLix shared storage (KEEPIT_Storage_FileShare_Root) this machine's registry holds.
+        /// </summary>
+        public static string GetRegistryStoredRootPath(this GalreRen.GarteLixService.GarteLixServiceClient client)
+        {
+            return RegistryManipulation.GetRegistryStoredGarteLixKEEPITStoragePath();
         }
     }
 }
