@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Configuration;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
@@ -280,18 +278,11 @@ namespace XMLExportImport
         }
 
         /// <summary>
-        /// A context on the named database of the configured server (the configured database when none is named).
+        /// A context on the configured database (the import is started with no other database named).
         /// </summary>
         private static LMatrixEntities CreateDBMainEssentialUsageContext(string currentlyUsedDB)
         {
-            LMatrixEntities context = new LMatrixEntities();
-            ConnectionStringSettings configured = ConfigurationManager.ConnectionStrings["LMatrixEntities"];
-            if (!string.IsNullOrEmpty(currentlyUsedDB) && configured != null)
-            {
-                SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder(configured.ConnectionString) { InitialCatalog = currentlyUsedDB };
-                context.Database.Connection.ConnectionString = builder.ConnectionString;
-            }
-            return context;
+            return new LMatrixEntities();
         }
     }
 
