@@ -12,8 +12,26 @@ namespace MyVideoIndex.ViewModel
 {
     public class CopyDocument_ViewModel : ViewModel_Base<CopyDocument_View>
     {
-        public Document SourceDocument { get; set; }
-        public Document DestinationDocument { get; set; }
+        private Document _SourceDocument;
+        private Document _DestinationDocument;
+        public Document SourceDocument
+        {
+            get { return _SourceDocument; }
+            set
+            {
+                _SourceDocument = value;
+                RaisePropertyChanged("SourceDocument");
+            }
+        }
+        public Document DestinationDocument
+        {
+            get { return _DestinationDocument; }
+            set
+            {
+                _DestinationDocument = value;
+                RaisePropertyChanged("DestinationDocument");
+            }
+        }
         public short GUnitID { get; set; }
         public Guid DocumentID { get; set; } = Guid.Empty;
         public List<Document> DocumentLookup { get; set; }

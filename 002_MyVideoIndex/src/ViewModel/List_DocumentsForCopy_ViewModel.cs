@@ -24,6 +24,7 @@ namespace MyVideoIndex.ViewModel
         public void OpenDocument(Document document)
         {
             _view._copyDocument_view._viewModel.SourceDocument = document;
+            _view._copyDocument_view._viewModel.DestinationDocument = null;
             _view._copyDocument_view._viewModel.DocumentLookup = Documents.ToList();
             _view._copyDocument_view.Title = $"Edit the document {document.DocName}.  {Constants.maximizetoseemoreoptions}...";
             _view._copyDocument_view.Show();

@@ -15,9 +15,6 @@ namespace MyVideoIndex.Views
             CategoryComboBox.ItemsSource = UserEnvironmentSingleton.CreateNewOrPullFromSingleton.Categories;
             _viewModel = new CopyDocument_ViewModel();
             ViewModel_Base.SetView(_viewModel, this, true);
-
-            // The copy list sets the documents after the dialog is made: its fields show them once it opens.
-            Loaded += (sender, e) => { DataContext = null; DataContext = _viewModel; };
         }
 
         public CopyDocument_ViewModel _viewModel { get; private set; }
