@@ -709,8 +709,6 @@ namespace MyVideoIndex.ViewModel
 			if (folderDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
 				return;
 
-			document.LastExportDateTime = DateTime.Now;
-			document.LastExportServerFilePathName = folderDialog.SelectedPath;
 			int exportedCount = 0;
 			foreach (Document exportDocument in SortedDocuments.Where(d => d.IsSelectedForExport).ToList())
 			{
