@@ -375,7 +375,7 @@ namespace MyVideoIndex.ViewModel
 			int CounterEmptyStatus = 0;
 			foreach(Document document in SortedDocuments)
 			{
-				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.PublisherGUUserFID.ToString()) && !String.IsNullOrEmpty(document.DocCategoryFID.ToString()) && (document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video)) )
+				if(document.IsSelectedForExport && !String.IsNullOrEmpty(document.PublisherGUUserFID.ToString()) && !String.IsNullOrEmpty(document.DocCategoryFID.ToString()) && IsExportableDocumentType(document) )
 					exportDocuments.Add(document);
 				else if(document.IsSelectedForExport && (String.IsNullOrEmpty(document.PublisherGUUserFID.ToString()) || String.IsNullOrEmpty(document.DocCategoryFID.ToString())))
 				{
@@ -393,6 +393,12 @@ namespace MyVideoIndex.ViewModel
 					return;
 				}
 			}      
+		}
+		
+		// Catalogue files are written for documents, audio, images and videos.
+		static bool IsExportableDocumentType(Document document)
+		{
+			return document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video);
 		}
 		
 		private ICommand _ImportDocumentFromCMVIFileCommand;
@@ -710,7 +716,7 @@ namespace MyVideoIndex.ViewModel
 				return;
 
 			int exportedCount = 0;
-			foreach (Document exportDocument in SortedDocuments.Where(d => d.IsSelectedForExport).ToList())
+			foreach (Document exportDocument in SortedDocuments.Where(d => d.IsSelectedForExport && IsExportableDocumentType(d)).ToList())
 			{
 				ExportDocumentToCatalogFile(exportDocument, folderDialog.SelectedPath);
 				exportDocument.IsSelectedForExport = false;
