@@ -16,7 +16,6 @@ namespace MyVideoIndex.ViewModel
         private readonly LMatrixEntities _Context;
         private readonly CloudDocumentFilter _CloudDocumentFilter;
         private readonly SearchFilterCloudDocument_Parameters _SearchFilterCloudDocument_Parameters = new SearchFilterCloudDocument_Parameters();
-        private bool _HasCreatedDateRange;
 
         public CloudDocumentFilter_UC_ViewModel(List_Documents_ViewModel owner, LMatrixEntities context)
         {
@@ -52,10 +51,10 @@ namespace MyVideoIndex.ViewModel
 
         public bool HasCreatedDateRange
         {
-            get { return _HasCreatedDateRange; }
+            get { return _SearchFilterCloudDocument_Parameters.HasCreatedDateRange; }
             set
             {
-                _HasCreatedDateRange = value;
+                _SearchFilterCloudDocument_Parameters.HasCreatedDateRange = value;
                 RaisePropertyChanged("HasCreatedDateRange");
             }
         }
