@@ -255,9 +255,7 @@ namespace MyVideoIndex.ViewModel
                 OnRefreshDocuments(null);
             }
 
-            Shell_View shell = Shell_ViewModel.Instance.Shell_View;
-            if (shell != null && OperationalSection != null)
-                shell.AddTab(this);
+            OpenShell_Failing_Services_Home_View();
         }
 
         #endregion
