@@ -267,14 +267,11 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         internal string ExportDocumentToCatalogFile(Document document, string folder)
         {
-            Guid documentID = document.DocumentID;
-            List<DocumentVideo_L01> videos = Context.DocumentVideo_L01s.Where(v => v.DocumentFID == documentID && !v.IsDeletedYN).ToList();
-
             string fileName = string.Join("_", (document.DocName ?? "Document").Split(Path.GetInvalidFileNameChars())) + Constants.CatalogImportFileExtension;
             string filePath = Path.Combine(folder, fileName);
-            PathUtility.EncryptTextToFile(CatalogFile.Write(document, videos), filePath);
+            document.WriteCatalogFile(Context.DocumentVideo_L01s, filePath);
 
-            Document stored = Context.Documents.Find(documentID);
+            Document stored = Context.Documents.Find(document.DocumentID);
             if (stored != null)
             {
                 stored.LastExportDateTime = DateTime.Now;

@@ -145,13 +145,21 @@ namespace CaldaZa
             if (string.IsNullOrEmpty(LastExportServerFilePathName))
                 throw new InvalidOperationException("The document has no catalogue file: export it first.");
 
-            List<DocumentVideo_L01> videos;
             using (LMatrixEntities context = new LMatrixEntities())
             {
-                Guid documentID = DocumentID;
-                videos = context.DocumentVideo_L01s.AsNoTracking().Where(v => v.DocumentFID == documentID && !v.IsDeletedYN).ToList();
+                WriteCatalogFile(context.DocumentVideo_L01s.AsNoTracking(), LastExportServerFilePathName);
             }
-            PathUtility.EncryptTextToFile(CatalogFile.Write(this, videos), LastExportServerFilePathName);
+        }
+
+        /// <summary>
+        /// Writes the document with its first-level videos that are not deleted (read from the videos given) into an
+        /// encrypted catalogue file at the path.
+        /// </summary>
+        public void WriteCatalogFile(IQueryable<DocumentVideo_L01> videos, string filePath)
+        {
+            Guid documentID = DocumentID;
+            List<DocumentVideo_L01> documentVideos = videos.Where(v => v.DocumentFID == documentID && !v.IsDeletedYN).ToList();
+            PathUtility.EncryptTextToFile(CatalogFile.Write(this, documentVideos), filePath);
         }
 
         /// <summary>
