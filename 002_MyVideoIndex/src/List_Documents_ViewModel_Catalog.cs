@@ -255,9 +255,7 @@ namespace MyVideoIndex.ViewModel
                 OnRefreshDocuments(null);
             }
 
-            Shell_View shell = Shell_ViewModel.Instance.Shell_View;
-            if (shell != null && OperationalSection != null)
-                shell.AddTab(this);
+            OpenShell_Failing_Services_Home_View();
         }
 
         #endregion
@@ -269,14 +267,11 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         internal string ExportDocumentToCatalogFile(Document document, string folder)
         {
-            Guid documentID = document.DocumentID;
-            List<DocumentVideo_L01> videos = Context.DocumentVideo_L01s.Where(v => v.DocumentFID == documentID && !v.IsDeletedYN).ToList();
-
             string fileName = string.Join("_", (document.DocName ?? "Document").Split(Path.GetInvalidFileNameChars())) + Constants.CatalogImportFileExtension;
             string filePath = Path.Combine(folder, fileName);
-            PathUtility.EncryptTextToFile(CatalogFile.Write(document, videos), filePath);
+            document.WriteCatalogFile(Context.DocumentVideo_L01s, filePath);
 
-            Document stored = Context.Documents.Find(documentID);
+            Document stored = Context.Documents.Find(document.DocumentID);
             if (stored != null)
             {
                 stored.LastExportDateTime = DateTime.Now;
@@ -292,10 +287,9 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         private void ImportWebDocumentFile(string fileName)
         {
-            bool started;
             try
             {
-                started = XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
+                XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
                 {
                     if (e.Error != null)
                         ChangeStatusBarText("The web document was not imported: " + e.Error.Message);
@@ -309,11 +303,7 @@ namespace MyVideoIndex.ViewModel
             catch (InvalidDataException ex)
             {
                 ChangeStatusBarText(ex.Message);
-                return;
             }
-
-            if (!started)
-                ChangeStatusBarText("Web documents cannot be imported in this build.");
         }
 
         /// <summary>
