@@ -60,7 +60,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
             base.OnPropertyChanged(e);
-            if (e.Property == VideoIDProperty || e.Property == AutoPlayProperty) ShowVideo();
+            if (e.Property == VideoIDProperty || e.Property == AutoPlayProperty) ShowVideo(e.Property == VideoIDProperty);
         }
         #endregion
 

@@ -33,7 +33,10 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             get { return playerBrowser; }
         }
 
-        private void ShowVideo()
+        /// <summary>
+        /// Shows the video's player page; a new video (videoChanged) is kept as the last video shown.
+        /// </summary>
+        private void ShowVideo(bool videoChanged)
         {
             if (playerBrowser == null)
             {
@@ -44,11 +47,9 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             string address = OnlineVideoRequests.EmbedAddress(VideoID);
             playerBrowser.Address = address == null ? "about:blank" : address + (AutoPlay ? "?autoplay=1" : string.Empty);
 
-            if (!string.IsNullOrEmpty(VideoID))
-            {
-                StateManagerServices.Current.LastVideoID = VideoID;
-                StateManagerServices.SaveState();
-            }
+            string videoId = VideoID;
+            if (videoChanged && !string.IsNullOrEmpty(videoId))
+                StateManagerServices.Save(state => state.LastVideoID = videoId);
         }
     }
 }

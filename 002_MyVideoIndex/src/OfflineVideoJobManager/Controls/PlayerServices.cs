@@ -18,25 +18,27 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "PlayerState.xml");
 
         /// <summary>
-        /// Takes the state kept on disk, when there is one, and writes the state back, so that the file holds it.
+        /// Takes the state kept on disk, when there is one; the state is written only when the file is missing or does not read.
         /// </summary>
         public static void SyncStateManager()
         {
             lock (StateLock)
             {
+                bool read = false;
                 if (File.Exists(StateFilePathName))
                 {
                     try
                     {
                         using (FileStream stream = File.OpenRead(StateFilePathName))
                             Current = (PlayerState)new XmlSerializer(typeof(PlayerState)).Deserialize(stream) ?? new PlayerState();
+                        read = true;
                     }
                     catch (InvalidOperationException)
                     {
                         // A state file that does not read is written anew.
                     }
                 }
-                Write();
+                if (!read) Write();
             }
         }
 
@@ -44,6 +46,19 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         {
             lock (StateLock)
                 Write();
+        }
+
+        /// <summary>
+        /// Applies a change to the state and writes it, both under the lock that SyncStateManager takes, so that a
+        /// state read from disk meanwhile does not lose the change.
+        /// </summary>
+        public static void Save(Action<PlayerState> change)
+        {
+            lock (StateLock)
+            {
+                change(Current);
+                Write();
+            }
         }
 
         private static void Write()

@@ -238,7 +238,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             Implementation.MediaPlayer player = CreateMediaPlayer();
             player.Audio.IsMute = !player.Audio.IsMute;
-            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Current.IsMute = player.Audio.IsMute;
+            bool isMute = player.Audio.IsMute;
+            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Save(state => state.IsMute = isMute);
         }
 
         private bool CanAudioVideoMute_Command()
@@ -333,8 +334,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         private void SetCurrentAppStartState_App()
         {
-            if (mediaPlayer != null) MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Current.IsMute = mediaPlayer.Audio.IsMute;
-            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.SaveState();
+            if (mediaPlayer == null) return;
+            bool isMute = mediaPlayer.Audio.IsMute;
+            MyVideoIndex.UtilityLibrary.CommandControls.StateManagerServices.Save(state => state.IsMute = isMute);
         }
 
         #endregion Full screen
