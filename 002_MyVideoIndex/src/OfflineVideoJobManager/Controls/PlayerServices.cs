@@ -89,24 +89,15 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     }
 
     /// <summary>
-    /// The VLC player instance the program's video players share.
+    /// The VLC libraries of the program's video players.
     /// </summary>
     public static class CoreServices
     {
-        private static readonly Lazy<Implementation.MediaPlayer> SharedPlayer = new Lazy<Implementation.MediaPlayer>(() => new Implementation.MediaPlayer());
-
-        public static Implementation.MediaPlayer Player
-        {
-            get { return SharedPlayer.Value; }
-        }
-
         /// <summary>
-        /// Loads the VLC instance once.
+        /// Nothing to load: each player makes its own VLC player (the full-screen viewer's takes the mute setting from the state).
         /// </summary>
         public static void LoadVLC()
         {
-            Implementation.MediaPlayer player = SharedPlayer.Value;
-            player.Audio.IsMute = StateManagerServices.Current.IsMute;
         }
     }
 }
