@@ -158,9 +158,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			DownloadOptions options = Options;
 			download.StartDownload(cancel.Token).ContinueWith(t =>
 			{
-				if (Running.ContainsKey(box) && Running[box] == cancel) Running.Remove(box);
+				System.Threading.CancellationTokenSource running;
+				if (Running.TryGetValue(box, out running) && running == cancel)
+				{
+					// A download that a newer one of the box replaced leaves the box's transfer to the newer one.
+					Running.Remove(box);
+					box.CurrentTransferType = TransferType.NOT_DOWNLOADED;
+				}
 				Shell_ViewModel.Instance.IsDownloading = Running.Count > 0;
-				box.CurrentTransferType = TransferType.NOT_DOWNLOADED;
 				window.Close();
 
 				if (t.IsFaulted)
