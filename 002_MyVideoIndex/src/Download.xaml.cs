@@ -68,16 +68,6 @@ namespace MyVideoIndex.Views
             }
 
             // Download video
-            try
-            {
-                this.downloadUrl = MyVideoIndex.ViewModel.ViewModels2.OnlineVideoDownloadWorker.DownloadAddress(this.videoId, this.format, this.Resolution);
-            }
-            catch (InvalidOperationException ex)
-            {
-                completion.SetException(ex);
-                return completion.Task;
-            }
-
             this.webClient = new WebClient();
             this.webClient.DownloadProgressChanged += this.OnDownloadProgressChanged;
 

@@ -118,10 +118,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 		/// </summary>
 		public static bool Start(DP_Lnn_Box_ObservableObject_Base box, string videoId, int format, int resolution, bool askForOptions, System.Action<string> done)
 		{
+			string address;
 			try
 			{
 				FileName(videoId, format);
-				DownloadAddress(videoId, format, resolution);
+				address = DownloadAddress(videoId, format, resolution);
 			}
 			catch (System.Exception ex) when (ex is System.ArgumentException || ex is System.InvalidOperationException)
 			{
@@ -143,7 +144,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			box.CurrentTransferType = format == FormatMP3 ? TransferType.DOWNLOADMP3 : TransferType.DOWNLOADONLINEVIDEO;
 			Shell_ViewModel.Instance.IsDownloading = true;
 
-			MyVideoIndex.Views.Download download = new MyVideoIndex.Views.Download(videoId, format) { Resolution = resolution };
+			MyVideoIndex.Views.Download download = new MyVideoIndex.Views.Download(videoId, format) { DownloadUrl = address };
 			System.Windows.Window window = new System.Windows.Window
 			{
 				Title = "Download " + FileName(videoId, format),
