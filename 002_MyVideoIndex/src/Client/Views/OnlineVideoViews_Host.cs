@@ -13,11 +13,14 @@ namespace MyVideoIndex.Views
     /// </summary>
     public class OnlineVideoViews_Host : ContentControl
     {
-        private static readonly Dictionary<OnlineVideoViewKind, Type> VideoViews = new Dictionary<OnlineVideoViewKind, Type>
+        /// <summary>
+        /// The template of each video view, made once: the same kind shown again keeps its view and player.
+        /// </summary>
+        private static readonly Dictionary<OnlineVideoViewKind, DataTemplate> VideoViews = new Dictionary<OnlineVideoViewKind, DataTemplate>
         {
-            { OnlineVideoViewKind.VideoOnly, typeof(YoutubeVideoView_VideoOnly_UC) },
-            { OnlineVideoViewKind.VideoWithDetails, typeof(YoutubeVideoView_VideoWithDetails_UC) },
-            { OnlineVideoViewKind.VideoWithAllRelatedItems, typeof(YoutubeVideoView_VideoWithAllRelatedItems_UC) },
+            { OnlineVideoViewKind.VideoOnly, ViewTemplate(typeof(YoutubeVideoView_VideoOnly_UC)) },
+            { OnlineVideoViewKind.VideoWithDetails, ViewTemplate(typeof(YoutubeVideoView_VideoWithDetails_UC)) },
+            { OnlineVideoViewKind.VideoWithAllRelatedItems, ViewTemplate(typeof(YoutubeVideoView_VideoWithAllRelatedItems_UC)) },
         };
 
         private readonly VideoTemplates.ViewTemplateSelector _Selector = new VideoTemplates.ViewTemplateSelector
@@ -60,9 +63,9 @@ namespace MyVideoIndex.Views
                 return;
             }
 
-            Type videoView;
+            DataTemplate videoView;
             if (VideoViews.TryGetValue(_ViewModel.ViewKind, out videoView))
-                _Selector.ViewDataTemplate = ViewTemplate(videoView);
+                _Selector.ViewDataTemplate = videoView;
             ContentTemplate = _Selector.SelectTemplate(_ViewModel.CurrentViewMode, this);
             Content = _ViewModel;
         }
