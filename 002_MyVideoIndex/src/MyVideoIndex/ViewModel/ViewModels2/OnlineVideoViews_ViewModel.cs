@@ -381,9 +381,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         private void Deliver(Reading reading)
         {
             _Video = reading.Video;
-            if (reading.Playlist != null || ViewKind == OnlineVideoViewKind.Playlist) _Playlist = reading.Playlist;
+            if (ViewKind == OnlineVideoViewKind.Playlist) _Playlist = reading.Playlist;
 
-            if (reading.RelatedPlaylists != null || ViewKind == OnlineVideoViewKind.VideoWithAllRelatedItems)
+            if (ViewKind == OnlineVideoViewKind.VideoWithAllRelatedItems)
             {
                 RelatedPlaylists.SetItems(reading.RelatedPlaylists);
                 ChannelVideos.SetItems(reading.ChannelVideos);
@@ -394,7 +394,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 PlaylistVideos.SetItems(reading.PlaylistVideos);
                 PlaylistRelatedPlaylists.SetItems(reading.PlaylistRelatedPlaylists);
             }
-            SearchText = _SearchText;
 
             foreach (string property in new[] { "Title", "Description", "ChannelTitle", "Published", "Tags", "Duration", "ViewCount", "ThumbnailUrl", "PlaylistTitle", "PlaylistItemCount" })
                 RaisePropertyChanged(property);
