@@ -185,6 +185,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 RaisePropertyChanged("SearchText");
                 foreach (OnlineItemList list in AllLists)
                     list.Filter(value);
+                RaisePropertyChanged("PlaylistItemCount");
             }
         }
 
