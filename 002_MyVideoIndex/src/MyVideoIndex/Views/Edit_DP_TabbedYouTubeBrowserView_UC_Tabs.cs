@@ -48,7 +48,6 @@ namespace MyVideoIndex.Views
             InitializeTabsAndCommands();
             foreach (TabView_YouTube tab in tabViews) tab.ParentUserControl = this;
             SetValue(ViewsPropertyKey, tabViews);
-            tabViews.CollectionChanged += (sender, e) => SetValue(ViewsPropertyKey, tabViews);
 
             CommandBindings.Add(new CommandBinding(OpenInTab, OpenInTab_Executed, Command_CanExecute));
             CommandBindings.Add(new CommandBinding(OpenInWindow, OpenInWindow_Executed, OpenInWindow_CanExecute));
