@@ -93,11 +93,7 @@ namespace TabbedWPFBrowser
         {
             if (WebBrowser == null || Address == null) return;
 
-            string address = Address.OriginalString;
-            if (!address.StartsWith("about:", StringComparison.OrdinalIgnoreCase)
-                && !address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase)
-                && address.IndexOf("://", StringComparison.Ordinal) < 0)
-                address = "http://" + address;
+            string address = WebAddresses.WithScheme(Address.OriginalString);
             if (IsSource && !address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase))
                 address = "view-source:" + address;
 
@@ -144,6 +140,26 @@ namespace TabbedWPFBrowser
         {
             ChromiumWebBrowser browser = GetBrowser();
             if (browser != null) browser.Reload();
+        }
+    }
+
+    /// <summary>
+    /// The rule the browser tabs open addresses by.
+    /// </summary>
+    internal static class WebAddresses
+    {
+        /// <summary>
+        /// An address without a scheme is a web address: "http://" goes before it. An empty address and the
+        /// "about:" and "view-source:" addresses stay as they are.
+        /// </summary>
+        internal static string WithScheme(string address)
+        {
+            return !string.IsNullOrWhiteSpace(address)
+                   && !address.StartsWith("about:", StringComparison.OrdinalIgnoreCase)
+                   && !address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase)
+                   && address.IndexOf("://", StringComparison.Ordinal) < 0
+                ? "http://" + address
+                : address;
         }
     }
 }

@@ -306,12 +306,7 @@ namespace TabbedWPFBrowser
             if (browser.Browser != null)
             {
                 string address = e.NewValue == null ? null : ((Uri)e.NewValue).OriginalString;
-                browser.Browser.Address = !string.IsNullOrWhiteSpace(address) &&
-                                          !address.StartsWith("about:", StringComparison.OrdinalIgnoreCase)
-                                          && !address.StartsWith("view-source:", StringComparison.OrdinalIgnoreCase)
-                                          && address.IndexOf("://", StringComparison.OrdinalIgnoreCase) < 0
-                                        ? string.Concat("http://", address)
-                                        : address;
+                browser.Browser.Address = WebAddresses.WithScheme(address);
 
                 if (browser.Browser.Address == null)
                 {
