@@ -27,7 +27,6 @@ namespace TabbedWPFBrowser
         private Edit_DP_YouTube_FullBrowserView_UC parentUserControl;
         bool makeActive;
         private bool isFullScreen;
-        private bool isTabWebHistoryActivated;
 
         private static readonly DependencyPropertyKey IsReadyPropertyKey;
         public static readonly DependencyProperty IsReadyProperty;
@@ -182,11 +181,12 @@ namespace TabbedWPFBrowser
         }
 
         /// <summary>
-        /// True when the tab's visits go into the temporary web history: a refresh then loads the page anew.
+        /// True when the tab's visits go into the temporary web history: a refresh then loads the page anew. Nothing
+        /// turns that on for a tab of the full browser pane, so it is false.
         /// </summary>
         public bool IsTabWebHistoryActivated()
         {
-            return isTabWebHistoryActivated;
+            return false;
         }
         protected override void OnGotFocus(RoutedEventArgs e)
         {
