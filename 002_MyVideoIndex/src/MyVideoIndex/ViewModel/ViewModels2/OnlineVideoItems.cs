@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Threading;
-using Google.Apis.Services;
 using Google.Apis.YouTube.v3;
 using Google.Apis.YouTube.v3.Data;
 using MyVideoIndex.UtilityLibrary.Base;
@@ -181,11 +180,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     /// </summary>
     public static class DP_VideoProvider
     {
-        private static YouTubeService Service()
-        {
-            return new YouTubeService(new BaseClientService.Initializer { ApplicationName = "MyVideoIndex" });
-        }
-
         /// <summary>
         /// A channel's uploads playlist has the channel's ID with "UU" in place of "UC".
         /// </summary>
@@ -198,7 +192,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                PlaylistItemsResource.ListRequest request = Service().PlaylistItems.List("snippet,contentDetails");
+                PlaylistItemsResource.ListRequest request = OnlineVideoRequests.Service().PlaylistItems.List("snippet,contentDetails");
                 request.PlaylistId = UploadsPlaylistId(channelId);
                 request.MaxResults = startIndex + count;
 
@@ -211,7 +205,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                SearchResource.ListRequest request = Service().Search.List("snippet");
+                SearchResource.ListRequest request = OnlineVideoRequests.Service().Search.List("snippet");
                 request.RelatedToVideoId = videoId;
                 request.MaxResults = startIndex + count;
 
@@ -224,7 +218,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                PlaylistsResource.ListRequest request = Service().Playlists.List("snippet");
+                PlaylistsResource.ListRequest request = OnlineVideoRequests.Service().Playlists.List("snippet");
                 request.ChannelId = channelId;
                 request.MaxResults = startIndex + count;
 

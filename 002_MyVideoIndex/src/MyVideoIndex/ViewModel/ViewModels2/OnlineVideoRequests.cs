@@ -71,7 +71,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public static string PlaylistAddress(string playlistId)
         {
-            return string.IsNullOrEmpty(playlistId) ? null : "https://www.youtube.com/playlist?list=" + playlistId;
+            return string.IsNullOrEmpty(playlistId) ? null : MyCSharpLibrary.Utilities.OnlineVideos.VideoIDsForYouTubeSearch.ConstructYouTubePlaylistPath(playlistId);
         }
 
         /// <summary>
