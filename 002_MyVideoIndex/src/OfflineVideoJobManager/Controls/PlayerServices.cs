@@ -18,25 +18,27 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "PlayerState.xml");
 
         /// <summary>
-        /// Takes the state kept on disk, when there is one, and writes the state back, so that the file holds it.
+        /// Takes the state kept on disk, when there is one; the state is written only when the file is missing or does not read.
         /// </summary>
         public static void SyncStateManager()
         {
             lock (StateLock)
             {
+                bool read = false;
                 if (File.Exists(StateFilePathName))
                 {
                     try
                     {
                         using (FileStream stream = File.OpenRead(StateFilePathName))
                             Current = (PlayerState)new XmlSerializer(typeof(PlayerState)).Deserialize(stream) ?? new PlayerState();
+                        read = true;
                     }
                     catch (InvalidOperationException)
                     {
                         // A state file that does not read is written anew.
                     }
                 }
-                Write();
+                if (!read) Write();
             }
         }
 
@@ -44,6 +46,19 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         {
             lock (StateLock)
                 Write();
+        }
+
+        /// <summary>
+        /// Applies a change to the state and writes it, both under the lock that SyncStateManager takes, so that a
+        /// state read from disk meanwhile does not lose the change.
+        /// </summary>
+        public static void Save(Action<PlayerState> change)
+        {
+            lock (StateLock)
+            {
+                change(Current);
+                Write();
+            }
         }
 
         private static void Write()
@@ -74,24 +89,15 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     }
 
     /// <summary>
-    /// The VLC player instance the program's video players share.
+    /// The VLC libraries of the program's video players.
     /// </summary>
     public static class CoreServices
     {
-        private static readonly Lazy<Implementation.MediaPlayer> SharedPlayer = new Lazy<Implementation.MediaPlayer>(() => new Implementation.MediaPlayer());
-
-        public static Implementation.MediaPlayer Player
-        {
-            get { return SharedPlayer.Value; }
-        }
-
         /// <summary>
-        /// Loads the VLC instance once.
+        /// Nothing to load: each player makes its own VLC player (the full-screen viewer's takes the mute setting from the state).
         /// </summary>
         public static void LoadVLC()
         {
-            Implementation.MediaPlayer player = SharedPlayer.Value;
-            player.Audio.IsMute = StateManagerServices.Current.IsMute;
         }
     }
 }
