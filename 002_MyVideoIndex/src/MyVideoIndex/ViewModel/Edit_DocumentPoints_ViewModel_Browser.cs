@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Input;
 using MyVideoIndex.ViewModel.ViewModels2;
 using MyVideoIndex.Views;
@@ -60,23 +58,18 @@ namespace MyVideoIndex.ViewModel
         }
 
         /// <summary>
-        /// Keeps a saved page's text in the paragraph of the item that holds the page: the item itself, or the new
-        /// item (beside or below it) that the page was saved as.
+        /// The item the last saved web page was kept in: the item itself, or the new item beside or below it.
         /// </summary>
-        public void KeepWebPageText(IDH_Lnn_TreeViewItem_ViewModel ti, string url, SaveWebPageAsEnum saveAs, string text)
+        public IDH_Lnn_TreeViewItem_ViewModel WebPageSavedItem { get; set; }
+
+        /// <summary>
+        /// Keeps a saved page's text in the paragraph of the item that holds the page (WebPageSavedItem).
+        /// </summary>
+        public void KeepWebPageText(string url, string text)
         {
-            if (string.IsNullOrEmpty(text)) return;
-
-            IEnumerable<TreeViewItem_ViewModel> candidates = saveAs == SaveWebPageAsEnum.CurrentItem ? new[] { (TreeViewItem_ViewModel)ti }
-                : saveAs == SaveWebPageAsEnum.SubLevelItem ? (IEnumerable<TreeViewItem_ViewModel>)ti.Child_Items
-                : ti.Parent != null ? ti.Parent.Child_Items
-                : DH_L01_Items.Cast<TreeViewItem_ViewModel>();
-
-            IDH_Lnn_TreeViewItem_ViewModel target = (candidates ?? Enumerable.Empty<TreeViewItem_ViewModel>())
-                .OfType<IDH_Lnn_TreeViewItem_ViewModel>()
-                .LastOrDefault(i => i.IDP_Lnn_Box_Selected != null && i.IDP_Lnn_Box_Selected.WebsiteURL == url
-                    && (saveAs == SaveWebPageAsEnum.CurrentItem || i.DocHeaderText == url));
-            if (target == null) return;
+            IDH_Lnn_TreeViewItem_ViewModel target = WebPageSavedItem;
+            if (string.IsNullOrEmpty(text) || target == null || target.IDP_Lnn_Box_Selected == null
+                || target.IDP_Lnn_Box_Selected.WebsiteURL != url) return;
 
             // the paragraph's coloured text is kept as a FlowDocument (RichTextboxAssistant.BoundDocument)
             target.IDP_Lnn_Box_Selected.RDParagraph01 = System.Windows.Markup.XamlWriter.Save(

@@ -179,7 +179,7 @@ namespace MyVideoIndex.Views
 
             item.SaveWebPage(saveAs);
             if (content == SaveWebPageAsEnum.TextOnly)
-                view._Edit_DocumentPoints_ViewModel.KeepWebPageText(item, url, saveAs, ReadPageText(url));
+                view._Edit_DocumentPoints_ViewModel.KeepWebPageText(url, ReadPageText(url));
         }
 
         /// <summary>

@@ -1212,6 +1212,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 default: target = self; break;
             }
             if (target == null) return;
+            _Edit_DocumentPoints_ViewModel.WebPageSavedItem = target;
 
             IDP_Lnn_Box box = target.IDP_Lnn_Box_Selected ?? target.AddNewDocumentParagraph_Lnn(false);
             if (box == null) return;
