@@ -35,7 +35,7 @@ namespace CodeListModels
             Context = context;
         }
 
-        internal ObservableCollection<CodeListNumeric> CL01PlaybackSpeed
+        public ObservableCollection<CodeListNumeric> CL01PlaybackSpeed
         {
             get { return this.myCL01PlaybackSpeed; }
             set

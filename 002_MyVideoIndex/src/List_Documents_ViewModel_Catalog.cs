@@ -218,7 +218,7 @@ namespace MyVideoIndex.ViewModel
                 return;
 
             Edit_DocumentPoints_ViewModel viewModel = new Edit_DocumentPoints_ViewModel(shell, document, true);
-            ViewModel_Base.SetView(viewModel, new Edit_DocumentPoints_View(), true);
+            ViewModel_Base.SetView(viewModel, viewModel.GetView(), true);
             shell.AddTab(viewModel);
         }
 

@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Data;
+using System.Windows.Markup;
 
 namespace MyVideoIndex.UtilityLibrary
 {
@@ -14,6 +15,9 @@ namespace MyVideoIndex.UtilityLibrary
     /// </summary>
     public static class RichTextboxAssistant
     {
+        // set while a text change flushes the document, so that the flushed string is not parsed into the box again
+        private static bool _FlushingDocument;
+
         public static readonly DependencyProperty BoundDocument =
             DependencyProperty.RegisterAttached("BoundDocument",
                                                 typeof(string),
@@ -26,6 +30,8 @@ namespace MyVideoIndex.UtilityLibrary
                                                     PropertyChangedCallback = (obj, e) =>
                                                     {
                                                         var richTextBox = (RichTextBox)obj;
+                                                        if (_FlushingDocument) return;
+                                                        richTextBox.TextChanged -= FlushDocument;
 
                                                         // Parse the XAML to a document (or use XamlReader.Parse())
                                                         try
@@ -41,6 +47,7 @@ namespace MyVideoIndex.UtilityLibrary
                                                         {
                                                             MessageBox.Show(ex.ToString(), "Incomplete FlowDocument");
                                                         }
+                                                        richTextBox.TextChanged += FlushDocument;
 
                                                         // When the document changes update the source
                                                         if (richTextBox.GetBindingExpression(BoundDocument) == null)
@@ -56,6 +63,20 @@ namespace MyVideoIndex.UtilityLibrary
                                                     }
                                                 }
             );
+
+        private static void FlushDocument(object sender, TextChangedEventArgs e)
+        {
+            var richTextBox = (RichTextBox)sender;
+            _FlushingDocument = true;
+            try
+            {
+                richTextBox.SetCurrentValue(BoundDocument, XamlWriter.Save(richTextBox.Document));
+            }
+            finally
+            {
+                _FlushingDocument = false;
+            }
+        }
 
         public static string GetBoundDocument(DependencyObject dp) { return (string)dp.GetValue(BoundDocument); }
         public static void SetBoundDocument(DependencyObject dp, string value) { dp.SetValue(BoundDocument, value); }

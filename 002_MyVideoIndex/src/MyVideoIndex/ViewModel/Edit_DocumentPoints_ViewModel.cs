@@ -367,6 +367,7 @@ namespace MyVideoIndex.ViewModel
     /// Creates a ViewModel-Object ready for VIEW-Connection.
     /// </summary>
     public Edit_DocumentPoints_ViewModel(Window parentViewModelPE, Document documentPE, bool documentStartupYN_PE)
+      : base(new Edit_DocumentPoints_View())
     {
       try
       {

@@ -563,7 +563,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             _context.DocumentVideo_L02s.Remove(DV_Lnn);
 
             SaveOne();
-            OnPropertyChanged("OwnedVideos");
+            OnPropertyChanged("Owner");
             }
 
 		public void SaveOne()

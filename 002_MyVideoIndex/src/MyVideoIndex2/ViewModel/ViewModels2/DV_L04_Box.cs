@@ -85,7 +85,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                 documentVideo_L04_Value = value;
 
-                OnPropertyChanged("DV_Property_Lnn");
+                OnPropertyChanged("DV_Lnn");
             }
         }
 

@@ -357,7 +357,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 {
                     this._CurrentMaxPageNumber = DP_Lnn_Items.Count;
 
-                    OnPropertyChanged("PageLabel");
+                    OnPropertyChanged("CurrentPageNumber");
                     if (DP_Lnn_Box_Selected != null)
                         DP_Lnn_Box_Selected.AreWeExpanded = true;
                 }
@@ -396,6 +396,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 {
                     _DP_Lnn_Box_Selected = value;
                     OnPropertyChanged("DP_Lnn_Box_Selected");
+                    OnPropertyChanged("IDP_Lnn_Box_Selected");
 
                     if (DP_Lnn_Box_Selected != null)
                     {
@@ -616,7 +617,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 ReCreateTreeViewItemSettings();
 
                 this.LoadChildItems();
-                OnPropertyChanged("ReLoadThe_DP_DI_DV_DA_Lnn_Files");
+                OnPropertyChanged("DP_Lnn_Items");
             }
         }
 

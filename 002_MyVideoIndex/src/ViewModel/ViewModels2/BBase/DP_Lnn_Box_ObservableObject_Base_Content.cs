@@ -27,7 +27,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         private Type LevelEntityType(string entityName)
         {
             string paragraphType = TreeViewItem_ViewModel.EntityType(Paragraph).Name;
-            string level = paragraphType.Substring(paragraphType.Length - 3);
+            string level = paragraphType.Substring(paragraphType.Length - 4);
             return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + level);
         }
 
