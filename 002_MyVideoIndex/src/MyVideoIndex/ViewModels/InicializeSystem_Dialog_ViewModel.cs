@@ -90,76 +90,76 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         #region Launch_Code
 
         public bool JustRegisteredYN
-        {
+      {
             get
             {
                 return _justRegisteredYN;
-            }
+           }
             set
             {
                 if (_justRegisteredYN == value) return;
                 _justRegisteredYN = value;
                 RaisePropertyChanged("JustRegisteredYN");
-            }
-        }
+           }
+}
 
 
 
-        public long Retrieved_customer_id
-        {
-            get
-            {
+      public long Retrieved_customer_id
+      {
+         get
+         {
                 return _retrieved_customer_id;
-            }
-            set
-            {
+         }
+         set
+         {
                 if (_retrieved_customer_id == value) return;
                 _retrieved_customer_id = value;
                 RaisePropertyChanged("Retrieved_customer_id");
-            }
-        }
+         }
+      }
 
-        public string Retrieved_customerGuid_string
+      public string Retrieved_customerGuid_string
+      {
+        get
         {
-            get
-            {
                 return _retrieved_customerGuid_string;
-            }
-            set
-            {
+        }
+        set
+        {
                 if (_retrieved_customerGuid_string == value) return;
                 _retrieved_customerGuid_string = value;
                 RaisePropertyChanged("Retrieved_customerGuid_string");
-            }
         }
+      }
 
 
-        public string ApplicationImageName
-        {
-            get
-            {
+      public string ApplicationImageName
+      {
+         get
+         {
                 return _userEnvironmentSingleton._UserStyle_TraversDark._ApplicationBitmap_ManageUser_Path;
-            }
-        }
+         }
+      }
 
 
 
-        public string TitleTextColor
+      public string TitleTextColor
+      {
+        get
         {
-            get
-            {
                 return _userEnvironmentSingleton._UserStyle_TraversDark.TitleTextColor;
-            }
         }
+      }
 
 
-        public string DialogBackgroundColor
+      public string DialogBackgroundColor
+      {
+        get
         {
-            get
-            {
                 return _userEnvironmentSingleton._UserStyle_TraversDark.BackgroundColor;
-            }
         }
+      }
 
         public string KEEPITStoragePath
         {
@@ -172,7 +172,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 if (_kEEPIT_Storage_Root_URL == value) return;
                 _kEEPIT_Storage_Root_URL = value;
                 RaisePropertyChanged("KEEPITStoragePath");
-            }
+      }
         }
         #endregion "Launch_Code"
 
@@ -183,12 +183,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string SendSystemActivationRequestText
         {
-            get
-            {
+           get
+           {
                 return _numberOfSecondsLeftTillCanRetryActivationAgain > 0
                     ? "Activate (" + _numberOfSecondsLeftTillCanRetryActivationAgain + ")"
                     : "Activate";
-            }
+           }
         }
 
         public string lngActivationTitle
@@ -239,7 +239,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        public string lngEULA
+        public string  lngEULA
         {
             get
             {
@@ -249,84 +249,84 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string EndUserEmail
         {
-            get
-            {
+          get 
+          {
                 return _endUserEmailAddress;
-            }
-            set
-            {
+          }
+          set
+          {
                 if (_endUserEmailAddress == value) return;
                 _endUserEmailAddress = value;
                 RaisePropertyChanged("EndUserEmail");
-            }
+          }
         }
 
         public Visibility ECLicenseRelatedControlVisibility
         {
-            get
-            {
+          get
+          {
                 return _eCLicenseRelatedControlVisibility;
-            }
-            set
-            {
+          }
+          set
+          {
                 if (_eCLicenseRelatedControlVisibility == value) return;
                 _eCLicenseRelatedControlVisibility = value;
                 RaisePropertyChanged("ECLicenseRelatedControlVisibility");
-            }
+          }
         }
 
         public Visibility RegisterNowControlVisibility
         {
-            get
-            {
+          get
+          {
                 return _registerNowControlVisibility;
-            }
-            set
-            {
+          }
+          set
+          {
                 if (_registerNowControlVisibility == value) return;
                 _registerNowControlVisibility = value;
                 RaisePropertyChanged("RegisterNowControlVisibility");
-            }
+          }
         }
 
         public bool RegisterNowControlEnabledYN
         {
-            get
-            {
+          get
+          {
                 return _registerNowControlEnabledYN;
-            }
-            set
-            {
+          }
+          set
+          {
                 if (_registerNowControlEnabledYN == value) return;
                 _registerNowControlEnabledYN = value;
                 RaisePropertyChanged("RegisterNowControlEnabledYN");
-            }
+          }
         }
 
         public string ErrorMessage
         {
-            get
-            {
+          get
+          {
                 return _errorMessage;
-            }
-            set
-            {
+          }
+          set
+          {
                 if (_errorMessage == value) return;
                 _errorMessage = value;
                 RaisePropertyChanged("ErrorMessage");
-            }
+          }
         }
 
         public ICommand ValidateECConnectionCommand
         {
-            get
-            {
+          get
+          {
                 if (_validateECConnectionCommand == null)
                     _validateECConnectionCommand = new RelayCommand(ValidateECConnection, param => CanExecute_ValidateECConnection());
 
                 return _validateECConnectionCommand;
-            }
-        }
+          }
+}
 
 
       private bool CanExecute_ValidateECConnection()
@@ -405,14 +405,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ICommand RegisterOnWebsiteCommand
         {
-            get
-            {
+          get
+          {
                 if (_registerOnWebsiteCommand == null)
                     _registerOnWebsiteCommand = new RelayCommand(param => OnRegisterOnWebsite(), param => CanExecute_RegisterOnWebsite());
 
                 return _registerOnWebsiteCommand;
-            }
-        }
+          }
+}
 
         private bool CanExecute_RegisterOnWebsite()
         {
@@ -436,7 +436,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 RegisterNowControlVisibility = Visibility.Collapsed;
                 ECLicenseRelatedControlVisibility = Visibility.Visible;
             }
-        }
+      }
 
         #endregion "Register_On_Website"
 
@@ -449,13 +449,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ICommand ActivateSystemCommand
         {
-            get
-            {
+          get
+          {
                 if (_activateSystemCommand == null)
                     _activateSystemCommand = new RelayCommand(OnActivateSystem, param => CanExecute_ActivateSystem());
 
                 return _activateSystemCommand;
-            }
+          }
         }
 
         private bool CanExecute_ActivateSystem()
@@ -624,14 +624,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ICommand GetNewKEEPITStoragePathCommand
         {
-            get
-            {
+          get
+          {
                 if (_getNewKEEPITStoragePathCommand == null)
                     _getNewKEEPITStoragePathCommand = new RelayCommand(OnGetNewStoragePath, param => CanExecute_GetNewKEEPITStoragePath());
 
                 return _getNewKEEPITStoragePathCommand;
-            }
-        }
+          }
+}
 
         private bool CanExecute_GetNewKEEPITStoragePath()
         {
@@ -658,14 +658,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ICommand OpenChangeLocalStorageLocationDialogCommand
         {
-            get
-            {
+          get
+          {
                 if (_openChangeLocalStorageLocationDialogCommand == null)
                     _openChangeLocalStorageLocationDialogCommand = new RelayCommand(param => OnOpenChangeLocalStorageLocationDialog(), param => CanExecute_OpenChangeLocalStorageLocationDialog());
 
                 return _openChangeLocalStorageLocationDialogCommand;
-            }
-        }
+          }
+}
 
         private bool CanExecute_OpenChangeLocalStorageLocationDialog()
         {
@@ -686,14 +686,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ICommand Close_ChangeLocalStorageDialogCommand
         {
-            get
-            {
+          get
+          {
                 if (_close_ChangeLocalStorageDialogCommand == null)
                     _close_ChangeLocalStorageDialogCommand = new RelayCommand(OnClose_ChangeLocalStorageDialog, param => CanExecute_Close_ChangeLocalStorageDialog());
 
                 return _close_ChangeLocalStorageDialogCommand;
-            }
-        }
+          }
+}
 
         private bool CanExecute_Close_ChangeLocalStorageDialog()
         {

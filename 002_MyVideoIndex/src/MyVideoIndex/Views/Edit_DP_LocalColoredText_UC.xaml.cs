@@ -18,7 +18,7 @@ namespace MyVideoIndex.Views
 
     using BusinessLib;
 
-        using MyVideoIndex.UtilityLibrary.WPF_Utilities;
+    using MyVideoIndex.UtilityLibrary.WPF_Utilities;
     
     using NLog;
     
