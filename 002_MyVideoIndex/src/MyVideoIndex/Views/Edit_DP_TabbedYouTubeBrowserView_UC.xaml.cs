@@ -397,6 +397,8 @@ namespace MyVideoIndex.Views
             tabViews = new TabViewCollection_YouTube();
             tabViews.Add(DocumentPointsView.DP_V.D_F.LUd);
             SelectedView = (TabView_YouTube)tabViews.First();
+            // Routed commands are shared: made by the first browser, each browser binds them to its own handlers.
+            if (UpdateURL != null) return;
 
             AddLinkToTempWebHistoryCommand = new RoutedUICommand();
             CloseTab = new RoutedUICommand();
