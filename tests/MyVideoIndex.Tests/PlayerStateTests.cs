@@ -1,11 +1,13 @@
 using System;
 using System.IO;
+using Declarations;
 using MyVideoIndex.UtilityLibrary.CommandControls;
 using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The players keep their state (the last video shown, mute, volume) in an XML file that they read back on start.
+    // The players keep their state (the last video shown, mute, volume) in an XML file that they read back on start;
+    // Play resumes a paused video only while it is still the one to play.
     public class PlayerStateTests
     {
         [Fact]
@@ -35,6 +37,17 @@ namespace MyVideoIndex.Tests
                 StateManagerServices.StateFilePathName = before;
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void Play_goes_on_with_the_players_video_only_while_it_is_the_selected_one_and_not_stopped()
+        {
+            string a = @"C:\Videos\a.mp4", b = @"C:\Videos\b.mp4";
+            Assert.True(PlayServices.GoesOnWithPlayerVideo(MediaState.Paused, a, a));
+            Assert.True(PlayServices.GoesOnWithPlayerVideo(MediaState.Playing, a, a));
+            Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.Paused, a, b));
+            Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.Stopped, a, a));
+            Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.NothingSpecial, null, a));
         }
     }
 }

@@ -16,7 +16,14 @@ namespace MyVideoIndex.ViewModel
         private Implementation.MediaPlayer _ConnectedPlayer;
         private FullScreenVideoViewer_Dialog_ViewModel _FullScreenVideoViewer;
 
-        private Implementation.MediaPlayer ConnectedPlayer
+        /// <summary>
+        /// The video the editor's player was last given to play, and the state the player is in.
+        /// </summary>
+        internal string PlayerVideo { get; set; }
+
+        internal Declarations.MediaState PlayerState { get; private set; }
+
+        internal Implementation.MediaPlayer ConnectedPlayer
         {
             get
             {
@@ -25,7 +32,7 @@ namespace MyVideoIndex.ViewModel
                 {
                     _ConnectedPlayer = player;
                     player.Events.TimeChanged += (sender, e) => RaisePropertyChanged("PlayerTimeSeconds");
-                    player.Events.StateChanged += (sender, e) => RaisePropertyChanged("PlayerTimeSeconds");
+                    player.Events.StateChanged += (sender, e) => { PlayerState = e.NewState; RaisePropertyChanged("PlayerTimeSeconds"); };
                 }
                 return player;
             }
@@ -79,7 +86,7 @@ namespace MyVideoIndex.ViewModel
                 _FullScreenVideoViewer = new FullScreenVideoViewer_Dialog_ViewModel(new FullScreenVideoViewer_Dialog());
                 _FullScreenVideoViewer.PropertyChanged += FullScreenVideoViewer_PropertyChanged;
             }
-            _FullScreenVideoViewer.ShowFullScreen(box.DV_Lnn_Item.VideoFullPathAndName, (decimal)PlayerTimeSeconds, ViewModel_RefTo_View);
+            _FullScreenVideoViewer.ShowFullScreen(box.DV_Lnn_Item.VideoFullPathAndName, box.DV_Lnn_Item.LastViewedPosition, ViewModel_RefTo_View);
         }
 
         /// <summary>
@@ -88,7 +95,8 @@ namespace MyVideoIndex.ViewModel
         private void FullScreenVideoViewer_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             TimeSpan time;
-            if (e.PropertyName == "GotoFullScreenTimeText" && TimeSpan.TryParse(_FullScreenVideoViewer.GotoFullScreenTimeText, out time))
+            if (e.PropertyName == "GotoFullScreenTimeText" && _FullScreenVideoViewer.VideoFullPathAndName == PlayerVideo
+                && TimeSpan.TryParse(_FullScreenVideoViewer.GotoFullScreenTimeText, out time))
                 PlayerTimeSeconds = time.TotalSeconds;
         }
     }

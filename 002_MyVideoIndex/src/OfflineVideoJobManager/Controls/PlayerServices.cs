@@ -89,6 +89,21 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     }
 
     /// <summary>
+    /// The rule the players' Play follows.
+    /// </summary>
+    public static class PlayServices
+    {
+        /// <summary>
+        /// True when Play goes on with the video the player holds (resuming it when paused): only while that is the
+        /// video to play and the player has not stopped it; otherwise Play starts the video to play anew.
+        /// </summary>
+        public static bool GoesOnWithPlayerVideo(Declarations.MediaState state, string playerVideo, string video)
+        {
+            return (state == Declarations.MediaState.Paused || state == Declarations.MediaState.Playing) && playerVideo == video;
+        }
+    }
+
+    /// <summary>
     /// The VLC libraries of the program's video players.
     /// </summary>
     public static class CoreServices

@@ -162,24 +162,32 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             get
             {
-                return _Edit_DocumentPoints_ViewModel == null || _Edit_DocumentPoints_ViewModel.AudioVideoPlayer == null
-                    ? null : _Edit_DocumentPoints_ViewModel.AudioVideoPlayer.MediaPlayer;
+                return _Edit_DocumentPoints_ViewModel == null ? null : _Edit_DocumentPoints_ViewModel.ConnectedPlayer;
             }
         }
 
         /// <summary>
-        /// Plays this box's local video in the editor's player.
+        /// Plays this box's local video in the editor's player: goes on with it while the player holds it, else
+        /// starts it from the position kept on the video.
         /// </summary>
         public void Play_VLC_MediaPlayer()
         {
             Implementation.MediaPlayer player = EditorPlayer;
             if (player == null || DV_Lnn_Item == null || !DV_Lnn_Item.LocalVideoFileExistsYN) return;
 
+            if (CommandControls.PlayServices.GoesOnWithPlayerVideo(_Edit_DocumentPoints_ViewModel.PlayerState, _Edit_DocumentPoints_ViewModel.PlayerVideo, DV_Lnn_Item.VideoFullPathAndName))
+            {
+                player.Play();
+                return;
+            }
+
+            // The player goes on with a paused item before a queued one, so the video it holds is stopped first.
+            player.Stop();
             player.QueueItem(player.CreateMediaItem(DV_Lnn_Item.VideoFullPathAndName));
+            _Edit_DocumentPoints_ViewModel.PlayerVideo = DV_Lnn_Item.VideoFullPathAndName;
             player.Play();
 
-            // The position the user left this document's video at, else the one kept on the video.
-            if (_Edit_DocumentPoints_ViewModel.LastViewedPosition == null && DV_Lnn_Item.LastViewedPosition.HasValue)
+            if (DV_Lnn_Item.LastViewedPosition.HasValue)
                 player.Time = (long)(DV_Lnn_Item.LastViewedPosition.Value * 1000);
         }
 
@@ -192,7 +200,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             if (player == null) return;
 
             player.Pause();
-            if (DV_Lnn_Item != null)
+            if (DV_Lnn_Item != null && DV_Lnn_Item.VideoFullPathAndName == _Edit_DocumentPoints_ViewModel.PlayerVideo)
             {
                 DV_Lnn_Item.LastViewedPosition = player.Time / 1000m;
                 SaveOne();

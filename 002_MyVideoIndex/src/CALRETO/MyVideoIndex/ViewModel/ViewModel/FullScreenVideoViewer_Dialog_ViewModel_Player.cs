@@ -25,6 +25,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private Implementation.MediaPlayer mediaPlayer;
         private MediaState playerState = MediaState.NothingSpecial;
+        private string playerVideo;
         private DispatcherTimer snapshotTimer;
         private readonly MediaPlayerOptions mediaPlayerOptions = new MediaPlayerOptions();
 
@@ -168,12 +169,21 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return CurrentPlayList.Count > 0 && CurrentPlayListJustOpenedOrCreatedID >= 0 && CurrentPlayListJustOpenedOrCreatedID < CurrentPlayList.Count; }
         }
 
+        /// <summary>
+        /// Goes on with the video the player holds while it is the playlist's video, else starts the playlist's video.
+        /// </summary>
         private void AudioVideoPlay_Command()
         {
-            if (playerState == MediaState.Paused && mediaPlayer != null)
+            string video = HasVideo ? CurrentPlayList[CurrentPlayListJustOpenedOrCreatedID] : null;
+            if (MyVideoIndex.UtilityLibrary.CommandControls.PlayServices.GoesOnWithPlayerVideo(playerState, playerVideo, video))
                 mediaPlayer.Play();
-            else if (playerState != MediaState.Playing && HasVideo)
+            else if (HasVideo)
+            {
+                // The player goes on with a paused item before a queued one, so the video it holds is stopped first.
+                AudioVideoStop_Command();
+                playerVideo = video;
                 LocalVideoPlay_Command();
+            }
         }
 
         private bool CanAudioVideoPlay_Command()
