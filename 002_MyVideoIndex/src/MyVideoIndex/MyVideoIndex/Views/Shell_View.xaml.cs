@@ -375,6 +375,7 @@ namespace MyVideoIndex.Views
                         var targetCloseableTabItem = this.WorkAreaTabs.Items[currPos] as CloseableTabItem;
                         if (targetCloseableTabItem != null)
                         {
+                            ChangeCommandButtons((targetCloseableTabItem.DataContext as ViewModel.ViewModel_Base)?.MenuCommandsSection);
                             if (targetCloseableTabItem.Content is Edit_DP_YouTube_FullBrowserView_UC)
                             {
                                 MediumViewButton.Visibility = Visibility.Hidden;
@@ -440,6 +441,7 @@ namespace MyVideoIndex.Views
                 }
                 else
                 {
+                    ChangeCommandButtons(null);
                     MediumViewButton.Visibility = Visibility.Visible;
 
                     LargeViewButton.Visibility = Visibility.Visible;

@@ -111,6 +111,11 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
+    /// <summary>
+    ///   The menu commands shown in the shell for this workspace
+    /// </summary>
+    public UserControl MenuCommandsSection { get; set; }
+
     #endregion  // PublicProperties
 
     #region Public Methods
@@ -252,11 +257,6 @@ namespace MyVideoIndex.ViewModel
         return this.ConnectedView as UserControl;
       }
     }
-
-    /// <summary>
-    ///   The menu commands shown in the shell for this workspace
-    /// </summary>
-    public UserControl MenuCommandsSection { get; set; }
 
     /// <summary>
     ///   The caption of the workspace tab
