@@ -4,10 +4,12 @@ using System.IO;
 using System.Linq;
 using BusinessLib.ShareClasses.Helpers;
 using Xunit;
+using Buffer = MyVideoIndex.Views.Buffer;
 
 namespace MyVideoIndex.Tests
 {
-    // Moving the shared storage folder on exit copies its whole folder tree into the new folder.
+    // Moving the shared storage folder on exit copies its whole folder tree into the new folder chosen while the
+    // program runs.
     public class CopyHelperTests
     {
         class Collect<T> : IProgress<T>
@@ -54,6 +56,32 @@ namespace MyVideoIndex.Tests
             finally
             {
                 if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void Only_a_folder_chosen_while_the_program_runs_and_other_than_the_one_in_use_is_moved_to_on_closing()
+        {
+            Buffer buffer = Buffer.Instance;
+            Buffer.CommonStorage storage = buffer.StorageAccess.CurrentCommonStorage;
+            string before = storage.AppSharedFilesFolderPath;
+            try
+            {
+                storage.AppSharedFilesFolderPath = null;
+                buffer.MoveSharedFilesFolderOnClosing(@"D:\Videos");
+                Assert.False(buffer.SettingsDir.ContainsKey("AppSharedFilesFolderPath_Updated"));
+
+                storage.AppSharedFilesFolderPath = @"C:\MyVideoIndex";
+                buffer.MoveSharedFilesFolderOnClosing(@"D:\Videos");
+                Assert.Equal(@"D:\Videos", buffer.SettingsDir["AppSharedFilesFolderPath_Updated"]);
+
+                buffer.MoveSharedFilesFolderOnClosing(@"c:\myvideoindex\");
+                Assert.False(buffer.SettingsDir.ContainsKey("AppSharedFilesFolderPath_Updated"));
+            }
+            finally
+            {
+                storage.AppSharedFilesFolderPath = before;
+                buffer.SettingsDir.Remove("AppSharedFilesFolderPath_Updated");
             }
         }
     }

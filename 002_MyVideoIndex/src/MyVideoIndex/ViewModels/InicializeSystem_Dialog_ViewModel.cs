@@ -718,6 +718,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             KEEPITStoragePath = newPath.Trim();
             _localStorageLocationDraftPendingChange = null;
+            Views.Buffer.Instance.MoveSharedFilesFolderOnClosing(KEEPITStoragePath);
 
             changeLocalStorage.DialogResult = true;
         }

@@ -34,6 +34,20 @@ namespace MyVideoIndex.Views
             get { return _CancellationTokenSource.Token; }
         }
 
+        /// <summary>
+        /// Takes the folder chosen in the storage-folder dialog as the place the shared files folder moves to when
+        /// the main window closes. Nothing moves before the start has set the session's folder (on the first run the
+        /// activation creates the chosen folder), nor into the folder in use (the copy would fail on its own files).
+        /// </summary>
+        public void MoveSharedFilesFolderOnClosing(string folder)
+        {
+            string current = this.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath;
+            if (string.IsNullOrEmpty(current) || string.Equals(current.TrimEnd('\\', '/'), folder.TrimEnd('\\', '/'), System.StringComparison.OrdinalIgnoreCase))
+                this.SettingsDir.Remove("AppSharedFilesFolderPath_Updated");
+            else
+                this.SettingsDir["AppSharedFilesFolderPath_Updated"] = folder;
+        }
+
         public sealed class SessionStorage
         {
             public SessionStorage()

@@ -41,6 +41,7 @@ namespace MyVideoIndex.Views
             this.MediumViewButton.Click += btnM_Click;
             this.LargeViewButton.Click += btnL_Click;
             this.ExtraLargeViewButton.Click += btnXL_Click;
+            this.StorageFolderButton.Command = new ViewModel.ViewModels2.InicializeSystem_Dialog_ViewModel(CaldaZa.SystemLicense.Store, null, UtilityLibrary.UserEnvironmentSingleton.CreateNewOrPullFromSingleton).OpenChangeLocalStorageLocationDialogCommand;
 
             this.PrimaryBuffer = new StringBuilder();
             this.SecondaryBuffer = new StringBuilder();
@@ -182,6 +183,7 @@ namespace MyVideoIndex.Views
                                     var copyTask = CopyHelper.RecursiveCopy(currentStoragePath, newStoragePath, progress, Buffer.Instance.Ct, copyFileStructure_Dialog.SourceProgressBar, copyFileStructure_Dialog.DestinationProgressBar);
                                     #pragma warning disable 4014
                                     await copyTask;
+                                    UtilityLibrary.UserEnvironmentSingleton.CreateNewOrPullFromSingleton.ChangeKEEPIT_Storage_Root(newStoragePath);
                                 }
                                 catch (Exception ex)
                                 {

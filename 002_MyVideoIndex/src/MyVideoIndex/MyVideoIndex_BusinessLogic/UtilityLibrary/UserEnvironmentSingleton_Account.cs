@@ -114,6 +114,18 @@ namespace MyVideoIndex.UtilityLibrary
             }
         }
 
+        /// <summary>
+        /// Makes newRoot the storage root the next start reads, in the licence record and the user's setting, as the
+        /// activation stores them (after the shared files were moved there).
+        /// </summary>
+        public void ChangeKEEPIT_Storage_Root(string newRoot)
+        {
+            _All_Lxoc_U.user_Lxoc.MapDriveSharedCenter = newRoot;
+            _All_Lxoc_U.user_Lxoc.Write_This_Entity_Using_ChangeAware_Encapsulation(SystemLicense.Collection());
+            Properties.Settings.Default.KEEPIT_Storage_FileShare_Root = newRoot;
+            Properties.Settings.Default.Save();
+        }
+
         #region Licence record
 
         /// <summary>
