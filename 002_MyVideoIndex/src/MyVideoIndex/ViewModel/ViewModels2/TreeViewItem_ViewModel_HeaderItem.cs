@@ -697,17 +697,24 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             (IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, int? offset, bool atEndYN)
         {
             TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
-            TreeViewItem_ViewModel parent = selected.Parent;
             IList siblings = selected.SiblingItems();
             if (siblings == null) return null;
 
             int index = offset.HasValue ? siblings.IndexOf(selected) + offset.Value : (atEndYN ? -1 : 0);
-            TreeViewItem_ViewModel newItem = parent != null
-                ? parent.InsertChildHeaderItem(index, docHeaderText)
-                : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
+            TreeViewItem_ViewModel newItem = selected.InsertSiblingHeaderItem(index, docHeaderText);
             if (newItem != null) newItem.IsSelected = true;
 
             return newItem as IDH_Lnn_TreeViewItem_ViewModel;
+        }
+
+        /// <summary>
+        /// Creates a header item in the collection this item stands in: its parent's children, or the editor's first-level items.
+        /// </summary>
+        private TreeViewItem_ViewModel InsertSiblingHeaderItem(int index, string docHeaderText)
+        {
+            return Parent != null
+                ? Parent.InsertChildHeaderItem(index, docHeaderText)
+                : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
         }
 
         protected IDH_Lnn_TreeViewItem_ViewModel AddSubLevelHeaderItem(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText)
@@ -787,17 +794,31 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             if (source == null || source == this || IsBelow(source)) return false;
 
-            TreeViewItem_ViewModel copy = InsertChildHeaderItem(index, source.DocHeaderText);
+            return CopyInto(InsertChildHeaderItem(index, source.DocHeaderText), source, pasteWithDataYN, pasteWithImagesYN);
+        }
+
+        /// <summary>
+        /// Copies the source header beside this item (offset 0 = before it, 1 = after it), on the first level too.
+        /// </summary>
+        protected bool CopyBeside_Core(TreeViewItem_ViewModel source, int offset, bool pasteWithDataYN, bool pasteWithImagesYN)
+        {
+            if (source == null || IsBelow(source)) return false;
+
+            return CopyInto(InsertSiblingHeaderItem(SiblingItems().IndexOf(this) + offset, source.DocHeaderText), source, pasteWithDataYN, pasteWithImagesYN);
+        }
+
+        private static bool CopyInto(TreeViewItem_ViewModel copy, TreeViewItem_ViewModel source, bool pasteWithDataYN, bool pasteWithImagesYN)
+        {
             if (copy == null) return false;
 
             CopyEntityValues(source._HeaderEntity, copy._HeaderEntity);
-            if (pasteWithDataYN) copy.Duplicate_DP_Lnn_Items(source, pasteWithImagesYN);
+            if (pasteWithDataYN) ((IDH_Lnn_TreeViewItem_ViewModel)copy).Duplicate_DP_DI_DV_Lnn_Items(source, pasteWithImagesYN);
 
             if (source.Child_Items != null)
                 foreach (TreeViewItem_ViewModel sourceChild in source.Child_Items.ToList())
                     copy.CopyIntoHere_Core(sourceChild, -1, pasteWithDataYN, pasteWithImagesYN);
 
-            SaveContext();
+            copy.SaveContext();
             return true;
         }
 
@@ -807,20 +828,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         protected bool MoveIntoHere_Core(TreeViewItem_ViewModel source, int index)
         {
-            if (source == null || source == this || IsBelow(source)) return false;
-
-            IList sourceSiblings = source.SiblingItems();
-            if (!CopyIntoHere_Core(source, index, true, true)) return false;
-
-            source.MarkBranchDeleted();
-            if (sourceSiblings != null)
-            {
-                sourceSiblings.Remove(source);
-                RenumberItems(sourceSiblings);
-            }
-            source.SaveContext();
-
-            return true;
+            return CopyIntoHere_Core(source, index, true, true) && DeleteHeaderItem_Core(source as IDH_Lnn_TreeViewItem_ViewModel, true);
         }
 
         private bool IsBelow(TreeViewItem_ViewModel possibleAncestor)
@@ -973,8 +981,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             , bool pastAfterYN = false, bool pasteWithDataYN = false, bool pasteWithImagesYN = false)
         {
             TreeViewItem_ViewModel target = selected_paste_position_dh_Lnn as TreeViewItem_ViewModel;
-            return target != null && target.Parent != null
-                && target.Parent.CopyIntoHere_Core(DH_Lnn_Item_CopySource, target.Parent.Child_Items.IndexOf(target) + (pastAfterYN ? 1 : 0), pasteWithDataYN, pasteWithImagesYN);
+            return target != null && target.CopyBeside_Core(DH_Lnn_Item_CopySource, pastAfterYN ? 1 : 0, pasteWithDataYN, pasteWithImagesYN);
         }
 
         public virtual bool CopyIntoSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index
@@ -987,8 +994,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public virtual bool MoveIntoHere_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_lnn, TreeViewItem_ViewModel DH_Lnn_Item_MoveSource, int index, bool pastAfterYN)
         {
             TreeViewItem_ViewModel target = selected_paste_position_dh_lnn as TreeViewItem_ViewModel;
-            return target != null && target.Parent != null
-                && target.Parent.MoveIntoHere_Core(DH_Lnn_Item_MoveSource, target.Parent.Child_Items.IndexOf(target) + (pastAfterYN ? 1 : 0));
+            return target != null && target.CopyBeside_Core(DH_Lnn_Item_MoveSource, pastAfterYN ? 1 : 0, true, true)
+                && DeleteHeaderItem_Core(DH_Lnn_Item_MoveSource as IDH_Lnn_TreeViewItem_ViewModel, true);
         }
 
         public virtual bool MoveIntoSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index, bool pastAfterYN = false)
