@@ -817,6 +817,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
 
             DH_L02_Items = DH_Lnn_Items;
+            OnPropertyChanged("Child_Items");
 
             //Reset reoccuring index
             for (int i = 0; i < this.DH_L02_Items.Count; i++)
