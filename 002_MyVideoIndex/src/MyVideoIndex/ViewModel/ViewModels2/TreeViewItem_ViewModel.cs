@@ -210,7 +210,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         protected virtual void OpenAddSelectorDialog(object param)
         {
-            return;
+            new CommandUIInvokeManager(this as IDH_Lnn_TreeViewItem_ViewModel).AddSelector_L01_DialogInvoke();
         }
 
         #region OpenAddSelectorDialogCommand

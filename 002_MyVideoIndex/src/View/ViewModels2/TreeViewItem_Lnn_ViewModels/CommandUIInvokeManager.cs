@@ -13,7 +13,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// What to add to a first-level header: the add selector of the item's points editor, whose "Add" adds a new
+        /// What to add to a header of any level: the add selector of the item's points editor, whose "Add" adds a new
         /// paragraph; without an editor view, the new paragraph is added at once.
         /// </summary>
         public void AddSelector_L01_DialogInvoke()
