@@ -261,7 +261,24 @@ namespace MyVideoIndex.Views
 
         private void btnAddHeader_Click(object sender, RoutedEventArgs e)
         {
+            this.View_RefTo_ViewModel.Add_Another_And_Edit_Document_Header();
+        }
 
+        private void CloneButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.View_RefTo_ViewModel.CloneAllRowSelected();
+        }
+
+        private void MoveUpButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.View_RefTo_ViewModel.MoveUpSelectedRow();
+            this.headersDataGrid.Focus();
+        }
+
+        private void MoveDownButton_Click(object sender, RoutedEventArgs e)
+        {
+            this.View_RefTo_ViewModel.MoveDownSelectedRow();
+            this.headersDataGrid.Focus();
         }
 
         #region SwitchTabItem
@@ -287,7 +304,7 @@ namespace MyVideoIndex.Views
 
         private void MenuContext_Header_Insert_Click(object sender, RoutedEventArgs e)
         {
-
+            this.View_RefTo_ViewModel.Add_Another_And_Edit_Document_Header();
         }
 
 
@@ -373,6 +390,8 @@ namespace MyVideoIndex.Views
 
         private async void Header_DataGrid_RowEditEnding(object sender, DataGridRowEditEndingEventArgs e)
         {
+            // The grid writes the row's values into the header item only after this event.
+            await Dispatcher.InvokeAsync(this.View_RefTo_ViewModel.VirtualTreeView_MVVM_UC.Save);
         }
 
         #endregion

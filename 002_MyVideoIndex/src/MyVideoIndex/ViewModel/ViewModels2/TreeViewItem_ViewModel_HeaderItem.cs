@@ -733,10 +733,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
             IList siblings = selected == null ? null : selected.SiblingItems();
-            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
+            if (!OutlineOrder.MoveTo(siblings, selected, newIndexPosition)) return false;
 
-            siblings.Remove(selected);
-            siblings.Insert(newIndexPosition, selected);
             RenumberItems(siblings);
             selected.SaveContext();
 

@@ -189,7 +189,12 @@ namespace MyVideoIndex.Views
 
         private void btnAddHeader_Click(object sender, RoutedEventArgs e)
         {
-          
+            View_RefTo_ViewModel.Add_Another_And_Edit_Document_Header();
+        }
+
+        private void CloneButton_Click(object sender, RoutedEventArgs e)
+        {
+            View_RefTo_ViewModel.CloneAllRowSelected();
         }
 
         private void MarkUpButton_Click(object sender, RoutedEventArgs e)
@@ -254,6 +259,8 @@ namespace MyVideoIndex.Views
 
                 return;
             }
+            // The grid writes the row's values into the header item only after this event.
+            Dispatcher.BeginInvoke(new Action(View_RefTo_ViewModel.VirtualTreeView_MVVM_UC.Save));
         }
 
         #region datagrid row dragging
@@ -308,7 +315,7 @@ namespace MyVideoIndex.Views
 
         void dataGrid_PreviewMouseMove_Regular(object sender, DragEventArgs e)
         {
-
+            View_RefTo_ViewModel.ModifyCurrentPosition_DH_Lnn_Item(e.Data.GetData(typeof(DH_L02_TreeViewItem_ViewModel)) as IDH_Lnn_TreeViewItem_ViewModel, DataGridangerfromIndex);
         }
         #endregion
     }
