@@ -733,8 +733,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
             IList siblings = selected == null ? null : selected.SiblingItems();
-            if (!OutlineOrder.MoveTo(siblings, selected, newIndexPosition)) return false;
+            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
 
+            siblings.Remove(selected);
+            siblings.Insert(newIndexPosition, selected);
             RenumberItems(siblings);
             selected.SaveContext();
 
