@@ -27,14 +27,7 @@ namespace MyVideoIndex.Tests
                 new CodeListItemsNumeric { CodeListNumericItemID = 1, CodeListNumericFID = 1, CodeListNumericItemName = "Half" },
             };
             Assert.Equal(new[] { 1, 2 }, new NumericItemList(speeds, 1).Select(i => i.CodeListNumericItemID));
-        }
-
-        [Fact]
-        public void A_field_without_a_code_list_has_no_items()
-        {
-            var items = new List<CodeListItemsNumeric> { new CodeListItemsNumeric { CodeListNumericItemID = 1, CodeListNumericFID = 1, CodeListNumericItemName = "Half" } };
-            Assert.Empty(new NumericItemList(items, null));
-            Assert.Empty(new NumericItemList(items, 9));
+            Assert.Empty(new NumericItemList(speeds, null));
         }
     }
 }

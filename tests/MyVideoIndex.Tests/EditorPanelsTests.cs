@@ -11,7 +11,7 @@ namespace MyVideoIndex.Tests
         private static readonly DateTime Now = new DateTime(2026, 5, 20, 12, 0, 0);
 
         [Fact]
-        public void History_filters_take_web_pages_video_pages_files_and_visits_of_this_month_or_year()
+        public void History_filters_take_web_pages_video_pages_files_and_visits_of_this_month_or_year_and_refuse_the_rest()
         {
             Assert.True(HistoryPointFilter.Matches("Web Docs", "https://example.org/guide/knots", Now, Now));
             Assert.False(HistoryPointFilter.Matches("Web Docs", "https://www.youtube.com/watch?v=vid1", Now, Now));
@@ -25,11 +25,7 @@ namespace MyVideoIndex.Tests
             Assert.True(HistoryPointFilter.Matches("Months", "https://example.org", new DateTime(2026, 5, 1), Now));
             Assert.False(HistoryPointFilter.Matches("Months", "https://example.org", new DateTime(2025, 5, 1), Now));
             Assert.True(HistoryPointFilter.Matches("Years", "https://example.org", new DateTime(2026, 1, 1), Now));
-        }
 
-        [Fact]
-        public void History_filters_refuse_visits_without_a_date_addresses_that_do_not_parse_and_unknown_filters()
-        {
             Assert.False(HistoryPointFilter.Matches("Months", "https://example.org", null, Now));
             Assert.False(HistoryPointFilter.Matches("Web Docs", "not an address", Now, Now));
             Assert.False(HistoryPointFilter.Matches("Web Docs", "ftp://example.org/file", Now, Now));

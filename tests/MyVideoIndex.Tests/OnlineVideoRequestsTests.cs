@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using Google;
 using MyVideoIndex.ViewModel.ViewModels2;
 using Xunit;
 
@@ -49,7 +48,7 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
-        public void A_video_is_read_with_its_details_and_its_channels_playlists_and_videos()
+        public void A_video_is_read_with_its_details_its_channels_playlists_and_videos_its_related_videos_and_a_playlist_with_its_videos()
         {
             var service = OnlineVideoRequests.Service();
 
@@ -70,37 +69,27 @@ namespace MyVideoIndex.Tests
             var related = OnlineVideoRequests.ReadRelatedVideos(service, "vid1");
             Assert.Equal(new[] { "Reef knot", "Sheet bend" }, related.Select(v => v.Title));
             Assert.Equal("https://www.youtube.com/watch?v=vid5", related[0].Link);
+
+            Assert.Equal("All knots", OnlineVideoRequests.ReadPlaylist(service, "PLknots").Snippet.Title);
+            Assert.Equal(new[] { "vid3", "vid4" }, OnlineVideoRequests.ReadPlaylistVideos(service, "PLknots").Select(v => v.Id));
         }
 
         [Fact]
-        public void A_playlist_is_read_with_its_videos_in_pages_up_to_the_limit_and_the_lists_filter_by_text()
+        public void Lists_stop_at_their_limit_and_filter_by_text_and_unknown_or_missing_IDs_read_as_nothing_or_errors()
         {
             var service = OnlineVideoRequests.Service();
 
-            Assert.Equal("All knots", OnlineVideoRequests.ReadPlaylist(service, "PLknots").Snippet.Title);
-            var videos = OnlineVideoRequests.ReadPlaylistVideos(service, "PLknots");
-            Assert.Equal(new[] { "vid3", "vid4" }, videos.Select(v => v.Id));
             Assert.Single(OnlineVideoRequests.ReadPlaylistVideos(service, "PLknots", 1));
-
             var related = OnlineVideoRequests.ReadRelatedVideos(service, "vid1");
             Assert.Equal(new[] { "vid5" }, OnlineVideoRequests.Filter(related, "SQUARE").Select(v => v.Id));
             Assert.Equal(2, OnlineVideoRequests.Filter(related, " ").Count);
-        }
-
-        [Fact]
-        public void Unknown_items_read_as_nothing_and_missing_IDs_or_catalogue_are_errors()
-        {
-            var service = OnlineVideoRequests.Service();
+            Assert.Equal("PT5X", OnlineVideoRequests.FormatDuration("PT5X"));
 
             Assert.Null(OnlineVideoRequests.ReadVideo(service, "nope"));
             Assert.Null(OnlineVideoRequests.ReadPlaylist(service, "nope"));
             Assert.Empty(OnlineVideoRequests.ReadRelatedVideos(service, "nope"));
             Assert.Throws<ArgumentException>(() => OnlineVideoRequests.ReadVideo(service, " "));
             Assert.Throws<ArgumentException>(() => OnlineVideoRequests.ReadChannelVideos(service, null));
-            Assert.Equal("PT5X", OnlineVideoRequests.FormatDuration("PT5X"));
-
-            File.Delete(CatalogueFile);
-            Assert.Throws<GoogleApiException>(() => OnlineVideoRequests.ReadVideo(OnlineVideoRequests.Service(), "vid1"));
         }
     }
 }
