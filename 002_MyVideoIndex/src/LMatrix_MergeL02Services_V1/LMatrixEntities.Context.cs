@@ -82,10 +82,6 @@ namespace CaldaZa
             modelBuilder.Entity<WebpageImageSnapshot>().HasKey(e => e.WebpageImageSnapshotID);
             modelBuilder.Entity<Document>().HasKey(e => e.DocumentID);
             modelBuilder.Entity<VisitedWebsite>().HasKey(e => e.VisitedWebsiteID);
-            modelBuilder.Entity<DocumentInfo_L01>().HasKey(e => e.DocumentInfo_L01_ID);
-            modelBuilder.Entity<DocumentInfo_L02>().HasKey(e => e.DocumentInfo_L02_ID);
-            modelBuilder.Entity<DocumentAttachment_L01>().HasKey(e => e.DocumentAttachment_L01_ID);
-            modelBuilder.Entity<DocumentAttachment_L02>().HasKey(e => e.DocumentAttachment_L02_ID);
             modelBuilder.Entity<TreeViewItem_L01>().HasKey(e => e.TreeViewItem_L01_ID);
             modelBuilder.Entity<TreeViewItem_L02>().HasKey(e => e.TreeViewItem_L02_ID);
             modelBuilder.Entity<TreeViewItem_L03>().HasKey(e => e.TreeViewItem_L03_ID);
@@ -101,8 +97,6 @@ namespace CaldaZa
             modelBuilder.Entity<DocumentParagraph_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentVideo_L01>().HasRequired(e => e.DocumentHeader_L01).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
             modelBuilder.Entity<DocumentVideo_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
-            modelBuilder.Entity<DocumentInfo_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
-            modelBuilder.Entity<DocumentAttachment_L02>().HasRequired(e => e.DocumentHeader_L02).WithMany().HasForeignKey(e => e.ObjectGuid).WillCascadeOnDelete(false);
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L01s).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L02s).WithRequired().HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
             modelBuilder.Entity<Document>().HasMany(e => e.DocumentParagraph_L03s).WithRequired(e => e.Document).HasForeignKey(e => e.DocumentFID).WillCascadeOnDelete(false);
@@ -189,10 +183,6 @@ namespace CaldaZa
         public virtual DbSet<Document> Documents { get; set; }
         public virtual DbSet<DocumentHeader_L01> DocumentHeader_L01s { get; set; }
         public virtual DbSet<VisitedWebsite> VisitedWebsites { get; set; }
-        public virtual DbSet<DocumentInfo_L01> DocumentInfo_L01s { get; set; }
-        public virtual DbSet<DocumentInfo_L02> DocumentInfo_L02s { get; set; }
-        public virtual DbSet<DocumentAttachment_L01> DocumentAttachment_L01s { get; set; }
-        public virtual DbSet<DocumentAttachment_L02> DocumentAttachment_L02s { get; set; }
         public virtual DbSet<TreeViewItem_L01> TreeViewItem_L01s { get; set; }
         public virtual DbSet<TreeViewItem_L02> TreeViewItem_L02s { get; set; }
         public virtual DbSet<TreeViewItem_L03> TreeViewItem_L03s { get; set; }

@@ -20,11 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        public DocumentParagraph_L01 DocumentParagraph_L01
-        {
-            get { return _DocumentParagraph_L01; }
-        }
-
         public Guid DocumentParagraph_L01_FID
         {
             get { return _DocumentParagraph_L01.DocumentParagraph_L01_ID; }

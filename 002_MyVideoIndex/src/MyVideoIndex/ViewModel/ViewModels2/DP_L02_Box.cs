@@ -20,11 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        public DocumentParagraph_L02 DocumentParagraph_L02
-        {
-            get { return _DocumentParagraph_L02; }
-        }
-
         public override void Refresh_DI_DV_Lnn_Items()
         {
             LMatrixEntities context = LMatrixContext;

@@ -21,11 +21,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        public DocumentParagraph_L03 DocumentParagraph_L03
-        {
-            get { return _DocumentParagraph_L03; }
-        }
-
         /// <summary>
         /// The paragraph entity the box's video is saved to.
         /// </summary>

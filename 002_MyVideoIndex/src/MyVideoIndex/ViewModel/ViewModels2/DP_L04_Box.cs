@@ -20,11 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        public DocumentParagraph_L04 DocumentParagraph_L04
-        {
-            get { return _DocumentParagraph_L04; }
-        }
-
         public override void Refresh_DI_DV_Lnn_Items()
         {
             LMatrixEntities context = LMatrixContext;

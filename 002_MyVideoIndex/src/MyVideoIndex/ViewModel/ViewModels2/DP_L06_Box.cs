@@ -20,11 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        public DocumentParagraph_L06 DocumentParagraph_L06
-        {
-            get { return _DocumentParagraph_L06; }
-        }
-
         /// <summary>
         /// The paragraph entity, as the video boxes name it.
         /// </summary>
