@@ -26,14 +26,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         }
 
         /// <summary>
-        /// The browser that shows the video's player page; an empty page while there is no video.
-        /// </summary>
-        public ChromiumWebBrowser PlayerBrowser
-        {
-            get { return playerBrowser; }
-        }
-
-        /// <summary>
         /// Shows the video's player page; a new video (videoChanged) is kept as the last video shown.
         /// </summary>
         private void ShowVideo(bool videoChanged)

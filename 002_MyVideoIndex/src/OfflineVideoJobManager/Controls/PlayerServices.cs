@@ -14,7 +14,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
         public static PlayerState Current { get; private set; } = new PlayerState();
 
-        public static string StateFilePathName { get; set; } =
+        public static string StateFilePathName { get; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "PlayerState.xml");
 
         /// <summary>
@@ -40,12 +40,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
                 }
                 if (!read) Write();
             }
-        }
-
-        public static void SaveState()
-        {
-            lock (StateLock)
-                Write();
         }
 
         /// <summary>
@@ -84,8 +78,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         public string LastVideoID { get; set; }
 
         public bool IsMute { get; set; }
-
-        public int Volume { get; set; } = 100;
     }
 
     /// <summary>

@@ -79,14 +79,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             set { _GridVisibility = value; OnPropertyChanged("GridVisibility"); }
         }
 
-        /// <summary>
-        /// The viewer's player, made once; its events move the time, state and position of the viewer.
-        /// </summary>
-        public Implementation.MediaPlayer Player
-        {
-            get { return mediaPlayer; }
-        }
-
         #region Opening
 
         /// <summary>
