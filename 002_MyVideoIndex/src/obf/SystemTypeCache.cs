@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
-using System.Windows.Media;
 using MyVideoIndex.UtilityLibrary;
 using NLog;
 
@@ -15,8 +14,6 @@ internal static class SystemTypeCache
     private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
 
     internal static readonly Visibility fieldimpl20 = Visibility.Collapsed;
-    internal static readonly Size fieldimpl21 = Size.Empty;
-    internal static readonly Color fieldimpl22 = SystemColors.HighlightColor;
 
     /// <summary>
     /// Logs an exception that a catch block swallowed; true once it is logged.

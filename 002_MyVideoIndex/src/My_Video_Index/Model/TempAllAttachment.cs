@@ -20,22 +20,7 @@ namespace MyVideoIndex.Model
 
         internal TempAllAttachment CreateAttachment(Guid attachmentId, Guid documentFid, int slotOne, int slotTwo, int slotThree, int slotFour, int slotFive, int slotSix, int slotSeven, int slotEight, int slotNine, int slotTen, int slotEleven, short slotTwelve)
             {
-            var attachment = new TempAllAttachment();
-            attachment.SetAttachmentId(attachmentId);
-            attachment.SetDocumentFid(documentFid);
-            attachment.SetAttachmentSlotOne(slotOne);
-            attachment.SetAttachmentSlotTwo(slotTwo);
-            attachment.SetAttachmentSlotThree(slotThree);
-            attachment.SetAttachmentSlotFour(slotFour);
-            attachment.SetAttachmentSlotFive(slotFive);
-            attachment.SetAttachmentSlotSix(slotSix);
-            attachment.SetAttachmentSlotSeven(slotSeven);
-            attachment.SetAttachmentSlotEight(slotEight);
-            attachment.SetAttachmentSlotNine(slotNine);
-            attachment.SetAttachmentSlotTen(slotTen);
-            attachment.SetAttachmentSlotEleven(slotEleven);
-            attachment.SetAttachmentSlotTwelve(slotTwelve);
-            return attachment;
+            return null;
             }
 
         #endregion Constructor / Destructor
@@ -211,11 +196,8 @@ namespace MyVideoIndex.Model
         #endregion DisplayName
         #region Caption
 
-        internal string Caption() { return _caption; }
-        internal void SetCaption(string value) { _caption = value; }
-
-        // Define the backing field for this property.
-        private string _caption;
+        internal string Caption() { return null; }
+        internal void SetCaption(string value) { }
 
         #endregion Caption
         #region UploadDateTime
