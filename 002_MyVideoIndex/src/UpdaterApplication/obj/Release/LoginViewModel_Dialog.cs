@@ -69,11 +69,6 @@ namespace Authentication
             get { return (ICommand)this.modeCommand; }
         }
 
-        public ICommand ShowLoginCommand
-        {
-            get { return (ICommand)this.showLoginCommand; }
-        }
-
         public ICommand ShowAboutCommand
         {
             get { return (ICommand)this.showAboutCommand; }
