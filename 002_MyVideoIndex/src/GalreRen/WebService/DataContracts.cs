@@ -8,14 +8,6 @@ namespace GalreRen.GarteLixService
     [DataContract(Name = "File", Namespace = "http://schemas.datacontract.org/2004/07/GarteLixService")]
     public class File
     {
-        [DataMember]
-        public string FileName { get; set; }
-
-        [DataMember]
-        public byte[] Content { get; set; }
-
-        [DataMember]
-        public long Length { get; set; }
     }
 
     /// <summary>
@@ -24,7 +16,5 @@ namespace GalreRen.GarteLixService
     [DataContract(Name = "Download_WebDocArchiveFault", Namespace = "http://schemas.datacontract.org/2004/07/GarteLixService")]
     public class Download_WebDocArchiveFault
     {
-        [DataMember]
-        public string Reason { get; set; }
     }
 }

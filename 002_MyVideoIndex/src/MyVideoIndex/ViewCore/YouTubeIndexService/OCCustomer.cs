@@ -9,21 +9,6 @@ namespace YouTubeIndexClientService.YouTubeIndexService
     public class OCCustomer
     {
         [DataMember]
-        public string FirstName { get; set; }
-
-        [DataMember]
-        public string LastName { get; set; }
-
-        [DataMember]
-        public string Email { get; set; }
-
-        [DataMember]
-        public string CountryCode3 { get; set; }
-
-        [DataMember]
-        public string Password { get; set; }
-
-        [DataMember]
         public string LoginName { get; set; }
     }
 }
