@@ -61,16 +61,24 @@ namespace TabbedWPFBrowser
         /// </summary>
         public ChromiumWebBrowser GetBrowser()
         {
-            if (WebBrowser == null)
+            return GetBrowser(this, () => WebBrowser);
+        }
+
+        /// <summary>
+        /// The browser of a tab of either browser (its template part, read by browser).
+        /// </summary>
+        internal static ChromiumWebBrowser GetBrowser(FrameworkElement tab, Func<ChromiumWebBrowser> browser)
+        {
+            if (browser() == null)
             {
-                if (!IsInitialized)
+                if (!tab.IsInitialized)
                 {
-                    BeginInit();
-                    EndInit();
+                    tab.BeginInit();
+                    tab.EndInit();
                 }
-                ApplyTemplate();
+                tab.ApplyTemplate();
             }
-            return WebBrowser;
+            return browser();
         }
 
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)

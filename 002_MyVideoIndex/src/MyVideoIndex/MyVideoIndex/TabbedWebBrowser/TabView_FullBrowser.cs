@@ -168,16 +168,7 @@ namespace TabbedWPFBrowser
         /// </summary>
         public ChromiumWebBrowser GetBrowser()
         {
-            if (Browser == null)
-            {
-                if (!IsInitialized)
-                {
-                    BeginInit();
-                    EndInit();
-                }
-                ApplyTemplate();
-            }
-            return Browser;
+            return TabView.GetBrowser(this, () => Browser);
         }
 
         /// <summary>
