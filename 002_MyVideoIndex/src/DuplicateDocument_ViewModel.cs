@@ -18,6 +18,7 @@ using System.Data;
 using CaldaZa;
 
 using MyCaseExtensionClasses;
+using DocumentEditor;
 using MyVideoIndex.Views;
 using MyVideoIndex.Helpers;
 using MyVideoIndex.AppRoot;
@@ -63,72 +64,59 @@ namespace MyVideoIndex.ViewModel
 
 
             Document.WPFCheckOutDocumentFile(DestinationDocument);
-            Guid sourceID = SourceDocument.DocumentID;
             Guid destinationID = DestinationDocument.DocumentID;
 
 
 
-            // The map of the document: its first-level headers.
+            // The map of the document: its headers, level by level. The text, pictures and videos hang under the copied
+            // headers, so without the map nothing is copied.
             if (boolCopyMapYN == true)
             {
-                foreach (DocumentHeader_L01 header in datamodel.DocumentHeader_L01s.Where(i => i.DocumentFID == sourceID && !i.IsDeletedYN).OrderBy(i => i.DHL_01_ID).ToList())
+                DocumentContentCopy copy = new DocumentContentCopy(destinationID);
+                ParagraphEditor paragraphEditor = new ParagraphEditor(datamodel);
+                foreach (object header in SourceItems("DocumentHeader"))
                 {
-                    DocumentHeader_L01 copyHeader = EntityCopy.Clone(header);
-                    copyHeader.DocumentHeader_L01_ID = Guid.NewGuid();
-                    copyHeader.DocumentFID = destinationID;
-                    datamodel.DocumentHeader_L01s.Add(copyHeader);
-                }
-            }
+                    object copyHeader = copy.CopyHeader(header);
+                    AddCopy(copyHeader);
 
-
-
-            // The text of the document: its first-level paragraphs, with their coloured (rich) text or as plain text.
-            foreach (DocumentParagraph_L01 paragraph in datamodel.DocumentParagraph_L01s.Where(i => i.DocumentFID == sourceID && !i.IsDeletedYN).OrderBy(i => i.DHL_01_FID).ThenBy(i => i.OrderID).ToList())
-            {
-                DocumentParagraph_L01 copyParagraph = EntityCopy.Clone(paragraph);
-                copyParagraph.DocumentParagraph_L01_ID = Guid.NewGuid();
-                copyParagraph.DocumentFID = destinationID;
-                copyParagraph.CreateDateTime = DateTime.Now;
-                copyParagraph.ModificiationDateTime = DateTime.Now;
-
-                if (boolCopyColoredTextYN != true)
-                {
-                    copyParagraph.RDParagraph01 = null;
-                    copyParagraph.RDParagraph02 = null;
+                    // The paragraph editor copies the paragraphs of a level-3 header.
+                    DestinationDocument.DocumentHeader = copyHeader as DocumentHeader_L03;
+                    if (DestinationDocument.DocumentHeader != null)
+                    {
+                        SourceDocument.DocumentHeader = (DocumentHeader_L03)header;
+                        paragraphEditor.CanMerge(datamodel, SourceDocument, DestinationDocument);
+                        foreach (DocumentParagraph_L03 copyParagraph in datamodel.DocumentParagraph_L03s.Local.Where(i => i.ObjectGuid == DestinationDocument.DocumentHeader.DocumentHeader_L03_ID).ToList())
+                            copy.AddParagraphCopy(copyParagraph, boolCopyColoredTextYN == true);
+                    }
                 }
 
-                datamodel.DocumentParagraph_L01s.Add(copyParagraph);
-            }
+
+
+                // The text of the document: its paragraphs, with their coloured (rich) text or as plain text.
+                foreach (object paragraph in SourceItems("DocumentParagraph").Where(i => !(i is DocumentParagraph_L03)))
+                    AddCopy(copy.CopyParagraph(paragraph, boolCopyColoredTextYN == true));
 
 
 
-            if (boolCopyPicturesYN == true)
-            {
-                foreach (DocumentImage_L01 Orginalpictures in datamodel.DocumentImage_L01s.Where(i => i.DocumentFID == sourceID && !i.IsDeletedYN).OrderBy(i => i.OrderNumber).ToList())
+                // The copies share the image and thumbnail files of the originals (ImagePath, ImageFileName).
+                if (boolCopyPicturesYN == true)
                 {
-                    // The copy shares the image and thumbnail files of the original (ImagePath, ImageFileName).
-                    DocumentImage_L01 Copypictures = EntityCopy.Clone(Orginalpictures);
-                    Copypictures.DocumentImage_L01_ID = Guid.NewGuid();
-                    Copypictures.DocumentFID = destinationID;
-                    Copypictures.CreationDateTime = DateTime.Now;
-                    datamodel.DocumentImage_L01s.Add(Copypictures);
+                    foreach (object Orginalpictures in SourceItems("DocumentImage"))
+                        AddCopy(copy.CopyAttachment(Orginalpictures));
                 }
-            }
 
 
 
-            if (boolCopyAudioVideoYN == true)
-            {
-                foreach (DocumentVideo_L01 OrginalDocumentAudioVideo in datamodel.DocumentVideo_L01s.Where(i => i.DocumentFID == sourceID && !i.IsDeletedYN).OrderBy(i => i.OrderID).ToList())
+                if (boolCopyAudioVideoYN == true)
                 {
-                    DocumentVideo_L01 CopyAudioVideo = EntityCopy.Clone(OrginalDocumentAudioVideo);
-                    CopyAudioVideo.DocumentVideo_L01_ID = Guid.NewGuid();
-                    CopyAudioVideo.DocumentFID = destinationID;
-                    CopyAudioVideo.CreationDateTime = DateTime.Now;
+                    foreach (object OrginalDocumentAudioVideo in SourceItems("DocumentVideo"))
+                    {
+                        object CopyAudioVideo = copy.CopyAttachment(OrginalDocumentAudioVideo);
+                        if (CopyAudioVideo != null && String.IsNullOrEmpty((string)EntityFrameworkStuff.GetPropertyValue(CopyAudioVideo, "VideoTitle")))
+                            EntityFrameworkStuff.SetPropertyValue(typeof(string), CopyAudioVideo, "VideoTitle", "Media");
 
-                    CopyAudioVideo.VideoTitle = (!String.IsNullOrEmpty(OrginalDocumentAudioVideo.VideoTitle)) ? OrginalDocumentAudioVideo.VideoTitle : "Media";
-
-                    datamodel.DocumentVideo_L01s.Add(CopyAudioVideo);
+                        AddCopy(CopyAudioVideo);
+                    }
                 }
             }
 

@@ -91,6 +91,7 @@ namespace DocumentEditor
                     destParagraph.DHL_01_FID = DestinationDocumentHeaderForLoop.FirstLevelFid;
                     destParagraph.DHL_02_FID = DestinationDocumentHeaderForLoop.SecondLevelFid;
                     destParagraph.DHL_03_FID = DestinationDocumentHeaderForLoop.ThirdLevelId;
+                    destParagraph.ObjectGuid = DestinationDocumentHeaderForLoop.DocumentHeader_L03_ID;
                     entities.DocumentParagraph_L03s.Add(destParagraph);
 
                     if (LMatrixEditorMainWindow.DocumentTypesWithParagraphAutomationMessages.Contains(DestDocument.DocCodeID))

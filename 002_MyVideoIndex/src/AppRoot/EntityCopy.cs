@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Reflection;
 
@@ -13,8 +14,17 @@ namespace MyVideoIndex.AppRoot
         /// </summary>
         public static T Clone<T>(T original) where T : new()
         {
-            T copy = new T();
-            foreach (PropertyInfo property in ScalarProperties(typeof(T)))
+            return (T)Clone((object)original);
+        }
+
+        /// <summary>
+        /// The same for an entity of any class; the copy is of its own class, also for a proxy that Entity Framework read.
+        /// </summary>
+        public static object Clone(object original)
+        {
+            Type type = ObjectContext.GetObjectType(original.GetType());
+            object copy = Activator.CreateInstance(type);
+            foreach (PropertyInfo property in ScalarProperties(type))
                 property.SetValue(copy, property.GetValue(original, null), null);
             return copy;
         }

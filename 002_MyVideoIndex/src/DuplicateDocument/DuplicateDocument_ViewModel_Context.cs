@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using CaldaZa;
 
 namespace MyVideoIndex.ViewModel
@@ -16,6 +19,25 @@ namespace MyVideoIndex.ViewModel
         }
 
         public LMatrixEntities Context { get; private set; }
+
+        // The source's entities of the kind (DocumentHeader, DocumentParagraph, ...) that are not deleted, level 1 to 6,
+        // each level in its order.
+        private List<object> SourceItems(string kind)
+        {
+            List<object> items = new List<object>();
+            for (int level = 1; level <= 6; level++)
+            {
+                Type type = typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + kind + "_L" + level.ToString("00"));
+                items.AddRange(Context.Set(type).SqlQuery("SELECT * FROM [" + type.Name + "] WHERE DocumentFID = @p0 AND IsDeletedYN = 0 ORDER BY OrderID", SourceDocument.DocumentID).Cast<object>());
+            }
+            return items;
+        }
+
+        private void AddCopy(object copy)
+        {
+            if (copy != null)
+                Context.Set(copy.GetType()).Add(copy);
+        }
 
         /// <summary>
         /// The documents list shows the destination with its new content.
