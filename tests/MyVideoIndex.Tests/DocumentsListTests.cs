@@ -47,7 +47,7 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
-        public void A_new_document_follows_the_last_one_and_a_copy_needs_a_name_and_a_category()
+        public void A_new_document_follows_the_last_one_and_a_copy_needs_a_name()
         {
             Document document = DocumentBusiness.NewCatalogDocument((int)Enums.CatalogID.PrivateCatalog, Me, "MVI", "de-DE", 4);
             Assert.Equal(5, document.OrderNumber);
@@ -57,11 +57,11 @@ namespace MyVideoIndex.Tests
             Assert.NotEqual(Guid.Empty, document.DocumentID);
 
             string statusBarText = null;
+            Assert.True(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
+            Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(null, ref statusBarText));
+            document.DocName = " ";
             Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
             Assert.False(string.IsNullOrEmpty(statusBarText));
-            Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(null, ref statusBarText));
-            document.DocCategoryFID = 3;
-            Assert.True(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
         }
 
         [Fact]

@@ -142,8 +142,7 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
-        /// True when the document has what a copy needs (a name and a category); otherwise the status-bar text says
-        /// what is missing.
+        /// True when the document has what a copy needs (a name); otherwise the status-bar text says what is missing.
         /// </summary>
         public static bool AreDocumentPropertiesFilled(Document document, ref string statusBarText)
         {
@@ -153,7 +152,7 @@ namespace MyVideoIndex.AppRoot
                 return false;
             }
 
-            if (string.IsNullOrWhiteSpace(document.DocName) || !document.DocCategoryFID.HasValue)
+            if (string.IsNullOrWhiteSpace(document.DocName))
             {
                 statusBarText = LanguageTool.CurrentCultureDictionary.Document_PropertiesIncomplete;
                 return false;

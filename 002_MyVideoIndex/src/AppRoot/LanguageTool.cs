@@ -42,7 +42,7 @@ namespace MyVideoIndex.AppRoot
 
             public string Document_PropertiesIncomplete
             {
-                get { return "The document needs a name and a category first."; }
+                get { return "The document needs a name first."; }
             }
         }
     }

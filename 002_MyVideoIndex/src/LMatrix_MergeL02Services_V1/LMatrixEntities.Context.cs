@@ -8,6 +8,20 @@ namespace CaldaZa
 
     public partial class LMatrixEntities : DbContext
     {
+        static LMatrixEntities()
+        {
+            Database.SetInitializer(new CreateWithCategories());
+        }
+
+        // Nothing in the program adds categories, and a document needs one to be exported: a new database starts with one.
+        private class CreateWithCategories : CreateDatabaseIfNotExists<LMatrixEntities>
+        {
+            protected override void Seed(LMatrixEntities context)
+            {
+                context.Categories.Add(new Category { OrderNr = 1, Name = "General" });
+            }
+        }
+
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {
             modelBuilder.Conventions.Remove<PluralizingTableNameConvention>();

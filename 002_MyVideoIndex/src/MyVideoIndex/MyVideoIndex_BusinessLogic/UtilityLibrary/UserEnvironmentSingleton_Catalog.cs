@@ -78,7 +78,7 @@ namespace MyVideoIndex.UtilityLibrary
         public void LoadCatalog(LMatrixEntities context)
         {
             Categories.Clear();
-            foreach (Category category in context.Categories.OrderBy(c => c.OrderNr).ThenBy(c => c.Name).ToList())
+            foreach (Category category in new CategoryData.CategoryRepository(context).GetCategories())
                 Categories.Add(category);
 
             Marketings.Clear();
