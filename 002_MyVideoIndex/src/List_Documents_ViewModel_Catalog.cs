@@ -308,20 +308,23 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Reads the decrypted catalogue file into the database: the document is added, or its stored values are
-        /// replaced when it is already there. Its videos come back in Document.Videos.
+        /// replaced when it is already there, with the headers its videos need here. Its videos come back in
+        /// Document.Videos.
         /// </summary>
-        private Document LoadExportCatalogIntoContext(string catalogFilePath)
+        private Document LoadExportCatalogIntoContext(LMatrixEntities context, string catalogFilePath)
         {
             Document fromFile = CatalogFile.Read(PathUtility.GetCMVIFileContent(catalogFilePath));
             List<DocumentVideo_L01> videos = fromFile.Videos;
+            context.DocumentHeader_L01s.AddRange(CatalogFile.FitToDatabase(fromFile, context.Categories.Select(c => c.CategoryID).ToList(),
+                context.DocumentHeader_L01s.Where(h => h.DocumentFID == fromFile.DocumentID).Select(h => h.DocumentHeader_L01_ID).ToList()));
 
             fromFile.IsDeletedYN = false;
-            XMLExportImport.Document_Repository repository = new XMLExportImport.Document_Repository(Context);
+            XMLExportImport.Document_Repository repository = new XMLExportImport.Document_Repository(context);
             Document document = repository.FindById(fromFile.DocumentID);
             if (document == null)
             {
-                document = Context.Documents.Add(fromFile);
-                Context.SaveChanges();
+                document = context.Documents.Add(fromFile);
+                context.SaveChanges();
             }
             else
             {

@@ -412,7 +412,7 @@ namespace MyVideoIndex.ViewModel
 			return true;
 		}
 		
-		public void OnImportDocumentFromCMVIFile()
+		public async void OnImportDocumentFromCMVIFile()
 		{
 			// FileDialog is Displayed and - if >OK< is choosen - the cmvi-file is loaded ... 
 			System.Windows.Forms.OpenFileDialog fileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -425,10 +425,15 @@ namespace MyVideoIndex.ViewModel
 					ImportWebDocumentFile(fileDialog.FileName);
 					return;
 				}
-				Task.Run(async()=>{
-		             if (await ImportCatalogFileAsync(fileDialog.FileName) > 0)
-		                 await RefreshSortedDocumentsAsync();
-		         });
+				try
+				{
+					if (await ImportCatalogFileAsync(fileDialog.FileName) > 0)
+						OnRefreshDocuments(null);
+				}
+				catch (Exception ex)
+				{
+					ChangeStatusBarText("The catalogue was not imported: " + ex.GetBaseException().Message);
+				}
 			}
 		}
 		
@@ -454,11 +459,12 @@ namespace MyVideoIndex.ViewModel
 						if(!string.IsNullOrEmpty(cmvi_XMLStructure))
 						{
 							Utility.RemoveEncryptedTempFile(encryptedPath);
+							// The import has a context of its own: one that fails leaves nothing in the list's context.
+							using LMatrixEntities context = new LMatrixEntities();
 							// Update Document in the context ...
-							Document importedDocument = LoadExportCatalogIntoContext(destinationFilePath);
-							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
-							importedDocument.PublisherGUUserFID = this.Context.LMatrixUsers.Where(m => m.GUUserID == importedDocument.PublisherGUUserFID && m.ActiveUserYN != 0).Select(m => m.GUUserID).FirstOrDefault() ?? _CurrentGUUserID;
-							importedDocument.Category = this.Context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.DocCategoryFID);
+							Document importedDocument = LoadExportCatalogIntoContext(context, destinationFilePath);
+							importedDocument.PublisherGUUserFID = context.LMatrixUsers.Where(m => m.GUUserID == importedDocument.PublisherGUUserFID && m.ActiveUserYN != 0).Select(m => m.GUUserID).FirstOrDefault() ?? _CurrentGUUserID;
+							importedDocument.Category = context.Categories.FirstOrDefault(m => m.CategoryID == importedDocument.DocCategoryFID);
 							importedDocument.DocumentTypeFID = importedDocument.DocumentTypeFID ?? (short)Enums.DocumentType.Document;
 
                             #region Load Videos
@@ -468,7 +474,7 @@ namespace MyVideoIndex.ViewModel
                                 {
                                     var vid = video;
 
-                                    var videoQuery = Context.DocumentVideo_L01s.Where(m => !m.IsDeletedYN)
+                                    var videoQuery = context.DocumentVideo_L01s.Where(m => !m.IsDeletedYN)
                                         .Where(l => (l.DocumentVideo_L01_ID == vid.DocumentVideo_L01_ID || (l.OnlineVideoID == vid.OnlineVideoID && l.DocumentFID == vid.DocumentFID))).ToList();
 
                                     var existingVideo = videoQuery.FirstOrDefault();
@@ -476,8 +482,8 @@ namespace MyVideoIndex.ViewModel
                                     // When neither VideoId nor CodeId are existing in Database
                                     if (existingVideo == null)
                                     {
-                                        Context.Entry(video).State = System.Data.Entity.EntityState.Added;
-                                        Context.SaveChanges();
+                                        context.Entry(video).State = System.Data.Entity.EntityState.Added;
+                                        context.SaveChanges();
                                     }
                                     else
                                     {
@@ -495,13 +501,14 @@ namespace MyVideoIndex.ViewModel
                                                         propertyInfo.GetValue(video, null));
                                             }
                                         }
-                                        Context.Entry(existingVideo).State = System.Data.Entity.EntityState.Modified;
-                                        Context.SaveChanges();
+                                        context.Entry(existingVideo).State = System.Data.Entity.EntityState.Modified;
+                                        context.SaveChanges();
                                     }
                                 }
                             }
                             #endregion Load Videos
-                            Context.SaveChanges();
+                            context.SaveChanges();
+							System.Windows.MessageBox.Show(Environment.NewLine + importedDocument.DocName, TranslationCacheHelper.LookUp(124), MessageBoxButton.OK, MessageBoxImage.Information);
 
 							importedCount = 1;
 						}

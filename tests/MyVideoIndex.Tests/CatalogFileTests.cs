@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CaldaZa;
 using MyVideoIndex.AppRoot;
 using Xunit;
@@ -47,6 +48,31 @@ namespace MyVideoIndex.Tests
             {
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void A_catalogue_from_another_installation_gets_the_headers_its_videos_hang_on_and_drops_an_unknown_category()
+        {
+            Guid header = Guid.NewGuid();
+            var document = new Document { DocumentID = Guid.NewGuid(), DocName = "Theirs", DocCategoryFID = 7 };
+            var videos = new List<DocumentVideo_L01>
+            {
+                new DocumentVideo_L01 { DocumentVideo_L01_ID = Guid.NewGuid(), ObjectGuid = header, ParagraphFID = 1, VideoTitle = "Bread" },
+                new DocumentVideo_L01 { DocumentVideo_L01_ID = Guid.NewGuid(), ObjectGuid = header, ParagraphFID = 2, VideoTitle = "Cake" },
+            };
+            Document read = CatalogFile.Read(CatalogFile.Write(document, videos));
+
+            List<DocumentHeader_L01> headers = CatalogFile.FitToDatabase(read, new[] { 1 }, new Guid[0]);
+            Assert.Null(read.DocCategoryFID);
+            Assert.Single(headers);
+            Assert.Equal(new object[] { header, read.DocumentID, 1, "Bread" }, new object[] { headers[0].DocumentHeader_L01_ID, headers[0].DocumentFID, headers[0].DHL_01_ID, headers[0].DocHeaderText });
+            Assert.Equal(new[] { 1, 2 }, headers[0].DocumentParagraph_L01s.Select(p => p.ParagraphID));
+            Assert.All(headers[0].DocumentParagraph_L01s, p => Assert.Equal(new[] { header, read.DocumentID }, new[] { p.ObjectGuid, p.DocumentFID }));
+
+            // Back in the installation it came from, the headers and the category are there.
+            read = CatalogFile.Read(CatalogFile.Write(document, videos));
+            Assert.Empty(CatalogFile.FitToDatabase(read, new[] { 7 }, new[] { header }));
+            Assert.Equal(7, read.DocCategoryFID);
         }
 
         [Fact]

@@ -75,6 +75,41 @@ namespace MyVideoIndex.AppRoot
             return document;
         }
 
+        /// <summary>
+        /// Fits a catalogue's document, also one from another installation, to this database before it is stored: a
+        /// category the database lacks is dropped, and the videos whose first-level header the database lacks (the file
+        /// carries no headers) get one under the header's key, named after its first video, with a paragraph at each
+        /// video's place, so that the points editor shows them. Returns those headers, their paragraphs in
+        /// DocumentParagraph_L01s.
+        /// </summary>
+        public static List<DocumentHeader_L01> FitToDatabase(Document document, ICollection<int> categoryIDs, ICollection<Guid> headerIDs)
+        {
+            if (document.DocCategoryFID.HasValue && !categoryIDs.Contains(document.DocCategoryFID.Value))
+                document.DocCategoryFID = null;
+
+            List<DocumentHeader_L01> headers = new List<DocumentHeader_L01>();
+            foreach (DocumentVideo_L01 video in document.Videos.Where(v => !headerIDs.Contains(v.ObjectGuid)))
+            {
+                DocumentHeader_L01 header = headers.FirstOrDefault(h => h.DocumentHeader_L01_ID == video.ObjectGuid);
+                if (header == null)
+                {
+                    int number = headerIDs.Count + headers.Count + 1;
+                    header = new DocumentHeader_L01
+                    {
+                        DocumentHeader_L01_ID = video.ObjectGuid, DocumentFID = document.DocumentID, DHL_01_ID = number, OrderID = (short)number,
+                        DocHeaderText = video.VideoTitle, DocumentParagraph_L01s = new List<DocumentParagraph_L01>()
+                    };
+                    headers.Add(header);
+                }
+                header.DocumentParagraph_L01s.Add(new DocumentParagraph_L01
+                {
+                    DocumentParagraph_L01_ID = Guid.NewGuid(), DocumentFID = document.DocumentID, DHL_01_FID = header.DHL_01_ID, ObjectGuid = header.DocumentHeader_L01_ID,
+                    ParagraphID = video.ParagraphFID, OrderID = (short)video.ParagraphFID, CreateDateTime = DateTime.Now
+                });
+            }
+            return headers;
+        }
+
         private static IEnumerable<PropertyInfo> StoredProperties(Type type)
         {
             return EntityCopy.ScalarProperties(type)
