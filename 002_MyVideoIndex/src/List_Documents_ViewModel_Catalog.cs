@@ -194,14 +194,14 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Opens the copy list for the document: its properties are edited, or copied over another document of the
-        /// catalogue, and its content duplicated.
+        /// catalogue, and its content duplicated. The list holds the document too, as the copy dialog looks it up there.
         /// </summary>
         private void OpenPropertyDocumentCopyTo(Document document)
         {
             if (document == null)
                 return;
 
-            List_DocumentsForCopy_ViewModel viewModel = new List_DocumentsForCopy_ViewModel(Context, document, SortedDocuments.Where(d => d.DocumentID != document.DocumentID));
+            List_DocumentsForCopy_ViewModel viewModel = new List_DocumentsForCopy_ViewModel(Context, document, SortedDocuments);
             List_DocumentsForCopy_View view = new List_DocumentsForCopy_View(viewModel);
             view.Owner = Application.Current == null ? null : Application.Current.MainWindow;
             view.ShowDialog();

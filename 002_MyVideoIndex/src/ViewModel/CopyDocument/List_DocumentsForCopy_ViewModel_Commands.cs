@@ -58,11 +58,11 @@ namespace MyVideoIndex.ViewModel
         }
 
         /// <summary>
-        /// Duplicates the source's content into the document given as the parameter.
+        /// Duplicates the source's content into the document given as the parameter (another than the source).
         /// </summary>
         public ICommand DuplicateContentCommand
         {
-            get { return _DuplicateContentCommand ?? (_DuplicateContentCommand = new RelayCommand(param => DuplicateContent((Document)param), param => param is Document)); }
+            get { return _DuplicateContentCommand ?? (_DuplicateContentCommand = new RelayCommand(param => DuplicateContent((Document)param), param => param is Document && param != SourceDocument)); }
         }
 
         // Equal copy lists have equal tab headers (Equals).
