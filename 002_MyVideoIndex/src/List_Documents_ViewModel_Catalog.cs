@@ -117,7 +117,8 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Filters the list: by the typed name when the mode is Name (with the description and keywords when
-        /// docContentToo), and by every criterion of the filter block. Saves the filter when asked.
+        /// docContentToo), by every criterion of the filter block, and by the cloud document filter. Saves the filter
+        /// when asked.
         /// </summary>
         private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
         {
@@ -128,7 +129,8 @@ namespace MyVideoIndex.ViewModel
 
             ICollectionView view = CollectionViewSource.GetDefaultView(SortedDocuments);
             DocumentFilter filter = DocumentFilter;
-            view.Filter = item => DocumentBusiness.MatchesFilter((Document)item, filter);
+            DocumentFilter cloudFilter = CloudDocumentFilter_VM.DocumentFilter;
+            view.Filter = item => DocumentBusiness.MatchesFilter((Document)item, filter) && DocumentBusiness.MatchesFilter((Document)item, cloudFilter);
 
             bool anyShown = !view.IsEmpty;
             _NoMatchingCatalog_Visibility = anyShown || SortedDocuments.Count == 0 ? Visibility.Collapsed : Visibility.Visible;

@@ -746,7 +746,7 @@ namespace MyVideoIndex.ViewModel
 		
 		internal void ClearDocumentFilter()
 		{
-			DocumentFilter.DF_DocName = string.Empty;
+			Filter_Documents_VM.DF_DocName = string.Empty;
 			DocumentFilter.FilterMode = Enums.FilterMode.None;
 			FilterActiveYN = false;
 		}

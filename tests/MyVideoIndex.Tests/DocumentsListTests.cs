@@ -120,6 +120,17 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
+        public void The_cloud_filter_has_criteria_of_its_own_its_text_by_content_and_its_date_range_only_while_switched_on()
+        {
+            var document = new Document { DocName = "Guitar lessons", DocDescription = "Chords for beginners", CreationDateTime = new DateTime(2020, 5, 10) };
+
+            Assert.True(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("beginners", false, new DateTime(2021, 1, 1), null)));
+            Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("beginners", true, new DateTime(2021, 1, 1), null)));
+            Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("piano", false, null, null)));
+            Assert.False(DocumentBusiness.IsFilterSet(DocumentBusiness.CloudFilter(" ", false, new DateTime(2021, 1, 1), null)));
+        }
+
+        [Fact]
         public void A_cleared_filter_passes_every_document()
         {
             var filter = new DocumentFilter { FilterMode = Enums.FilterMode.None, DF_DocName = "" };

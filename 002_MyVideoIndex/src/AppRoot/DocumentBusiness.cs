@@ -204,6 +204,22 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
+        /// The cloud document filter's criteria as a filter of their own, applied beside the list's: the text by name and
+        /// content, and the creation date range while it is switched on.
+        /// </summary>
+        public static DocumentFilter CloudFilter(string text, bool hasCreatedDateRange, DateTime? createdFrom, DateTime? createdTo)
+        {
+            return new DocumentFilter
+            {
+                FilterMode = string.IsNullOrWhiteSpace(text) ? Enums.FilterMode.None : Enums.FilterMode.Name,
+                DF_DocName = text,
+                DF_DocContentToo = true,
+                DF_CreationDateTime_LowerDate = hasCreatedDateRange ? createdFrom : null,
+                DF_CreationDateTime_UpperDate = hasCreatedDateRange ? createdTo : null
+            };
+        }
+
+        /// <summary>
         /// True when any criterion of the filter narrows the documents.
         /// </summary>
         public static bool IsFilterSet(DocumentFilter filter)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using CaldaZa;
+using MyVideoIndex.AppRoot;
 using MyVideoIndex.Parameters;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
@@ -9,7 +10,7 @@ namespace MyVideoIndex.ViewModel
 {
     /// <summary>
     /// The cloud document filter: a name (or path) text and, when switched on, a creation date range. It filters the
-    /// owner's documents list through the list's filter, and keeps the text in the user's CloudDocumentFilter row.
+    /// owner's documents list beside the list's own filter, and keeps the text in the user's CloudDocumentFilter row.
     /// </summary>
     public class CloudDocumentFilter_UC_ViewModel : ObservableObject_Base
     {
@@ -25,10 +26,16 @@ namespace MyVideoIndex.ViewModel
             short userID = UserEnvironmentSingleton.CreateNewOrPullFromSingleton.UserID;
             _CloudDocumentFilter = context.CloudDocumentFilters.FirstOrDefault(f => f.UserID == userID) ?? new CloudDocumentFilter { UserID = userID };
             _SearchFilterCloudDocument_Parameters.SearchPath = _CloudDocumentFilter.DF_DocName;
+            DocumentFilter = DocumentBusiness.CloudFilter(SearchPath, false, null, null);
             _SearchFilterCloudDocument_Parameters.SearchCriteriasChanged += (sender, e) => ApplyToOwner();
         }
 
         public List_Documents_ViewModel Owner { get; private set; }
+
+        /// <summary>
+        /// The criteria the list is filtered by (not stored).
+        /// </summary>
+        public DocumentFilter DocumentFilter { get; private set; }
 
         public SearchFilterCloudDocument_Parameters SearchFilterCloudDocument_Parameters
         {
@@ -83,16 +90,10 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        // The text filters the list by name (and content); the range by creation date while it is switched on.
         private void ApplyToOwner()
         {
-            DocumentFilter filter = Owner.DocumentFilter;
             string text = _SearchFilterCloudDocument_Parameters.SearchPath;
-            filter.DF_DocName = text;
-            filter.DF_DocContentToo = true;
-            filter.FilterMode = string.IsNullOrWhiteSpace(text) ? Enums.FilterMode.None : Enums.FilterMode.Name;
-            filter.DF_CreationDateTime_LowerDate = _SearchFilterCloudDocument_Parameters.HasCreatedDateRange ? _SearchFilterCloudDocument_Parameters.CreatedFrom : null;
-            filter.DF_CreationDateTime_UpperDate = _SearchFilterCloudDocument_Parameters.HasCreatedDateRange ? _SearchFilterCloudDocument_Parameters.CreatedTo : null;
+            DocumentFilter = DocumentBusiness.CloudFilter(text, _SearchFilterCloudDocument_Parameters.HasCreatedDateRange, _SearchFilterCloudDocument_Parameters.CreatedFrom, _SearchFilterCloudDocument_Parameters.CreatedTo);
             Owner.ApplyFilterChanges();
 
             if (_CloudDocumentFilter.DF_DocName != text)
