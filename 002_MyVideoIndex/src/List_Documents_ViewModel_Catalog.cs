@@ -294,7 +294,7 @@ namespace MyVideoIndex.ViewModel
                 XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
                 {
                     if (e.Error != null)
-                        ChangeStatusBarText("The web document was not imported: " + e.Error.Message);
+                        ChangeStatusBarText("The web document was not imported: " + e.Error.GetBaseException().Message);
                     else
                     {
                         ChangeStatusBarText("Imported: " + Path.GetFileName(fileName), "#006400");

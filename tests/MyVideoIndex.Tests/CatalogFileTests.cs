@@ -122,6 +122,16 @@ namespace MyVideoIndex.Tests
             Assert.NotEqual(Guid.Empty, tables[1].GridID);
 
             Assert.Throws<InvalidDataException>(() => GalreRen.GarteLixService.XDocumentModel.Parse("<unclosed>"));
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "<WebDocument version=\"1.0.1\"><Paragraph /></WebDocument>");
+                Assert.Throws<InvalidDataException>(() => XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(file, Guid.NewGuid(), null));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
             Assert.Equal(XMLExportImport.enmExportEncodingScheme.Unknown, XMLExportImport.FileTypeHelper.determineExportEncodingScheme(GalreRen.GarteLixService.XDocumentModel.Parse("<WebDocument />"), null));
         }
 

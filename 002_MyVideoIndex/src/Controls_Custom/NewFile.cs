@@ -172,13 +172,13 @@ namespace XMLExportImport
                                                   && GalreRen.GarteLixService.XDocumentModel.GetAttributeValue(t.Attributes, GalreRen.GarteLixService.XDocumentModel.TABLE_GridID) != null
                         ).ToList())
                     {
-                        if (table.Attributes.Where(k => k.Key == GalreRen.GarteLixService.XDocumentModel.TABLE_QueryTableStartTimeInNanosecToBeComparedTo).FirstOrDefault().Value != null)
+                        if (table.Attributes.Where(k => k.Key == GalreRen.GarteLixService.XDocumentModel.TABLE_QueryTableStartTimeInNanosecToBeComparedTo).FirstOrDefault() != null)
                         {
                             ((from key in table.Attributes where key.Key == GalreRen.GarteLixService.XDocumentModel.TABLE_QueryTableStartTimeInNanosecToBeComparedTo select key).FirstOrDefault()).Value = queryTableStartTimeInNanosecToBeComparedTo.ToString();
                         }
                         else
                         {
-                            ((from key in table.Attributes where key.Key == GalreRen.GarteLixService.XDocumentModel.TABLE_QueryTableStartTimeInNanosecToBeComparedTo select key).FirstOrDefault()).Value = queryTableStartTimeInNanosecToBeComparedTo.ToString();
+                            table.Attributes.Add(new GalreRen.GarteLixService.XDocumentModel.NodeAttribute(){ Key = GalreRen.GarteLixService.XDocumentModel.TABLE_QueryTableStartTimeInNanosecToBeComparedTo, Value = queryTableStartTimeInNanosecToBeComparedTo.ToString() });
                         }
 
                         if (table.Attributes.Where(k => k.Key == GalreRen.GarteLixService.XDocumentModel.TABLE_GridID).FirstOrDefault().Value != null)
@@ -235,6 +235,7 @@ namespace XMLExportImport
             catch (Exception ex)
             {
                 Debugging_And_Error_Warning_Reporting.Report(ex.Message, "An error occured while trying to import from the web: The process terminated.", MessageBoxIcon.Warning);
+                throw;
             }
             finally
             {

@@ -256,7 +256,8 @@ namespace XMLExportImport
     {
         /// <summary>
         /// Imports the web document file (its XML) into the configured database in a background worker, as a new
-        /// document of the user; completed gets the worker's result.
+        /// document of the user; completed gets the worker's result, and a failed import leaves no document. A file
+        /// without a table holds nothing to import: it throws InvalidDataException.
         /// </summary>
         public static void StartWebDocumentImport(string webDocumentFile, Guid currentGUUserID, RunWorkerCompletedEventHandler completed)
         {
@@ -269,12 +270,42 @@ namespace XMLExportImport
                 WebDocName = Path.GetFileNameWithoutExtension(webDocumentFile),
                 GUUserFID = currentGUUserID
             };
+            if (!webDocument.XDocument.MainDocumentPart.Subnodes.Any(n => n.ElementType == GalreRen.GarteLixService.enmXMLElementType.Table))
+                throw new InvalidDataException("The web document holds no table to import.");
 
             BackgroundWorker worker = new BackgroundWorker();
             ImportDocument_LongRunningProcess process = new ImportDocument_LongRunningProcess(null, worker, currentGUUserID);
-            worker.DoWork += (sender, e) => process.Execute(e);
+            worker.DoWork += (sender, e) =>
+            {
+                try
+                {
+                    process.Execute(e);
+                }
+                catch
+                {
+                    process.RemoveNewDocument();
+                    throw;
+                }
+            };
             worker.RunWorkerCompleted += completed;
             worker.RunWorkerAsync(webDocument);
+        }
+
+        /// <summary>
+        /// Takes the document a failed import stored out of the database again (its tables are stored by a later save,
+        /// the one that failed).
+        /// </summary>
+        private void RemoveNewDocument()
+        {
+            using (LMatrixEntities context = new LMatrixEntities())
+            {
+                Document stored = NewDocument == null ? null : context.Documents.Find(NewDocument.DocumentID);
+                if (stored != null)
+                {
+                    context.Documents.Remove(stored);
+                    context.SaveChanges();
+                }
+            }
         }
 
         /// <summary>
