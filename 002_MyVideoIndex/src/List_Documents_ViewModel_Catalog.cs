@@ -117,7 +117,8 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Filters the list: by the typed name when the mode is Name (with the description and keywords when
-        /// docContentToo), and by every criterion of the filter block. Saves the filter when asked.
+        /// docContentToo), by every criterion of the filter block, and by the cloud document filter. Saves the filter
+        /// when asked.
         /// </summary>
         private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
         {
@@ -128,7 +129,8 @@ namespace MyVideoIndex.ViewModel
 
             ICollectionView view = CollectionViewSource.GetDefaultView(SortedDocuments);
             DocumentFilter filter = DocumentFilter;
-            view.Filter = item => DocumentBusiness.MatchesFilter((Document)item, filter);
+            DocumentFilter cloudFilter = CloudDocumentFilter_VM.DocumentFilter;
+            view.Filter = item => DocumentBusiness.MatchesFilter((Document)item, filter) && DocumentBusiness.MatchesFilter((Document)item, cloudFilter);
 
             bool anyShown = !view.IsEmpty;
             _NoMatchingCatalog_Visibility = anyShown || SortedDocuments.Count == 0 ? Visibility.Collapsed : Visibility.Visible;
@@ -194,14 +196,14 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Opens the copy list for the document: its properties are edited, or copied over another document of the
-        /// catalogue, and its content duplicated.
+        /// catalogue, and its content duplicated. The list holds the document too, as the copy dialog looks it up there.
         /// </summary>
         private void OpenPropertyDocumentCopyTo(Document document)
         {
             if (document == null)
                 return;
 
-            List_DocumentsForCopy_ViewModel viewModel = new List_DocumentsForCopy_ViewModel(Context, document, SortedDocuments.Where(d => d.DocumentID != document.DocumentID));
+            List_DocumentsForCopy_ViewModel viewModel = new List_DocumentsForCopy_ViewModel(Context, document, SortedDocuments);
             List_DocumentsForCopy_View view = new List_DocumentsForCopy_View(viewModel);
             view.Owner = Application.Current == null ? null : Application.Current.MainWindow;
             view.ShowDialog();
@@ -292,7 +294,7 @@ namespace MyVideoIndex.ViewModel
                 XMLExportImport.ImportDocument_LongRunningProcess.StartWebDocumentImport(fileName, _CurrentGUUserID ?? Guid.Empty, (sender, e) =>
                 {
                     if (e.Error != null)
-                        ChangeStatusBarText("The web document was not imported: " + e.Error.Message);
+                        ChangeStatusBarText("The web document was not imported: " + e.Error.GetBaseException().Message);
                     else
                     {
                         ChangeStatusBarText("Imported: " + Path.GetFileName(fileName), "#006400");
@@ -308,20 +310,23 @@ namespace MyVideoIndex.ViewModel
 
         /// <summary>
         /// Reads the decrypted catalogue file into the database: the document is added, or its stored values are
-        /// replaced when it is already there. Its videos come back in Document.Videos.
+        /// replaced when it is already there, with the headers its videos need here. Its videos come back in
+        /// Document.Videos.
         /// </summary>
-        private Document LoadExportCatalogIntoContext(string catalogFilePath)
+        private Document LoadExportCatalogIntoContext(LMatrixEntities context, string catalogFilePath)
         {
             Document fromFile = CatalogFile.Read(PathUtility.GetCMVIFileContent(catalogFilePath));
             List<DocumentVideo_L01> videos = fromFile.Videos;
+            context.DocumentHeader_L01s.AddRange(CatalogFile.FitToDatabase(fromFile, context.Categories.Select(c => c.CategoryID).ToList(),
+                context.DocumentHeader_L01s.Where(h => h.DocumentFID == fromFile.DocumentID).Select(h => h.DocumentHeader_L01_ID).ToList()));
 
             fromFile.IsDeletedYN = false;
-            XMLExportImport.Document_Repository repository = new XMLExportImport.Document_Repository(Context);
+            XMLExportImport.Document_Repository repository = new XMLExportImport.Document_Repository(context);
             Document document = repository.FindById(fromFile.DocumentID);
             if (document == null)
             {
-                document = Context.Documents.Add(fromFile);
-                Context.SaveChanges();
+                document = context.Documents.Add(fromFile);
+                context.SaveChanges();
             }
             else
             {

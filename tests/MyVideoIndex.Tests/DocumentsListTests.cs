@@ -47,7 +47,7 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
-        public void A_new_document_follows_the_last_one_and_a_copy_needs_a_name_and_a_category()
+        public void A_new_document_follows_the_last_one_and_a_copy_needs_a_name()
         {
             Document document = DocumentBusiness.NewCatalogDocument((int)Enums.CatalogID.PrivateCatalog, Me, "MVI", "de-DE", 4);
             Assert.Equal(5, document.OrderNumber);
@@ -57,11 +57,11 @@ namespace MyVideoIndex.Tests
             Assert.NotEqual(Guid.Empty, document.DocumentID);
 
             string statusBarText = null;
+            Assert.True(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
+            Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(null, ref statusBarText));
+            document.DocName = " ";
             Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
             Assert.False(string.IsNullOrEmpty(statusBarText));
-            Assert.False(DocumentBusiness.AreDocumentPropertiesFilled(null, ref statusBarText));
-            document.DocCategoryFID = 3;
-            Assert.True(DocumentBusiness.AreDocumentPropertiesFilled(document, ref statusBarText));
         }
 
         [Fact]
@@ -117,6 +117,17 @@ namespace MyVideoIndex.Tests
 
             filter.DF_LastPublishingDateTime_UpperDate = new DateTime(2021, 1, 1);
             Assert.False(DocumentBusiness.MatchesFilter(document, filter));
+        }
+
+        [Fact]
+        public void The_cloud_filter_has_criteria_of_its_own_its_text_by_content_and_its_date_range_only_while_switched_on()
+        {
+            var document = new Document { DocName = "Guitar lessons", DocDescription = "Chords for beginners", CreationDateTime = new DateTime(2020, 5, 10) };
+
+            Assert.True(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("beginners", false, new DateTime(2021, 1, 1), null)));
+            Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("beginners", true, new DateTime(2021, 1, 1), null)));
+            Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("piano", false, null, null)));
+            Assert.False(DocumentBusiness.IsFilterSet(DocumentBusiness.CloudFilter(" ", false, new DateTime(2021, 1, 1), null)));
         }
 
         [Fact]

@@ -142,8 +142,7 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
-        /// True when the document has what a copy needs (a name and a category); otherwise the status-bar text says
-        /// what is missing.
+        /// True when the document has what a copy needs (a name); otherwise the status-bar text says what is missing.
         /// </summary>
         public static bool AreDocumentPropertiesFilled(Document document, ref string statusBarText)
         {
@@ -153,7 +152,7 @@ namespace MyVideoIndex.AppRoot
                 return false;
             }
 
-            if (string.IsNullOrWhiteSpace(document.DocName) || !document.DocCategoryFID.HasValue)
+            if (string.IsNullOrWhiteSpace(document.DocName))
             {
                 statusBarText = LanguageTool.CurrentCultureDictionary.Document_PropertiesIncomplete;
                 return false;
@@ -202,6 +201,22 @@ namespace MyVideoIndex.AppRoot
                    && InRange(document.OriginalPublishingDateTime, filter.DF_OriginalPublishingDateTime_LowerDate, filter.DF_OriginalPublishingDateTime_UpperDate)
                    && InRange(document.LastPublishingDateTime, filter.DF_LastPublishingDateTime_LowerDate, filter.DF_LastPublishingDateTime_UpperDate)
                    && InRange(document.LastWithdrawalDateTime, filter.DF_LastWithdrawalDateTime_LowerDate, filter.DF_LastWithdrawalDateTime_UpperDate);
+        }
+
+        /// <summary>
+        /// The cloud document filter's criteria as a filter of their own, applied beside the list's: the text by name and
+        /// content, and the creation date range while it is switched on.
+        /// </summary>
+        public static DocumentFilter CloudFilter(string text, bool hasCreatedDateRange, DateTime? createdFrom, DateTime? createdTo)
+        {
+            return new DocumentFilter
+            {
+                FilterMode = string.IsNullOrWhiteSpace(text) ? Enums.FilterMode.None : Enums.FilterMode.Name,
+                DF_DocName = text,
+                DF_DocContentToo = true,
+                DF_CreationDateTime_LowerDate = hasCreatedDateRange ? createdFrom : null,
+                DF_CreationDateTime_UpperDate = hasCreatedDateRange ? createdTo : null
+            };
         }
 
         /// <summary>
