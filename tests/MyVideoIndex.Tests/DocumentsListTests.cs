@@ -92,7 +92,7 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
-        public void The_filter_passes_the_name_the_content_the_category_and_the_date_ranges()
+        public void The_filter_passes_the_name_the_content_the_category_and_the_date_ranges_and_a_cleared_filter_passes_every_document()
         {
             var document = new Document { DocName = "Guitar lessons", DocDescription = "Chords for beginners", DocCategoryFID = 4, CreationDateTime = new DateTime(2020, 5, 10, 15, 30, 0) };
             var filter = new DocumentFilter { FilterMode = Enums.FilterMode.Name, DF_DocName = "guitar" };
@@ -117,6 +117,11 @@ namespace MyVideoIndex.Tests
 
             filter.DF_LastPublishingDateTime_UpperDate = new DateTime(2021, 1, 1);
             Assert.False(DocumentBusiness.MatchesFilter(document, filter));
+
+            var cleared = new DocumentFilter { FilterMode = Enums.FilterMode.None, DF_DocName = "" };
+            Assert.False(DocumentBusiness.IsFilterSet(cleared));
+            Assert.True(DocumentBusiness.MatchesFilter(new Document(), cleared));
+            Assert.True(DocumentBusiness.MatchesFilter(new Document(), null));
         }
 
         [Fact]
@@ -128,15 +133,6 @@ namespace MyVideoIndex.Tests
             Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("beginners", true, new DateTime(2021, 1, 1), null)));
             Assert.False(DocumentBusiness.MatchesFilter(document, DocumentBusiness.CloudFilter("piano", false, null, null)));
             Assert.False(DocumentBusiness.IsFilterSet(DocumentBusiness.CloudFilter(" ", false, new DateTime(2021, 1, 1), null)));
-        }
-
-        [Fact]
-        public void A_cleared_filter_passes_every_document()
-        {
-            var filter = new DocumentFilter { FilterMode = Enums.FilterMode.None, DF_DocName = "" };
-            Assert.False(DocumentBusiness.IsFilterSet(filter));
-            Assert.True(DocumentBusiness.MatchesFilter(new Document(), filter));
-            Assert.True(DocumentBusiness.MatchesFilter(new Document(), null));
         }
     }
 }
