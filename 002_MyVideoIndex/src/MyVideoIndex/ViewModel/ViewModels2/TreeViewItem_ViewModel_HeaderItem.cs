@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
+using System.Linq.Expressions;
+using Expression = System.Linq.Expressions.Expression;
 using System.Reflection;
 using System.Windows;
 using CaldaZa;
@@ -197,19 +199,38 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         #region Level hooks
 
         /// <summary>
-        /// The header items of the level below, read from the context.
+        /// The header items of the level below, read from the context; none on the last level.
         /// </summary>
-        protected virtual IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
+        private IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
         {
-            return Enumerable.Empty<TreeViewItem_ViewModel>();
+            if (ChildItemType == null) return Enumerable.Empty<TreeViewItem_ViewModel>();
+
+            return EntitiesBelowThis(LevelEntityType("DocumentHeader", Level + 1)).Select(h => NewChildItem(h));
         }
 
         /// <summary>
         /// The paragraph boxes of this header's paragraphs, read from the context.
         /// </summary>
-        protected virtual IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
+        private IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
         {
-            return Enumerable.Empty<IDP_Lnn_Box>();
+            return EntitiesBelowThis(LevelEntityType("DocumentParagraph", Level)).Select(p => NewParagraphBox(p));
+        }
+
+        /// <summary>
+        /// The rows of the entity class that stand below this header (ObjectGuid), not deleted, in their OrderID order.
+        /// </summary>
+        private List<object> EntitiesBelowThis(Type entityType)
+        {
+            ParameterExpression entity = Expression.Parameter(entityType, "e");
+            Expression belowThis = Expression.AndAlso(
+                Expression.Equal(Expression.Property(entity, "ObjectGuid"), Expression.Property(Expression.Constant(this), "EntityKeyGuid")),
+                Expression.Not(Expression.Property(entity, "IsDeletedYN")));
+            MemberExpression orderID = Expression.Property(entity, "OrderID");
+
+            IQueryable rows = _HeaderContext.Set(entityType);
+            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "Where", new[] { entityType }, rows.Expression, Expression.Lambda(belowThis, entity)));
+            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "OrderBy", new[] { entityType, orderID.Type }, rows.Expression, Expression.Lambda(orderID, entity)));
+            return ((IEnumerable)rows).Cast<object>().ToList();
         }
 
         /// <summary>
@@ -228,9 +249,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return header;
         }
 
-        protected virtual TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
+        private TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
         {
-            return null;
+            return (TreeViewItem_ViewModel)Activator.CreateInstance(ChildItemType
+                , _Edit_DocumentPoints_ViewModel, _HeaderContext, childHeaderEntity, _UserEnvironmentSingleton);
         }
 
         /// <summary>
@@ -256,7 +278,23 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private static Type LevelEntityType(string entityName, int level)
         {
-            return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + "_L" + level.ToString("00"));
+            return LevelType("CaldaZa." + entityName, level, null);
+        }
+
+        /// <summary>
+        /// The class whose name is the prefix, _L, the level in two digits and the suffix; null where the level has none.
+        /// </summary>
+        private static Type LevelType(string prefix, int level, string suffix)
+        {
+            return typeof(LMatrixEntities).Assembly.GetType(prefix + "_L" + level.ToString("00") + suffix);
+        }
+
+        /// <summary>
+        /// The item class of the level below (DH_Lnn_TreeViewItem_ViewModel); null on the last level.
+        /// </summary>
+        private Type ChildItemType
+        {
+            get { return LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", Level + 1, "_TreeViewItem_ViewModel"); }
         }
 
         /// <summary>
@@ -283,9 +321,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return entity;
         }
 
-        protected virtual IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
+        private IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
         {
-            return null;
+            DP_Lnn_Box_ObservableObject_Base box = (DP_Lnn_Box_ObservableObject_Base)Activator.CreateInstance(LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DP", Level, "_Box")
+                , _Edit_DocumentPoints_ViewModel, _HeaderContext, paragraphEntity, threadDelayCounter++);
+            box.Owner = (IDH_Lnn_TreeViewItem_ViewModel)this;
+            return (IDP_Lnn_Box)box;
         }
 
         #endregion Level hooks

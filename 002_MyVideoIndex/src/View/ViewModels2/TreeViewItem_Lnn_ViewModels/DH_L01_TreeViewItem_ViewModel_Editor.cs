@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
@@ -90,32 +88,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             DP_Lnn_Items = new ObservableCollection<DP_L01_Box>(base.DP_Lnn_Items.OfType<DP_L01_Box>());
             DP_Lnn_Box_Selected = DP_Lnn_Items.FirstOrDefault();
             OnPropertyChanged("DP_Lnn_Items");
-        }
-
-        protected override IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
-        {
-            Guid key = EntityKeyGuid;
-            return _Context.DocumentHeader_L02s
-                .Where(h => h.ObjectGuid == key && !h.IsDeletedYN).OrderBy(h => h.OrderID).ToList()
-                .Select(h => NewChildItem(h));
-        }
-
-        protected override TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
-        {
-            return new DH_L02_TreeViewItem_ViewModel(Parent_VM, _Context, (DocumentHeader_L02)childHeaderEntity, _UserEnvironmentSingleton);
-        }
-
-        protected override IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
-        {
-            Guid key = EntityKeyGuid;
-            return _Context.DocumentParagraph_L01s
-                .Where(p => p.ObjectGuid == key && !p.IsDeletedYN).OrderBy(p => p.OrderID).ToList()
-                .Select(p => NewParagraphBox(p));
-        }
-
-        protected override IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
-        {
-            return new DP_L01_Box(Parent_VM, _Context, (DocumentParagraph_L01)paragraphEntity, threadDelayCounter++) { Owner = this };
         }
     }
 }
