@@ -641,25 +641,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return dP_Lnn_Box;
         }
 
-        /// <summary>
-        /// Marks the box's paragraph deleted and takes the box off this header.
-        /// </summary>
-        protected void DeleteDocumentParagraph_Core(IDP_Lnn_Box dP_Lnn_Box)
-        {
-            if (dP_Lnn_Box == null || DP_Lnn_Items == null || !DP_Lnn_Items.Contains(dP_Lnn_Box)) return;
-
-            DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
-            if (box != null)
-                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
-            _HeaderContext.SaveChanges();
-
-            int pageNumber = CurrentPageNumber;
-            DP_Lnn_Items.Remove(dP_Lnn_Box);
-            OnPropertyChanged("DP_Lnn_ItemCount");
-            OnPropertyChanged("CurrentMaxPageNumber");
-            SetVisibleParagraph(pageNumber);
-        }
-
         #endregion Paragraph boxes and paging
 
         #region Outline editing
@@ -758,32 +739,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
         }
 
-        protected IDH_Lnn_TreeViewItem_ViewModel AddSubLevelHeaderItem(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText)
-        {
-            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
-            TreeViewItem_ViewModel newItem = selected.InsertChildHeaderItem(-1, docHeaderText);
-            if (newItem != null) newItem.IsSelected = true;
-
-            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
-        }
-
-        /// <summary>
-        /// Moves the selected item to another place among its siblings.
-        /// </summary>
-        protected bool ModifyCurrentPosition_Core(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
-        {
-            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
-            IList siblings = selected == null ? null : selected.SiblingItems();
-            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
-
-            siblings.Remove(selected);
-            siblings.Insert(newIndexPosition, selected);
-            RenumberItems(siblings);
-            selected.SaveContext();
-
-            return true;
-        }
-
         /// <summary>
         /// Marks the header deleted with everything below it and takes it off the tree.
         /// </summary>
@@ -813,18 +768,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (Child_Items != null)
                 foreach (TreeViewItem_ViewModel child in Child_Items)
                     child.MarkBranchDeleted();
-        }
-
-        protected void DeleteSelectedSubLevelHeaderItems_Core()
-        {
-            if (Child_Items == null) return;
-
-            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelectedForDelete).ToList())
-            {
-                child.MarkBranchDeleted();
-                Child_Items.Remove(child);
-            }
-            RenumberChildItems();
         }
 
         /// <summary>
@@ -880,51 +823,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return false;
         }
 
-        /// <summary>
-        /// Adds to this header a copy of each paragraph of the source header.
-        /// </summary>
-        protected bool Duplicate_DP_Lnn_Items(TreeViewItem_ViewModel source, bool pasteWithImagesYN)
-        {
-            if (source == null || source.DP_Lnn_Items == null) return false;
-
-            foreach (DP_Lnn_Box_ObservableObject_Base sourceBox in source.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>().ToList())
-            {
-                DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
-                if (newBox == null) return false;
-
-                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
-            }
-            SaveContext();
-
-            return true;
-        }
-
-        /// <summary>
-        /// Orders the children by their header text and renumbers them.
-        /// </summary>
-        protected void AlfanumericSort_Core()
-        {
-            if (Child_Items == null) return;
-
-            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
-                Child_Items.OrderBy(c => c.DocHeaderText, StringComparer.CurrentCultureIgnoreCase));
-            RenumberChildItems();
-            OnPropertyChanged("Child_Items");
-        }
-
-        /// <summary>
-        /// Orders the children by their stored order numbers and closes the gaps between them.
-        /// </summary>
-        protected void NumericSort_Core()
-        {
-            if (Child_Items == null) return;
-
-            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
-                Child_Items.OrderBy(c => c.HeaderValue<short>("OrderID")));
-            RenumberChildItems();
-            OnPropertyChanged("Child_Items");
-        }
-
         #endregion Outline editing
 
         #region IDH_Lnn_TreeViewItem_ViewModel outline editing
@@ -959,7 +857,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual void DeleteDocumentParagraph_Lnn(IDP_Lnn_Box dP_Lnn_Box, bool executePermissionCheckYN)
         {
-            DeleteDocumentParagraph_Core(dP_Lnn_Box);
+            if (dP_Lnn_Box == null || DP_Lnn_Items == null || !DP_Lnn_Items.Contains(dP_Lnn_Box)) return;
+
+            DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
+            if (box != null)
+                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+            _HeaderContext.SaveChanges();
+
+            int pageNumber = CurrentPageNumber;
+            DP_Lnn_Items.Remove(dP_Lnn_Box);
+            OnPropertyChanged("DP_Lnn_ItemCount");
+            OnPropertyChanged("CurrentMaxPageNumber");
+            SetVisibleParagraph(pageNumber);
         }
 
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddBeforeCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
@@ -976,7 +885,16 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual bool ModifyCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
         {
-            return ModifyCurrentPosition_Core(selected_dh_Lnn, newIndexPosition);
+            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
+            IList siblings = selected == null ? null : selected.SiblingItems();
+            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
+
+            siblings.Remove(selected);
+            siblings.Insert(newIndexPosition, selected);
+            RenumberItems(siblings);
+            selected.SaveContext();
+
+            return true;
         }
 
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddToLastPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
@@ -994,12 +912,23 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddToSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
             , string videoID = null, string playlistID = null, bool withCascadingUpdateRefreshYN = true)
         {
-            return AddSubLevelHeaderItem(selected_dh_Lnn, docHeaderText);
+            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
+            TreeViewItem_ViewModel newItem = selected.InsertChildHeaderItem(-1, docHeaderText);
+            if (newItem != null) newItem.IsSelected = true;
+
+            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
         }
 
         public virtual void DeleteSelectedSubLevelHeaderItems()
         {
-            DeleteSelectedSubLevelHeaderItems_Core();
+            if (Child_Items == null) return;
+
+            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelectedForDelete).ToList())
+            {
+                child.MarkBranchDeleted();
+                Child_Items.Remove(child);
+            }
+            RenumberChildItems();
         }
 
         public virtual bool DeleteCurrentHeaderItem_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, bool deleteVideoFileFromSystemYN, bool deletePicturesFromSystemYN
@@ -1015,7 +944,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (target == null || DH_Lnn_Item_CopySource == null) return false;
 
             target.DocHeaderText = DH_Lnn_Item_CopySource.DocHeaderText;
-            return !pasteWithDataYN || target.Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+            return !pasteWithDataYN || target.Duplicate_DP_DI_DV_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
         }
 
         public virtual bool CopyIntoHere_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index
@@ -1047,7 +976,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual bool Duplicate_DP_DI_DV_Lnn_Items(TreeViewItem_ViewModel DH_Lnn_Item_CopySource, bool pasteWithImagesYN)
         {
-            return Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+            if (DH_Lnn_Item_CopySource == null || DH_Lnn_Item_CopySource.DP_Lnn_Items == null) return false;
+
+            foreach (DP_Lnn_Box_ObservableObject_Base sourceBox in DH_Lnn_Item_CopySource.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>().ToList())
+            {
+                DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
+                if (newBox == null) return false;
+
+                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
+            }
+            SaveContext();
+
+            return true;
         }
 
         public virtual bool PasteSubLevels_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel dh_Lnn_parent, TreeViewItem_ViewModel DH_Lnn_Child_Item_ToAdd, int index
@@ -1063,17 +1003,35 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual void NumericSort()
         {
-            NumericSort_Core();
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.HeaderValue<short>("OrderID")));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
         }
 
         public virtual void AlfanumericSort()
         {
-            AlfanumericSort_Core();
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.DocHeaderText, StringComparer.CurrentCultureIgnoreCase));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
         }
 
         public virtual void UnitTabItemClosing(CloseableTabItem2 closingTabItem)
         {
-            UnitTabItemClosing_Core(closingTabItem);
+            if (closingTabItem == null) return;
+
+            if (Equals(closingTabItem.Tag, SelectedTab_Enum.LocalContent.ToString()))
+                _LocalContentVisibility = Visibility.Collapsed;
+            else if (_WpfAwesBrowser_UC_ViewModel != null)
+                _WpfAwesBrowser_UC_ViewModel.Visibility = Visibility.Collapsed;
+
+            OnPropertyChanged("WebContentTabControlVisibility");
+            OnPropertyChanged("LocalContentTabControlVisibility");
         }
 
         #endregion IDH_Lnn_TreeViewItem_ViewModel outline editing
@@ -1356,13 +1314,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void MoveUpSelectedRow()
         {
             TreeViewItem_ViewModel selected = SelectedChildItem();
-            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) - 1);
+            if (selected != null) ModifyCurrentPosition_DH_Lnn_Item(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) - 1);
         }
 
         public void MoveDownSelectedRow()
         {
             TreeViewItem_ViewModel selected = SelectedChildItem();
-            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) + 1);
+            if (selected != null) ModifyCurrentPosition_DH_Lnn_Item(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) + 1);
         }
 
         #endregion Header edit dialogs
@@ -1432,22 +1390,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         private void ChgColoreIsSelectedButtonColor(TreeViewItem_ViewModel item)
         {
             item.OnPropertyChanged("TreeViewItem_FontColor");
-        }
-
-        /// <summary>
-        /// Closing a unit tab hides that block of the header's content.
-        /// </summary>
-        protected void UnitTabItemClosing_Core(CloseableTabItem2 closingTabItem)
-        {
-            if (closingTabItem == null) return;
-
-            if (Equals(closingTabItem.Tag, SelectedTab_Enum.LocalContent.ToString()))
-                _LocalContentVisibility = Visibility.Collapsed;
-            else if (_WpfAwesBrowser_UC_ViewModel != null)
-                _WpfAwesBrowser_UC_ViewModel.Visibility = Visibility.Collapsed;
-
-            OnPropertyChanged("WebContentTabControlVisibility");
-            OnPropertyChanged("LocalContentTabControlVisibility");
         }
 
         #endregion Visibility and settings

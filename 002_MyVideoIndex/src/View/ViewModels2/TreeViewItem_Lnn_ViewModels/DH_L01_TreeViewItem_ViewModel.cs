@@ -802,7 +802,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private void RebuildChildOrder()
         {
-            NumericSort_Core();
+            base.NumericSort();
         }
 
         public void AlfanumericSort()
