@@ -1,7 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
-using System.Linq;
 using CaldaZa;
 using MyVideoIndex.UtilityLibrary.Base;
 
@@ -50,24 +47,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public override void Refresh_DI_DV_Lnn_Items()
         {
-            LMatrixEntities context = LMatrixContext;
-            DocumentParagraph_L03 dp = _DocumentParagraph_L03;
-
-            var documentImages = context.DocumentImage_L03s.Where(i => i.ObjectGuid == dp.ObjectGuid && i.ParagraphFID == dp.ParagraphID && !i.IsDeletedYN).OrderBy(i => i.OrderNumber).ToList();
-            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA != "A").Select(i => new DI_L03_Box(context, this, i)));
-            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA == "A").Select(i => new DI_L03_Box(context, this, i)));
-
-            DocumentVideo_L03 documentVideo = context.DocumentVideo_L03s.FirstOrDefault(v => v.ObjectGuid == dp.ObjectGuid && v.ParagraphFID == dp.ParagraphID && !v.IsDeletedYN);
-            DV_Lnn_Item = documentVideo == null ? null : new DV_L03_Box(context, this, documentVideo);
-
-            RaisePropertyChangedEvent("DI_Lnn_Items");
-            RaisePropertyChangedEvent("DA_Lnn_Items");
-            RaisePropertyChangedEvent("DV_Lnn_Item");
+            Refresh_DI_DV_Lnn_Items_Core();
         }
 
         public override void DeleteDocumentImage_Lnn(IDI_Lnn_Box dI_Lnn_Box)
         {
-            DeleteDocumentImage_Core(dI_Lnn_Box, LMatrixContext.DocumentImage_L03s.Find(dI_Lnn_Box.DocumentImage_Lnn_ID));
+            DeleteDocumentImage_Core(dI_Lnn_Box);
         }
     }
 }

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.ObjectModel;
-using System.Linq;
 using CaldaZa;
 using MyVideoIndex.UtilityLibrary.Base;
 
@@ -27,24 +24,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public override void Refresh_DI_DV_Lnn_Items()
         {
-            LMatrixEntities context = LMatrixContext;
-            DocumentParagraph_L04 dp = _DocumentParagraph_L04;
-
-            var documentImages = context.DocumentImage_L04s.Where(i => i.DocumentParagraphID_Ref == dp.DocumentParagraph_L04_ID && !i.IsDeletedYN).OrderBy(i => i.OrderNumber).ToList();
-            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA != "A").Select(i => new DI_L04_Box(context, this, i)));
-            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => i.ContentTypeIorA == "A").Select(i => new DI_L04_Box(context, this, i)));
-
-            DocumentVideo_L04 documentVideo = context.DocumentVideo_L04s.FirstOrDefault(v => v.ObjectGuid == dp.ObjectGuid && v.ParagraphFID == dp.ParagraphID && !v.IsDeletedYN);
-            DV_Lnn_Item = documentVideo == null ? null : new DV_L04_Box(context, this, documentVideo);
-
-            RaisePropertyChangedEvent("DI_Lnn_Items");
-            RaisePropertyChangedEvent("DA_Lnn_Items");
-            RaisePropertyChangedEvent("DV_Lnn_Item");
+            Refresh_DI_DV_Lnn_Items_Core("DocumentParagraphID_Ref", "DocumentParagraph_L04_ID");
         }
 
         public override void DeleteDocumentImage_Lnn(IDI_Lnn_Box dI_Lnn_Box)
         {
-            DeleteDocumentImage_Core(dI_Lnn_Box, LMatrixContext.DocumentImage_L04s.Find(dI_Lnn_Box.DocumentImage_Lnn_ID));
+            DeleteDocumentImage_Core(dI_Lnn_Box);
         }
     }
 }

@@ -205,7 +205,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             if (ChildItemType == null) return Enumerable.Empty<TreeViewItem_ViewModel>();
 
-            return EntitiesBelowThis(LevelEntityType("DocumentHeader", Level + 1)).Select(h => NewChildItem(h));
+            return LevelRows(_HeaderContext, LevelEntityType("DocumentHeader", Level + 1), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(h => NewChildItem(h));
         }
 
         /// <summary>
@@ -213,23 +213,31 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         private IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
         {
-            return EntitiesBelowThis(LevelEntityType("DocumentParagraph", Level)).Select(p => NewParagraphBox(p));
+            return LevelRows(_HeaderContext, LevelEntityType("DocumentParagraph", Level), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(p => NewParagraphBox(p));
         }
 
         /// <summary>
-        /// The rows of the entity class that stand below this header (ObjectGuid), not deleted, in their OrderID order.
+        /// The rows of the entity class, not deleted, whose key columns hold the owner's values, the keys given in pairs
+        /// (column of the row, property of the owner); in the order of the order column when one is named.
         /// </summary>
-        private List<object> EntitiesBelowThis(Type entityType)
+        internal static List<object> LevelRows(LMatrixEntities context, Type entityType, object owner, string orderColumn, params string[] keys)
         {
-            ParameterExpression entity = Expression.Parameter(entityType, "e");
-            Expression belowThis = Expression.AndAlso(
-                Expression.Equal(Expression.Property(entity, "ObjectGuid"), Expression.Property(Expression.Constant(this), "EntityKeyGuid")),
-                Expression.Not(Expression.Property(entity, "IsDeletedYN")));
-            MemberExpression orderID = Expression.Property(entity, "OrderID");
+            ParameterExpression row = Expression.Parameter(entityType, "e");
+            Expression filter = Expression.Not(Expression.Property(row, "IsDeletedYN"));
+            for (int i = keys.Length - 2; i >= 0; i -= 2)
+            {
+                MemberExpression column = Expression.Property(row, keys[i]);
+                Expression value = Expression.Property(Expression.Constant(owner), keys[i + 1]);
+                filter = Expression.AndAlso(Expression.Equal(column, value.Type == column.Type ? value : Expression.Convert(value, column.Type)), filter);
+            }
 
-            IQueryable rows = _HeaderContext.Set(entityType);
-            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "Where", new[] { entityType }, rows.Expression, Expression.Lambda(belowThis, entity)));
-            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "OrderBy", new[] { entityType, orderID.Type }, rows.Expression, Expression.Lambda(orderID, entity)));
+            IQueryable rows = context.Set(entityType);
+            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "Where", new[] { entityType }, rows.Expression, Expression.Lambda(filter, row)));
+            if (orderColumn != null)
+            {
+                MemberExpression order = Expression.Property(row, orderColumn);
+                rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "OrderBy", new[] { entityType, order.Type }, rows.Expression, Expression.Lambda(order, row)));
+            }
             return ((IEnumerable)rows).Cast<object>().ToList();
         }
 
@@ -284,7 +292,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// <summary>
         /// The class whose name is the prefix, _L, the level in two digits and the suffix; null where the level has none.
         /// </summary>
-        private static Type LevelType(string prefix, int level, string suffix)
+        internal static Type LevelType(string prefix, int level, string suffix)
         {
             return typeof(LMatrixEntities).Assembly.GetType(prefix + "_L" + level.ToString("00") + suffix);
         }

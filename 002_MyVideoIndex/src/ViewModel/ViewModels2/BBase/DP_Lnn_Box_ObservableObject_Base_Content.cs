@@ -24,11 +24,47 @@ namespace MyVideoIndex.UtilityLibrary.Base
     {
         #region Level entities
 
-        private Type LevelEntityType(string entityName)
+        /// <summary>
+        /// The class of this paragraph's level whose name is the prefix, _L, the level and the suffix.
+        /// </summary>
+        private Type LevelType(string prefix, string suffix)
         {
             string paragraphType = TreeViewItem_ViewModel.EntityType(Paragraph).Name;
-            string level = paragraphType.Substring(paragraphType.Length - 4);
-            return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + level);
+            return TreeViewItem_ViewModel.LevelType(prefix, int.Parse(paragraphType.Substring(paragraphType.Length - 2)), suffix);
+        }
+
+        private Type LevelEntityType(string entityName)
+        {
+            return LevelType("CaldaZa." + entityName, null);
+        }
+
+        /// <summary>
+        /// The image (DI) or video (DV) box of this paragraph's level for the entity.
+        /// </summary>
+        private object NewLevelBox(string boxName, object entity)
+        {
+            return Activator.CreateInstance(LevelType(typeof(TreeViewItem_ViewModel).Namespace + "." + boxName, "_Box"), LMatrixContext, this, entity);
+        }
+
+        private static readonly string[] ParagraphKeys = { "ObjectGuid", "ObjectGuid", "ParagraphFID", "ParagraphID" };
+
+        /// <summary>
+        /// Reads the paragraph's images and attachments (DocumentImage_Lnn rows; ContentTypeIorA "A" marks an attachment)
+        /// and its video. The images are joined to the paragraph by ObjectGuid and ParagraphFID, or by the key columns
+        /// given in pairs (column of the image, property of the paragraph).
+        /// </summary>
+        protected void Refresh_DI_DV_Lnn_Items_Core(params string[] imageKeys)
+        {
+            List<object> documentImages = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentImage"), Paragraph, "OrderNumber", imageKeys.Length == 0 ? ParagraphKeys : imageKeys);
+            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => TreeViewItem_ViewModel.EntityValue<string>(i, "ContentTypeIorA") != "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
+            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => TreeViewItem_ViewModel.EntityValue<string>(i, "ContentTypeIorA") == "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
+
+            object documentVideo = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentVideo"), Paragraph, null, ParagraphKeys).FirstOrDefault();
+            DV_Lnn_Item = documentVideo == null ? null : (IDV_Lnn_Box)NewLevelBox("DV", documentVideo);
+
+            RaisePropertyChangedEvent("DI_Lnn_Items");
+            RaisePropertyChangedEvent("DA_Lnn_Items");
+            RaisePropertyChangedEvent("DV_Lnn_Item");
         }
 
         /// <summary>

@@ -83,11 +83,11 @@ namespace MyVideoIndex.UtilityLibrary.Base
         /// <summary>
         /// Marks the image or attachment entity deleted and takes its box off this paragraph.
         /// </summary>
-        protected void DeleteDocumentImage_Core(IDI_Lnn_Box dI_Lnn_Box, object documentImage)
+        protected void DeleteDocumentImage_Core(IDI_Lnn_Box dI_Lnn_Box)
         {
             if (dI_Lnn_Box == null) return;
 
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "IsDeletedYN", true);
+            TreeViewItem_ViewModel.SetEntityValue(LMatrixContext.Set(LevelEntityType("DocumentImage")).Find(dI_Lnn_Box.DocumentImage_Lnn_ID), "IsDeletedYN", true);
             SaveOne();
 
             DI_Lnn_Items.Remove(dI_Lnn_Box);
