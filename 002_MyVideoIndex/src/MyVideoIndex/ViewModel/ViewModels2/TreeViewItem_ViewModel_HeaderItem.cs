@@ -34,8 +34,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public enum SelectedTab_Enum
         {
             WebContent = 1,
-            LocalContent = 2,
-            WebContent_LocalContent = 3
+            LocalContent = 2
         }
 
         internal NodeType_Enum _NodeType = NodeType_Enum.DH_Lnn_Node;
@@ -82,8 +81,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// Number of the header within its level (DHL_0n_ID).
         /// </summary>
         public int Id { get; protected set; }
-
-        public Guid DocumentID { get { return _DocumentFID; } }
 
         /// <summary>
         /// Level of the header, 1 for DocumentHeader_L01.
@@ -158,7 +155,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Level = headerType == null ? 0 : int.Parse(headerType.Name.Substring(headerType.Name.Length - 2));
             _DocHeaderText = docHeaderText;
             _DocumentFID = documentFID;
-            _SelectedTab = SelectedTab_Enum.WebContent.ToString();
             _HeaderBrowser_ViewModel = new WpfAwesBrowser_UC_ViewModel();
             IsVisible = true;
 
@@ -1246,18 +1242,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// IDs of the playlists the user checked in this header's paragraphs; the playlist manager filters by them.
+        /// A checked playlist (CheckablePlaylist.SelectedYN) tells its header; no playlist manager reads the choice.
         /// </summary>
-        public List<string> PlaylistManagerFilters { get; private set; } = new List<string>();
-
         public void UpdateSelectedPlaylistsAsPlaylistManagerFilters()
         {
-            PlaylistManagerFilters = DP_Lnn_Items == null ? new List<string>() : DP_Lnn_Items
-                .Where(p => p.PresentedVideoRelatedPlaylists_OC != null)
-                .SelectMany(p => p.PresentedVideoRelatedPlaylists_OC)
-                .Where(c => c.SelectedYN && c.YoutubePlaylist != null)
-                .Select(c => c.YoutubePlaylist.Id).Distinct().ToList();
-            OnPropertyChanged("PlaylistManagerFilters");
         }
 
         #endregion Web page and online items
