@@ -199,12 +199,7 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         private void RecursiveDocumentParser_ForEventHandlers(TreeViewItem_ViewModel node, bool recursiveYN, Action<TreeViewItem_ViewModel> handler)
         {
-            if (node == null) return;
-
-            handler(node);
-            if (recursiveYN && node.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in node.Child_Items.ToList())
-                    RecursiveDocumentParser_ForEventHandlers(child, true, handler);
+            if (node != null) node.ForBranch(handler, recursiveYN);
         }
 
         public Document _businessDocument

@@ -763,15 +763,24 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private void MarkBranchDeleted()
         {
-            SetHeaderValue("IsDeletedYN", true);
+            ForBranch(item =>
+            {
+                item.SetHeaderValue("IsDeletedYN", true);
+                if (item.DP_Lnn_Items != null)
+                    foreach (DP_Lnn_Box_ObservableObject_Base box in item.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
+                        SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+            });
+        }
 
-            if (DP_Lnn_Items != null)
-                foreach (DP_Lnn_Box_ObservableObject_Base box in DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
-                    SetEntityValue(box.Paragraph, "IsDeletedYN", true);
-
-            if (Child_Items != null)
+        /// <summary>
+        /// Runs the action on this item and then, unless belowTooYN is false, on each item below it.
+        /// </summary>
+        internal void ForBranch(Action<TreeViewItem_ViewModel> action, bool belowTooYN = true)
+        {
+            action(this);
+            if (belowTooYN && Child_Items != null)
                 foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.MarkBranchDeleted();
+                    child.ForBranch(action);
         }
 
         /// <summary>
@@ -1095,28 +1104,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void ExpandAllChildren()
         {
-            SetBranchExpanded(true);
+            ForBranch(item => item.IsExpanded = true);
         }
 
         public void CollapseAllChildren()
         {
-            SetBranchExpanded(false);
-        }
-
-        private void SetBranchExpanded(bool isExpanded)
-        {
-            IsExpanded = isExpanded;
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.SetBranchExpanded(isExpanded);
+            ForBranch(item => item.IsExpanded = false);
         }
 
         public void Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod()
         {
-            RefereshChild_DH_Lnn_Items(true, true);
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod();
+            ForBranch(item => item.RefereshChild_DH_Lnn_Items(true, true));
         }
 
         /// <summary>
@@ -1190,12 +1188,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         public void HierarchicalBranch_ClearAttributes()
         {
-            IsMatchYN = false;
-            IsDescendantMatchYN = false;
-            EntireBranch_IsExpanded_By_TreeSearchInProgressYN = false;
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.HierarchicalBranch_ClearAttributes();
+            ForBranch(item =>
+            {
+                item.IsMatchYN = false;
+                item.IsDescendantMatchYN = false;
+                item.EntireBranch_IsExpanded_By_TreeSearchInProgressYN = false;
+            });
         }
 
         #endregion Tree navigation and search
@@ -1328,16 +1326,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         internal void RefereshVisibility(bool showAllHeaderItemsYN, bool hasFilledSublevelBranchYN, bool hasEmptySublevelBranchYN)
         {
-            bool hasData = BranchHasParagraphs();
-
-            IsVisible = showAllHeaderItemsYN
-                || (hasFilledSublevelBranchYN && hasData)
-                || (hasEmptySublevelBranchYN && !hasData)
-                || (!hasFilledSublevelBranchYN && !hasEmptySublevelBranchYN);
-
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.RefereshVisibility(showAllHeaderItemsYN, hasFilledSublevelBranchYN, hasEmptySublevelBranchYN);
+            ForBranch(item =>
+            {
+                bool hasData = item.BranchHasParagraphs();
+                item.IsVisible = showAllHeaderItemsYN
+                    || (hasFilledSublevelBranchYN && hasData)
+                    || (hasEmptySublevelBranchYN && !hasData)
+                    || (!hasFilledSublevelBranchYN && !hasEmptySublevelBranchYN);
+            });
         }
 
         private bool BranchHasParagraphs()
@@ -1353,15 +1349,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         protected void BackupTreeViewItemSettings()
         {
             _BackupExpandedStates.Clear();
-            BackupExpandedStates(this, _BackupExpandedStates);
-        }
-
-        private static void BackupExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
-        {
-            states[item.EntityKeyGuid] = item.IsExpanded;
-            if (item.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in item.Child_Items)
-                    BackupExpandedStates(child, states);
+            ForBranch(item => _BackupExpandedStates[item.EntityKeyGuid] = item.IsExpanded);
         }
 
         /// <summary>
@@ -1369,18 +1357,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         protected void ReCreateTreeViewItemSettings()
         {
-            RestoreExpandedStates(this, _BackupExpandedStates);
-        }
-
-        private static void RestoreExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
-        {
-            bool isExpanded;
-            if (states.TryGetValue(item.EntityKeyGuid, out isExpanded))
-                item.IsExpanded = isExpanded;
-
-            if (item.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in item.Child_Items)
-                    RestoreExpandedStates(child, states);
+            ForBranch(item =>
+            {
+                bool isExpanded;
+                if (_BackupExpandedStates.TryGetValue(item.EntityKeyGuid, out isExpanded))
+                    item.IsExpanded = isExpanded;
+            });
         }
 
         private void ChgColoreIsSelectedButtonColor(TreeViewItem_ViewModel item)
