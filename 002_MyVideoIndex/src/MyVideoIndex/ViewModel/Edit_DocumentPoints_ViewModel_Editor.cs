@@ -148,18 +148,14 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         public int SelectedTreeSearchDepth { get; set; } = 6;
 
-        private Selected_WebTab_Enum _Selected_WebTab_Enum;
         public Selected_WebTab_Enum Selected_WebTab_Enum
         {
-            get { return _Selected_WebTab_Enum; }
-            set { _Selected_WebTab_Enum = value; CurrentlySelected_WebTab = value; }
+            set { CurrentlySelected_WebTab = value; }
         }
 
-        private Selected_LocalTab_Enum _Selected_LocalTab_Enum;
         public Selected_LocalTab_Enum Selected_LocalTab_Enum
         {
-            get { return _Selected_LocalTab_Enum; }
-            set { _Selected_LocalTab_Enum = value; CurrentlySelected_LocalTab = value; }
+            set { CurrentlySelected_LocalTab = value; }
         }
 
         /// <summary>
