@@ -18,7 +18,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     //******************************************************************************
     // The header item of a document outline: one DocumentHeader_Lnn entity, the header items of the level
     // below it (Child_Items) and the paragraph boxes of its own paragraphs (DP_Lnn_Items).
-    // Each level (DH_L02..DH_L06) says how its entities are read and created; the rest is shared here.
+    // Each level item (DH_L01..DH_L06) gives only its entity's key and number; the entities, items and boxes of
+    // the levels are found here by name (DocumentHeader_Lnn, DH_Lnn_TreeViewItem_ViewModel, DP_Lnn_Box).
     //******************************************************************************
 
     public partial class TreeViewItem_ViewModel
@@ -192,7 +193,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #endregion Initialisation
 
-        #region Level hooks
+        #region Level entities and items
 
         /// <summary>
         /// The header items of the level below, read from the context; none on the last level.
@@ -333,7 +334,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return (IDP_Lnn_Box)box;
         }
 
-        #endregion Level hooks
+        #endregion Level entities and items
 
         #region Header entity values
 
