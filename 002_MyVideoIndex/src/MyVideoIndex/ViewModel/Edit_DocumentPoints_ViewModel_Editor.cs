@@ -148,18 +148,14 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         public int SelectedTreeSearchDepth { get; set; } = 6;
 
-        private Selected_WebTab_Enum _Selected_WebTab_Enum;
         public Selected_WebTab_Enum Selected_WebTab_Enum
         {
-            get { return _Selected_WebTab_Enum; }
-            set { _Selected_WebTab_Enum = value; CurrentlySelected_WebTab = value; }
+            set { CurrentlySelected_WebTab = value; }
         }
 
-        private Selected_LocalTab_Enum _Selected_LocalTab_Enum;
         public Selected_LocalTab_Enum Selected_LocalTab_Enum
         {
-            get { return _Selected_LocalTab_Enum; }
-            set { _Selected_LocalTab_Enum = value; CurrentlySelected_LocalTab = value; }
+            set { CurrentlySelected_LocalTab = value; }
         }
 
         /// <summary>
@@ -199,12 +195,7 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         private void RecursiveDocumentParser_ForEventHandlers(TreeViewItem_ViewModel node, bool recursiveYN, Action<TreeViewItem_ViewModel> handler)
         {
-            if (node == null) return;
-
-            handler(node);
-            if (recursiveYN && node.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in node.Child_Items.ToList())
-                    RecursiveDocumentParser_ForEventHandlers(child, true, handler);
+            if (node != null) node.ForBranch(handler, recursiveYN);
         }
 
         public Document _businessDocument

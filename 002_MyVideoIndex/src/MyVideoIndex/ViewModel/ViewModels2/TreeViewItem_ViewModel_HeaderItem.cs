@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Data.Entity.Core.Objects;
 using System.Linq;
+using System.Linq.Expressions;
+using Expression = System.Linq.Expressions.Expression;
 using System.Reflection;
 using System.Windows;
 using CaldaZa;
@@ -16,7 +18,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     //******************************************************************************
     // The header item of a document outline: one DocumentHeader_Lnn entity, the header items of the level
     // below it (Child_Items) and the paragraph boxes of its own paragraphs (DP_Lnn_Items).
-    // Each level (DH_L02..DH_L06) says how its entities are read and created; the rest is shared here.
+    // Each level item (DH_L01..DH_L06) gives only its entity's key and number; the entities, items and boxes of
+    // the levels are found here by name (DocumentHeader_Lnn, DH_Lnn_TreeViewItem_ViewModel, DP_Lnn_Box).
     //******************************************************************************
 
     public partial class TreeViewItem_ViewModel
@@ -32,8 +35,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public enum SelectedTab_Enum
         {
             WebContent = 1,
-            LocalContent = 2,
-            WebContent_LocalContent = 3
+            LocalContent = 2
         }
 
         internal NodeType_Enum _NodeType = NodeType_Enum.DH_Lnn_Node;
@@ -80,8 +82,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// Number of the header within its level (DHL_0n_ID).
         /// </summary>
         public int Id { get; protected set; }
-
-        public Guid DocumentID { get { return _DocumentFID; } }
 
         /// <summary>
         /// Level of the header, 1 for DocumentHeader_L01.
@@ -156,7 +156,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Level = headerType == null ? 0 : int.Parse(headerType.Name.Substring(headerType.Name.Length - 2));
             _DocHeaderText = docHeaderText;
             _DocumentFID = documentFID;
-            _SelectedTab = SelectedTab_Enum.WebContent.ToString();
             _HeaderBrowser_ViewModel = new WpfAwesBrowser_UC_ViewModel();
             IsVisible = true;
 
@@ -194,22 +193,49 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #endregion Initialisation
 
-        #region Level hooks
+        #region Level entities and items
 
         /// <summary>
-        /// The header items of the level below, read from the context.
+        /// The header items of the level below, read from the context; none on the last level.
         /// </summary>
-        protected virtual IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
+        private IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
         {
-            return Enumerable.Empty<TreeViewItem_ViewModel>();
+            if (ChildItemType == null) return Enumerable.Empty<TreeViewItem_ViewModel>();
+
+            return LevelRows(_HeaderContext, LevelEntityType("DocumentHeader", Level + 1), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(h => NewChildItem(h));
         }
 
         /// <summary>
         /// The paragraph boxes of this header's paragraphs, read from the context.
         /// </summary>
-        protected virtual IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
+        private IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
         {
-            return Enumerable.Empty<IDP_Lnn_Box>();
+            return LevelRows(_HeaderContext, LevelEntityType("DocumentParagraph", Level), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(p => NewParagraphBox(p));
+        }
+
+        /// <summary>
+        /// The rows of the entity class, not deleted, whose key columns hold the owner's values, the keys given in pairs
+        /// (column of the row, property of the owner); in the order of the order column when one is named.
+        /// </summary>
+        internal static List<object> LevelRows(LMatrixEntities context, Type entityType, object owner, string orderColumn, params string[] keys)
+        {
+            ParameterExpression row = Expression.Parameter(entityType, "e");
+            Expression filter = Expression.Not(Expression.Property(row, "IsDeletedYN"));
+            for (int i = keys.Length - 2; i >= 0; i -= 2)
+            {
+                MemberExpression column = Expression.Property(row, keys[i]);
+                Expression value = Expression.Property(Expression.Constant(owner), keys[i + 1]);
+                filter = Expression.AndAlso(Expression.Equal(column, value.Type == column.Type ? value : Expression.Convert(value, column.Type)), filter);
+            }
+
+            IQueryable rows = context.Set(entityType);
+            rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "Where", new[] { entityType }, rows.Expression, Expression.Lambda(filter, row)));
+            if (orderColumn != null)
+            {
+                MemberExpression order = Expression.Property(row, orderColumn);
+                rows = rows.Provider.CreateQuery(Expression.Call(typeof(Queryable), "OrderBy", new[] { entityType, order.Type }, rows.Expression, Expression.Lambda(order, row)));
+            }
+            return ((IEnumerable)rows).Cast<object>().ToList();
         }
 
         /// <summary>
@@ -228,9 +254,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return header;
         }
 
-        protected virtual TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
+        private TreeViewItem_ViewModel NewChildItem(object childHeaderEntity)
         {
-            return null;
+            return (TreeViewItem_ViewModel)Activator.CreateInstance(ChildItemType
+                , _Edit_DocumentPoints_ViewModel, _HeaderContext, childHeaderEntity, _UserEnvironmentSingleton);
         }
 
         /// <summary>
@@ -256,7 +283,23 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private static Type LevelEntityType(string entityName, int level)
         {
-            return typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + entityName + "_L" + level.ToString("00"));
+            return LevelType("CaldaZa." + entityName, level, null);
+        }
+
+        /// <summary>
+        /// The class whose name is the prefix, _L, the level in two digits and the suffix; null where the level has none.
+        /// </summary>
+        internal static Type LevelType(string prefix, int level, string suffix)
+        {
+            return typeof(LMatrixEntities).Assembly.GetType(prefix + "_L" + level.ToString("00") + suffix);
+        }
+
+        /// <summary>
+        /// The item class of the level below (DH_Lnn_TreeViewItem_ViewModel); null on the last level.
+        /// </summary>
+        private Type ChildItemType
+        {
+            get { return LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", Level + 1, "_TreeViewItem_ViewModel"); }
         }
 
         /// <summary>
@@ -283,12 +326,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return entity;
         }
 
-        protected virtual IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
+        private IDP_Lnn_Box NewParagraphBox(object paragraphEntity)
         {
-            return null;
+            DP_Lnn_Box_ObservableObject_Base box = (DP_Lnn_Box_ObservableObject_Base)Activator.CreateInstance(LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DP", Level, "_Box")
+                , _Edit_DocumentPoints_ViewModel, _HeaderContext, paragraphEntity, threadDelayCounter++);
+            box.Owner = (IDH_Lnn_TreeViewItem_ViewModel)this;
+            return (IDP_Lnn_Box)box;
         }
 
-        #endregion Level hooks
+        #endregion Level entities and items
 
         #region Header entity values
 
@@ -600,25 +646,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return dP_Lnn_Box;
         }
 
-        /// <summary>
-        /// Marks the box's paragraph deleted and takes the box off this header.
-        /// </summary>
-        protected void DeleteDocumentParagraph_Core(IDP_Lnn_Box dP_Lnn_Box)
-        {
-            if (dP_Lnn_Box == null || DP_Lnn_Items == null || !DP_Lnn_Items.Contains(dP_Lnn_Box)) return;
-
-            DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
-            if (box != null)
-                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
-            _HeaderContext.SaveChanges();
-
-            int pageNumber = CurrentPageNumber;
-            DP_Lnn_Items.Remove(dP_Lnn_Box);
-            OnPropertyChanged("DP_Lnn_ItemCount");
-            OnPropertyChanged("CurrentMaxPageNumber");
-            SetVisibleParagraph(pageNumber);
-        }
-
         #endregion Paragraph boxes and paging
 
         #region Outline editing
@@ -717,32 +744,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
         }
 
-        protected IDH_Lnn_TreeViewItem_ViewModel AddSubLevelHeaderItem(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText)
-        {
-            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
-            TreeViewItem_ViewModel newItem = selected.InsertChildHeaderItem(-1, docHeaderText);
-            if (newItem != null) newItem.IsSelected = true;
-
-            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
-        }
-
-        /// <summary>
-        /// Moves the selected item to another place among its siblings.
-        /// </summary>
-        protected bool ModifyCurrentPosition_Core(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
-        {
-            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
-            IList siblings = selected == null ? null : selected.SiblingItems();
-            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
-
-            siblings.Remove(selected);
-            siblings.Insert(newIndexPosition, selected);
-            RenumberItems(siblings);
-            selected.SaveContext();
-
-            return true;
-        }
-
         /// <summary>
         /// Marks the header deleted with everything below it and takes it off the tree.
         /// </summary>
@@ -763,27 +764,24 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private void MarkBranchDeleted()
         {
-            SetHeaderValue("IsDeletedYN", true);
-
-            if (DP_Lnn_Items != null)
-                foreach (DP_Lnn_Box_ObservableObject_Base box in DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
-                    SetEntityValue(box.Paragraph, "IsDeletedYN", true);
-
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.MarkBranchDeleted();
+            ForBranch(item =>
+            {
+                item.SetHeaderValue("IsDeletedYN", true);
+                if (item.DP_Lnn_Items != null)
+                    foreach (DP_Lnn_Box_ObservableObject_Base box in item.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
+                        SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+            });
         }
 
-        protected void DeleteSelectedSubLevelHeaderItems_Core()
+        /// <summary>
+        /// Runs the action on this item and then, unless belowTooYN is false, on each item below it.
+        /// </summary>
+        internal void ForBranch(Action<TreeViewItem_ViewModel> action, bool belowTooYN = true)
         {
-            if (Child_Items == null) return;
-
-            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelectedForDelete).ToList())
-            {
-                child.MarkBranchDeleted();
-                Child_Items.Remove(child);
-            }
-            RenumberChildItems();
+            action(this);
+            if (belowTooYN && Child_Items != null)
+                foreach (TreeViewItem_ViewModel child in Child_Items)
+                    child.ForBranch(action);
         }
 
         /// <summary>
@@ -839,51 +837,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return false;
         }
 
-        /// <summary>
-        /// Adds to this header a copy of each paragraph of the source header.
-        /// </summary>
-        protected bool Duplicate_DP_Lnn_Items(TreeViewItem_ViewModel source, bool pasteWithImagesYN)
-        {
-            if (source == null || source.DP_Lnn_Items == null) return false;
-
-            foreach (DP_Lnn_Box_ObservableObject_Base sourceBox in source.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>().ToList())
-            {
-                DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
-                if (newBox == null) return false;
-
-                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
-            }
-            SaveContext();
-
-            return true;
-        }
-
-        /// <summary>
-        /// Orders the children by their header text and renumbers them.
-        /// </summary>
-        protected void AlfanumericSort_Core()
-        {
-            if (Child_Items == null) return;
-
-            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
-                Child_Items.OrderBy(c => c.DocHeaderText, StringComparer.CurrentCultureIgnoreCase));
-            RenumberChildItems();
-            OnPropertyChanged("Child_Items");
-        }
-
-        /// <summary>
-        /// Orders the children by their stored order numbers and closes the gaps between them.
-        /// </summary>
-        protected void NumericSort_Core()
-        {
-            if (Child_Items == null) return;
-
-            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
-                Child_Items.OrderBy(c => c.HeaderValue<short>("OrderID")));
-            RenumberChildItems();
-            OnPropertyChanged("Child_Items");
-        }
-
         #endregion Outline editing
 
         #region IDH_Lnn_TreeViewItem_ViewModel outline editing
@@ -918,7 +871,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual void DeleteDocumentParagraph_Lnn(IDP_Lnn_Box dP_Lnn_Box, bool executePermissionCheckYN)
         {
-            DeleteDocumentParagraph_Core(dP_Lnn_Box);
+            if (dP_Lnn_Box == null || DP_Lnn_Items == null || !DP_Lnn_Items.Contains(dP_Lnn_Box)) return;
+
+            DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
+            if (box != null)
+                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+            _HeaderContext.SaveChanges();
+
+            int pageNumber = CurrentPageNumber;
+            DP_Lnn_Items.Remove(dP_Lnn_Box);
+            OnPropertyChanged("DP_Lnn_ItemCount");
+            OnPropertyChanged("CurrentMaxPageNumber");
+            SetVisibleParagraph(pageNumber);
         }
 
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddBeforeCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
@@ -935,7 +899,16 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual bool ModifyCurrentPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, int newIndexPosition)
         {
-            return ModifyCurrentPosition_Core(selected_dh_Lnn, newIndexPosition);
+            TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
+            IList siblings = selected == null ? null : selected.SiblingItems();
+            if (siblings == null || newIndexPosition < 0 || newIndexPosition >= siblings.Count) return false;
+
+            siblings.Remove(selected);
+            siblings.Insert(newIndexPosition, selected);
+            RenumberItems(siblings);
+            selected.SaveContext();
+
+            return true;
         }
 
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddToLastPosition_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
@@ -953,12 +926,23 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public virtual IDH_Lnn_TreeViewItem_ViewModel AddToSubLevel_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, bool blockAddingParagraphTooYN = true
             , string videoID = null, string playlistID = null, bool withCascadingUpdateRefreshYN = true)
         {
-            return AddSubLevelHeaderItem(selected_dh_Lnn, docHeaderText);
+            TreeViewItem_ViewModel selected = (selected_dh_Lnn as TreeViewItem_ViewModel) ?? this;
+            TreeViewItem_ViewModel newItem = selected.InsertChildHeaderItem(-1, docHeaderText);
+            if (newItem != null) newItem.IsSelected = true;
+
+            return newItem as IDH_Lnn_TreeViewItem_ViewModel;
         }
 
         public virtual void DeleteSelectedSubLevelHeaderItems()
         {
-            DeleteSelectedSubLevelHeaderItems_Core();
+            if (Child_Items == null) return;
+
+            foreach (TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelectedForDelete).ToList())
+            {
+                child.MarkBranchDeleted();
+                Child_Items.Remove(child);
+            }
+            RenumberChildItems();
         }
 
         public virtual bool DeleteCurrentHeaderItem_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, bool deleteVideoFileFromSystemYN, bool deletePicturesFromSystemYN
@@ -974,7 +958,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (target == null || DH_Lnn_Item_CopySource == null) return false;
 
             target.DocHeaderText = DH_Lnn_Item_CopySource.DocHeaderText;
-            return !pasteWithDataYN || target.Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+            return !pasteWithDataYN || target.Duplicate_DP_DI_DV_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
         }
 
         public virtual bool CopyIntoHere_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel selected_paste_position_dh_Lnn, TreeViewItem_ViewModel DH_Lnn_Item_CopySource, int index
@@ -1006,7 +990,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual bool Duplicate_DP_DI_DV_Lnn_Items(TreeViewItem_ViewModel DH_Lnn_Item_CopySource, bool pasteWithImagesYN)
         {
-            return Duplicate_DP_Lnn_Items(DH_Lnn_Item_CopySource, pasteWithImagesYN);
+            if (DH_Lnn_Item_CopySource == null || DH_Lnn_Item_CopySource.DP_Lnn_Items == null) return false;
+
+            foreach (DP_Lnn_Box_ObservableObject_Base sourceBox in DH_Lnn_Item_CopySource.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>().ToList())
+            {
+                DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
+                if (newBox == null) return false;
+
+                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
+            }
+            SaveContext();
+
+            return true;
         }
 
         public virtual bool PasteSubLevels_DH_Lnn_Item(IDH_Lnn_TreeViewItem_ViewModel dh_Lnn_parent, TreeViewItem_ViewModel DH_Lnn_Child_Item_ToAdd, int index
@@ -1022,17 +1017,35 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual void NumericSort()
         {
-            NumericSort_Core();
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.HeaderValue<short>("OrderID")));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
         }
 
         public virtual void AlfanumericSort()
         {
-            AlfanumericSort_Core();
+            if (Child_Items == null) return;
+
+            Child_Items = new ObservableCollection<TreeViewItem_ViewModel>(
+                Child_Items.OrderBy(c => c.DocHeaderText, StringComparer.CurrentCultureIgnoreCase));
+            RenumberChildItems();
+            OnPropertyChanged("Child_Items");
         }
 
         public virtual void UnitTabItemClosing(CloseableTabItem2 closingTabItem)
         {
-            UnitTabItemClosing_Core(closingTabItem);
+            if (closingTabItem == null) return;
+
+            if (Equals(closingTabItem.Tag, SelectedTab_Enum.LocalContent.ToString()))
+                _LocalContentVisibility = Visibility.Collapsed;
+            else if (_WpfAwesBrowser_UC_ViewModel != null)
+                _WpfAwesBrowser_UC_ViewModel.Visibility = Visibility.Collapsed;
+
+            OnPropertyChanged("WebContentTabControlVisibility");
+            OnPropertyChanged("LocalContentTabControlVisibility");
         }
 
         #endregion IDH_Lnn_TreeViewItem_ViewModel outline editing
@@ -1092,28 +1105,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void ExpandAllChildren()
         {
-            SetBranchExpanded(true);
+            ForBranch(item => item.IsExpanded = true);
         }
 
         public void CollapseAllChildren()
         {
-            SetBranchExpanded(false);
-        }
-
-        private void SetBranchExpanded(bool isExpanded)
-        {
-            IsExpanded = isExpanded;
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.SetBranchExpanded(isExpanded);
+            ForBranch(item => item.IsExpanded = false);
         }
 
         public void Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod()
         {
-            RefereshChild_DH_Lnn_Items(true, true);
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.Get_AllChildrenUnderSpecifiedHeaderItem_LongRunningMethod();
+            ForBranch(item => item.RefereshChild_DH_Lnn_Items(true, true));
         }
 
         /// <summary>
@@ -1187,12 +1189,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         public void HierarchicalBranch_ClearAttributes()
         {
-            IsMatchYN = false;
-            IsDescendantMatchYN = false;
-            EntireBranch_IsExpanded_By_TreeSearchInProgressYN = false;
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.HierarchicalBranch_ClearAttributes();
+            ForBranch(item =>
+            {
+                item.IsMatchYN = false;
+                item.IsDescendantMatchYN = false;
+                item.EntireBranch_IsExpanded_By_TreeSearchInProgressYN = false;
+            });
         }
 
         #endregion Tree navigation and search
@@ -1239,18 +1241,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// IDs of the playlists the user checked in this header's paragraphs; the playlist manager filters by them.
+        /// A checked playlist (CheckablePlaylist.SelectedYN) tells its header; no playlist manager reads the choice.
         /// </summary>
-        public List<string> PlaylistManagerFilters { get; private set; } = new List<string>();
-
         public void UpdateSelectedPlaylistsAsPlaylistManagerFilters()
         {
-            PlaylistManagerFilters = DP_Lnn_Items == null ? new List<string>() : DP_Lnn_Items
-                .Where(p => p.PresentedVideoRelatedPlaylists_OC != null)
-                .SelectMany(p => p.PresentedVideoRelatedPlaylists_OC)
-                .Where(c => c.SelectedYN && c.YoutubePlaylist != null)
-                .Select(c => c.YoutubePlaylist.Id).Distinct().ToList();
-            OnPropertyChanged("PlaylistManagerFilters");
         }
 
         #endregion Web page and online items
@@ -1315,13 +1309,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public void MoveUpSelectedRow()
         {
             TreeViewItem_ViewModel selected = SelectedChildItem();
-            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) - 1);
+            if (selected != null) ModifyCurrentPosition_DH_Lnn_Item(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) - 1);
         }
 
         public void MoveDownSelectedRow()
         {
             TreeViewItem_ViewModel selected = SelectedChildItem();
-            if (selected != null) ModifyCurrentPosition_Core(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) + 1);
+            if (selected != null) ModifyCurrentPosition_DH_Lnn_Item(selected as IDH_Lnn_TreeViewItem_ViewModel, Child_Items.IndexOf(selected) + 1);
         }
 
         #endregion Header edit dialogs
@@ -1333,16 +1327,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         internal void RefereshVisibility(bool showAllHeaderItemsYN, bool hasFilledSublevelBranchYN, bool hasEmptySublevelBranchYN)
         {
-            bool hasData = BranchHasParagraphs();
-
-            IsVisible = showAllHeaderItemsYN
-                || (hasFilledSublevelBranchYN && hasData)
-                || (hasEmptySublevelBranchYN && !hasData)
-                || (!hasFilledSublevelBranchYN && !hasEmptySublevelBranchYN);
-
-            if (Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in Child_Items)
-                    child.RefereshVisibility(showAllHeaderItemsYN, hasFilledSublevelBranchYN, hasEmptySublevelBranchYN);
+            ForBranch(item =>
+            {
+                bool hasData = item.BranchHasParagraphs();
+                item.IsVisible = showAllHeaderItemsYN
+                    || (hasFilledSublevelBranchYN && hasData)
+                    || (hasEmptySublevelBranchYN && !hasData)
+                    || (!hasFilledSublevelBranchYN && !hasEmptySublevelBranchYN);
+            });
         }
 
         private bool BranchHasParagraphs()
@@ -1358,15 +1350,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         protected void BackupTreeViewItemSettings()
         {
             _BackupExpandedStates.Clear();
-            BackupExpandedStates(this, _BackupExpandedStates);
-        }
-
-        private static void BackupExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
-        {
-            states[item.EntityKeyGuid] = item.IsExpanded;
-            if (item.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in item.Child_Items)
-                    BackupExpandedStates(child, states);
+            ForBranch(item => _BackupExpandedStates[item.EntityKeyGuid] = item.IsExpanded);
         }
 
         /// <summary>
@@ -1374,39 +1358,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         protected void ReCreateTreeViewItemSettings()
         {
-            RestoreExpandedStates(this, _BackupExpandedStates);
-        }
-
-        private static void RestoreExpandedStates(TreeViewItem_ViewModel item, Dictionary<Guid, bool> states)
-        {
-            bool isExpanded;
-            if (states.TryGetValue(item.EntityKeyGuid, out isExpanded))
-                item.IsExpanded = isExpanded;
-
-            if (item.Child_Items != null)
-                foreach (TreeViewItem_ViewModel child in item.Child_Items)
-                    RestoreExpandedStates(child, states);
+            ForBranch(item =>
+            {
+                bool isExpanded;
+                if (_BackupExpandedStates.TryGetValue(item.EntityKeyGuid, out isExpanded))
+                    item.IsExpanded = isExpanded;
+            });
         }
 
         private void ChgColoreIsSelectedButtonColor(TreeViewItem_ViewModel item)
         {
             item.OnPropertyChanged("TreeViewItem_FontColor");
-        }
-
-        /// <summary>
-        /// Closing a unit tab hides that block of the header's content.
-        /// </summary>
-        protected void UnitTabItemClosing_Core(CloseableTabItem2 closingTabItem)
-        {
-            if (closingTabItem == null) return;
-
-            if (Equals(closingTabItem.Tag, SelectedTab_Enum.LocalContent.ToString()))
-                _LocalContentVisibility = Visibility.Collapsed;
-            else if (_WpfAwesBrowser_UC_ViewModel != null)
-                _WpfAwesBrowser_UC_ViewModel.Visibility = Visibility.Collapsed;
-
-            OnPropertyChanged("WebContentTabControlVisibility");
-            OnPropertyChanged("LocalContentTabControlVisibility");
         }
 
         #endregion Visibility and settings
