@@ -7,9 +7,6 @@ using MyVideoIndex.AppRoot;
 
 namespace DocumentEditor
 {
-    /// <summary>
-    /// The paragraph editor's copy of a level-3 paragraph and the associations it resets on the copy.
-    /// </summary>
     partial class ParagraphEditor
     {
         private static readonly List<DestinationRelationshipProperty> _DestinationRelationshipProperties = new List<DestinationRelationshipProperty>
@@ -23,17 +20,11 @@ namespace DocumentEditor
             new DestinationRelationshipProperty("ImportedLibraryMatch_L03", "ResetAssociations"),
         };
 
-        /// <summary>
-        /// The associations of a copied paragraph and the method that resets each.
-        /// </summary>
         private static IEnumerable<DestinationRelationshipProperty> DestinationRelationshipProperties
         {
             get { return _DestinationRelationshipProperties; }
         }
 
-        /// <summary>
-        /// A new paragraph with the stored values of the paragraph (a new key, no associations).
-        /// </summary>
         public static DocumentParagraph_L03 InsertContentParagraph(DocumentParagraph_L03 paragraph)
         {
             DocumentParagraph_L03 copy = EntityCopy.Clone(paragraph);
@@ -44,9 +35,6 @@ namespace DocumentEditor
         }
     }
 
-    /// <summary>
-    /// An association of a copied paragraph: its property and the method of the associated object that resets it.
-    /// </summary>
     class DestinationRelationshipProperty
     {
         public DestinationRelationshipProperty(string propertyName, string resetMethodName)
@@ -60,9 +48,6 @@ namespace DocumentEditor
         public string ResetMethodName { get; private set; }
     }
 
-    /// <summary>
-    /// Reads and writes entity properties by name.
-    /// </summary>
     static class EntityFrameworkStuff
     {
         public static object GetPropertyValue(object entity, string propertyName)
@@ -71,9 +56,6 @@ namespace DocumentEditor
             return property == null ? null : property.GetValue(entity, null);
         }
 
-        /// <summary>
-        /// Sets the property; returns null when it is set, else the reason it is not.
-        /// </summary>
         public static object SetPropertyValue(Type valueType, object entity, string propertyName, object value)
         {
             PropertyInfo property = entity.GetType().GetProperty(propertyName);
@@ -87,14 +69,8 @@ namespace DocumentEditor
         }
     }
 
-    /// <summary>
-    /// The paragraph editor's settings.
-    /// </summary>
     static class LMatrixEditorMainWindow
     {
-        /// <summary>
-        /// The document codes whose copied paragraphs get an automation note.
-        /// </summary>
         public static readonly List<string> DocumentTypesWithParagraphAutomationMessages = new List<string> { "MAILING", "EXHIBIT" };
     }
 
@@ -102,7 +78,7 @@ namespace DocumentEditor
     {
         /// <summary>
         /// Clears the reference associations of a copied entity (its properties that hold other objects), so that it is
-        /// stored on its own; nothing happens for no entity.
+        /// stored on its own.
         /// </summary>
         public static void ResetAssociations(this object entity)
         {

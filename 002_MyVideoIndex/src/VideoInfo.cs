@@ -3,15 +3,8 @@ using System.IO;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Where downloaded videos go.
-    /// </summary>
     public static class VideoInfo
     {
-        /// <summary>
-        /// The Videos folder of the user's shared storage folder, or, while none is set, MyVideoIndex in the user's
-        /// videos folder; it is made when missing.
-        /// </summary>
         public static string GetDownloadFolder()
         {
             string sharedFolder = Buffer.Instance.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath;

@@ -9,9 +9,7 @@ using System.Windows.Navigation;
 namespace CefSharp.Wpf
 {
     /// <summary>
-    /// A browser control that keeps its Address and shows the page through WPF's own WebBrowser. It raises
-    /// LoadingStateChanged when a page starts and ends loading and LoadError when an address can't be loaded.
-    /// A view-source: address shows the page's text, as Chromium does.
+    /// Shows the page through WPF's own WebBrowser; a view-source: address shows the page's text, as Chromium does.
     /// </summary>
     public class ChromiumWebBrowser : ContentControl, IDisposable, IBrowser, IFrame
     {
@@ -66,7 +64,6 @@ namespace CefSharp.Wpf
             Address = url;
         }
 
-        /// <summary>Runs the script in the page, without waiting for it and without a result.</summary>
         public void ExecuteScriptAsync(string script)
         {
             if (!IsBrowserInitialized || _WebBrowser.Document == null)
@@ -118,7 +115,6 @@ namespace CefSharp.Wpf
             }
         }
 
-        /// <summary>Loads the page at the address and shows its text.</summary>
         private void ShowSource(string pageAddress)
         {
             Uri pageUri;

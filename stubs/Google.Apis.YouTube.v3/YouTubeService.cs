@@ -10,7 +10,7 @@ using Google.Apis.YouTube.v3.Data;
 namespace Google.Apis.YouTube.v3
 {
     /// <summary>
-    /// The YouTube Data API service. It answers from a local catalogue instead of the server: a JSON file, named by the
+    /// It answers from a local catalogue instead of the server: a JSON file, named by the
     /// application setting YouTubeCatalogueFile, of the form { "playlistItems": [ { "snippet": { "playlistId": ... }, "contentDetails": { ... } } ],
     /// "playlists": [ { "id": ..., "snippet": { "channelId": ..., "title": ... } } ], "searchResults": [ { "id": { "videoId": ... }, "relatedToVideoId": ... } ],
     /// "videos": [ { "id": ..., "snippet": { "title": ..., "channelId": ... }, "contentDetails": { "duration": ... }, "statistics": { "viewCount": ... } } ] }.
@@ -58,7 +58,6 @@ namespace Google.Apis.YouTube.v3
             get { return new string[0]; }
         }
 
-        /// <summary>The catalogue, read once from the file the setting names.</summary>
         internal Catalogue Catalogue
         {
             get
@@ -78,7 +77,6 @@ namespace Google.Apis.YouTube.v3
         }
     }
 
-    /// <summary>What the catalogue file holds.</summary>
     internal class Catalogue
     {
         public IList<PlaylistItem> PlaylistItems { get; set; } = new List<PlaylistItem>();
@@ -89,14 +87,12 @@ namespace Google.Apis.YouTube.v3
 
     internal static class IdList
     {
-        /// <summary>The IDs of a comma-separated list, as the API's id parameters take them.</summary>
         internal static string[] Split(string ids)
         {
             return (ids ?? "").Split(',').Select(id => id.Trim()).Where(id => id.Length > 0).ToArray();
         }
     }
 
-    /// <summary>A request to the YouTube service, answered by Execute.</summary>
     public abstract class YouTubeBaseServiceRequest<TResponse>
     {
         protected YouTubeBaseServiceRequest(YouTubeService service)
@@ -127,7 +123,6 @@ namespace Google.Apis.YouTube.v3
             _Service = service;
         }
 
-        /// <summary>Lists the items of a playlist; part names the parts to return ("snippet", "contentDetails", comma-separated).</summary>
         public ListRequest List(string part)
         {
             return new ListRequest(_Service, part);
@@ -173,7 +168,6 @@ namespace Google.Apis.YouTube.v3
             _Service = service;
         }
 
-        /// <summary>Lists the playlists of a channel, or the playlists Id names.</summary>
         public ListRequest List(string part)
         {
             return new ListRequest(_Service);
@@ -213,7 +207,6 @@ namespace Google.Apis.YouTube.v3
             _Service = service;
         }
 
-        /// <summary>Searches videos; the catalogue answers the videos related to RelatedToVideoId.</summary>
         public ListRequest List(string part)
         {
             return new ListRequest(_Service);
@@ -250,7 +243,6 @@ namespace Google.Apis.YouTube.v3
             _Service = service;
         }
 
-        /// <summary>Lists the videos Id names (comma-separated); part names the parts to return ("snippet", "contentDetails", "statistics").</summary>
         public ListRequest List(string part)
         {
             return new ListRequest(_Service, part);

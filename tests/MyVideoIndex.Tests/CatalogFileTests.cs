@@ -8,8 +8,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // A document is exported into an encrypted catalogue file (.cmvi) and imported from one; a copy takes another
-    // document's properties.
+    // A document is exported into an encrypted catalogue file (.cmvi) and imported from one; a copy takes another document's properties.
     public class CatalogFileTests
     {
         [Fact]
@@ -69,7 +68,6 @@ namespace MyVideoIndex.Tests
             Assert.Equal(new[] { 1, 2 }, headers[0].DocumentParagraph_L01s.Select(p => p.ParagraphID));
             Assert.All(headers[0].DocumentParagraph_L01s, p => Assert.Equal(new[] { header, read.DocumentID }, new[] { p.ObjectGuid, p.DocumentFID }));
 
-            // Back in the installation it came from, the headers and the category are there.
             read = CatalogFile.Read(CatalogFile.Write(document, videos));
             Assert.Empty(CatalogFile.FitToDatabase(read, new[] { 7 }, new[] { header }));
             Assert.Equal(7, read.DocCategoryFID);

@@ -6,8 +6,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The online video views read a video, the channel's playlists and videos, the related videos and a playlist's
-    // videos from YouTube; here YouTube answers from a catalogue the test writes.
+    // The online video views' YouTube requests; YouTube answers from a catalogue the test writes.
     public class OnlineVideoRequestsTests : IDisposable
     {
         private static readonly string CatalogueFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OnlineVideoTestCatalogue.json");

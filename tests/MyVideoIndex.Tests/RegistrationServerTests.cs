@@ -3,8 +3,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The registration posts go to the registration server. It can't be had: its address points at this machine,
-    // where nothing answers, so every registration ends refused.
+    // The registration server points at this machine, where nothing answers: every registration post is refused.
     public class RegistrationServerTests
     {
         private const string NothingAnswers = "http://127.0.0.1:9/";

@@ -5,16 +5,12 @@ using MyVideoIndex.UtilityLibrary.DataSource;
 namespace CaldaZa
 {
     /// <summary>
-    /// What every DocumentImage_Lnn level computes from its columns: the image and thumbnail paths under the images folder,
-    /// the icon of the attachment type and the creation date as the paragraph boxes show it (as DI_L02_Box does).
+    /// What every DocumentImage_Lnn level computes from its columns, as DI_L02_Box does.
     /// </summary>
     internal static class DocumentImage_Lnn_Rules
     {
         internal const string ThumbSuffix = "_Thumb";
 
-        /// <summary>
-        /// The images folder, the image's path under it and its file name joined.
-        /// </summary>
         internal static string ImageFullPathAndName(string imagePath, string imageFileName)
         {
             if (string.IsNullOrEmpty(imageFileName)) return null;
@@ -22,9 +18,6 @@ namespace CaldaZa
             return Path.Combine(Global.DocumentImagesPath ?? string.Empty, (imagePath ?? string.Empty).TrimStart('\\', '/'), imageFileName);
         }
 
-        /// <summary>
-        /// The thumbnail beside the image: the stored thumbnail file name, or else the image's name with "_Thumb" before its extension.
-        /// </summary>
         internal static string ThumbImageFullPathAndName(string imagePath, string imageFileName, string imageThumbFileName)
         {
             string thumbFileName = imageThumbFileName;
@@ -38,10 +31,6 @@ namespace CaldaZa
             return ImageFullPathAndName(imagePath, thumbFileName);
         }
 
-        /// <summary>
-        /// The icon of the attachment type (AttachmentTypeID 3 program, 4 video, 5 web link, 6 PDF, 7 document, 8 archive,
-        /// 9 spreadsheet, 10 presentation; anything else a plain attachment).
-        /// </summary>
         internal static string AttachmentTypeImage(byte? attachmentTypeID)
         {
             switch (attachmentTypeID)
@@ -58,10 +47,6 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// The creation date with a two-digit year when it falls in this year and a four-digit year when earlier
-        /// (no date counts as now; a date in a later year shows nothing).
-        /// </summary>
         internal static string CreationDateTimeFormatted(DateTime? creationDateTime, DateTime now)
         {
             DateTime created = creationDateTime ?? now;

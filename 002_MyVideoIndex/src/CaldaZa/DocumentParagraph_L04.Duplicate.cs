@@ -7,7 +7,6 @@ namespace CaldaZa
     public static class DocumentParagraph_L04_Duplicate
     {
         /// <summary>
-        /// Fills dP04 with the paragraph fields of a paragraph of any level (L01..L06) and hangs it under the destination header.
         /// The last three arguments are passed as false, null, null by every caller and take no part in the copy.
         /// </summary>
         public static void OnDP_L04_Duplicate(this object copysource_DP_Lnn, ref DocumentParagraph_L04 dP04, DocumentHeader_L04 destination_DocumentHeader_L04, bool unusedYN, object unused1, object unused2)
@@ -21,9 +20,6 @@ namespace CaldaZa
             dP04.ObjectGuid = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
         }
 
-        /// <summary>
-        /// Copies the paragraph fields (not its ID, document, header IDs, order and deleted flag) of a paragraph of any level into a paragraph of another level.
-        /// </summary>
         internal static void CopyParagraphFields(object copysource_DP_Lnn, object destination_DP_Lnn)
         {
             foreach (PropertyInfo target in destination_DP_Lnn.GetType().GetProperties())

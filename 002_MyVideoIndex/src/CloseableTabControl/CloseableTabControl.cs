@@ -5,25 +5,16 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.CloseableTabControl
 {
-    /// <summary>
-    /// Tab control of closeable tabs: adds them, and tells its listeners when one is removed or closed.
-    /// </summary>
     public class CloseableTabControl : TabControl
     {
         public static readonly RoutedEvent OnCloseableTabRemovedEvent = EventManager.RegisterRoutedEvent("OnCloseableTabRemoved", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(CloseableTabControl));
 
-        /// <summary>
-        /// Raised after a closeable tab has left the control (closed by its close button or removed from Items).
-        /// </summary>
         public event RoutedEventHandler OnCloseableTabRemoved
         {
             add { AddHandler(OnCloseableTabRemovedEvent, value); }
             remove { RemoveHandler(OnCloseableTabRemovedEvent, value); }
         }
 
-        /// <summary>
-        /// Adds a new closeable tab at the end and returns it.
-        /// </summary>
         public CloseableTabItem AddTabItem()
         {
             CloseableTabItem tabItem = new CloseableTabItem();

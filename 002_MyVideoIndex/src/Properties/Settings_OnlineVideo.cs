@@ -3,9 +3,6 @@ using System.Linq;
 
 namespace MyVideoIndex.Properties
 {
-    /// <summary>
-    /// The viewer's settings that the online video grid and the attachment views read.
-    /// </summary>
     partial class Settings
     {
         /// <summary>
@@ -13,9 +10,6 @@ namespace MyVideoIndex.Properties
         /// </summary>
         public const string FavoriteSeperator = "----------";
 
-        /// <summary>
-        /// Settings merged from several lists: each holds its values by index.
-        /// </summary>
         public static class Merge
         {
             /// <summary>

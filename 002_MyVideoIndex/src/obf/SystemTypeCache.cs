@@ -26,9 +26,6 @@ internal static class SystemTypeCache
         return true;
     }
 
-    /// <summary>
-    /// Runs the action on the application's UI thread, or on the caller's thread when there is no application.
-    /// </summary>
     internal static void Invoke(ThreadStart action)
     {
         if (Application.Current == null || Application.Current.Dispatcher.CheckAccess())

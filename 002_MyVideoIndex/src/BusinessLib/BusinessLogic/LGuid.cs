@@ -3,9 +3,6 @@ using System.Globalization;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// Stores licence GUIDs on the registration server.
-    /// </summary>
     public sealed class LGuid
     {
         private static readonly LGuid _Instance = new LGuid();
@@ -20,7 +17,6 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// Posts the licence GUID of a local user to the server's script and answers the server's reply.
         /// A server that can't be reached throws a WebException.
         /// </summary>
         public string LGuid_Write_Post(string url, string lguid, short userID, string phpUrl)

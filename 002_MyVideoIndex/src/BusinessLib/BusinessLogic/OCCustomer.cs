@@ -2,9 +2,6 @@ using System.Collections.Specialized;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// Registers new customers on the registration server.
-    /// </summary>
     public sealed class OCCustomer
     {
         private static readonly OCCustomer _Instance = new OCCustomer();
@@ -19,8 +16,8 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// Posts a new customer to the registration script; the server answers the new customer's GUID
-        /// (empty when it did not register the customer). A server that can't be reached throws a WebException.
+        /// The server answers the new customer's GUID (empty when it did not register the customer).
+        /// A server that can't be reached throws a WebException.
         /// </summary>
         public string OCCustomer_Write_Post(string url, string firstName, string lastName, string password, string email, string countryCode3, string phpUrl)
         {

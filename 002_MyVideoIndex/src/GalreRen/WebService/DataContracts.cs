@@ -10,9 +10,6 @@ namespace GalreRen.GarteLixService
     {
     }
 
-    /// <summary>
-    /// Why the GarteLix service could not hand out a web document's archive.
-    /// </summary>
     [DataContract(Name = "Download_WebDocArchiveFault", Namespace = "http://schemas.datacontract.org/2004/07/GarteLixService")]
     public class Download_WebDocArchiveFault
     {

@@ -8,19 +8,10 @@ using System.Windows.Documents;
 
 namespace MyVideoIndex.UtilityLibrary.WPF_Utilities
 {
-    /// <summary>
-    /// Edits of a coloured text (a FlowDocument) that keep the colours of its runs.
-    /// </summary>
     public static class ColoredTextEdits
     {
-        /// <summary>
-        /// Font sizes change by this many points per step.
-        /// </summary>
         public const double FontSizeStep = 3;
 
-        /// <summary>
-        /// Makes one paragraph of the document's paragraphs; their line breaks become spaces.
-        /// </summary>
         public static void JoinParagraphs(FlowDocument document)
         {
             List<Paragraph> paragraphs = document.Blocks.OfType<Paragraph>().ToList();
@@ -47,9 +38,6 @@ namespace MyVideoIndex.UtilityLibrary.WPF_Utilities
                 first.Inlines.Remove(lineBreak);
         }
 
-        /// <summary>
-        /// Puts two line breaks after every full stop that a space follows (the space goes).
-        /// </summary>
         public static void BreakAfterSentences(FlowDocument document)
         {
             List<TextPointer> positions = new List<TextPointer>();
@@ -76,17 +64,11 @@ namespace MyVideoIndex.UtilityLibrary.WPF_Utilities
             }
         }
 
-        /// <summary>
-        /// The text of the run next to the position in the direction (empty where no text run is).
-        /// </summary>
         public static string GetTextInDirection(this TextPointer position, LogicalDirection direction)
         {
             return position.GetTextInRun(direction);
         }
 
-        /// <summary>
-        /// Changes the font size of the range by steps (a negative count makes it smaller, down to one point).
-        /// </summary>
         public static void Apply(this Control editor, TextRange range, int steps)
         {
             object current = range.GetPropertyValue(TextElement.FontSizeProperty);
@@ -95,9 +77,6 @@ namespace MyVideoIndex.UtilityLibrary.WPF_Utilities
         }
     }
 
-    /// <summary>
-    /// Layout traces of the text editors, written to the debug output.
-    /// </summary>
     public static class TML
     {
         public static void DebugPrintRow(string label, double value)

@@ -4,10 +4,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
     using System.IO;
     using System.Xml.Serialization;
 
-    /// <summary>
-    /// The state of the video players: the video last shown and the sound settings. It is kept on disk in
-    /// %LOCALAPPDATA%\MyVideoIndex\PlayerState.xml.
-    /// </summary>
     public static class StateManagerServices
     {
         private static readonly object StateLock = new object();
@@ -17,9 +13,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         public static string StateFilePathName { get; } =
             Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex", "PlayerState.xml");
 
-        /// <summary>
-        /// Takes the state kept on disk, when there is one; the state is written only when the file is missing or does not read.
-        /// </summary>
         public static void SyncStateManager()
         {
             lock (StateLock)
@@ -43,7 +36,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         }
 
         /// <summary>
-        /// Applies a change to the state and writes it, both under the lock that SyncStateManager takes, so that a
+        /// The change and the write go under the lock that SyncStateManager takes, so that a
         /// state read from disk meanwhile does not lose the change.
         /// </summary>
         public static void Save(Action<PlayerState> change)
@@ -80,24 +73,14 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         public bool IsMute { get; set; }
     }
 
-    /// <summary>
-    /// The rule the players' Play follows.
-    /// </summary>
     public static class PlayServices
     {
-        /// <summary>
-        /// True when Play goes on with the video the player holds (resuming it when paused): only while that is the
-        /// video to play and the player has not stopped it; otherwise Play starts the video to play anew.
-        /// </summary>
         public static bool GoesOnWithPlayerVideo(Declarations.MediaState state, string playerVideo, string video)
         {
             return (state == Declarations.MediaState.Paused || state == Declarations.MediaState.Playing) && playerVideo == video;
         }
     }
 
-    /// <summary>
-    /// The VLC libraries of the program's video players.
-    /// </summary>
     public static class CoreServices
     {
         /// <summary>

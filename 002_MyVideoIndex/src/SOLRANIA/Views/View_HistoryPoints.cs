@@ -9,10 +9,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.PersistenceModel
 {
-    /// <summary>
-    /// The web history of the points editor shown in the main window: the pages its paragraphs visited (TempWebHistory),
-    /// newest first, shown through one of the history panel's filters.
-    /// </summary>
     public class View_HistoryPoints
     {
         private ObservableCollection<TempWebHistory> _Points = new ObservableCollection<TempWebHistory>();
@@ -23,14 +19,8 @@ namespace MyVideoIndex.PersistenceModel
             ViewHistorySource = new ListCollectionView(_Points);
         }
 
-        /// <summary>
-        /// The history points as the panel lists them.
-        /// </summary>
         public ListCollectionView ViewHistorySource { get; private set; }
 
-        /// <summary>
-        /// Takes the web history of the points editor shown; the history goes on growing while the editor visits pages.
-        /// </summary>
         public void UpdatePointsSource()
         {
             Edit_DocumentPoints_ViewModel editor = new ViewModelLocator().Edit_DocumentPoints_ViewModel_Instance;
@@ -45,9 +35,6 @@ namespace MyVideoIndex.PersistenceModel
             ShowOnly(_Filter);
         }
 
-        /// <summary>
-        /// Shows the points one of the panel's filters takes (see HistoryPointFilter); all of them for no filter.
-        /// </summary>
         public void ShowOnly(string filter)
         {
             _Filter = filter;
@@ -57,10 +44,6 @@ namespace MyVideoIndex.PersistenceModel
         }
     }
 
-    /// <summary>
-    /// The filters of the web history panel: "Web Docs" (web pages), "Web Videos" (pages of video sites), "Videos",
-    /// "Images" and "Docs" (addresses of such files), "Months" (visited this month) and "Years" (visited this year).
-    /// </summary>
     public static class HistoryPointFilter
     {
         private static readonly string[] VideoSites = { "youtube.com", "youtu.be", "vimeo.com", "dailymotion.com", "rumble.com", "bitchute.com", "vidlii.com", "ok.ru" };

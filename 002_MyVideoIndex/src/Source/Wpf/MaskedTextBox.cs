@@ -2,9 +2,6 @@ using System.Windows.Controls;
 
 namespace WPFCommandControlsLibrary
 {
-    /// <summary>
-    /// A text box for a fixed-length input (such as a date), whose whole text is selected when it takes the focus.
-    /// </summary>
     public class MaskedTextBox : TextBox
     {
         public bool HasFocus
@@ -12,9 +9,6 @@ namespace WPFCommandControlsLibrary
             get { return IsKeyboardFocusWithin; }
         }
 
-        /// <summary>
-        /// Selects from start; a length of 0 or less (no MaxLength) selects to the end.
-        /// </summary>
         public void SetSelection(int start, int length)
         {
             start = System.Math.Max(0, System.Math.Min(start, Text.Length));

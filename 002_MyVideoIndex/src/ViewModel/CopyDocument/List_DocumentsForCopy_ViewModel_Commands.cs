@@ -8,10 +8,6 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The copy list of a document: edit its properties, copy them over another document of the catalogue or into a
-    /// new one, and duplicate its content into another document.
-    /// </summary>
     public partial class List_DocumentsForCopy_ViewModel
     {
         private RelayCommand _EditSourceDocumentCommand;
@@ -31,9 +27,6 @@ namespace MyVideoIndex.ViewModel
 
         public LMatrixEntities Context { get; private set; }
 
-        /// <summary>
-        /// The document that is copied.
-        /// </summary>
         public Document SourceDocument { get; private set; }
 
         public ICommand EditSourceDocumentCommand
@@ -41,25 +34,16 @@ namespace MyVideoIndex.ViewModel
             get { return _EditSourceDocumentCommand ?? (_EditSourceDocumentCommand = new RelayCommand(param => OpenDocument(SourceDocument))); }
         }
 
-        /// <summary>
-        /// Copies the source's properties over the document given as the parameter (after the copy dialog).
-        /// </summary>
         public ICommand OverwriteDocumentCommand
         {
             get { return _OverwriteDocumentCommand ?? (_OverwriteDocumentCommand = new RelayCommand(param => OpenDocumentForCopy((Document)param), param => param is Document)); }
         }
 
-        /// <summary>
-        /// Adds a new document to the source's catalogue and copies the source's properties into it.
-        /// </summary>
         public ICommand CopyToNewDocumentCommand
         {
             get { return _CopyToNewDocumentCommand ?? (_CopyToNewDocumentCommand = new RelayCommand(param => CopyToNewDocument())); }
         }
 
-        /// <summary>
-        /// Duplicates the source's content into the document given as the parameter (another than the source).
-        /// </summary>
         public ICommand DuplicateContentCommand
         {
             get { return _DuplicateContentCommand ?? (_DuplicateContentCommand = new RelayCommand(param => DuplicateContent((Document)param), param => param is Document && param != SourceDocument)); }

@@ -5,10 +5,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The documents whose points can be opened; the chosen one opens in the points editor, in a tab of the main window.
-    /// With no document the list is empty.
-    /// </summary>
     public partial class List_DocumentPoints_View : Window
     {
         public List_DocumentPoints_View(ObservableCollection<Document> documents)
@@ -20,9 +16,6 @@ namespace MyVideoIndex.Views
                 DocumentsListBox.SelectedIndex = 0;
         }
 
-        /// <summary>
-        /// One document opens in the points editor at once; from several the user chooses.
-        /// </summary>
         public new bool? ShowDialog()
         {
             if (DocumentsListBox.Items.Count == 1)

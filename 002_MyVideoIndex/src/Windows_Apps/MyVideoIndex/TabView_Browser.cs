@@ -6,11 +6,6 @@ using MyVideoIndex.Views;
 
 namespace TabbedWPFBrowser
 {
-    //******************************************************************************
-    // A tab of the tabbed browser: its template gives the browser and the navigation buttons, the browser
-    // opens the tab's Address and reports back the page it has loaded.
-    //******************************************************************************
-
     public partial class TabView
     {
         private bool addressFromPage;
@@ -25,18 +20,12 @@ namespace TabbedWPFBrowser
             Address = address;
         }
 
-        /// <summary>
-        /// True for the tab the tabbed browser shows.
-        /// </summary>
         public bool IsActive
         {
             get { return (bool)GetValue(IsActiveProperty); }
             set { SetValue(IsActiveProperty, value); }
         }
 
-        /// <summary>
-        /// True when the tab shows a page's source.
-        /// </summary>
         public bool IsSource { get; set; }
 
         public override void OnApplyTemplate()
@@ -57,16 +46,13 @@ namespace TabbedWPFBrowser
         }
 
         /// <summary>
-        /// The tab's browser; a tab not shown yet gets its template first, so that it can be given an address.
+        /// A tab not shown yet gets its template first, so that it can be given an address.
         /// </summary>
         public ChromiumWebBrowser GetBrowser()
         {
             return GetBrowser(this, () => WebBrowser);
         }
 
-        /// <summary>
-        /// The browser of a tab of either browser (its template part, read by browser).
-        /// </summary>
         internal static ChromiumWebBrowser GetBrowser(FrameworkElement tab, Func<ChromiumWebBrowser> browser)
         {
             if (browser() == null)
@@ -94,9 +80,6 @@ namespace TabbedWPFBrowser
                 tab.WebBrowser.Focus();
         }
 
-        /// <summary>
-        /// Opens the tab's address in its browser; an address without a scheme is a web address.
-        /// </summary>
         private void Navigate()
         {
             if (WebBrowser == null || Address == null) return;
@@ -127,9 +110,6 @@ namespace TabbedWPFBrowser
         }
     }
 
-    /// <summary>
-    /// A tab of the tabbed YouTube browser.
-    /// </summary>
     public class TabView_YouTube : TabView
     {
         public TabView_YouTube()
@@ -141,9 +121,6 @@ namespace TabbedWPFBrowser
         {
         }
 
-        /// <summary>
-        /// Loads the tab's page anew.
-        /// </summary>
         public void Refresh()
         {
             ChromiumWebBrowser browser = GetBrowser();
@@ -151,15 +128,8 @@ namespace TabbedWPFBrowser
         }
     }
 
-    /// <summary>
-    /// The rule the browser tabs open addresses by.
-    /// </summary>
     internal static class WebAddresses
     {
-        /// <summary>
-        /// An address without a scheme is a web address: "http://" goes before it. An empty address and the
-        /// "about:" and "view-source:" addresses stay as they are.
-        /// </summary>
         internal static string WithScheme(string address)
         {
             return !string.IsNullOrWhiteSpace(address)

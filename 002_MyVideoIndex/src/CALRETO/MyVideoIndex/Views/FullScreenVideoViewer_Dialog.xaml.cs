@@ -4,9 +4,6 @@ using System.Windows.Controls.Primitives;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The full-screen video viewer: the VLC player's window (VideoPanel) and its controls.
-    /// </summary>
     public partial class FullScreenVideoViewer_Dialog : Window
     {
         public FullScreenVideoViewer_Dialog()

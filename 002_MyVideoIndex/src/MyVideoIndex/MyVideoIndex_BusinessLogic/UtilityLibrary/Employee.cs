@@ -6,9 +6,6 @@ using System.Linq;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// What a remembered answer of the user is about.
-    /// </summary>
     public enum SourceTableForUserAnswerTypeEnum
     {
         Volume = 1,
@@ -16,8 +13,7 @@ namespace MyVideoIndex.UtilityLibrary
     }
 
     /// <summary>
-    /// The user's remembered answers (the player volume, the last viewed position of each document's video),
-    /// kept one a line in a file: user ID, answer type and the answer's value.
+    /// The user's remembered answers, kept one a line in a file: user ID, answer type and the answer's value.
     /// </summary>
     public static class Employee
     {
@@ -93,9 +89,6 @@ namespace MyVideoIndex.UtilityLibrary
             return new EmployeeFavoriteAnswerForVolume(volume) { UserID = answer.UserID };
         }
 
-        /// <summary>
-        /// Reads a document video answer; with documentIDOnlyYN only its document is read.
-        /// </summary>
         public static EmployeeFavoriteAnswerForDocumentVideo ParseToEmployeeFavoriteAnswerForDocumentVideo(EmployeeFavoriteAnswer answer, bool documentIDOnlyYN = false)
         {
             string[] values = (answer.AnswerValue ?? string.Empty).Split(ValueSeparator);
@@ -135,9 +128,6 @@ namespace MyVideoIndex.UtilityLibrary
             };
         }
 
-        /// <summary>
-        /// The user's answers of one type from the file; none when the file does not exist.
-        /// </summary>
         public static List<EmployeeFavoriteAnswer> LoadFavoriteAnswers(string filePathName, short userID, SourceTableForUserAnswerTypeEnum answerType)
         {
             if (!File.Exists(filePathName)) return new List<EmployeeFavoriteAnswer>();
@@ -146,9 +136,6 @@ namespace MyVideoIndex.UtilityLibrary
                 .Where(a => a != null && a.UserID == userID && a.AnswerType == answerType).ToList();
         }
 
-        /// <summary>
-        /// Writes the answers into the file; they replace the stored answers of the same users and types.
-        /// </summary>
         public static void SaveFavoriteAnswers(string filePathName, List<EmployeeFavoriteAnswer> answers)
         {
             List<EmployeeFavoriteAnswer> kept = File.Exists(filePathName)

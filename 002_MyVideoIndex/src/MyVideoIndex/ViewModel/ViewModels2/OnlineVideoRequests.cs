@@ -6,21 +6,10 @@ using Google.Apis.YouTube.v3.Data;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    //******************************************************************************
-    // The YouTube requests of the online video views: a video's details, the channel's playlists and videos,
-    // the related videos, and a playlist with its videos. Each list is read page by page up to its limit.
-    //******************************************************************************
-
-    /// <summary>
-    /// A video or playlist as the online views list it.
-    /// </summary>
     public class OnlineVideoListItem
     {
         public string Id { get; set; }
 
-        /// <summary>
-        /// True for a playlist, false for a video.
-        /// </summary>
         public bool IsPlaylist { get; set; }
 
         public string Title { get; set; }
@@ -33,9 +22,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string ThumbnailUrl { get; set; }
 
-        /// <summary>
-        /// The page of the video or playlist on YouTube.
-        /// </summary>
         public string Link
         {
             get { return IsPlaylist ? OnlineVideoRequests.PlaylistAddress(Id) : OnlineVideoRequests.WatchAddress(Id); }
@@ -44,9 +30,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
     public static class OnlineVideoRequests
     {
-        /// <summary>
-        /// How many items a list of the online views reads at most.
-        /// </summary>
         public const int DefaultListLimit = 50;
 
         private const int PageSize = 50;
@@ -61,9 +44,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return string.IsNullOrEmpty(videoId) ? null : "https://www.youtube.com/watch?v=" + videoId;
         }
 
-        /// <summary>
-        /// The player page of a video, which shows the video alone.
-        /// </summary>
         public static string EmbedAddress(string videoId)
         {
             return string.IsNullOrEmpty(videoId) ? null : "https://www.youtube.com/embed/" + videoId;
@@ -74,9 +54,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return string.IsNullOrEmpty(playlistId) ? null : MyCSharpLibrary.Utilities.OnlineVideos.VideoIDsForYouTubeSearch.ConstructYouTubePlaylistPath(playlistId);
         }
 
-        /// <summary>
-        /// The video with its snippet, length and statistics; null when YouTube does not know it.
-        /// </summary>
         public static Video ReadVideo(YouTubeService service, string videoId)
         {
             RequireId(videoId, "videoId");
@@ -87,9 +64,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return items == null ? null : items.FirstOrDefault();
         }
 
-        /// <summary>
-        /// The playlist with its snippet; null when YouTube does not know it.
-        /// </summary>
         public static Playlist ReadPlaylist(YouTubeService service, string playlistId)
         {
             RequireId(playlistId, "playlistId");
@@ -100,9 +74,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return items == null ? null : items.FirstOrDefault();
         }
 
-        /// <summary>
-        /// The playlists of a channel.
-        /// </summary>
         public static List<OnlineVideoListItem> ReadChannelPlaylists(YouTubeService service, string channelId, int limit = DefaultListLimit)
         {
             RequireId(channelId, "channelId");
@@ -117,9 +88,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }, r => r.Items, r => r.NextPageToken).Select(ToItem).ToList();
         }
 
-        /// <summary>
-        /// The videos a channel has uploaded: the items of its uploads playlist.
-        /// </summary>
         public static List<OnlineVideoListItem> ReadChannelVideos(YouTubeService service, string channelId, int limit = DefaultListLimit)
         {
             RequireId(channelId, "channelId");
@@ -127,9 +95,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return ReadPlaylistVideos(service, DP_VideoProvider.UploadsPlaylistId(channelId), limit);
         }
 
-        /// <summary>
-        /// The videos of a playlist, in the playlist's order.
-        /// </summary>
         public static List<OnlineVideoListItem> ReadPlaylistVideos(YouTubeService service, string playlistId, int limit = DefaultListLimit)
         {
             RequireId(playlistId, "playlistId");
@@ -144,9 +109,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }, r => r.Items, r => r.NextPageToken).Select(ToItem).Where(i => !string.IsNullOrEmpty(i.Id)).ToList();
         }
 
-        /// <summary>
-        /// The videos YouTube relates to a video.
-        /// </summary>
         public static List<OnlineVideoListItem> ReadRelatedVideos(YouTubeService service, string videoId, int limit = DefaultListLimit)
         {
             RequireId(videoId, "videoId");
@@ -161,9 +123,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }, r => r.Items, r => r.NextPageToken).Select(ToItem).Where(i => !string.IsNullOrEmpty(i.Id)).ToList();
         }
 
-        /// <summary>
-        /// The items whose title, description or channel hold the text (any case); all of them for no text.
-        /// </summary>
         public static List<OnlineVideoListItem> Filter(IEnumerable<OnlineVideoListItem> items, string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return items.ToList();

@@ -16,8 +16,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
     //******************************************************************************
-    // The header item of a document outline: one DocumentHeader_Lnn entity, the header items of the level
-    // below it (Child_Items) and the paragraph boxes of its own paragraphs (DP_Lnn_Items).
     // Each level item (DH_L01..DH_L06) gives only its entity's key and number; the entities, items and boxes of
     // the levels are found here by name (DocumentHeader_Lnn, DH_Lnn_TreeViewItem_ViewModel, DP_Lnn_Box).
     //******************************************************************************
@@ -68,24 +66,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private readonly Dictionary<Guid, bool> _BackupExpandedStates = new Dictionary<Guid, bool>();
 
-        /// <summary>
-        /// This item as the tree view item state that the level items read and write.
-        /// </summary>
         protected TreeViewItem_ViewModel _TreeViewItem_ViewModel { get { return this; } }
 
-        /// <summary>
-        /// Key of the header entity; the children's ObjectGuid points at it.
-        /// </summary>
         public Guid EntityKeyGuid { get; protected set; }
 
-        /// <summary>
-        /// Number of the header within its level (DHL_0n_ID).
-        /// </summary>
         public int Id { get; protected set; }
 
-        /// <summary>
-        /// Level of the header, 1 for DocumentHeader_L01.
-        /// </summary>
         public int Level { get; protected set; }
 
         public string ImageFileIDs { get; set; }
@@ -163,9 +149,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 Child_Items = new ObservableCollection<TreeViewItem_ViewModel>();
         }
 
-        /// <summary>
-        /// Joins a level item to its header entity and loads its paragraph boxes and the header items below it.
-        /// </summary>
         protected void init_HeaderItem
             (Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context
             , object headerEntity, Guid entityKeyGuid, int headerID
@@ -195,9 +178,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Level entities and items
 
-        /// <summary>
-        /// The header items of the level below, read from the context; none on the last level.
-        /// </summary>
         private IEnumerable<TreeViewItem_ViewModel> LoadChildHeaderItems()
         {
             if (ChildItemType == null) return Enumerable.Empty<TreeViewItem_ViewModel>();
@@ -205,17 +185,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return LevelRows(_HeaderContext, LevelEntityType("DocumentHeader", Level + 1), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(h => NewChildItem(h));
         }
 
-        /// <summary>
-        /// The paragraph boxes of this header's paragraphs, read from the context.
-        /// </summary>
         private IEnumerable<IDP_Lnn_Box> LoadParagraphBoxes()
         {
             return LevelRows(_HeaderContext, LevelEntityType("DocumentParagraph", Level), this, "OrderID", "ObjectGuid", "EntityKeyGuid").Select(p => NewParagraphBox(p));
         }
 
         /// <summary>
-        /// The rows of the entity class, not deleted, whose key columns hold the owner's values, the keys given in pairs
-        /// (column of the row, property of the owner); in the order of the order column when one is named.
+        /// The keys come in pairs: column of the row, property of the owner.
         /// </summary>
         internal static List<object> LevelRows(LMatrixEntities context, Type entityType, object owner, string orderColumn, params string[] keys)
         {
@@ -238,9 +214,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return ((IEnumerable)rows).Cast<object>().ToList();
         }
 
-        /// <summary>
-        /// A new header entity of the level below, joined to this header; null on the last level.
-        /// </summary>
         protected virtual object NewChildHeaderEntity(int headerID)
         {
             Type headerType = LevelEntityType("DocumentHeader", Level + 1);
@@ -260,9 +233,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 , _Edit_DocumentPoints_ViewModel, _HeaderContext, childHeaderEntity, _UserEnvironmentSingleton);
         }
 
-        /// <summary>
-        /// A new paragraph entity of this header's level, joined to this header.
-        /// </summary>
         protected virtual object NewParagraphEntity(int paragraphID)
         {
             object paragraph = NewLevelEntity(LevelEntityType("DocumentParagraph", Level), Level);
@@ -273,8 +243,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// The entity's own class, also for an entity that Entity Framework read as a proxy of it (whose type name
-        /// ends in a hash, not in the level).
+        /// Entity Framework may read the entity as a proxy, whose type name ends in a hash, not in the level.
         /// </summary>
         internal static Type EntityType(object entity)
         {
@@ -286,26 +255,16 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return LevelType("CaldaZa." + entityName, level, null);
         }
 
-        /// <summary>
-        /// The class whose name is the prefix, _L, the level in two digits and the suffix; null where the level has none.
-        /// </summary>
         internal static Type LevelType(string prefix, int level, string suffix)
         {
             return typeof(LMatrixEntities).Assembly.GetType(prefix + "_L" + level.ToString("00") + suffix);
         }
 
-        /// <summary>
-        /// The item class of the level below (DH_Lnn_TreeViewItem_ViewModel); null on the last level.
-        /// </summary>
         private Type ChildItemType
         {
             get { return LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", Level + 1, "_TreeViewItem_ViewModel"); }
         }
 
-        /// <summary>
-        /// A new entity joined to this header: its key, document, ObjectGuid (this header's key) and the numbers
-        /// of this header and of the headers above it (DHL_0n_FID, or FirstLevelFid/SecondLevelFid).
-        /// </summary>
         private object NewLevelEntity(Type entityType, int linkedLevels)
         {
             object entity = Activator.CreateInstance(entityType);
@@ -364,9 +323,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 property.SetValue(entity, value, null);
         }
 
-        /// <summary>
-        /// Copies the values that two entities of any level both hold, leaving keys, parent links and order out.
-        /// </summary>
         internal static void CopyEntityValues(object source, object target)
         {
             foreach (PropertyInfo targetProperty in target.GetType().GetProperties())
@@ -414,9 +370,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        /// <summary>
-        /// Parent numbers + own number, e.g. 1.3.2.
-        /// </summary>
         public virtual string DocHeaderIDs
         {
             get
@@ -453,9 +406,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return 0; }
         }
 
-        /// <summary>
-        /// InsertAfter -1, InsertAtEnd 10
-        /// </summary>
         public virtual int PossibleDropLocation_Index
         {
             get { return 10; }
@@ -590,9 +540,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return _IDP_Lnn_Box_Selected_Lnn; }
         }
 
-        /// <summary>
-        /// Shows the paragraph of the given page (1 = first paragraph of this header).
-        /// </summary>
         public virtual void SetVisibleParagraph(int newPageNumber)
         {
             if (DP_Lnn_ItemCount == 0) return;
@@ -624,9 +571,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             OnPropertyChanged("Child_Items");
         }
 
-        /// <summary>
-        /// Adds a paragraph to this header and shows it.
-        /// </summary>
         protected IDP_Lnn_Box AddNewDocumentParagraph_Core()
         {
             int paragraphID = DP_Lnn_ItemCount == 0 ? 1 : DP_Lnn_Items.Count + 1;
@@ -650,9 +594,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Outline editing
 
-        /// <summary>
-        /// The collection this item stands in: its parent's children, or the editor's first-level items.
-        /// </summary>
         internal IList SiblingItems()
         {
             if (Parent != null) return Parent.Child_Items;
@@ -662,9 +603,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return null;
         }
 
-        /// <summary>
-        /// Writes each child's position into its OrderID, 1..n, and saves.
-        /// </summary>
         internal void RenumberChildItems()
         {
             RenumberItems(Child_Items);
@@ -691,9 +629,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 _HeaderContext.SaveChanges();
         }
 
-        /// <summary>
-        /// Creates a header item under this item, at the given index of its children (at the end when out of range).
-        /// </summary>
         internal TreeViewItem_ViewModel InsertChildHeaderItem(int index, string docHeaderText)
         {
             if (Child_Items == null) Child_Items = new ObservableCollection<TreeViewItem_ViewModel>();
@@ -716,10 +651,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return childItem;
         }
 
-        /// <summary>
-        /// Adds a header beside the selected one (offset 0 = before it, 1 = after it), or at the first or last
-        /// place of its level; the new item is selected.
-        /// </summary>
         protected IDH_Lnn_TreeViewItem_ViewModel AddSiblingHeaderItem
             (IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, string docHeaderText, int? offset, bool atEndYN)
         {
@@ -734,9 +665,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return newItem as IDH_Lnn_TreeViewItem_ViewModel;
         }
 
-        /// <summary>
-        /// Creates a header item in the collection this item stands in: its parent's children, or the editor's first-level items.
-        /// </summary>
         private TreeViewItem_ViewModel InsertSiblingHeaderItem(int index, string docHeaderText)
         {
             return Parent != null
@@ -744,9 +672,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 : _Edit_DocumentPoints_ViewModel.InsertFirstLevelHeaderItem(index, docHeaderText);
         }
 
-        /// <summary>
-        /// Marks the header deleted with everything below it and takes it off the tree.
-        /// </summary>
         protected bool DeleteHeaderItem_Core(IDH_Lnn_TreeViewItem_ViewModel selected_dh_Lnn, bool canDeleteLastIndexItemTooYN)
         {
             TreeViewItem_ViewModel selected = selected_dh_Lnn as TreeViewItem_ViewModel;
@@ -773,9 +698,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             });
         }
 
-        /// <summary>
-        /// Runs the action on this item and then, unless belowTooYN is false, on each item below it.
-        /// </summary>
         internal void ForBranch(Action<TreeViewItem_ViewModel> action, bool belowTooYN = true)
         {
             action(this);
@@ -784,10 +706,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                     child.ForBranch(action);
         }
 
-        /// <summary>
-        /// Copies the source header (its text, and with data its paragraphs) to a new item under this one,
-        /// at the given index, with the headers below it.
-        /// </summary>
         protected bool CopyIntoHere_Core(TreeViewItem_ViewModel source, int index, bool pasteWithDataYN, bool pasteWithImagesYN)
         {
             if (source == null || source == this || IsBelow(source)) return false;
@@ -795,9 +713,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return CopyInto(InsertChildHeaderItem(index, source.DocHeaderText), source, pasteWithDataYN, pasteWithImagesYN);
         }
 
-        /// <summary>
-        /// Copies the source header beside this item (offset 0 = before it, 1 = after it), on the first level too.
-        /// </summary>
         protected bool CopyBeside_Core(TreeViewItem_ViewModel source, int offset, bool pasteWithDataYN, bool pasteWithImagesYN)
         {
             if (source == null || IsBelow(source)) return false;
@@ -820,10 +735,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return true;
         }
 
-        /// <summary>
-        /// Moves the source header with everything below it under this item: it is copied here with its data
-        /// and the source is removed with its related sub items.
-        /// </summary>
         protected bool MoveIntoHere_Core(TreeViewItem_ViewModel source, int index)
         {
             return CopyIntoHere_Core(source, index, true, true) && DeleteHeaderItem_Core(source as IDH_Lnn_TreeViewItem_ViewModel, true);
@@ -1052,9 +963,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Tree navigation and search
 
-        /// <summary>
-        /// The editor's outline tree this item is shown in.
-        /// </summary>
         public System.Windows.Controls.TreeView ParentTreeView
         {
             get
@@ -1064,9 +972,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        /// <summary>
-        /// The item shown above this one in the tree: the last item of the previous sibling's branch, else the parent.
-        /// </summary>
         public TreeViewItem_ViewModel Previous
         {
             get
@@ -1083,9 +988,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        /// <summary>
-        /// The item shown below this one in the tree: its first child when expanded, else the next sibling of it or of a parent.
-        /// </summary>
         public TreeViewItem_ViewModel Next
         {
             get
@@ -1118,9 +1020,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             ForBranch(item => item.RefereshChild_DH_Lnn_Items(true, true));
         }
 
-        /// <summary>
-        /// Loads this item's siblings and everything below them.
-        /// </summary>
         public void Get_SurroundingItemsAndAllChildren_LongRunningMethod()
         {
             IList siblings = SiblingItems();
@@ -1131,32 +1030,20 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public bool EntireBranch_IsExpanded_By_TreeSearchInProgressYN { get; set; }
 
         private bool _IsMatchYN;
-        /// <summary>
-        /// True when the last tree search found its text in this item.
-        /// </summary>
         public bool IsMatchYN
         {
             get { return _IsMatchYN; }
             private set { _IsMatchYN = value; OnPropertyChanged("IsMatchYN"); }
         }
 
-        /// <summary>
-        /// True when the last tree search found its text in this item or below it.
-        /// </summary>
         public bool IsDescendantMatchYN { get; private set; }
 
-        /// <summary>
-        /// Searches the editor's tree search text in the header texts of this branch, down to the given depth.
-        /// </summary>
         public void EntireBranch_StartTreeSearch(int depth)
         {
             string query = _Edit_DocumentPoints_ViewModel == null ? null : _Edit_DocumentPoints_ViewModel.TreeSearchQuery;
             SearchBranch(query, depth, false);
         }
 
-        /// <summary>
-        /// Searches the text in the header texts and in the paragraphs' texts of this branch, down to the given depth.
-        /// </summary>
         public void EntireBranch_StartTreeAndContentSearch(string query, int depth)
         {
             SearchBranch(query, depth, true);
@@ -1184,9 +1071,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return IsDescendantMatchYN;
         }
 
-        /// <summary>
-        /// Clears the marks of the last tree search in this branch.
-        /// </summary>
         public void HierarchicalBranch_ClearAttributes()
         {
             ForBranch(item =>
@@ -1201,9 +1085,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Web page and online items
 
-        /// <summary>
-        /// Keeps the page the editor is about to save (its address) in this item, or in a new item beside or below it.
-        /// </summary>
         public virtual void SaveWebPage(SaveWebPageAsEnum saveWebPageAs = SaveWebPageAsEnum.CurrentItem)
         {
             string url = _Edit_DocumentPoints_ViewModel == null ? null : _Edit_DocumentPoints_ViewModel.WebPageToSave;
@@ -1232,9 +1113,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             target.RaisePropertyChangedEvent("IndicatorOf_WebPageContent_Visibility");
         }
 
-        /// <summary>
-        /// The online video shown by this header's paragraph.
-        /// </summary>
         public object GetYouTubeObj()
         {
             return IDP_Lnn_Box_Selected == null ? null : IDP_Lnn_Box_Selected.PresentedYouTubeVideo;
@@ -1259,9 +1137,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return this; }
         }
 
-        /// <summary>
-        /// Opens the edit dialog of this item's sub headers (L02 headers of an L01 item, L03 of L02, L04 of L03).
-        /// </summary>
         public System.Windows.Input.ICommand EditSubLevelHeadersCommand
         {
             get { return new Commands.RelayCommand(param => OpenSubLevelHeadersDialog(), param => Level >= 1 && Level <= 3); }
@@ -1283,9 +1158,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return Child_Items == null ? null : Child_Items.FirstOrDefault(c => c.IsSelected);
         }
 
-        /// <summary>
-        /// Adds beside each selected sub header a copy of it with its paragraphs.
-        /// </summary>
         public void CloneAllRowSelected()
         {
             if (Child_Items == null) return;
@@ -1294,9 +1166,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 CopyIntoHere_Core(child, Child_Items.IndexOf(child) + 1, true, true);
         }
 
-        /// <summary>
-        /// Adds an empty sub header at the end and selects it for editing.
-        /// </summary>
         public void Add_Another_And_Edit_Document_Header()
         {
             TreeViewItem_ViewModel newItem = InsertChildHeaderItem(-1, string.Empty);
@@ -1322,9 +1191,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Visibility and settings
 
-        /// <summary>
-        /// Shows all items, or only those that hold paragraphs somewhere below (filled) or none (empty).
-        /// </summary>
         internal void RefereshVisibility(bool showAllHeaderItemsYN, bool hasFilledSublevelBranchYN, bool hasEmptySublevelBranchYN)
         {
             ForBranch(item =>
@@ -1344,18 +1210,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return Child_Items != null && Child_Items.Any(c => c.BranchHasParagraphs());
         }
 
-        /// <summary>
-        /// Keeps the expanded state of this branch before it is loaded again.
-        /// </summary>
         protected void BackupTreeViewItemSettings()
         {
             _BackupExpandedStates.Clear();
             ForBranch(item => _BackupExpandedStates[item.EntityKeyGuid] = item.IsExpanded);
         }
 
-        /// <summary>
-        /// Gives the branch, loaded again, the expanded state kept by BackupTreeViewItemSettings.
-        /// </summary>
         protected void ReCreateTreeViewItemSettings()
         {
             ForBranch(item =>

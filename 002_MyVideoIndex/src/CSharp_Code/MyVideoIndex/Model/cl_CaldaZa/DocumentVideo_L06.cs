@@ -75,25 +75,12 @@ namespace CaldaZa
         public Guid? DocumentParagraphID_Ref { get; set; }
         public virtual DocumentParagraph_L06 DocumentParagraph { get; set; }
 
-        /// <summary>
-        /// DataIoMethod: add this video to the table, or write its values over its row.
-        /// </summary>
         public const string METHOD_NAME_SAVE_DOCUMENTVIDEO_THRU_CONTEXT = "SaveDocumentVideoThruContext";
 
-        /// <summary>
-        /// DataIoMethod: delete this video's row of the paragraph's videos; the parameter says soft or hard.
-        /// </summary>
         public const string METHOD_NAME_DELETE_ALL_THRU_DOCUMENT_VIDEO_PARAGRAPH_TABLE_USING_DBCONTEXT = "DeleteAllThruDocumentVideoParagraphTableUsingDbContext";
 
-        /// <summary>
-        /// Delete parameter: mark the row deleted (IsDeletedYN) instead of removing it.
-        /// </summary>
         public const string PARAMETER_DELETE_SOFT22_USING_VIDEO_PARAGRAPH_TABLE = "DeleteSoftUsingVideoParagraphTable";
 
-        /// <summary>
-        /// Runs one of the data operations above on this video through its own LMatrixEntities context,
-        /// and saves when saveChangesYN is true.
-        /// </summary>
         public void DataIoMethod(string methodName, object parameter, bool saveChangesYN)
         {
             using (var context = new LMatrixEntities())

@@ -2,10 +2,6 @@ using System.Data.Entity;
 
 namespace CaldaZa
 {
-    /// <summary>
-    /// The licence record's registration part: the licence GUID the registration server gave, the note stored with
-    /// it, whether the record is trashed, and the shared storage root; and where the licence records are kept.
-    /// </summary>
     public partial class SystemLicense
     {
         private static LMatrixEntities _Store;
@@ -40,9 +36,6 @@ namespace CaldaZa
         /// </summary>
         public string MapDriveSharedCenter { get; set; }
 
-        /// <summary>
-        /// The context the licence records are read and written through, one for the whole session.
-        /// </summary>
         internal static LMatrixEntities Store
         {
             get
@@ -54,17 +47,13 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// The licence records of this installation (table Lxocs).
-        /// </summary>
         public static DbSet<SystemLicense> Collection()
         {
             return Store.Lxocs;
         }
 
         /// <summary>
-        /// Writes this record into the collection: a new record is added, a record read from it is tracked already;
-        /// then the changes are saved.
+        /// A record read from the collection is tracked already; only a new one is added.
         /// </summary>
         public void Write_This_Entity_Using_ChangeAware_Encapsulation(DbSet<SystemLicense> collection)
         {

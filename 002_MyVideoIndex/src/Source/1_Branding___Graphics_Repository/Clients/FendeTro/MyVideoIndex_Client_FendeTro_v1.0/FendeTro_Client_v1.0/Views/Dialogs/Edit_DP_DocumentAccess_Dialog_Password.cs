@@ -3,17 +3,10 @@ using CaldaZa;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
-    // A locked document opens with its password: the dialog asks for it, Open checks it, Cancel gives up.
-    //******************************************************************************
-
     public partial class Edit_DP_DocumentAccess_Dialog
     {
         private string _DocumentPassword;
 
-        /// <summary>
-        /// True when the document may be opened: it is not locked (or has no password), or the user gives its password.
-        /// </summary>
         public static bool Unlock(Document document, Window owner)
         {
             if (document == null || document.IsLockedYN != true || string.IsNullOrEmpty(document.DocPassword)) return true;
