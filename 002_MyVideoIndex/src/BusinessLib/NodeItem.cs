@@ -2,9 +2,6 @@ using System.Collections.Generic;
 
 namespace BusinessLib
 {
-    /// <summary>
-    /// A named node of a description tree, with its child nodes.
-    /// </summary>
     public class NodeItem
     {
         public NodeItem(string name)

@@ -2,14 +2,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 {
     public partial class DI_L02_Box
     {
-        /// <summary>
-        /// Whether the image's pop-up panel is opened.
-        /// </summary>
         public PopUpPanelExpanseClass PopUpPanelExpanse { get; set; }
 
-        /// <summary>
-        /// Gives the box the values of its DocumentImage_L02 row.
-        /// </summary>
         private void LoadFromDocumentImage()
         {
             if (_documentImage_Lnn == null) return;

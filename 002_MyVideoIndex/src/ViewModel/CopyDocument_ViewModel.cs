@@ -46,7 +46,6 @@ namespace MyVideoIndex.ViewModel
         {
             try
             {
-                // Overwrite: the destination takes the source's properties.
                 if (DestinationDocument != null && SourceDocument != null && DestinationDocument.DocumentID != SourceDocument.DocumentID)
                 {
                     SourceDocument = SourceDocument.CopyPropertiesTo(DestinationDocument);

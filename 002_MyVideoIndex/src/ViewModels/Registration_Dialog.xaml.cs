@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Online registration of a new customer on the registration server.
-    /// </summary>
     public partial class Registration_Dialog : Window
     {
         public Registration_Dialog(UserEnvironmentSingleton userEnvironmentSingleton)

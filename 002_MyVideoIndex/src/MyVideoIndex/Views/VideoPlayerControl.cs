@@ -3,9 +3,6 @@ using System.Windows.Forms.Integration;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The editor's local video player: the VLC player and the WinForms panel it draws into.
-    /// </summary>
     public class VideoPlayerControl : UserControl
     {
         public VideoPlayerControl()

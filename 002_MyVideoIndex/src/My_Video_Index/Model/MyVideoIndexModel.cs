@@ -1,13 +1,7 @@
 namespace MyVideoIndex.Model
 {
-    /// <summary>
-    /// A web page of the index tree: its address, and how its attachments are shown.
-    /// </summary>
     public class MyVideoIndexModel
     {
-        /// <summary>
-        /// How the attachments of a page are listed.
-        /// </summary>
         public enum VIEWMODE
         {
             List = 0,

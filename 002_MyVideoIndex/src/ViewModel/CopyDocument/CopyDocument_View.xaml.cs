@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Edits a document's properties, or shows the document whose properties are copied over another; Save stores them.
-    /// </summary>
     public partial class CopyDocument_View : Window
     {
         public CopyDocument_View()

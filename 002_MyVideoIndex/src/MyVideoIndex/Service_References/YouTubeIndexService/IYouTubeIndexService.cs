@@ -1,9 +1,5 @@
 namespace YouTubeIndexClientService.YouTubeIndexService {
 
-    /// <summary>
-    /// The contract of the maker's YouTubeIndexService: registration, accounts, sessions and access rights, marketing texts,
-    /// video ranks and statistics.
-    /// </summary>
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="YouTubeIndexService.IYouTubeIndexService")]
     public interface IYouTubeIndexService {
 

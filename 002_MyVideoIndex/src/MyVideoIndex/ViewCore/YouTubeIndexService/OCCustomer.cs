@@ -2,9 +2,6 @@ using System.Runtime.Serialization;
 
 namespace YouTubeIndexClientService.YouTubeIndexService
 {
-    /// <summary>
-    /// A customer as the maker's services (YouTubeIndexService and GarteLixService) register it.
-    /// </summary>
     [DataContract(Name = "OCCustomer", Namespace = "http://schemas.datacontract.org/2004/07/YouTubeIndexService")]
     public class OCCustomer
     {

@@ -4,9 +4,6 @@ using CaldaZa;
 
 namespace App.Codes.AlphanumericItems
 {
-    /// <summary>
-    /// The items of one alphanumeric code list (CodeListAlfanumericFID), in the order of their names.
-    /// </summary>
     public class AlphanumericItemList : List<CodeListItemsAlfanumeric>
     {
         public AlphanumericItemList(IEnumerable<CodeListItemsAlfanumeric> items, short? codeListAlfanumericFID)

@@ -4,9 +4,6 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Outline item of a level-2 header (DocumentHeader_L02).
-    /// </summary>
     public class DH_L02_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
     {
         private readonly DocumentHeader_L02 _DocumentHeader_L02;

@@ -10,9 +10,6 @@ namespace CaldaZa
         public string _UndisclosedField2_String;
         public bool _TrashedYN;
 
-        /// <summary>
-        /// The licence GUID the registration server gave this installation.
-        /// </summary>
         public string LGuid
         {
             get { return _LGuid; }
