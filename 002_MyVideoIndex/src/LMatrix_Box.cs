@@ -14,8 +14,6 @@ using CaldaZa;
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
 	/// <summary>
-	/// Downloads the online videos of paragraph boxes (as MP4, or their sound as MP3) into the download folder, one
-	/// window with its progress each, and what the download options add: the thumbnail, the poster and a metadata file.
 	/// The address a video is downloaded from is the setting OnlineVideoDownloadAddress, where {0} stands for the video's
 	/// ID, {1} for the file type ("mp4" or "mp3") and {2} for the resolution.
 	/// </summary>
@@ -29,16 +27,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 		private static readonly System.Collections.Generic.Dictionary<object, System.Threading.CancellationTokenSource> Running
 			= new System.Collections.Generic.Dictionary<object, System.Threading.CancellationTokenSource>();
 
-		/// <summary>
-		/// The options last chosen in the download options dialog.
-		/// </summary>
 		public static DownloadOptions Options { get; set; } = new DownloadOptions();
 
 		#region Rules
 
-		/// <summary>
-		/// The file type of a download format: "mp4" for MP4, "mp3" for MP3.
-		/// </summary>
 		public static string Extension(int format)
 		{
 			if (format == FormatMP4) return "mp4";
@@ -46,26 +38,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			throw new System.ArgumentOutOfRangeException("format", format, "A download is MP4 (0) or MP3 (1).");
 		}
 
-		/// <summary>
-		/// The name of a downloaded file: the video's ID and the format's file type.
-		/// </summary>
 		public static string FileName(string videoId, int format)
 		{
 			RequireVideoId(videoId);
 			return videoId + "." + Extension(format);
 		}
 
-		/// <summary>
-		/// The address to download a video from, by the setting OnlineVideoDownloadAddress.
-		/// </summary>
 		public static string DownloadAddress(string videoId, int format, int resolution)
 		{
 			return DownloadAddress(System.Configuration.ConfigurationManager.AppSettings[DownloadAddressSetting], videoId, format, resolution);
 		}
 
-		/// <summary>
-		/// The address to download a video from: the template with the video's ID (escaped), the file type and the resolution.
-		/// </summary>
 		public static string DownloadAddress(string addressTemplate, string videoId, int format, int resolution)
 		{
 			if (string.IsNullOrWhiteSpace(addressTemplate))
@@ -80,9 +63,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			return uri.AbsoluteUri;
 		}
 
-		/// <summary>
-		/// The metadata file of a downloaded video: its title, address and description, and the fields the options choose.
-		/// </summary>
 		public static string MetadataText(Google.Apis.YouTube.v3.Data.Video video, DownloadOptions options, int resolution, long? fileSize = null)
 		{
 			Google.Apis.YouTube.v3.Data.VideoSnippet snippet = video.Snippet ?? new Google.Apis.YouTube.v3.Data.VideoSnippet();
@@ -112,9 +92,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 		#region Downloads
 
 		/// <summary>
-		/// Starts downloading a box's online video (or its sound), first asking for the download options when askForOptions:
-		/// its progress shows in a window of its own; done, the file is in the download folder and done gets its path
-		/// (null when cancelled). False when nothing was started.
+		/// done gets the downloaded file's path, or null when the download was cancelled.
 		/// </summary>
 		public static bool Start(DP_Lnn_Box_ObservableObject_Base box, string videoId, int format, int resolution, bool askForOptions, System.Action<string> done)
 		{
@@ -181,18 +159,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			return true;
 		}
 
-		/// <summary>
-		/// The main window owns the worker's windows, once it is shown.
-		/// </summary>
 		private static void SetOwner(System.Windows.Window window)
 		{
 			System.Windows.Window mainWindow = System.Windows.Application.Current == null ? null : System.Windows.Application.Current.MainWindow;
 			if (mainWindow != null && mainWindow != window && mainWindow.IsLoaded) window.Owner = mainWindow;
 		}
 
-		/// <summary>
-		/// Cancels the running download of a box.
-		/// </summary>
 		public static void Cancel(DP_Lnn_Box_ObservableObject_Base box)
 		{
 			System.Threading.CancellationTokenSource cancel;
@@ -203,9 +175,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 			}
 		}
 
-		/// <summary>
-		/// The thumbnail ("id.jpg"), the poster ("id.poster.jpg") and the metadata file ("id.txt") the options ask for.
-		/// </summary>
 		private static void AddOptionalFiles(string videoId, string downloadedFile, DownloadOptions options, int resolution)
 		{
 			if (!options.Thumbnails && !options.Poster && !options.Metadata) return;
@@ -236,10 +205,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 		#endregion Downloads
 	}
 
-	/// <summary>
-	/// What a download brings besides the video: subtitles, thumbnail, poster, a metadata file, and the fields the
-	/// metadata file holds (quality, size, duration, genre, year, rating, cast).
-	/// </summary>
 	public class DownloadOptions
 	{
 		public bool Subtitles { get; set; }

@@ -4,9 +4,8 @@ using YouTubeIndexClientService.YouTubeIndexService;
 namespace Licensing2
 {
     /// <summary>
-    /// The licence server's answers for a user who postpones the registration or registers with a licence key
-    /// (YouTubeIndexService). Only the server grants either: a server that can't be reached throws, and the
-    /// registration stays undone.
+    /// Only the licence server (YouTubeIndexService) grants a postponed or a key registration: a server that can't
+    /// be reached throws, and the registration stays undone.
     /// </summary>
     public class UserService
     {
@@ -18,9 +17,8 @@ namespace Licensing2
         }
 
         /// <summary>
-        /// Asks the server to let the user postpone the registration: it hands out a client token and records who
-        /// postponed, which it refuses once the user's trial has ended. The licence record keeps the token (it is
-        /// not stored: the next start asks again).
+        /// The server refuses once the user's trial has ended. The licence record keeps the token, but it is not
+        /// stored: the next start asks again.
         /// </summary>
         public bool PostponeRegistration(SystemLicense licence, string userName)
         {
@@ -35,8 +33,7 @@ namespace Licensing2
         }
 
         /// <summary>
-        /// Registers the installation with a licence key (an encrypted user GUID): the server must confirm the key
-        /// and answer the GUID; the activated licence record is then stored.
+        /// A licence key is an encrypted user GUID.
         /// </summary>
         public bool ActivateWithKey(SystemLicense licence, string licenceKey)
         {

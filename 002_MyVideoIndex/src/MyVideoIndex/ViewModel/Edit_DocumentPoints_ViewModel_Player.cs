@@ -6,19 +6,11 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    //******************************************************************************
-    // The editor's local player as its toolbar shows it: the play time, and the full-screen video viewer that
-    // plays the selected paragraph's video and hands the play time back.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_ViewModel : IDH_WindowMedia_ViewModel
     {
         private Implementation.MediaPlayer _ConnectedPlayer;
         private FullScreenVideoViewer_Dialog_ViewModel _FullScreenVideoViewer;
 
-        /// <summary>
-        /// The video the editor's player was last given to play, and the state the player is in.
-        /// </summary>
         internal string PlayerVideo { get; set; }
 
         internal Declarations.MediaState PlayerState { get; private set; }
@@ -38,9 +30,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// The play time of the editor's player, in seconds; setting it moves the player there.
-        /// </summary>
         public double PlayerTimeSeconds
         {
             get { return ConnectedPlayer == null ? 0 : ConnectedPlayer.Time / 1000d; }
@@ -53,9 +42,6 @@ namespace MyVideoIndex.ViewModel
 
         private ICommand showFullScreenVideoPlayerCommand;
 
-        /// <summary>
-        /// Plays the selected paragraph's local video in the full-screen viewer, from where the editor's player stands.
-        /// </summary>
         public ICommand ShowFullScreenVideoPlayerCommand
         {
             get
@@ -89,9 +75,6 @@ namespace MyVideoIndex.ViewModel
             _FullScreenVideoViewer.ShowFullScreen(box.DV_Lnn_Item.VideoFullPathAndName, box.DV_Lnn_Item.LastViewedPosition, ViewModel_RefTo_View);
         }
 
-        /// <summary>
-        /// Leaving full screen, the editor's player goes on from the viewer's play time.
-        /// </summary>
         private void FullScreenVideoViewer_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             TimeSpan time;

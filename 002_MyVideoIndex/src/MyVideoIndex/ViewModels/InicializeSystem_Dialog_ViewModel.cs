@@ -467,9 +467,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 && !string.IsNullOrWhiteSpace(KEEPITStoragePath);
         }
 
-        /// <summary>
-        /// True once the user accepted the end-user licence agreement; the activation needs it.
-        /// </summary>
         public bool EULAAcceptedYN
         {
             get
@@ -487,12 +484,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 
 
-        /// <summary>
-        /// Activates the registered customer's licence on the EC server: the server opens an activation (request),
-        /// answers the licence (response) and confirms it (handshake); the licence record is then stored with the
-        /// storage folder. A server that can't be reached or refuses ends the activation, which can be retried
-        /// after a countdown.
-        /// </summary>
         private void OnActivateSystem(object param)
         {
             if (IsActivationInProgress() || !Able_To_Retry_Activation()) return;
@@ -563,9 +554,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             StartActivationRetryCountdown();
         }
 
-        /// <summary>
-        /// After a failed activation the activation waits for its countdown before it can be sent again.
-        /// </summary>
         private void StartActivationRetryCountdown()
         {
             _numberOfSecondsLeftTillCanRetryActivationAgain = _sendSystemActivationButton_numberOfSecondsCountdown_initialValue;
@@ -638,10 +626,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return true;
         }
 
-        /// <summary>
-        /// Lets the user pick a folder; it becomes the pending storage folder and is shown in the text box given as
-        /// the parameter.
-        /// </summary>
         private void OnGetNewStoragePath(object param)
         {
             using (var folderDialog = new System.Windows.Forms.FolderBrowserDialog())
@@ -700,10 +684,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return true;
         }
 
-        /// <summary>
-        /// Takes the folder typed or picked in the change-storage dialog (the parameter) as the storage folder and
-        /// closes that dialog.
-        /// </summary>
         public void OnClose_ChangeLocalStorageDialog(object param)
         {
             ChangeLocalStorage_Dialog changeLocalStorage = param as ChangeLocalStorage_Dialog;

@@ -7,10 +7,8 @@ using TabbedWPFBrowser;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
     // What the browser panels read from the points editor's view: the selected header and its neighbours,
     // the tab that shows the selected header's web page, and the folders saved pages go into.
-    //******************************************************************************
 
     public partial class Edit_DocumentPoints_View
     {
@@ -21,9 +19,6 @@ namespace MyVideoIndex.Views
 
         public static readonly DependencyProperty SelectedCurrentItemProperty = SelectedCurrentItemPropertyKey.DependencyProperty;
 
-        /// <summary>
-        /// The header item selected in the outline; the browsers' save buttons pass it on.
-        /// </summary>
         public IDH_Lnn_TreeViewItem_ViewModel SelectedCurrentItem
         {
             get { return (IDH_Lnn_TreeViewItem_ViewModel)GetValue(SelectedCurrentItemProperty); }
@@ -36,9 +31,6 @@ namespace MyVideoIndex.Views
                 SetValue(SelectedCurrentItemPropertyKey, DH_L01_TreeView.SelectedItem as IDH_Lnn_TreeViewItem_ViewModel);
         }
 
-        /// <summary>
-        /// The item below the selected one; setting it selects it.
-        /// </summary>
         public IDH_Lnn_TreeViewItem_ViewModel SelectedNextSiblingOfCurrentItem
         {
             get
@@ -49,9 +41,6 @@ namespace MyVideoIndex.Views
             set { Select(value); }
         }
 
-        /// <summary>
-        /// The first item under the selected one; setting it selects it.
-        /// </summary>
         public IDH_Lnn_TreeViewItem_ViewModel SelectedFirstChildOfCurrentItem
         {
             get
@@ -70,9 +59,6 @@ namespace MyVideoIndex.Views
             item.IsSelected = true;
         }
 
-        /// <summary>
-        /// The browser parts of the view.
-        /// </summary>
         public BrowserParts DP_V
         {
             get { return _BrowserParts ?? (_BrowserParts = new BrowserParts(this)); }
@@ -85,9 +71,6 @@ namespace MyVideoIndex.Views
                 D_F = new BrowserFrame(view);
             }
 
-            /// <summary>
-            /// The frame of the tabbed browser.
-            /// </summary>
             public BrowserFrame D_F { get; private set; }
         }
 
@@ -101,9 +84,6 @@ namespace MyVideoIndex.Views
                 _View = view;
             }
 
-            /// <summary>
-            /// The tabbed browser's first tab: it opens on the web page of the selected header's paragraph.
-            /// </summary>
             public TabView_YouTube LUd
             {
                 get
@@ -121,7 +101,7 @@ namespace MyVideoIndex.Views
         }
 
         /// <summary>
-        /// The folders saved web pages can go into, one list a level (index 0: level 1).
+        /// One list a level; index 0 is level 1.
         /// </summary>
         public List<DefaultFolderJoinList> ListOf_DFJ { get; } = new List<DefaultFolderJoinList>
         {
@@ -134,9 +114,6 @@ namespace MyVideoIndex.Views
             public List<DefaultFolderJoin> _Lnn_Xr_DefaultFolderJoin_DocumentPoints_V { get; } = new List<DefaultFolderJoin>();
         }
 
-        /// <summary>
-        /// The folder saved web pages go into.
-        /// </summary>
         public DefaultFolderJoin ActiveFolder { get; set; }
     }
 }

@@ -14,15 +14,9 @@ namespace MyVideoIndex.Helpers
     {
         public short GUnitID { get; set; }
 
-        /// <summary>
-        /// The login names of the unit's users.
-        /// </summary>
         public List<string> UserNames { get; set; } = new List<string>();
     }
 
-    /// <summary>
-    /// A condition on items of T, as the repositories take it.
-    /// </summary>
     public class FilterBuilder<T>
     {
         private FilterBuilder(Expression<Func<T, bool>> predicate)
@@ -38,14 +32,8 @@ namespace MyVideoIndex.Helpers
         }
     }
 
-    /// <summary>
-    /// The group units, read from the users' GUnitFID.
-    /// </summary>
     public class GUnitRepository
     {
-        /// <summary>
-        /// The first unit that meets the condition, or null.
-        /// </summary>
         public GUnit Find(FilterBuilder<GUnit> filter)
         {
             using (LMatrixEntities context = new LMatrixEntities())
@@ -55,9 +43,6 @@ namespace MyVideoIndex.Helpers
             }
         }
 
-        /// <summary>
-        /// The units the users belong to, each with its users' login names.
-        /// </summary>
         public static IEnumerable<GUnit> Units(IEnumerable<SolsaToUser> users)
         {
             return users.Where(u => u.GUnitFID.HasValue)
@@ -66,9 +51,6 @@ namespace MyVideoIndex.Helpers
         }
     }
 
-    /// <summary>
-    /// The settings of the signed-in user that the copy screens read.
-    /// </summary>
     public class GlobalConfig
     {
         private static readonly GUnitRepository _GUnitRepo = new GUnitRepository();
@@ -83,9 +65,6 @@ namespace MyVideoIndex.Helpers
             return new GlobalConfig();
         }
 
-        /// <summary>
-        /// The group unit of the signed-in user (0 when the user belongs to none).
-        /// </summary>
         public short CurrentUserGUnitID
         {
             get
@@ -103,9 +82,6 @@ namespace MyVideoIndex.Helpers
         }
     }
 
-    /// <summary>
-    /// The texts of the copy screens.
-    /// </summary>
     public static class Constants
     {
         public const string docinexist = "The document is not in the list of documents.";

@@ -7,26 +7,14 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// The session's account and its remote database.
-    /// </summary>
     public static class SingletonDB
     {
-        /// <summary>
-        /// ID of the account signed in on the maker's server.
-        /// </summary>
         public static Guid? CurrentGUUserID { get; set; }
 
-        /// <summary>
-        /// The remote database the account's points are merged with.
-        /// </summary>
         public static string RemoteConnectionString { get; private set; }
 
         public static Guid RemoteEFDatabaseID { get; private set; }
 
-        /// <summary>
-        /// Takes the remote database (its connection string) for this session; answers the new ID of the connection.
-        /// </summary>
         public static Guid NewRemoteEFDatabaseID(string connectionString)
         {
             RemoteConnectionString = connectionString;
@@ -37,17 +25,11 @@ namespace MyVideoIndex.UtilityLibrary
 
     public static class UtilityClass
     {
-        /// <summary>
-        /// Saves the user's settings (the storage folder and the other user-scoped settings).
-        /// </summary>
         public static void saveUserDefaults()
         {
             Properties.Settings.Default.Save();
         }
 
-        /// <summary>
-        /// Forgets the session's account: its ID and its status.
-        /// </summary>
         public static void ClearPrail()
         {
             SingletonDB.CurrentGUUserID = null;
@@ -57,9 +39,6 @@ namespace MyVideoIndex.UtilityLibrary
 
     public static class VersionInfo
     {
-        /// <summary>
-        /// ID of this build of the program, sent with a login.
-        /// </summary>
         public static Guid CurrentVersion
         {
             get { return typeof(VersionInfo).Assembly.ManifestModule.ModuleVersionId; }
@@ -68,9 +47,6 @@ namespace MyVideoIndex.UtilityLibrary
 
     public static class Dialogs
     {
-        /// <summary>
-        /// Opens the login (or new account) dialog over the main window.
-        /// </summary>
         public static bool? ShowLogin_Dialog()
         {
             Login_Dialog loginDialog = new Login_Dialog();
@@ -84,9 +60,6 @@ namespace MyVideoIndex.UtilityLibrary
             return loginDialog.ShowDialog();
         }
 
-        /// <summary>
-        /// Shows the program's name and version.
-        /// </summary>
         public static void ShowAbout()
         {
             AssemblyName name = typeof(Dialogs).Assembly.GetName();
@@ -94,20 +67,11 @@ namespace MyVideoIndex.UtilityLibrary
         }
     }
 
-    /// <summary>
-    /// The licence records of the signed-in user.
-    /// </summary>
     public class Lxoc_U
     {
-        /// <summary>
-        /// This installation's licence record.
-        /// </summary>
         public SystemLicense user_Lxoc { get; set; }
     }
 
-    /// <summary>
-    /// The look of the account dialogs.
-    /// </summary>
     public class UserStyle
     {
         public string _ApplicationBitmap_ManageUser_Path { get; set; }
@@ -117,9 +81,6 @@ namespace MyVideoIndex.UtilityLibrary
         public string BackgroundColor { get; set; }
     }
 
-    /// <summary>
-    /// Checks of what the user types into the account dialogs.
-    /// </summary>
     public static class AccountInputExtensions
     {
         public static bool IsNullOrEmptyOrWhiteSpace(this string text)
@@ -127,17 +88,11 @@ namespace MyVideoIndex.UtilityLibrary
             return string.IsNullOrWhiteSpace(text);
         }
 
-        /// <summary>
-        /// True when the text holds only English letters and digits (and at least one), as Validator checks them.
-        /// </summary>
         public static bool ContainsOnlyLettersAndNumbers(this string text)
         {
             return !string.IsNullOrEmpty(text) && ViewModel.ViewModels2.Validator.IsValid(text);
         }
 
-        /// <summary>
-        /// True when the text holds an emoji or another pictographic symbol.
-        /// </summary>
         public static bool ContainsEmoji(this string text)
         {
             return text != null && text.Any(c => char.IsSurrogate(c)

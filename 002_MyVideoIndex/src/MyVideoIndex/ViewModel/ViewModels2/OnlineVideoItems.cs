@@ -9,11 +9,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    //******************************************************************************
-    // The online items a paragraph box presents beside its video: the channel's videos, the related videos
-    // and the channel's playlists, read from the YouTube service, and the index of what was read.
-    //******************************************************************************
-
     /// <summary>
     /// The part of an online item's source the lists sort by.
     /// </summary>
@@ -39,9 +34,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         private string _OriginalPlaylistId;
-        /// <summary>
-        /// ID of the playlist, also before its details are loaded.
-        /// </summary>
         public string OriginalPlaylistId
         {
             get { return _OriginalPlaylistId ?? (YoutubePlaylist == null ? null : YoutubePlaylist.Id); }
@@ -84,9 +76,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public string DeliveredValue { get; set; }
     }
 
-    /// <summary>
-    /// The online videos and playlists read so far, and whether their details came from the YouTube service.
-    /// </summary>
     public static class OnlineVideoIndex
     {
         public class OnlineVideoEntry
@@ -125,9 +114,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         DL_SEARCH = 3
     }
 
-    /// <summary>
-    /// Which online module (video, playlist, search) the online video view shows.
-    /// </summary>
     public static class OnlineVideo_View_STATE_ModuleSelector
     {
         public static OnlineVideo_View_STATE_ModuleSelector_TypeEnum GetSelectedSearchModuleTabItem(OnlineVideo_View_STATE_ModuleSelector_TypeEnum current)
@@ -136,9 +122,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
     }
 
-    /// <summary>
-    /// State shared by the document points' online views.
-    /// </summary>
     public class DP_Main
     {
         public static readonly DP_Main StaticInstance_DP_Main = new DP_Main();
@@ -146,9 +129,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public OnlineVideo_View_STATE_ModuleSelector_TypeEnum Current_OnlineVideo_View_STATE_ModuleSelector { get; set; } = OnlineVideo_View_STATE_ModuleSelector_TypeEnum.DL_VIDEO;
     }
 
-    /// <summary>
-    /// The online video search component: Search_Generic(true) stops the running search.
-    /// </summary>
     public static class OnlineVideoSearch_Comp_VM
     {
         public static event Action<bool> SearchRequested;
@@ -162,9 +142,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
     public static class AppEventsHelper
     {
-        /// <summary>
-        /// Lets the UI thread work off its queued events for up to the given milliseconds.
-        /// </summary>
         public static void DoEvents(int milliseconds)
         {
             DispatcherFrame frame = new DispatcherFrame();
@@ -175,9 +152,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
     }
 
-    /// <summary>
-    /// Reads a channel's videos, a video's related videos and a channel's playlists from the YouTube service.
-    /// </summary>
     public static class DP_VideoProvider
     {
         /// <summary>

@@ -14,19 +14,13 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.UtilityLibrary.Base
 {
-    //******************************************************************************
-    // What a paragraph box holds besides its data fields: images and attachments (DocumentImage_Lnn rows,
-    // ContentTypeIorA "I" or "A"), one video record (DocumentVideo_Lnn), code lists and the web history.
-    // The entities are of the paragraph's level and are created and filled by name.
-    //******************************************************************************
+    // Images and attachments are both DocumentImage_Lnn rows, told apart by ContentTypeIorA ("I" or "A"). Each level has
+    // its own entity classes, so the level's rows are created and filled by name.
 
     public abstract partial class DP_Lnn_Box_ObservableObject_Base
     {
         #region Level entities
 
-        /// <summary>
-        /// The class of this paragraph's level whose name is the prefix, _L, the level and the suffix.
-        /// </summary>
         private Type LevelType(string prefix, string suffix)
         {
             string paragraphType = TreeViewItem_ViewModel.EntityType(Paragraph).Name;
@@ -38,9 +32,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             return LevelType("CaldaZa." + entityName, null);
         }
 
-        /// <summary>
-        /// The image (DI) or video (DV) box of this paragraph's level for the entity.
-        /// </summary>
         private object NewLevelBox(string boxName, object entity)
         {
             return Activator.CreateInstance(LevelType(typeof(TreeViewItem_ViewModel).Namespace + "." + boxName, "_Box"), LMatrixContext, this, entity);
@@ -48,11 +39,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private static readonly string[] ParagraphKeys = { "ObjectGuid", "ObjectGuid", "ParagraphFID", "ParagraphID" };
 
-        /// <summary>
-        /// Reads the paragraph's images and attachments (DocumentImage_Lnn rows; ContentTypeIorA "A" marks an attachment)
-        /// and its video. The images are joined to the paragraph by ObjectGuid and ParagraphFID, or by the key columns
-        /// given in pairs (column of the image, property of the paragraph).
-        /// </summary>
+        // imageKeys come in pairs: column of the image, property of the paragraph.
         protected void Refresh_DI_DV_Lnn_Items_Core(params string[] imageKeys)
         {
             List<object> documentImages = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentImage"), Paragraph, "OrderNumber", imageKeys.Length == 0 ? ParagraphKeys : imageKeys);
@@ -67,9 +54,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             RaisePropertyChangedEvent("DV_Lnn_Item");
         }
 
-        /// <summary>
-        /// A new DocumentImage_Lnn or DocumentVideo_Lnn row of this paragraph's level, joined to this paragraph.
-        /// </summary>
         private object NewLevelEntity(string entityName)
         {
             Type entityType = LevelEntityType(entityName);
@@ -95,14 +79,8 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region Online items delivered
 
-        /// <summary>
-        /// Set when the user cancels a running online load; the load then restores the items it had.
-        /// </summary>
         public bool ForceCancelButtonIsPressed { get; set; }
 
-        /// <summary>
-        /// The presented playlist's channel playlists and their counters, once loaded.
-        /// </summary>
         public ChannelPlaylistsCollection PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass { get; private set; }
 
         public class ChannelPlaylistsCollection
@@ -114,16 +92,11 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             public List<CheckablePlaylist> Child_CheckablePlaylist { get; } = new List<CheckablePlaylist>();
 
-            /// <summary>Playlists read with their details.</summary>
             public int CorrectOutput_Counter { get; set; }
 
-            /// <summary>Playlists the channel has, as far as read.</summary>
             public int TotalItems_Count { get; set; }
         }
 
-        /// <summary>
-        /// Shows the channel's videos that were read, each marked as read from YouTube.
-        /// </summary>
         private void DeliverRowStates_By_PlaylistItemsResultCheckableYoutubeVideo(List<PlaylistItemsResultCheckableYoutubeVideo> output)
         {
             foreach (PlaylistItemsResultCheckableYoutubeVideo video in output)
@@ -139,9 +112,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             RaisePropertyChangedEvent("PresentedVideoChannelRelatedVideos_OC");
         }
 
-        /// <summary>
-        /// Shows the channel's playlists that were read and keeps them with their counters.
-        /// </summary>
         private void DeliverRowStates_By_Playlist(string channelId, List<CheckablePlaylist> output)
         {
             if (PresentedPlaylist_ChannelPlaylists_P_Method_StreamReader_CollectionClass == null)
@@ -168,18 +138,12 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region Document point
 
-        /// <summary>
-        /// The document point this box presents.
-        /// </summary>
         public IDP_Lnn_Box Model
         {
             get { return this as IDP_Lnn_Box; }
         }
 
         private bool _IsSelected;
-        /// <summary>
-        /// Selecting a box shows it as its header's page.
-        /// </summary>
         public bool IsSelected
         {
             get { return _IsSelected; }
@@ -202,10 +166,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             }
         }
 
-        /// <summary>
-        /// Plays this box's local video in the editor's player: goes on with it while the player holds it, else
-        /// starts it from the position kept on the video.
-        /// </summary>
         public void Play_VLC_MediaPlayer()
         {
             Implementation.MediaPlayer player = EditorPlayer;
@@ -227,9 +187,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
                 player.Time = (long)(DV_Lnn_Item.LastViewedPosition.Value * 1000);
         }
 
-        /// <summary>
-        /// Pauses the editor's player and keeps the position on this box's video.
-        /// </summary>
         public void Pause_VLC_MediaPlayer()
         {
             Implementation.MediaPlayer player = EditorPlayer;
@@ -252,9 +209,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             DeleteDocumentVideo_Lnn(false, false);
         }
 
-        /// <summary>
-        /// The playlist results of the box as the list view shows them: all of them can be checked or unchecked.
-        /// </summary>
         public PlaylistResultsSelection ListView_PlaylistResultsCollection
         {
             get { return new PlaylistResultsSelection(this); }
@@ -346,9 +300,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             return true;
         }
 
-        /// <summary>
-        /// Replaces the picture of an image box with one chosen by the user.
-        /// </summary>
         public void UploadNewImage(IDI_Lnn_Box dI_Lnn_Box)
         {
             OpenFileDialog dialog = new OpenFileDialog { Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*" };
@@ -385,9 +336,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region Video
 
-        /// <summary>
-        /// The box's video boxes: its video, while it has one.
-        /// </summary>
         public ObservableCollection<IDV_Lnn_Box> DV_Lnn_BoxColl
         {
             get
@@ -454,9 +402,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             return true;
         }
 
-        /// <summary>
-        /// Keeps an online video and/or playlist on this paragraph's video record (and the header text, when given).
-        /// </summary>
         public bool SaveOnlineVideoAndOrPlaylistReference_Lnn(String onlineVideoID = null, String onlineVideoPlaylistID = null, String newDocHeaderText = null)
         {
             if (string.IsNullOrEmpty(onlineVideoID) && string.IsNullOrEmpty(onlineVideoPlaylistID)) return false;
@@ -493,11 +438,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
                 File.Delete(originalVideo);
         }
 
-        /// <summary>
-        /// Downloads the box's online video (as MP4) through the download worker into the download folder; the download
-        /// options are asked for once a session of downloads (dialogHasAlreadyBeenShownYN). Done, the box's video record
-        /// plays the downloaded file. False when no download was started.
-        /// </summary>
         public bool DownloadNewDocumentOnlineVideo_Lnn(String onlineVideoID, int resolution, int sessionDownloadCounter, ref bool dialogHasAlreadyBeenShownYN)
         {
             SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
@@ -516,9 +456,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             });
         }
 
-        /// <summary>
-        /// Downloads the sound of the box's online video (as MP3) into the download folder, with the options last chosen.
-        /// </summary>
         public bool DownloadNewDocumentMP3_Lnn(String onlineVideoID)
         {
             SaveOnlineVideoAndOrPlaylistReference_Lnn(onlineVideoID);
@@ -612,9 +549,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             set { _CodeListItemsAlfanumerics = value; RaisePropertyChangedEvent("CodeListItemsAlfanumerics"); }
         }
 
-        /// <summary>
-        /// The items of the numeric code list that the paragraph's CodeListNumericFID names.
-        /// </summary>
         public void Refresh_CodeListItemsNumerics()
         {
             short? codeListFID = CodeListNumericFID;
@@ -629,9 +563,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
                 LMatrixContext.CodeListItemsAlfanumerics.Where(c => c.CodeListAlfanumericFID == codeListFID).OrderBy(c => c.CodeListAlfanumericItemName));
         }
 
-        /// <summary>
-        /// Gives each active data field a label (its column name when it has none) and an order number.
-        /// </summary>
         public void AddFieldProperties()
         {
             if (!string.IsNullOrEmpty(ActiveColumnName1)) { ActiveColumnLabel1 = ActiveColumnLabel1 ?? ActiveColumnName1; AC1OrderNumber = AC1OrderNumber ?? 1; }
@@ -640,9 +571,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             SaveOne();
         }
 
-        /// <summary>
-        /// Removes the three active data fields with their labels, order, location and constraints.
-        /// </summary>
         public void DeleteFieldProperties()
         {
             ActiveColumnName1 = ActiveColumnName2 = ActiveColumnName3 = null;
@@ -675,9 +603,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             set { RichTextContentVisibleYN = !value; }
         }
 
-        /// <summary>
-        /// First and last page of the header's paragraphs that this box pages through.
-        /// </summary>
         public int MinValue
         {
             get { return 1; }

@@ -10,17 +10,8 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    //******************************************************************************
-    // The full-screen video viewer: it plays a playlist of local videos in its own VLC player, full screen, with
-    // play, pause, stop, mute, snapshots and the position; leaving full screen fades the viewer out and hands the
-    // play time back to the window that opened it.
-    //******************************************************************************
-
     public partial class FullScreenVideoViewer_Dialog_ViewModel
     {
-        /// <summary>
-        /// The rights on the video: bit 1 lets the viewer play it.
-        /// </summary>
         private const int PlayRight = 1;
 
         private Implementation.MediaPlayer mediaPlayer;
@@ -36,27 +27,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             WindowsFormsPanel = view.VideoPanel;
         }
 
-        /// <summary>
-        /// The viewer window.
-        /// </summary>
         private FullScreenVideoViewer_Dialog W
         {
             get { return ViewModel_RefTo_View; }
         }
 
-        /// <summary>
-        /// What the user may do with the video (bit 1: play); all of it unless the opener restricts it.
-        /// </summary>
         public int AddOrUpdateOrDelete { get; set; } = PlayRight | 2 | 4;
 
-        /// <summary>
-        /// The local videos the viewer plays.
-        /// </summary>
         public List<string> CurrentPlayList { get; } = new List<string>();
 
-        /// <summary>
-        /// The index of the playlist's video the viewer plays.
-        /// </summary>
         public int CurrentPlayListJustOpenedOrCreatedID { get; set; }
 
         private string _GotoFullScreenTimeText;
@@ -81,9 +60,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Opening
 
-        /// <summary>
-        /// Plays a local video full screen, from the given second, for the window that opened the viewer.
-        /// </summary>
         public void ShowFullScreen(string videoFullPathAndName, decimal? startSeconds, Edit_DocumentPoints_View parentWindow)
         {
             CurrentPlayList.Clear();
@@ -98,9 +74,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (startSeconds.HasValue && mediaPlayer != null) mediaPlayer.Time = (long)(startSeconds.Value * 1000);
         }
 
-        /// <summary>
-        /// The node's local video becomes the viewer's playlist.
-        /// </summary>
         private void SelectNode_L(IDH_Lnn_TreeViewItem_ViewModel node)
         {
             IDP_Lnn_Box box = node.IDP_Lnn_Box_Selected;
@@ -122,9 +95,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Player
 
-        /// <summary>
-        /// What the player was set up with: the media it plays.
-        /// </summary>
         private class MediaPlayerOptions
         {
             public string media;
@@ -161,9 +131,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return CurrentPlayList.Count > 0 && CurrentPlayListJustOpenedOrCreatedID >= 0 && CurrentPlayListJustOpenedOrCreatedID < CurrentPlayList.Count; }
         }
 
-        /// <summary>
-        /// Goes on with the video the player holds while it is the playlist's video, else starts the playlist's video.
-        /// </summary>
         private void AudioVideoPlay_Command()
         {
             string video = HasVideo ? CurrentPlayList[CurrentPlayListJustOpenedOrCreatedID] : null;
@@ -203,9 +170,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return playerState == MediaState.Playing || playerState == MediaState.Paused;
         }
 
-        /// <summary>
-        /// Takes the playing video off the viewer's playlist.
-        /// </summary>
         private void AudioVideoDelete_Command()
         {
             AudioVideoStop_Command();
@@ -219,9 +183,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return HasVideo;
         }
 
-        /// <summary>
-        /// Adds videos the user picks to the viewer's playlist.
-        /// </summary>
         private void DoAddVideo_Command()
         {
             Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = true, Filter = "Videos|*.mp4;*.avi;*.mkv;*.mov;*.wmv;*.mpg|All files|*.*" };
@@ -249,9 +210,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             return true;
         }
 
-        /// <summary>
-        /// Takes a snapshot now and every five seconds after, until the command is given again.
-        /// </summary>
         private void StartTakeSnapShotTimer_Command()
         {
             if (snapshotTimer != null && snapshotTimer.IsEnabled)
@@ -292,9 +250,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Full screen
 
-        /// <summary>
-        /// Shows the viewer on the whole screen and plays its video.
-        /// </summary>
         private void GoToFullScreen_Command()
         {
             W.WindowStyle = WindowStyle.None;
@@ -305,9 +260,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             AudioVideoPlay_Command();
         }
 
-        /// <summary>
-        /// Stops playing and keeps the play time for the window that opened the viewer.
-        /// </summary>
         private void LeaveFullScreen_Command()
         {
             if (snapshotTimer != null) snapshotTimer.Stop();
@@ -316,9 +268,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             SetCurrentAppStartState_App();
         }
 
-        /// <summary>
-        /// Fades the window out, then hides it.
-        /// </summary>
         private static void Fadeout(Window window)
         {
             DoubleAnimation fade = new DoubleAnimation(1, 0, TimeSpan.FromMilliseconds(300));
@@ -331,9 +280,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             window.BeginAnimation(UIElement.OpacityProperty, fade);
         }
 
-        /// <summary>
-        /// Keeps the player's mute setting as the state the players start with.
-        /// </summary>
         private void SetCurrentAppStartState_App()
         {
             if (mediaPlayer == null) return;
