@@ -6,10 +6,6 @@ using Declarations.Media;
 
 namespace Implementation
 {
-    /// <summary>
-    /// The player as a device that decodes nothing: it keeps its queue of media items, the item it plays, its state
-    /// and its play time, and raises its Events when they change.
-    /// </summary>
     public class MediaPlayer
     {
         private readonly Queue<MediaItem> _Queue = new Queue<MediaItem>();
@@ -47,7 +43,6 @@ namespace Implementation
             _Queue.Enqueue(item);
         }
 
-        /// <summary>Goes on with a paused item, else takes the next queued item; with no item it stays as it is.</summary>
         public void Play()
         {
             if (_State != MediaState.Paused || _CurrentItem == null)
@@ -87,9 +82,6 @@ namespace Implementation
         }
     }
 
-    /// <summary>
-    /// The player's sound settings.
-    /// </summary>
     public class AudioProperties
     {
         public bool IsMute { get; set; }

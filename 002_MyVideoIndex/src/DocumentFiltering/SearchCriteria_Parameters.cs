@@ -2,9 +2,6 @@ using System;
 
 namespace MyVideoIndex.Parameters
 {
-    /// <summary>
-    /// Search criteria that a filter view changes; whoever searches listens to SearchCriteriasChanged.
-    /// </summary>
     public class SearchCriteria_Parameters
     {
         public event EventHandler SearchCriteriasChanged;
@@ -17,16 +14,10 @@ namespace MyVideoIndex.Parameters
         }
     }
 
-    /// <summary>
-    /// The criteria of the documents filter block.
-    /// </summary>
     public class SearchDocumentFilter_Parameters : SearchCriteria_Parameters
     {
     }
 
-    /// <summary>
-    /// The criteria of the cloud document filter: a name or path text, and a creation date range when switched on.
-    /// </summary>
     public class SearchFilterCloudDocument_Parameters : SearchCriteria_Parameters
     {
         public string SearchPath { get; set; }

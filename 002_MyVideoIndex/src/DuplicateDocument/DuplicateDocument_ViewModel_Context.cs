@@ -5,9 +5,6 @@ using CaldaZa;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The duplication of a document's content into another document, through the copy list's database.
-    /// </summary>
     public partial class DuplicateDocument_ViewModel
     {
         public DuplicateDocument_ViewModel(LMatrixEntities context, Document sourceDocument, Document destinationDocument)
@@ -20,8 +17,6 @@ namespace MyVideoIndex.ViewModel
 
         public LMatrixEntities Context { get; private set; }
 
-        // The source's entities of the kind (DocumentHeader, DocumentParagraph, ...) that are not deleted, level 1 to 6,
-        // each level in its order.
         private List<object> SourceItems(string kind)
         {
             List<object> items = new List<object>();
@@ -39,9 +34,6 @@ namespace MyVideoIndex.ViewModel
                 Context.Set(copy.GetType()).Add(copy);
         }
 
-        /// <summary>
-        /// The documents list shows the destination with its new content.
-        /// </summary>
         private void Set_RelatedTo_DocEdit_Control()
         {
             List_Documents_ViewModel documentsList = List_Documents_ViewModel.Current;

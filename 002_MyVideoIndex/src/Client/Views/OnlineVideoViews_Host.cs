@@ -7,14 +7,10 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Shows the online view its OnlineVideoViews_ViewModel asks for: the playlist view for ViewMode.Playlist (through the
-    /// views' template selector), else the video alone, with details or with all related items.
-    /// </summary>
     public class OnlineVideoViews_Host : ContentControl
     {
         /// <summary>
-        /// The template of each video view, made once: the same kind shown again keeps its view and player.
+        /// Made once, so that the same kind shown again keeps its view and player.
         /// </summary>
         private static readonly Dictionary<OnlineVideoViewKind, DataTemplate> VideoViews = new Dictionary<OnlineVideoViewKind, DataTemplate>
         {

@@ -44,10 +44,6 @@ namespace MyVideoIndex.Views
             this.ConnectControls();
         }
 
-        /// <summary>
-        /// Labels the dialog's controls and connects its buttons; continuing and postponing wait for the licence to
-        /// be accepted.
-        /// </summary>
         private void ConnectControls()
         {
             Title = "MyVideoIndex - Registration";
@@ -87,9 +83,6 @@ namespace MyVideoIndex.Views
             DialogResult = false;
         }
 
-        /// <summary>
-        /// Registers with the licence key typed in: only the licence server can confirm it.
-        /// </summary>
         private void btnContinue_Click(object sender, RoutedEventArgs e)
         {
             MessageText.Text = string.Empty;
@@ -125,10 +118,6 @@ namespace MyVideoIndex.Views
             base.OnClosed(e);
         }
 
-        /// <summary>
-        /// Postpones the registration: the licence must be accepted, and the licence server must let the user (the
-        /// name typed in, else the Windows user) postpone it.
-        /// </summary>
         private bool doRegPostponedEvent()
         {
             MessageText.Text = string.Empty;
@@ -166,9 +155,6 @@ namespace MyVideoIndex.Views
             return _userService;
         }
 
-        /// <summary>
-        /// Closes the licence server's client; the next request opens a new one.
-        /// </summary>
         private void DropLicenceService()
         {
             UserEnvironmentSingleton.CloseOrAbort(_licenceService);

@@ -15,10 +15,6 @@ namespace MyVideoIndex.Views
             EventManager.RegisterClassHandler(typeof(AllAttachments_UC), LoadedEvent, new RoutedEventHandler((sender, e) => ((AllAttachments_UC)sender).ShowEditorsAttachments()));
         }
 
-        /// <summary>
-        /// The command of a kind's toggle: it becomes the one selected toggle, and the list shows that kind: "Images" the
-        /// paragraphs' pictures, another toggle the attachments of its AttachmentType.
-        /// </summary>
         private ICommand FilterCommand(HoverToggleButton toggle)
         {
             return new Commands.RelayCommand(param =>
@@ -38,10 +34,6 @@ namespace MyVideoIndex.Views
             });
         }
 
-        /// <summary>
-        /// Shown, the panel lists the pictures and attachments of the points editor it is shown with, with a toggle for
-        /// each kind, through the selected toggle.
-        /// </summary>
         private void ShowEditorsAttachments()
         {
             AttachmentService.LoadNavigationList();

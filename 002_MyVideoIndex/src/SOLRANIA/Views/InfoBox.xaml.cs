@@ -4,9 +4,6 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// A box that tells what a part of the program is for.
-    /// </summary>
     public partial class InfoBox : Window
     {
         public InfoBox()
@@ -15,9 +12,6 @@ namespace MyVideoIndex.Views
         }
     }
 
-    /// <summary>
-    /// The texts that describe the parts of the program, by code.
-    /// </summary>
     public class Metadata_UC : UserControl
     {
         public static readonly Dictionary<string, string> CodeDescription = new Dictionary<string, string>
@@ -27,9 +21,6 @@ namespace MyVideoIndex.Views
         };
     }
 
-    /// <summary>
-    /// The lists of the add selector.
-    /// </summary>
     public enum ListEvents_Tab
     {
         CustomList,

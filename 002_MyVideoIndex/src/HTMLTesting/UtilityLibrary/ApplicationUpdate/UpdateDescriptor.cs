@@ -13,9 +13,6 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
     {
         public const string TargetPlatform = "EER2";
 
-        /// <summary>
-        /// The version the descriptor names for the EER2 branch; null when it names none.
-        /// </summary>
         public static string VersionOf(XDocument descriptor)
         {
             XElement uri = descriptor.Elements("applicationUpdate").Elements("uri")
@@ -25,11 +22,6 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
             return version == null ? null : version.Value;
         }
 
-        /// <summary>
-        /// True when the remote descriptor names a higher version than the one recorded in the local descriptor file.
-        /// A remote descriptor that is not XML or names no version is no update; a local file that is missing or
-        /// names no version counts as no version recorded yet.
-        /// </summary>
         public static bool IsNewerVersion(string remoteContents, string localVersionFile)
         {
             Version remoteVersion;

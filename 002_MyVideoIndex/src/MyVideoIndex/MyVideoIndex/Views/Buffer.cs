@@ -3,11 +3,6 @@ namespace MyVideoIndex.Views
     using System.Collections.Generic;
     using System.Threading;
 
-    /// <summary>
-    /// The session's shared state: who is logged in, where the shared files are stored, settings that wait to be
-    /// applied (for example "AppSharedFilesFolderPath_Updated", the new place of the shared files folder), and the
-    /// cancellation token of the session's long-running work.
-    /// </summary>
     public sealed class Buffer
     {
         private static readonly Buffer _Instance = new Buffer();
@@ -35,9 +30,8 @@ namespace MyVideoIndex.Views
         }
 
         /// <summary>
-        /// Takes the folder chosen in the storage-folder dialog as the place the shared files folder moves to when
-        /// the main window closes. Nothing moves before the start has set the session's folder (on the first run the
-        /// activation creates the chosen folder), nor into the folder in use (the copy would fail on its own files).
+        /// Nothing moves before the start has set the session's folder (on the first run the activation creates the
+        /// chosen folder), nor into the folder in use (the copy would fail on its own files).
         /// </summary>
         public void MoveSharedFilesFolderOnClosing(string folder)
         {

@@ -1,8 +1,5 @@
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// The environment of the user signed in to this program, created once and shared by every screen.
-    /// </summary>
     public partial class UserEnvironmentSingleton
     {
         private static UserEnvironmentSingleton _Instance;
@@ -16,14 +13,8 @@ namespace MyVideoIndex.UtilityLibrary
             get { return _Instance; }
         }
 
-        /// <summary>
-        /// ID of the signed-in user.
-        /// </summary>
         public short UserID { get; set; }
 
-        /// <summary>
-        /// The shared environment; it is created on first use.
-        /// </summary>
         public static UserEnvironmentSingleton CreateNewOrPullFromSingleton
         {
             get

@@ -4,30 +4,18 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel.Helpers
 {
-    /// <summary>
-    /// The points editor a full browser pane saves web pages into.
-    /// </summary>
     public class DocumentPointSourceControlAndView
     {
         public Edit_DocumentPoints_View DP_Edit_UC { get; set; }
     }
 
-    /// <summary>
-    /// Finds what a full browser pane works with: the tab control of its browser tabs and its points editor.
-    /// </summary>
     public static class FullBrowserViewExtensions
     {
-        /// <summary>
-        /// The tab control that holds the pane's browser tabs.
-        /// </summary>
         public static TabControl ParentTabControl(this Edit_DP_YouTube_FullBrowserView_UC view)
         {
             return FindLogicalChild<TabControl>(view);
         }
 
-        /// <summary>
-        /// The pane's points editor, whose outline the pane's tabs save their pages into.
-        /// </summary>
         public static DocumentPointSourceControlAndView ParentDocumentPointSourceControlAndView(this Edit_DP_YouTube_FullBrowserView_UC view)
         {
             return new DocumentPointSourceControlAndView { DP_Edit_UC = view.EditDocumentPointsView };

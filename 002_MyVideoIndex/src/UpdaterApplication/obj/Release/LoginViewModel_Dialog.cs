@@ -4,10 +4,6 @@ using MyVideoIndex.Views;
 
 namespace Authentication
 {
-    /// <summary>
-    /// What the login dialog binds to: the account name, the password (twice for a new account) and the e-mail,
-    /// the mode (0 log in, 1 new account) and the commands that submit, cancel and switch the mode.
-    /// </summary>
     internal partial class LoginViewModel
     {
         private object email;
@@ -36,9 +32,6 @@ namespace Authentication
             set { this.SetEmail(value); }
         }
 
-        /// <summary>
-        /// True while the dialog creates a new account instead of logging in.
-        /// </summary>
         public bool NewAccountModeYN
         {
             get { return this.dialogMode == 1; }
@@ -74,9 +67,6 @@ namespace Authentication
             get { return (ICommand)this.showAboutCommand; }
         }
 
-        /// <summary>
-        /// Checks what was typed and, when it is right, logs in or creates the account (the dialog is the parameter).
-        /// </summary>
         private void Login(object e)
         {
             Login_Dialog dialog = e as Login_Dialog;

@@ -1,8 +1,5 @@
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Opens the dialogs a header item's commands lead to.
-    /// </summary>
     public class CommandUIInvokeManager
     {
         private readonly IDH_Lnn_TreeViewItem_ViewModel _DH_Lnn_Item;
@@ -12,10 +9,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             _DH_Lnn_Item = dh_Lnn_Item;
         }
 
-        /// <summary>
-        /// What to add to a header of any level: the add selector of the item's points editor, whose "Add" adds a new
-        /// paragraph; without an editor view, the new paragraph is added at once.
-        /// </summary>
         public void AddSelector_L01_DialogInvoke()
         {
             TreeViewItem_ViewModel item = _DH_Lnn_Item as TreeViewItem_ViewModel;
