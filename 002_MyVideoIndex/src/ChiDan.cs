@@ -3,9 +3,6 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// A message view: it shows its message text.
-    /// </summary>
     public class ChiDan : UserControl
     {
         private readonly TextBlock _MessageText = new TextBlock { TextWrapping = TextWrapping.Wrap };

@@ -86,7 +86,6 @@ namespace DocumentEditor
 
                     destParagraph.ResetAssociations();
 
-                    // The copy goes under the destination's header.
                     destParagraph.DocumentFID = DestinationDocumentHeaderForLoop.DocumentFID;
                     destParagraph.DHL_01_FID = DestinationDocumentHeaderForLoop.FirstLevelFid;
                     destParagraph.DHL_02_FID = DestinationDocumentHeaderForLoop.SecondLevelFid;

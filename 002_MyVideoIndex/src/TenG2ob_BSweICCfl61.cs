@@ -36,7 +36,6 @@ namespace MyVideoIndex.ViewModel
 
         UtilityLibrary.Enums.CatalogID currentCatalogID;
 
-        // What a check found missing, for the status bar.
         string StatusBarText;
 		#endregion
 		
@@ -395,7 +394,6 @@ namespace MyVideoIndex.ViewModel
 			}      
 		}
 		
-		// Catalogue files are written for documents, audio, images and videos.
 		static bool IsExportableDocumentType(Document document)
 		{
 			return document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Document) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Audio) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Image) || document.DocumentTypeFID == Convert.ToInt32(Enums.DocumentType.Video);

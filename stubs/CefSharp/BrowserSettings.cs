@@ -1,14 +1,13 @@
 // Stand-in for the CefSharp package, not served by any registry here.
 namespace CefSharp
 {
-    /// <summary>Whether a browser feature is on; Default leaves it to the browser.</summary>
     public enum CefState
     {
         Default,
         Enabled
     }
 
-    /// <summary>Per-browser feature switches; the stand-in browser keeps them but its page engine (WPF's WebBrowser) has its own.</summary>
+    /// <summary>The stand-in browser keeps them, but its page engine (WPF's WebBrowser) has its own.</summary>
     public class BrowserSettings
     {
         public CefState ApplicationCache { get; set; }

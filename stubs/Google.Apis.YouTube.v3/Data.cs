@@ -1,5 +1,4 @@
 // Stand-in for the Google.Apis.YouTube.v3 package (Google.Apis.YouTube.v3.Data), not served by any registry here.
-// Plain data, as the YouTube Data API hands it out.
 using System.Collections.Generic;
 
 namespace Google.Apis.YouTube.v3.Data
@@ -52,7 +51,7 @@ namespace Google.Apis.YouTube.v3.Data
         public string NextPageToken { get; set; }
     }
 
-    /// <summary>A search result; RelatedToVideoId says which video the catalogue lists it as related to.</summary>
+    /// <summary>RelatedToVideoId: the video the stand-in's catalogue lists the result as related to.</summary>
     public class SearchResult
     {
         public ResourceId Id { get; set; }

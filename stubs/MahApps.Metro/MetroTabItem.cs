@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 namespace MahApps.Metro.Controls
 {
-    /// <summary>MahApps' styled tab item; here a plain WPF TabItem.</summary>
     public class MetroTabItem : TabItem
     {
     }

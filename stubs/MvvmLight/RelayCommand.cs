@@ -4,7 +4,6 @@ using System.Windows.Input;
 
 namespace GalaSoft.MvvmLight.Command
 {
-    /// <summary>Runs its execute delegate when its can-execute delegate allows it; the parameter is not used.</summary>
     public class RelayCommand : RelayCommand<object>
     {
         public RelayCommand(Action execute, Func<bool> canExecute)
@@ -13,7 +12,6 @@ namespace GalaSoft.MvvmLight.Command
         }
     }
 
-    /// <summary>Runs its execute delegate, with the parameter as T, when its can-execute delegate allows it; WPF's CommandManager raises CanExecuteChanged.</summary>
     public class RelayCommand<T> : ICommand
     {
         private readonly Action<T> _Execute;
@@ -51,7 +49,6 @@ namespace GalaSoft.MvvmLight.Command
 
 namespace GalaSoft.MvvmLight.CommandWpf
 {
-    /// <summary>MvvmLight's WPF flavour of the command; it behaves as GalaSoft.MvvmLight.Command.RelayCommand.</summary>
     public class RelayCommand : GalaSoft.MvvmLight.Command.RelayCommand
     {
         public RelayCommand(Action execute, Func<bool> canExecute)

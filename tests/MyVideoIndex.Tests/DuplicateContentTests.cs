@@ -45,7 +45,6 @@ namespace MyVideoIndex.Tests
             Assert.Equal(new[] { 1, 2, 4, 3 }, new[] { cp2.DHL_01_FID, cp2.DHL_02_FID, cp2.ParagraphID, (int)cp2.OrderID });
             Assert.Equal("more", cp2.DParagraph01);
 
-            // The paragraph editor copies the level-3 paragraphs; the duplicate takes them for their videos.
             var cp3 = new DocumentParagraph_L03 { DocumentParagraph_L03_ID = Guid.NewGuid(), ObjectGuid = c3.DocumentHeader_L03_ID, ParagraphID = 2 };
             copy.AddParagraphCopy(cp3, true);
 

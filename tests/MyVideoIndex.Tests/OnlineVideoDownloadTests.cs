@@ -7,8 +7,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // A box's online video is downloaded as "<video ID>.mp4" (or ".mp3") into the download folder, from the address
-    // the setting OnlineVideoDownloadAddress makes of the video's ID.
+    // A box's online video is downloaded as "<video ID>.mp4" (or ".mp3") from the address OnlineVideoDownloadAddress makes.
     public class OnlineVideoDownloadTests
     {
         [Fact]

@@ -2,9 +2,6 @@ using System.Collections.Generic;
 
 namespace MyVideoIndex.AppRoot
 {
-    /// <summary>
-    /// The numbered texts of the user's interface.
-    /// </summary>
     public static class TranslationCacheHelper
     {
         private static readonly Dictionary<int, string> _Texts = new Dictionary<int, string>
@@ -16,9 +13,6 @@ namespace MyVideoIndex.AppRoot
             { 126, "Delete a document" },
         };
 
-        /// <summary>
-        /// The text of the number; an empty text for a number that has none.
-        /// </summary>
         public static string LookUp(int textNumber)
         {
             string text;

@@ -75,7 +75,7 @@ namespace CaldaZa
         public virtual DocumentParagraph_L05 DocumentParagraph { get; set; }
 
         /// <summary>
-        /// The local video's path and file name joined, as stored (it may still name %VARIABLES%).
+        /// As stored: it may still name %VARIABLES%.
         /// </summary>
         [NotMapped]
         public string VideoFullFilePath { get { return per.IO.VR.JoinPathAndFileName(VideoPath, VideoFileName); } }

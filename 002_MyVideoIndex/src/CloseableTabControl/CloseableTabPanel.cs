@@ -2,9 +2,6 @@ using System.Windows.Controls.Primitives;
 
 namespace MyVideoIndex.CloseableTabControl
 {
-    /// <summary>
-    /// Panel that lays out the headers of closeable tab items.
-    /// </summary>
     public class CloseableTabPanel : TabPanel
     {
     }

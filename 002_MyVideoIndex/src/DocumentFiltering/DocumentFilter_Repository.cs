@@ -3,9 +3,6 @@ using CaldaZa;
 
 namespace MyVideoIndex.Model2
 {
-    /// <summary>
-    /// Reads and stores the documents filter of a user (one DocumentFilter row per UserID).
-    /// </summary>
     public class DocumentFilter_Repository
     {
         private readonly LMatrixEntities _Context;
@@ -15,9 +12,6 @@ namespace MyVideoIndex.Model2
             _Context = context;
         }
 
-        /// <summary>
-        /// The user's stored filter, or a new empty one (stored on the first PersistFilter).
-        /// </summary>
         public DocumentFilter GetFilter(short userID)
         {
             DocumentFilter filter = _Context.DocumentFilters.FirstOrDefault(f => f.UserID == userID);

@@ -4,9 +4,6 @@ namespace MyVideoIndex.Views
 {
   public partial class YoutubeVideoView_VideoWithAllRelatedItems_UC
   {
-    /// <summary>
-    /// The related videos' block shows its list in the list forms of the online views.
-    /// </summary>
     protected override void OnInitialized(EventArgs e)
     {
       base.OnInitialized(e);

@@ -1,8 +1,5 @@
 namespace Codecs
 {
-    /// <summary>
-    /// Resize direction of the templated grid splitter.
-    /// </summary>
     internal enum CodecType
     {
     }

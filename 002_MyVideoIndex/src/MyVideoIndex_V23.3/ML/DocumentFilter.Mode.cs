@@ -6,8 +6,7 @@ namespace CaldaZa
     public partial class DocumentFilter
     {
         /// <summary>
-        /// Whether the documents list is filtered by the name typed into DF_DocName (not stored: the list sets it
-        /// when the filter is applied, and from DF_DocName when the saved filter is read)
+        /// Not stored: the list sets it when the filter is applied, and from DF_DocName when the saved filter is read.
         /// </summary>
         [NotMapped]
         public Enums.FilterMode FilterMode { get; set; }

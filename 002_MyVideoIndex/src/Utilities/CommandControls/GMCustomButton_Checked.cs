@@ -2,9 +2,6 @@ using System.Windows;
 
 namespace MyVideoIndex.UtilityLibrary.CommandControls
 {
-    /// <summary>
-    /// A button that can stand for a chosen option: IsChecked says whether it is the chosen one.
-    /// </summary>
     public partial class GMCustomButton
     {
         public static readonly DependencyProperty IsCheckedProperty =

@@ -7,9 +7,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The documents list: the first tab of the main window.
-    /// </summary>
     public partial class List_Documents_View : UserControl
     {
         private readonly DispatcherTimer _StatusBarTimer = new DispatcherTimer();
@@ -37,7 +34,6 @@ namespace MyVideoIndex.Views
                 _SubscribedViewModel.ChangeStatusBarText_EVENT += ViewModel_ChangeStatusBarText;
         }
 
-        // A status text shows for its time (or until the next one) in its colour.
         private void ViewModel_ChangeStatusBarText(object sender, StatusBarTextEventArgs e)
         {
             Dispatcher.BeginInvoke(new Action(() =>
@@ -93,7 +89,7 @@ namespace MyVideoIndex.Views
             MoveSelected(1);
         }
 
-        // Moves the selected document one place; SaveNewOrderCommand stores the order.
+        // SaveNewOrderCommand stores the order.
         private void MoveSelected(int step)
         {
             if (ViewModel == null || ViewModel.SelectedDocument == null)

@@ -6,7 +6,7 @@ using System.Xml.Linq;
 namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
 {
     /// <summary>
-    /// Reads and compares update descriptors (update.xml): an applicationUpdate element whose uri for the target
+    /// update.xml: an applicationUpdate element whose uri for the target
     /// platform EER2 is followed by an element whose last child holds the version, as Updater.LocalVersion2 reads it.
     /// </summary>
     public static class UpdateDescriptor

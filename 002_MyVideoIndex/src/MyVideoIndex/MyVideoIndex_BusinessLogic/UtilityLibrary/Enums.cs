@@ -29,7 +29,7 @@ namespace MyVideoIndex.UtilityLibrary
         }
 
         /// <summary>
-        /// The kind of a document (Document.DocumentTypeFID). Categories and marketing texts are kept as documents too,
+        /// The values of Document.DocumentTypeFID. Categories and marketing texts are kept as documents too,
         /// but the documents list does not show them.
         /// </summary>
         public enum DocumentType

@@ -4,9 +4,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Box of a level-1 paragraph: its data fields, its images and attachments and its video.
-    /// </summary>
     public class DP_L01_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
     {
         private readonly DocumentParagraph_L01 _DocumentParagraph_L01;
@@ -23,9 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return _DocumentParagraph_L01.DocumentParagraph_L01_ID; }
         }
 
-        /// <summary>
-        /// Place of the paragraph among its header's paragraphs, from 0.
-        /// </summary>
         public int DP_L01_Position_Index
         {
             get { return Math.Max(0, _DocumentParagraph_L01.OrderID - 1); }

@@ -2,14 +2,8 @@ using System;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// An outline item as a folder the web pages saved from the tabbed browser go into.
-    /// </summary>
     public interface IH_CB_Folder_TreeViewItem_ViewModel
     {
-        /// <summary>
-        /// The key of the folder's header.
-        /// </summary>
         object E_DP_FolderPK { get; }
     }
 

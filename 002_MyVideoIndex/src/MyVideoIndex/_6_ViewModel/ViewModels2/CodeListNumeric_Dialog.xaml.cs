@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Shows the items of one numeric code list.
-    /// </summary>
     public partial class CodeListNumeric_Dialog : Window
     {
         public CodeListNumeric_Dialog(LMatrixEntities context, short? codeListNumericFID)
@@ -15,9 +12,6 @@ namespace MyVideoIndex.Views
             DataContext = new CodeListNumeric_Dialog_ViewModel(context, codeListNumericFID);
         }
 
-        /// <summary>
-        /// The item the user chose (DialogResult true), or null.
-        /// </summary>
         public CodeListItemsNumeric SelectedItem { get; private set; }
 
         private void ChooseButton_Click(object sender, RoutedEventArgs e)

@@ -21,9 +21,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public bool AutoLoadWebPageYN { [MethodImpl(MethodImplOptions.NoInlining)] get { return true; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
 
-        /// <summary>
-        /// The browser's home address; one that is not an http or ftp address sends the browser to Google's home page.
-        /// </summary>
         public string BrowserAddress
         {
             get { return browserAddress; }

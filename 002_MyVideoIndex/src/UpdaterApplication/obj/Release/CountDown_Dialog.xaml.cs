@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Counts down the logins left in the account's trial: register now, or later while logins are left.
-    /// </summary>
     public partial class CountDown_Dialog : Window
     {
         public CountDown_Dialog(long currentLoginCounter, Shell_View shellView)

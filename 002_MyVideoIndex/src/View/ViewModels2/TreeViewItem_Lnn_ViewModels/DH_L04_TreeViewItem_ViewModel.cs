@@ -3,9 +3,6 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Outline item of a level-4 header (DocumentHeader_L04).
-    /// </summary>
     public partial class DH_L04_TreeViewItem_ViewModel
     {
         public DH_L04_TreeViewItem_ViewModel

@@ -91,10 +91,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
         [field:NonSerialized]
         public event PropertyChangingEventHandler PropertyChanging;
 
-        /// <summary>
-        /// Raises this object's PropertyChanging event.
-        /// </summary>
-        /// <param name="propertyName">The property that is about to change.</param>
         public void RaisePropertyChanging([CallerMemberName] string propertyName = null)
         {
             VerifyPropertyName(propertyName);

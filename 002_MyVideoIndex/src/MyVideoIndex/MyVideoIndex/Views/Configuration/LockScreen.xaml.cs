@@ -4,8 +4,7 @@ namespace MyVideoIndex.Views.Configuration
     using System.Windows.Interop;
 
     /// <summary>
-    /// A shaded screen that locks the program (shown with ShowDialog) while the windows it owns do their work;
-    /// it shows them once it is loaded.
+    /// Shown with ShowDialog, it blocks its opener, so the windows it owns are shown once it is loaded.
     /// </summary>
     public partial class LockScreen : Window
     {

@@ -3,9 +3,6 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.UtilityLibrary.PropertyGrid
 {
-    /// <summary>
-    /// One property shown in the property grid; an ITypeEditor binds its editor to Value.
-    /// </summary>
     public class PropertyItem : Control
     {
         public static readonly DependencyProperty ValueProperty =
