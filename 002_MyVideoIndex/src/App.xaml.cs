@@ -9,26 +9,15 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex
 {
-    /// <summary>
-    /// The start: creates the user environment, lets the user through the licence and account gate (first-run
-    /// initialisation or a postponed registration, then the account login and its trial checks), then opens the main
-    /// window with the documents list and starts the update checks. A gate that refuses ends the program.
-    /// </summary>
     public partial class App : Application
     {
         private Updater _Updater;
 
-        /// <summary>
-        /// The main window, once the gate let the user in (kept by Shell_ViewModel).
-        /// </summary>
         public Shell_View ShellView
         {
             get { return Shell_ViewModel.Instance.Shell_View; }
         }
 
-        /// <summary>
-        /// Short code of the website (brand) this program belongs to.
-        /// </summary>
         public static string WebsiteShortCode
         {
             get { return Settings.Default.WebsiteShortCode; }
@@ -71,12 +60,6 @@ namespace MyVideoIndex
             _Updater.Start(this);
         }
 
-        /// <summary>
-        /// The licence and account gate. On the first run the licence must be activated (InicializeSystem_Dialog),
-        /// else the registration postponed with the licence server's leave (InicializeSystem_RegPostponed_Dialog).
-        /// Then the account must log in on the maker's server (Login_Dialog, which shows the e-mail verification and
-        /// the trial countdown); an account that is not paid up needs logins left in its trial.
-        /// </summary>
         private bool PassLicenceAndAccountGate(UserEnvironmentSingleton userEnvironment)
         {
             if (userEnvironment.IsFirstRun)
@@ -108,9 +91,6 @@ namespace MyVideoIndex
             return true;
         }
 
-        /// <summary>
-        /// Opens the documents list as the main window's first tab.
-        /// </summary>
         private void OpenDocumentsList(Shell_View shell)
         {
             List_Documents_ViewModel documentsList = new List_Documents_ViewModel(new CaldaZa.LMatrixEntities());

@@ -18,16 +18,12 @@ namespace MyVideoIndex.ViewModel
 
     #endregion
 
-    /// <summary>
-    /// The documents list's start, its filter, order, export and import, and the screens it opens.
-    /// </summary>
     public partial class List_Documents_ViewModel
     {
         #region Construction
 
         /// <summary>
-        /// The documents list of the user's current catalogue, read through the context. Connect its view with
-        /// ViewModel_Base.SetView(viewModel, new List_Documents_View(), true) and show it with Shell_View.AddTab.
+        /// Its view is connected with ViewModel_Base.SetView(viewModel, new List_Documents_View(), true) and shown with Shell_View.AddTab.
         /// </summary>
         public List_Documents_ViewModel(LMatrixEntities context)
         {
@@ -62,21 +58,12 @@ namespace MyVideoIndex.ViewModel
 
         #region Properties
 
-        /// <summary>
-        /// The documents list the main window shows (the last one created).
-        /// </summary>
         internal static List_Documents_ViewModel Current { get; private set; }
 
-        /// <summary>
-        /// The cloud document filter of the list.
-        /// </summary>
         public CloudDocumentFilter_UC_ViewModel CloudDocumentFilter_VM { get; private set; }
 
         private Document _DocumentInformation;
 
-        /// <summary>
-        /// The document whose details the list shows.
-        /// </summary>
         public Document DocumentInformation
         {
             get { return _DocumentInformation; }
@@ -90,17 +77,11 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// The count of the documents the list shows (after the filter).
-        /// </summary>
         public int Total
         {
             get { return CollectionViewSource.GetDefaultView(SortedDocuments).Cast<object>().Count(); }
         }
 
-        /// <summary>
-        /// The marketing text the preview shows, "n / count".
-        /// </summary>
         public string MarketingTextPosition
         {
             get { return MarketingTextCount == 0 ? string.Empty : (MarketingTextPointer + 1) + " / " + MarketingTextCount; }
@@ -115,11 +96,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Filter
 
-        /// <summary>
-        /// Filters the list: by the typed name when the mode is Name (with the description and keywords when
-        /// docContentToo), by every criterion of the filter block, and by the cloud document filter. Saves the filter
-        /// when asked.
-        /// </summary>
         private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
         {
             DocumentFilter.DF_DocName = inputFilter;
@@ -143,9 +119,6 @@ namespace MyVideoIndex.ViewModel
                 Filter_Documents_VM.SaveDocumentFilter();
         }
 
-        /// <summary>
-        /// The filter block was closed: the list is filtered by what it holds.
-        /// </summary>
         private void InvokeCloseDocumentFilterBlockView()
         {
             HideFilterBlock();
@@ -169,9 +142,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Marketing texts
 
-        /// <summary>
-        /// Shows the marketing text the pointer stands on.
-        /// </summary>
         private void DisplayMarketingTextInPreView()
         {
             if (MarketingTextCount == 0)
@@ -195,8 +165,7 @@ namespace MyVideoIndex.ViewModel
         #region Screens the list opens
 
         /// <summary>
-        /// Opens the copy list for the document: its properties are edited, or copied over another document of the
-        /// catalogue, and its content duplicated. The list holds the document too, as the copy dialog looks it up there.
+        /// The copy dialog looks the document up in the list it is handed.
         /// </summary>
         private void OpenPropertyDocumentCopyTo(Document document)
         {
@@ -210,9 +179,6 @@ namespace MyVideoIndex.ViewModel
             OnRefreshDocuments(null);
         }
 
-        /// <summary>
-        /// Opens the document's points in the points editor, in a tab of the main window.
-        /// </summary>
         internal static void OpenDocumentPointsEditor(Document document)
         {
             Shell_View shell = Shell_ViewModel.Instance.Shell_View;
@@ -247,7 +213,6 @@ namespace MyVideoIndex.ViewModel
             DocumentInformation = SelectedDocument;
         }
 
-        // Shows this list in the main window with the documents of the catalogue.
         private void ShowCatalog(Enums.CatalogID catalogID)
         {
             if (currentCatalogID != catalogID)
@@ -283,10 +248,6 @@ namespace MyVideoIndex.ViewModel
             return filePath;
         }
 
-        /// <summary>
-        /// Imports a web document file (its XML) as a new document through the web document import; the list shows it
-        /// once the import is done.
-        /// </summary>
         private void ImportWebDocumentFile(string fileName)
         {
             try
@@ -308,11 +269,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// Reads the decrypted catalogue file into the database: the document is added, or its stored values are
-        /// replaced when it is already there, with the headers its videos need here. Its videos come back in
-        /// Document.Videos.
-        /// </summary>
         private Document LoadExportCatalogIntoContext(LMatrixEntities context, string catalogFilePath)
         {
             Document fromFile = CatalogFile.Read(PathUtility.GetCMVIFileContent(catalogFilePath));

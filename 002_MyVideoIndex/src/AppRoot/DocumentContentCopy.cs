@@ -7,10 +7,8 @@ using DocumentEditor;
 namespace MyVideoIndex.AppRoot
 {
     /// <summary>
-    /// A document's content copied into another document. Headers come parents first: a header's copy gets a new key
-    /// and hangs (ObjectGuid) under the copy of its parent. A paragraph's copy hangs under the copy of its header, and an
-    /// image's or video's copy under the copies of its header and of its paragraph (ParagraphFID, DocumentParagraphID_Ref).
-    /// What hangs under something that was not copied is not copied (null).
+    /// Headers must come parents first: a copy hangs (ObjectGuid) under the copy of its parent, and what hangs under
+    /// something that was not copied is not copied (null).
     /// </summary>
     public class DocumentContentCopy
     {
@@ -34,9 +32,6 @@ namespace MyVideoIndex.AppRoot
             return copy;
         }
 
-        /// <summary>
-        /// The paragraph's copy, made by its entity's Duplicate_ method where its level has one.
-        /// </summary>
         public object CopyParagraph(object paragraph, bool coloredText)
         {
             object header;
@@ -52,8 +47,7 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
-        /// Takes a paragraph copied under a copied header (also by the paragraph editor), so that its images and videos
-        /// find it; without coloured text it keeps its plain text only.
+        /// Also called by the paragraph editor for the paragraphs it copies, so that their images and videos find them.
         /// </summary>
         public void AddParagraphCopy(object copy, bool coloredText)
         {

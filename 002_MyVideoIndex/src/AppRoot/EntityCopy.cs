@@ -9,8 +9,7 @@ namespace MyVideoIndex.AppRoot
     public static class EntityCopy
     {
         /// <summary>
-        /// A new entity with the stored values of the original (its settable properties of scalar types; navigations
-        /// stay unset).
+        /// Copies the scalar properties only; navigations stay unset.
         /// </summary>
         public static T Clone<T>(T original) where T : new()
         {
@@ -18,7 +17,7 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
-        /// The same for an entity of any class; the copy is of its own class, also for a proxy that Entity Framework read.
+        /// The copy is of the entity's own class, also for a proxy that Entity Framework read.
         /// </summary>
         public static object Clone(object original)
         {
@@ -29,10 +28,6 @@ namespace MyVideoIndex.AppRoot
             return copy;
         }
 
-        /// <summary>
-        /// The public settable properties of the type whose values are stored as columns (numbers, text, dates, Guids,
-        /// bytes and their nullable forms).
-        /// </summary>
         public static IEnumerable<PropertyInfo> ScalarProperties(Type type)
         {
             return type.GetProperties(BindingFlags.Public | BindingFlags.Instance)

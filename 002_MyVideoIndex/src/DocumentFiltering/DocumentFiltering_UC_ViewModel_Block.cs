@@ -11,10 +11,6 @@ using MyVideoIndex.UtilityLibrary.GalleryFilterings;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The filter block's start (the user's stored filter and the lookup lists), its visibility, its date-range
-    /// switches, and the filtering of the owner's list whenever a criterion changes.
-    /// </summary>
     public partial class DocumentFiltering_UC_ViewModel
     {
         private static readonly string[] BrushProperties =
@@ -32,41 +28,26 @@ namespace MyVideoIndex.ViewModel
         private readonly SearchDocumentFilter_Parameters _SearchDocumentFilter_Parameters = new SearchDocumentFilter_Parameters();
         private bool _FilterEnabledYN;
 
-        /// <summary>
-        /// Whether the creation date range filters the list.
-        /// </summary>
         public DateTimeCreatedInfo DateTimeCreatedInfo
         {
             get { return _DateTimeCreatedInfo; }
         }
 
-        /// <summary>
-        /// Whether the modification date range filters the list.
-        /// </summary>
         public DateTimeModifiedInfo DateTimeModifiedInfo
         {
             get { return _DateTimeModifiedInfo; }
         }
 
-        /// <summary>
-        /// Raises SearchCriteriasChanged when the view changes what the list is filtered by.
-        /// </summary>
         public SearchDocumentFilter_Parameters SearchDocumentFilter_Parameters
         {
             get { return _SearchDocumentFilter_Parameters; }
         }
 
-        /// <summary>
-        /// The categories a document can be filtered by.
-        /// </summary>
         public ObservableCollection<Category> Categories
         {
             get { return UserEnvironmentSingleton.CreateNewOrPullFromSingleton.Categories; }
         }
 
-        /// <summary>
-        /// True while the filter block is shown.
-        /// </summary>
         public bool FilterEnabledYN
         {
             get { return _FilterEnabledYN; }
@@ -77,9 +58,6 @@ namespace MyVideoIndex.ViewModel
             get { return _FilterEnabledYN ? Visibility.Visible : Visibility.Collapsed; }
         }
 
-        /// <summary>
-        /// Shows or hides the filter block.
-        /// </summary>
         public void SetFilterEnabled(bool filterEnabledYN)
         {
             _FilterEnabledYN = filterEnabledYN;
@@ -87,7 +65,6 @@ namespace MyVideoIndex.ViewModel
             RaisePropertyChanged("FilterBlock_Visibility");
         }
 
-        // The user's stored filter and the lookup lists; afterwards every change of a criterion filters the owner's list.
         private void Initialize(LMatrixEntities context)
         {
             _document_repository = new DocumentFilter_Repository(context);
@@ -119,7 +96,6 @@ namespace MyVideoIndex.ViewModel
             _SearchDocumentFilter_Parameters.Call_OnSearchCriteriasChanged();
         }
 
-        // A date range switched off no longer filters; then the owner's list is filtered by the criteria.
         private void ApplyToOwner()
         {
             if (!_DateTimeCreatedInfo.HasCreatedDateTimeFilter && (DF_CreationDateTime_LowerDate != null || DF_CreationDateTime_UpperDate != null))

@@ -3,9 +3,6 @@ using NLog;
 
 namespace MyCaseExtensionClasses
 {
-    /// <summary>
-    /// Times a long step and writes its duration into the log.
-    /// </summary>
     public class NLogExecutionTimer
     {
         private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
@@ -18,9 +15,6 @@ namespace MyCaseExtensionClasses
             _Name = name;
         }
 
-        /// <summary>
-        /// When set, the duration is logged as an error-level entry as well.
-        /// </summary>
         public bool AlwaysLogIfErrorFlagEnabled { get; set; }
 
         public double GetSecondsFromStart()

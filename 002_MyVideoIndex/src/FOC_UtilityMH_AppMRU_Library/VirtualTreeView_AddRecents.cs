@@ -3,9 +3,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace FOC_UtilityMH_AppMRU_Library
 {
-    /// <summary>
-    /// The outline tree the recent edits go to.
-    /// </summary>
     public static class VirtualTreeView_AddRecents
     {
         public static readonly DH_VirtualTreeView_ViewModel_State DH_VirtualTreeView_ViewModel = new DH_VirtualTreeView_ViewModel_State();
@@ -13,9 +10,6 @@ namespace FOC_UtilityMH_AppMRU_Library
 
     public class DH_VirtualTreeView_ViewModel_State
     {
-        /// <summary>
-        /// Setting it ends the editing of the selected outline item of the editor on show.
-        /// </summary>
         public bool StopEditingMode
         {
             set

@@ -3,24 +3,14 @@ namespace CaldaZa
     using System;
     using System.Linq;
 
-    /// <summary>
-    /// One file or text attached to a document's paragraphs: the document it belongs to and the file's full path.
-    /// </summary>
     public class AttachedString
     {
         public Guid DocParagraph_Lnn_DocumentID { get; set; }
         public string FullPath { get; set; }
     }
 
-    /// <summary>
-    /// What the documents' paragraphs hold, over all six levels, as queries the outline's content indicators filter by document.
-    /// Deleted rows (IsDeletedYN) are left out.
-    /// </summary>
     public partial class LMatrixEntities
     {
-        /// <summary>
-        /// The paragraphs with text (DParagraph01); a text has no file, so its FullPath is empty.
-        /// </summary>
         public IQueryable<AttachedString> AttachedTextStrings
         {
             get
@@ -34,9 +24,6 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// The images (ContentTypeIorA other than "A"): ImagePath and ImageFileName.
-        /// </summary>
         public IQueryable<AttachedString> AttachedPictureStrings
         {
             get
@@ -50,9 +37,6 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// The videos with a local file (VideoFileName): VideoPath and VideoFileName.
-        /// </summary>
         public IQueryable<AttachedString> AttachedVideoStrings
         {
             get
@@ -66,9 +50,6 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// The attachments (ContentTypeIorA "A"): AttachmentPath and AttachmentFileName.
-        /// </summary>
         public IQueryable<AttachedString> AttachedAttachmentStrings
         {
             get

@@ -4,9 +4,6 @@ using CaldaZa;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// Keeps the local records in step with the licence record (Lxoc).
-    /// </summary>
     public sealed class Lxoc
     {
         private static readonly Lxoc _Instance = new Lxoc();
@@ -21,8 +18,7 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// Gives the licence's GUID to the local users that have no GUID yet. Answers null when done,
-        /// else what went wrong.
+        /// Answers null when done, else what went wrong.
         /// </summary>
         public string LXocLGuidReplication(SystemLicense lxoc)
         {

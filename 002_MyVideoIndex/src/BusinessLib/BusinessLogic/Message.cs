@@ -3,9 +3,6 @@ using System.Globalization;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// Hands messages (e-mails) to the registration server, which sends them.
-    /// </summary>
     public sealed class Message
     {
         private static readonly Message _Instance = new Message();
@@ -20,7 +17,6 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// Posts the message to the server's script and answers the server's reply.
         /// A server that can't be reached throws a WebException.
         /// </summary>
         public string Message_Write_Post(string url, CaldaZa.Message message, string phpUrl)

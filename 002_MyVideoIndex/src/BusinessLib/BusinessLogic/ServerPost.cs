@@ -7,15 +7,11 @@ using System.Text;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// Posts a form to one of the registration server's scripts.
-    /// </summary>
     internal static class ServerPost
     {
         internal const int TimeoutMilliseconds = 30000;
 
         /// <summary>
-        /// Posts the fields as a form to the script's path on the server and answers the server's reply text.
         /// A server that can't be reached or that answers with an error throws a WebException.
         /// </summary>
         internal static string Post(string serverUrl, string scriptUrl, NameValueCollection fields)
@@ -43,7 +39,7 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// The script's path (given as a full address or as a path) on the server.
+        /// Of a script given as a full address only the path is used: the request goes to serverUrl.
         /// </summary>
         internal static Uri ScriptAddress(string serverUrl, string scriptUrl)
         {

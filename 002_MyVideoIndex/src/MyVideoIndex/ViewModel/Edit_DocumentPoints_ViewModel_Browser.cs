@@ -5,23 +5,12 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    //******************************************************************************
-    // Saving the page of the tabbed YouTube browser into the outline, and whether the document may be shown.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_ViewModel
     {
-        /// <summary>
-        /// True once the document's password was given (or it needs none): its points may be shown.
-        /// </summary>
         public bool DocumentAccessGrantedYN { get; set; }
 
         private ICommand openFullBrowserPaneCommand;
 
-        /// <summary>
-        /// Opens the full browser pane (Edit_DP_YouTube_FullBrowserView_UC) as a tab of the main window, on the web page
-        /// of the selected header's paragraph; its save buttons keep the page in this outline.
-        /// </summary>
         public ICommand OpenFullBrowserPaneCommand
         {
             get
@@ -43,10 +32,6 @@ namespace MyVideoIndex.ViewModel
                 pane.OpenInCurrentTab(selected, address);
         }
 
-        /// <summary>
-        /// Takes the page of a browser tab (tabbed browser or full browser pane) as the page to save, and says whether it may be saved at
-        /// that place: the document must be open for editing, and a sub-level item needs a level below the header's.
-        /// </summary>
         public bool PrepareTabbedWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, string url, SaveWebPageAsEnum saveAs)
         {
             WebPageToSave = url;
@@ -62,9 +47,6 @@ namespace MyVideoIndex.ViewModel
         /// </summary>
         public IDH_Lnn_TreeViewItem_ViewModel WebPageSavedItem { get; set; }
 
-        /// <summary>
-        /// Keeps a saved page's text in the paragraph of the item that holds the page (WebPageSavedItem).
-        /// </summary>
         public void KeepWebPageText(string url, string text)
         {
             IDH_Lnn_TreeViewItem_ViewModel target = WebPageSavedItem;

@@ -4,9 +4,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// State of the local player's controls in the status bar: play/pause buttons, mute, volume.
-    /// </summary>
     public class NonStatic_StatusBar_ViewModel : ObservableObject_Base
     {
         private static readonly NonStatic_StatusBar_ViewModel _Instance = new NonStatic_StatusBar_ViewModel();
@@ -51,9 +48,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// While the position slider is held the player's controls are off.
-        /// </summary>
         public void AudioVideoSlider_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
             AudioVideoControls_Enabled = false;
@@ -70,9 +64,6 @@ namespace MyVideoIndex.ViewModel
         }
     }
 
-    /// <summary>
-    /// The user's configuration values, read from the application settings as "section.key".
-    /// </summary>
     public class UserConfigTable
     {
         internal static readonly UserConfigTable Instance = new UserConfigTable();

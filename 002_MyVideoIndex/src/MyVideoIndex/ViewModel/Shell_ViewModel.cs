@@ -3,9 +3,6 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// View model of the main window: the window itself and the state its tabs share.
-    /// </summary>
     public partial class Shell_ViewModel : ObservableObject_Base
     {
         private static Shell_ViewModel _Instance;
@@ -29,9 +26,6 @@ namespace MyVideoIndex.ViewModel
         public short CurrentLevelsListNumberForIndexSearch { get; set; }
 
         private bool _IsDownloading;
-        /// <summary>
-        /// True while a video download runs; the outline items show it.
-        /// </summary>
         public bool IsDownloading
         {
             get { return _IsDownloading; }

@@ -7,9 +7,6 @@ namespace MyVideoIndex.ViewModel
     /// </summary>
     public class ViewModelLocator
     {
-        /// <summary>
-        /// The points editor of the main window's selected tab, if that tab shows one.
-        /// </summary>
         public Edit_DocumentPoints_ViewModel Edit_DocumentPoints_ViewModel_Instance
         {
             get

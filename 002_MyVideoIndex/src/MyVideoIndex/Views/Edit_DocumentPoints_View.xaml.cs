@@ -152,9 +152,6 @@ internal class DocumentPointsWindow : Window
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The document points editor: the outline tree of a document and the boxes of the selected header.
-    /// </summary>
     public partial class Edit_DocumentPoints_View : UserControl
     {
         public Edit_DocumentPoints_View()
@@ -169,9 +166,6 @@ namespace MyVideoIndex.Views
             };
         }
 
-        /// <summary>
-        /// The document point (paragraph box) the view shows.
-        /// </summary>
         public MyVideoIndex.ViewModel.ViewModels2.IDP_Lnn_Box TagAsDocumentPoint { get; set; }
     }
 }

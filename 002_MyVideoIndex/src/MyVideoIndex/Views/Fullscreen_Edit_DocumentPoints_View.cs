@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The points editor on the whole screen, for the document point it was opened with.
-    /// </summary>
     public class Fullscreen_Edit_DocumentPoints_View : Window
     {
         public Fullscreen_Edit_DocumentPoints_View()
@@ -23,8 +20,7 @@ namespace MyVideoIndex.Views
         }
 
         /// <summary>
-        /// Shows the editor on the whole screen until the window closes (Escape closes it): meanwhile the editor works on
-        /// this window's points view and its player.
+        /// While the window is open the editor works on this window's points view and its player.
         /// </summary>
         public void ShowFor(Edit_DocumentPoints_ViewModel viewModel)
         {

@@ -8,9 +8,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.UtilityLibrary.Helper
 {
-    /// <summary>
-    /// The kind of an attachment, by its file's extension.
-    /// </summary>
     public enum AttachmentType
     {
         Image,
@@ -24,31 +21,19 @@ namespace MyVideoIndex.UtilityLibrary.Helper
         Other
     }
 
-    /// <summary>
-    /// A picture or attachment of a paragraph, as the attachments panel lists it.
-    /// </summary>
     public class AttachmentEntry
     {
         public string Title { get; set; }
 
         public string FullPathAndName { get; set; }
 
-        /// <summary>
-        /// True for a paragraph's picture, false for an attachment.
-        /// </summary>
         public bool IsParagraphImage { get; set; }
 
         public AttachmentType AttachmentType { get; set; }
 
-        /// <summary>
-        /// The header whose paragraph holds it.
-        /// </summary>
         public string HeaderText { get; set; }
     }
 
-    /// <summary>
-    /// The pictures and attachments of the paragraphs of the points editor shown in the main window.
-    /// </summary>
     public static class AttachmentService
     {
         private static readonly Dictionary<string, AttachmentType> Kinds = new Dictionary<string, AttachmentType>(StringComparer.OrdinalIgnoreCase)
@@ -72,7 +57,7 @@ namespace MyVideoIndex.UtilityLibrary.Helper
         }
 
         /// <summary>
-        /// Lists the pictures and attachments of the paragraphs of the editor's headers loaded so far.
+        /// Only the headers the editor has loaded so far are listed.
         /// </summary>
         public static void LoadNavigationList()
         {

@@ -3,7 +3,7 @@ using System;
 namespace CaldaZa
 {
     /// <summary>
-    /// The publishing states of documents as flags (Document.PublishStatusFID 1: not yet validated, 2: sent).
+    /// Document.PublishStatusFID as flags.
     /// </summary>
     [Flags]
     public enum DocumentTypes
@@ -15,9 +15,6 @@ namespace CaldaZa
 
     public static class DocumentTypesExtensions
     {
-        /// <summary>
-        /// The flag of a publishing state (PublishStatusFID); none for a document without one or another state.
-        /// </summary>
         public static DocumentTypes ToFlags(this byte? publishStatusFID)
         {
             switch (publishStatusFID)
@@ -34,13 +31,10 @@ namespace DA
 {
     using CaldaZa;
 
-    /// <summary>
-    /// Which publishing states of documents a group unit sees.
-    /// </summary>
     public static class DocumentAccessCenter_DocumentType
     {
         /// <summary>
-        /// The central unit (0) sees the documents not yet validated and those sent; a reception unit only those sent.
+        /// Group unit 0 is the central unit; the others are reception units.
         /// </summary>
         public static DocumentTypes TypesAvailableInCentralOrReceptionOfGUnit(short gUnitID)
         {

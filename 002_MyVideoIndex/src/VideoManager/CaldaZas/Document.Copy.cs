@@ -8,10 +8,6 @@ using MyVideoIndex.AppRoot;
 
 namespace CaldaZa
 {
-    /// <summary>
-    /// A document's copy: its properties copied over another document, and its stored copy (the catalogue file it was
-    /// last exported into, else its database row) to check an edit against.
-    /// </summary>
     public partial class Document
     {
         // Identity, place and history of a document stay when another document's properties are copied over it.
@@ -36,18 +32,15 @@ namespace CaldaZa
         }
 
         /// <summary>
-        /// GUnitID, Int16?: the group unit the document belongs to
+        /// GUnitID, Int16?
         /// </summary>
         public short? GUnitID { get; set; }
 
-        /// <summary>
-        /// The group unit of GUnitID, when read
-        /// </summary>
         [NotMapped]
         public MyVideoIndex.Helpers.GUnit GUnit { get; set; }
 
         /// <summary>
-        /// The document a copy-list entry stands for (the entry itself until another is put in its place)
+        /// The document a copy-list entry stands for
         /// </summary>
         [NotMapped]
         public Document SourceDocument
@@ -59,9 +52,6 @@ namespace CaldaZa
         [NotMapped]
         public bool? SavedInMyVideoIndex { get; set; }
 
-        /// <summary>
-        /// True while the document holds edits that are not stored
-        /// </summary>
         [NotMapped]
         public bool IsChanged { get; set; }
 
@@ -74,16 +64,9 @@ namespace CaldaZa
         [NotMapped]
         public int ImageQuality { get; set; }
 
-        /// <summary>
-        /// The document's name and description, as the lists show them on hover
-        /// </summary>
         [NotMapped]
         public string ToolTip { get; private set; }
 
-        /// <summary>
-        /// Copies the document's properties over the destination, which keeps its identity, place and history and
-        /// notes this document as its source; returns the destination.
-        /// </summary>
         public Document CopyPropertiesTo(Document destination)
         {
             foreach (PropertyInfo property in StoredProperties())
@@ -98,9 +81,6 @@ namespace CaldaZa
             return destination;
         }
 
-        /// <summary>
-        /// Reads the stored copy of the document: its catalogue file when it has one, else its database row.
-        /// </summary>
         public void PopulateMyDocument()
         {
             Document stored = null;
@@ -151,10 +131,6 @@ namespace CaldaZa
             }
         }
 
-        /// <summary>
-        /// Writes the document with its first-level videos that are not deleted (read from the videos given) into an
-        /// encrypted catalogue file at the path.
-        /// </summary>
         public void WriteCatalogFile(IQueryable<DocumentVideo_L01> videos, string filePath)
         {
             Guid documentID = DocumentID;
@@ -162,9 +138,6 @@ namespace CaldaZa
             PathUtility.EncryptTextToFile(CatalogFile.Write(this, documentVideos), filePath);
         }
 
-        /// <summary>
-        /// Stores the document's values in the database (adding it when it is not there yet).
-        /// </summary>
         public void SaveChangesToDatabase()
         {
             using (LMatrixEntities context = new LMatrixEntities())
@@ -180,9 +153,6 @@ namespace CaldaZa
             IsChanged = false;
         }
 
-        /// <summary>
-        /// The document is taken for editing: it counts as changed from now.
-        /// </summary>
         public static void WPFCheckOutDocumentFile(Document document)
         {
             document.LastModificationDate = DateTime.Now;

@@ -3,9 +3,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// The copy list of a document; the copy dialog it opens edits or overwrites one document.
-    /// </summary>
     public partial class List_DocumentsForCopy_View : Window
     {
         private CopyDocument_View _CopyDocument_View;
@@ -18,9 +15,6 @@ namespace MyVideoIndex.Views
             ViewModel_Base.SetView(viewModel, this, true);
         }
 
-        /// <summary>
-        /// The copy dialog, opened on the source document; a new one once the last is closed.
-        /// </summary>
         public CopyDocument_View _copyDocument_view
         {
             get

@@ -8,20 +8,12 @@ using YouTubeIndexClientService.YouTubeIndexService;
 namespace MyVideoIndex.UtilityLibrary
 {
     /// <summary>
-    /// The user environment's licence and account part: the stored licence record, the storage folder, and the
-    /// account requests to the maker's YouTubeIndexService (login, new account, e-mail verification). The servers can't be had:
-    /// their addresses (App.config) point at this machine, so every request ends refused.
+    /// The account servers can't be had: their addresses (App.config) point at this machine, so every request ends refused.
     /// </summary>
     public partial class UserEnvironmentSingleton
     {
-        /// <summary>
-        /// The App.config endpoint of the GarteLix service (the EC server: customers, licences, documents).
-        /// </summary>
         public const string GarteLixServiceEndpoint = "BasicHttpBinding_IGarteLixService";
 
-        /// <summary>
-        /// The App.config endpoint of the YouTubeIndexService (accounts, sessions, trials).
-        /// </summary>
         public const string IndexServiceEndpoint = "BasicHttpBinding_IYouTubeIndexService";
 
         private const string ServerNotReached = "The account server could not be reached. Please try again later.";
@@ -32,25 +24,16 @@ namespace MyVideoIndex.UtilityLibrary
         private ViewModel.ViewModels2.OCCustomer _RegistrationCustomer;
         private RecordEntry _CurrentUserEnvironmentState;
 
-        /// <summary>
-        /// The licence records of this installation.
-        /// </summary>
         public Lxoc_U All_Lxoc_U
         {
             get { return _All_Lxoc_U; }
         }
 
-        /// <summary>
-        /// The licence record the first-run dialog works on.
-        /// </summary>
         public SystemLicense SolsatoContext
         {
             get { return _All_Lxoc_U.user_Lxoc; }
         }
 
-        /// <summary>
-        /// The customer the registration dialog fills in.
-        /// </summary>
         public ViewModel.ViewModels2.OCCustomer _OCCustomer
         {
             get
@@ -70,9 +53,6 @@ namespace MyVideoIndex.UtilityLibrary
             get { return _UserStyle; }
         }
 
-        /// <summary>
-        /// The main window, once it is open.
-        /// </summary>
         public Shell_View View_MainWindow
         {
             get { return ViewModel.Shell_ViewModel.Instance.Shell_View; }
@@ -89,9 +69,6 @@ namespace MyVideoIndex.UtilityLibrary
             }
         }
 
-        /// <summary>
-        /// The account name the user logged in with.
-        /// </summary>
         public string CurrentUserLoginName { get; private set; }
 
         /// <summary>
@@ -101,9 +78,6 @@ namespace MyVideoIndex.UtilityLibrary
 
         public int DaysTillCheckNextTimeUserLogin { get; set; }
 
-        /// <summary>
-        /// Root of the shared (KEEPIT) storage folder: the user's setting, else the licence's.
-        /// </summary>
         public string KEEPIT_Storage_Root_URL
         {
             get
@@ -115,8 +89,7 @@ namespace MyVideoIndex.UtilityLibrary
         }
 
         /// <summary>
-        /// Makes newRoot the storage root the next start reads, in the licence record and the user's setting, as the
-        /// activation stores them (after the shared files were moved there).
+        /// The shared files must have been moved to newRoot before; the next start reads it from here.
         /// </summary>
         public void ChangeKEEPIT_Storage_Root(string newRoot)
         {
@@ -128,28 +101,17 @@ namespace MyVideoIndex.UtilityLibrary
 
         #region Licence record
 
-        /// <summary>
-        /// Reads this installation's stored licence record (the first of the Lxocs table). With none stored yet the
-        /// user environment holds a new record, which the registration and the activation store.
-        /// </summary>
         public void LoadStoredLicence()
         {
             SystemLicense stored = new Services.RecordDialog(SystemLicense.Store).GetRecord();
             _All_Lxoc_U.user_Lxoc = stored ?? new SystemLicense { IsTrial = true };
         }
 
-        /// <summary>
-        /// True on the first run: no licence record is stored yet, or the stored one was never activated. The
-        /// initialise-system dialog runs then.
-        /// </summary>
         public bool IsFirstRun
         {
             get { return !IsSystemInitialized(_All_Lxoc_U.user_Lxoc); }
         }
 
-        /// <summary>
-        /// A licence record that was registered (it has the registration server's GUID), activated, and not trashed.
-        /// </summary>
         public static bool IsSystemInitialized(SystemLicense licence)
         {
             Guid lguid;
@@ -163,19 +125,14 @@ namespace MyVideoIndex.UtilityLibrary
 
         #region Account requests
 
-        /// <summary>
-        /// Logs the account in on the YouTubeIndexService (App.config endpoint).
-        /// </summary>
         public LoginResult Login_Get(string accountLoginName, string password, Guid? version, string toOpenURL)
         {
             return WithIndexService(service => Login_Get(service, accountLoginName, password, version, toOpenURL));
         }
 
         /// <summary>
-        /// Logs the account in: the service answers the account's encrypted ID for a known login name and its GUID,
-        /// opens a session when the password is right, allows this build of the program, tells whether the
-        /// account's e-mail was verified and whether it is paid up, and counts the login (answering the logins left
-        /// in the trial). A service that can't be reached, or any answer short of these, ends the login refused.
+        /// GetEncryptedId answers the account's encrypted GUID for its login name, GetUserGuidKey the GUID itself;
+        /// UpdateCustomer counts the login and answers the logins left in the trial.
         /// </summary>
         public LoginResult Login_Get(IYouTubeIndexService service, string accountLoginName, string password, Guid? version, string toOpenURL)
         {
@@ -225,18 +182,11 @@ namespace MyVideoIndex.UtilityLibrary
             return result;
         }
 
-        /// <summary>
-        /// Creates a new account on the YouTubeIndexService (App.config endpoint).
-        /// </summary>
         public ResultBase NewAccount_Create(string accountLoginName, string password, string email, string referrer)
         {
             return WithIndexService(service => NewAccount_Create(service, accountLoginName, password, email, referrer));
         }
 
-        /// <summary>
-        /// Creates a new account under a new GUID: the service registers the user (refusing a name or e-mail that is
-        /// taken) and sends the verification e-mail.
-        /// </summary>
         public ResultBase NewAccount_Create(IYouTubeIndexService service, string accountLoginName, string password, string email, string referrer)
         {
             var result = new ResultBase();
@@ -255,18 +205,13 @@ namespace MyVideoIndex.UtilityLibrary
             return result;
         }
 
-        /// <summary>
-        /// Checks the code of the verification e-mail on the YouTubeIndexService (App.config endpoint).
-        /// </summary>
         public VerificationResult AccountVerificationId_Verify(string accountVerificationID, string verificationCode)
         {
             return WithIndexService(service => AccountVerificationId_Verify(service, accountVerificationID, verificationCode));
         }
 
         /// <summary>
-        /// Checks the code of the verification e-mail: the service opens a session for the account (found by its
-        /// verification ID, its encrypted GUID) with the code as its token, and then counts the account verified; it
-        /// tells whether the account is paid up.
+        /// The verification code is the session's password; once the session is open the service counts the account verified.
         /// </summary>
         public VerificationResult AccountVerificationId_Verify(IYouTubeIndexService service, string accountVerificationID, string verificationCode)
         {
@@ -294,9 +239,6 @@ namespace MyVideoIndex.UtilityLibrary
             return result;
         }
 
-        /// <summary>
-        /// Asks the registration server to send the verification e-mail again.
-        /// </summary>
         public ResultBase AccountVerificationResendYN(string accountVerificationID, string currentUserID, long currentLoginCounter)
         {
             var result = new ResultBase();
@@ -322,10 +264,6 @@ namespace MyVideoIndex.UtilityLibrary
             return result;
         }
 
-        /// <summary>
-        /// Sends one request to the YouTubeIndexService (App.config endpoint) on a client of its own, which is closed
-        /// afterwards; a client that can't be made or a request that throws ends the result refused.
-        /// </summary>
         private static TResult WithIndexService<TResult>(Func<IYouTubeIndexService, TResult> request) where TResult : ResultBase, new()
         {
             var result = new TResult();
@@ -346,9 +284,6 @@ namespace MyVideoIndex.UtilityLibrary
             }
         }
 
-        /// <summary>
-        /// Closes a WCF client, or aborts it when its channel failed.
-        /// </summary>
         public static void CloseOrAbort(ICommunicationObject client)
         {
             if (client == null) return;

@@ -5,10 +5,6 @@ using CaldaZa;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// The catalogue part of the user's environment: the catalogue and category the documents list shows, the user's
-    /// role and identity in it, and the categories and marketing texts read from the database.
-    /// </summary>
     public partial class UserEnvironmentSingleton
     {
         private ObservableCollection<Category> _Categories = new ObservableCollection<Category>();
@@ -16,34 +12,22 @@ namespace MyVideoIndex.UtilityLibrary
         private string _CatalogDocumentTypeTitle = "Documents";
         private string _CatalogTitle = "Local documents";
 
-        /// <summary>
-        /// The document categories, in their order.
-        /// </summary>
         public ObservableCollection<Category> Categories
         {
             get { return _Categories; }
         }
 
-        /// <summary>
-        /// The marketing texts the documents list shows in turn.
-        /// </summary>
         public ObservableCollection<Marketing> Marketings
         {
             get { return _Marketings; }
         }
 
-        /// <summary>
-        /// The caption of the documents list's tab.
-        /// </summary>
         public string CatalogDocumentTypeTitle
         {
             get { return _CatalogDocumentTypeTitle; }
             set { _CatalogDocumentTypeTitle = value; }
         }
 
-        /// <summary>
-        /// The title of the catalogue the documents list shows.
-        /// </summary>
         public string CatalogTitle
         {
             get { return _CatalogTitle; }
@@ -56,8 +40,7 @@ namespace MyVideoIndex.UtilityLibrary
         public Enums.LUUserRole CurrentLUUser_LUUserRole { get; set; }
 
         /// <summary>
-        /// The global ID of the signed-in user (the GUUserID of the user row whose UserID is UserID); the publisher of
-        /// the documents the user adds.
+        /// The publisher of the documents the user adds.
         /// </summary>
         public Guid? CurrentLUUser_GUUserID { get; set; }
 
@@ -67,14 +50,10 @@ namespace MyVideoIndex.UtilityLibrary
         public int? CurrentCategoryID { get; set; }
 
         /// <summary>
-        /// The catalogue the documents list shows (Enums.CatalogID).
+        /// Holds an Enums.CatalogID.
         /// </summary>
         public int CurrentCatalogFK { get; set; }
 
-        /// <summary>
-        /// Reads the categories and marketing texts from the database, and the signed-in user's global ID: the account
-        /// the login signed in (SingletonDB.CurrentGUUserID), whose user row gives UserID; else the user row of UserID.
-        /// </summary>
         public void LoadCatalog(LMatrixEntities context)
         {
             Categories.Clear();

@@ -4,9 +4,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Box of a level-3 paragraph: its data fields, its images and attachments and its video.
-    /// </summary>
     public class DP_L03_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
     {
         private readonly DocumentParagraph_L03 _DocumentParagraph_L03;

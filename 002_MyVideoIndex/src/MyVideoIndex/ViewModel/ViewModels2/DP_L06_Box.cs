@@ -3,9 +3,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Box of a level-6 paragraph: its data fields, its images and attachments and its video.
-    /// </summary>
     public class DP_L06_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
     {
         private readonly DocumentParagraph_L06 _DocumentParagraph_L06;

@@ -2,9 +2,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 {
     public partial class DV_L02_Box
     {
-        /// <summary>
-        /// True when the video record names an online video.
-        /// </summary>
         public bool OnlineVideoValid
         {
             get { return _documentVideo_L02 != null && !string.IsNullOrEmpty(_documentVideo_L02.OnlineVideoID); }

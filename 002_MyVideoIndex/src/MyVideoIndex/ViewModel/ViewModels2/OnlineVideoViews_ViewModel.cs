@@ -12,15 +12,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    //******************************************************************************
-    // The online video views of a paragraph box: its video alone, with details, or with all related items
-    // (the channel's playlists and videos and the related videos); or its playlist with the playlist's videos
-    // and the channel's other playlists. Every list can be shown in three forms.
-    //******************************************************************************
-
-    /// <summary>
-    /// Which online view is shown.
-    /// </summary>
     public enum OnlineVideoViewKind
     {
         VideoOnly = 0,
@@ -29,10 +20,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         Playlist = 3
     }
 
-    /// <summary>
-    /// A list of the online views: its items (filtered by the views' search text) and the form it is shown in:
-    /// ViewMode.TextOnlyView (simple list), ViewMode.DetailView (thumbnails with details), ViewMode.ThumbnailView.
-    /// </summary>
     public class OnlineItemList : ObservableObject_Base
     {
         private readonly string _Caption;
@@ -52,9 +39,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public ObservableCollection<OnlineVideoListItem> Items { get; private set; }
 
-        /// <summary>
-        /// The caption with the number of items shown and read: "Related videos [3/12]".
-        /// </summary>
         public string Title
         {
             get { return _Caption + " [" + Items.Count + "/" + _AllItems.Count + "]"; }
@@ -137,7 +121,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// ViewMode.Playlist for the playlist view, the video's views else (the views' template selector reads it).
+        /// The views' template selector reads it.
         /// </summary>
         public ViewMode CurrentViewMode
         {
@@ -157,9 +141,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         private bool _AutoPlay;
-        /// <summary>
-        /// True when the views' player starts the video as soon as it shows it (after Play).
-        /// </summary>
         public bool AutoPlay
         {
             get { return _AutoPlay; }
@@ -276,9 +257,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         #region Loading
 
-        /// <summary>
-        /// Shows a video (and the playlist it was kept with) in the given view, reading what that view needs.
-        /// </summary>
         public void Show(string videoId, string playlistId, OnlineVideoViewKind viewKind)
         {
             VideoId = string.IsNullOrWhiteSpace(videoId) ? null : videoId.Trim();
@@ -295,9 +273,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh();
         }
 
-        /// <summary>
-        /// A video of a list becomes the presented video (in the playlist view, the player plays it); a playlist is shown as the playlist.
-        /// </summary>
         private void OpenItem(OnlineVideoListItem item)
         {
             if (item == null) return;
@@ -314,7 +289,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// Reads what the current view shows from YouTube, away from the UI thread; an older reading that ends late is dropped.
+        /// Reads away from the UI thread; a reading that ends after a newer one started is dropped.
         /// </summary>
         public Task Refresh()
         {
@@ -339,9 +314,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }));
         }
 
-        /// <summary>
-        /// What one reading found.
-        /// </summary>
         private class Reading
         {
             public Video Video;

@@ -83,9 +83,6 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
-    /// <summary>
-    ///   True until the first-time actions of this ViewModel have been executed
-    /// </summary>
     public bool IsFirstlyNeedToBeExecuted
     {
       get
@@ -100,9 +97,6 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
-    /// <summary>
-    ///   The View this ViewModel is connected to
-    /// </summary>
     protected object ConnectedView
     {
       get
@@ -111,18 +105,12 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
-    /// <summary>
-    ///   The menu commands shown in the shell for this workspace
-    /// </summary>
     public UserControl MenuCommandsSection { get; set; }
 
     #endregion  // PublicProperties
 
     #region Public Methods
 
-    /// <summary>
-    ///   Executes firstlyAction if it still needs to be executed, then postAction
-    /// </summary>
     public void LoadIsFirstlyNeedToBeExecuted(Action<ViewModel_Base> firstlyAction, Action<ViewModel_Base> postAction)
     {
       if (this.IsFirstlyNeedToBeExecuted)
@@ -143,9 +131,6 @@ namespace MyVideoIndex.ViewModel
     {
     }
 
-    /// <summary>
-    ///   Connects the ViewModel to the View (and the View's DataContext to the ViewModel)
-    /// </summary>
     public static void SetView(ViewModel_Base viewModel, object view, bool setDataContext)
     {
       viewModel._ConnectedView = view;
@@ -153,9 +138,6 @@ namespace MyVideoIndex.ViewModel
       if (setDataContext && element != null) element.DataContext = viewModel;
     }
 
-    /// <summary>
-    ///   Disconnects the ViewModel from its View
-    /// </summary>
     public static void DestroyView(ViewModel_Base viewModel)
     {
       FrameworkElement element = viewModel._ConnectedView as FrameworkElement;
@@ -247,9 +229,6 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
-    /// <summary>
-    ///   The View of this ViewModel, shown as the content of its workspace tab
-    /// </summary>
     public UserControl OperationalSection
     {
       get
@@ -258,9 +237,6 @@ namespace MyVideoIndex.ViewModel
       }
     }
 
-    /// <summary>
-    ///   The caption of the workspace tab
-    /// </summary>
     public string ViewPageCaption
     {
       get

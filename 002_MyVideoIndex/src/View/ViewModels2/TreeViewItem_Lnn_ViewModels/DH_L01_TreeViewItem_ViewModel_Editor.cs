@@ -7,20 +7,12 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    //******************************************************************************
-    // The first-level item as the points editor builds it: created empty, then given the editor
-    // (Parent_VM), its view and the DocumentHeader_L01 entity, which loads its paragraphs and sub headers.
-    //******************************************************************************
-
     public partial class DH_L01_TreeViewItem_ViewModel
     {
         public DH_L01_TreeViewItem_ViewModel()
         {
         }
 
-        /// <summary>
-        /// An item for the header, not yet joined to an editor.
-        /// </summary>
         public DH_L01_TreeViewItem_ViewModel(DocumentHeader_L01 dh_l01, String_YN manualAddingYN, int delayResizingParameterInMilliseconds)
         {
             _DocumentHeader_L01 = dh_l01;
@@ -44,9 +36,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             set { SetHeaderValue("OrderID", value); }
         }
 
-        /// <summary>
-        /// The tree view item that shows this header in the editor, or the editor's view.
-        /// </summary>
         public FrameworkElement ViewModel_RefTo_View
         {
             get
@@ -58,7 +47,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// The header entity; setting it loads the item from the editor's context.
+        /// Set after Parent_VM: it loads the item from the editor's context.
         /// </summary>
         public DocumentHeader_L01 DocumentHeader
         {
@@ -80,9 +69,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             set { DH_L02_Items = value; }
         }
 
-        /// <summary>
-        /// Gives the typed paragraph list the boxes the shared header item holds.
-        /// </summary>
         private void SyncParagraphBoxes()
         {
             DP_Lnn_Items = new ObservableCollection<DP_L01_Box>(base.DP_Lnn_Items.OfType<DP_L01_Box>());

@@ -5,17 +5,11 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.UtilityLibrary.Base
 {
-    /// <summary>
-    /// The code-list dialogs of a paragraph's data field: the item chosen from the field's code list becomes its value.
-    /// </summary>
     public abstract partial class DP_Lnn_Box_ObservableObject_Base
     {
         private RelayCommand _OpenCodeListNumericDialogCommand;
         private RelayCommand _OpenCodeListAlfanumericDialogCommand;
 
-        /// <summary>
-        /// Chooses CodeListNumericItemFID from the items of the numeric code list CodeListNumericFID.
-        /// </summary>
         public ICommand OpenCodeListNumericDialogCommand
         {
             get
@@ -25,9 +19,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             }
         }
 
-        /// <summary>
-        /// Chooses CodeListAlfanumericItemFID from the items of the alphanumeric code list CodeListAlfanumericFID.
-        /// </summary>
         public ICommand OpenCodeListAlfanumericDialogCommand
         {
             get

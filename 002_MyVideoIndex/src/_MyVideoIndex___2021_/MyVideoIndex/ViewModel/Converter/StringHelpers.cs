@@ -4,10 +4,6 @@ namespace MyVideoIndex.ViewModel.Helpers
 {
     public static class StringHelpers
     {
-        /// <summary>
-        /// The address the text names: as written when it is absolute, else as a web address (http://); null for an
-        /// empty text or one that is no address.
-        /// </summary>
         public static Uri GetUri(string text)
         {
             if (string.IsNullOrWhiteSpace(text))
