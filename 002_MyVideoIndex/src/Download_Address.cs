@@ -3,7 +3,7 @@ namespace MyVideoIndex.Views
     public partial class Download
     {
         /// <summary>
-        /// The address the video is downloaded from (OnlineVideoDownloadWorker.DownloadAddress, checked before the download is made).
+        /// Set from OnlineVideoDownloadWorker.DownloadAddress, which checks it before the download is made.
         /// </summary>
         public string DownloadUrl
         {

@@ -229,9 +229,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Export and import
 
-        /// <summary>
-        /// Writes the document with its first-level videos into an encrypted catalogue file.
-        /// </summary>
         internal string ExportDocumentToCatalogFile(Document document, string folder)
         {
             string fileName = string.Join("_", (document.DocName ?? "Document").Split(Path.GetInvalidFileNameChars())) + Constants.CatalogImportFileExtension;

@@ -5,8 +5,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The update check compares the version that the update address's update.xml names (branch EER2) with the one
-    // recorded in the shared storage folder's update.xml.
+    // The update check compares the version of the update address's update.xml (branch EER2) with the shared storage folder's.
     public class UpdaterTests
     {
         private static string Descriptor(string version)

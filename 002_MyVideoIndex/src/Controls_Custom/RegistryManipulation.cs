@@ -28,9 +28,6 @@ namespace XMLExportImport
             return path;
         }
 
-        /// <summary>
-        /// True for a network (UNC) path, \\server\share, that has no extra third slash yet.
-        /// </summary>
         public static bool ContainsNetworkPath(string path)
         {
             return !string.IsNullOrEmpty(path) && path.StartsWith(@"\\") && !path.StartsWith(@"\\\");

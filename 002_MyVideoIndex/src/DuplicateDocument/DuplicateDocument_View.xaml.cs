@@ -4,9 +4,6 @@ using MyVideoIndex.ViewModel;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Duplicates the chosen parts of a document's content into another document.
-    /// </summary>
     public partial class DuplicateDocument_View : Window
     {
         private readonly DuplicateDocument_ViewModel _ViewModel;

@@ -1,8 +1,5 @@
 namespace BusinessLib.Logging
 {
-    /// <summary>
-    /// The program's log; each entry is handed on to NLog.
-    /// </summary>
     public sealed class Logger
     {
         private static readonly Logger _Instance = new Logger();

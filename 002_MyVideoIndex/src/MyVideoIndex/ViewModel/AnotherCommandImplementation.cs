@@ -2,9 +2,6 @@ using System;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// A command built from an action (with or without the command parameter) and a can-execute function.
-    /// </summary>
     public class AnotherCommandImplementation : Commands.RelayCommand
     {
         public AnotherCommandImplementation(Action execute, Func<bool> canExecute)

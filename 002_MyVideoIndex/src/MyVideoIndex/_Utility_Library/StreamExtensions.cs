@@ -4,9 +4,6 @@ namespace MyVideoIndex.UtilityLibrary
 {
     public static class StreamExtensions
     {
-        /// <summary>
-        /// Copies what is left of the stream into the destination, in blocks, until the end of the stream.
-        /// </summary>
         public static void CopyToStream(this Stream source, Stream destination)
         {
             byte[] buffer = new byte[81920];

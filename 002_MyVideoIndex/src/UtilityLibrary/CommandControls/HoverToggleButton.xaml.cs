@@ -81,9 +81,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             set { SetValue(ToolTipServiceIsEnabledYNProperty, value); }
         }
 
-        /// <summary>
-        /// Marks the button of a group that is the selected one.
-        /// </summary>
         public bool isSelected { get; set; }
         #endregion properties
 

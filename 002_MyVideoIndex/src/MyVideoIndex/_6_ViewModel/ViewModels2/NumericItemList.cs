@@ -4,9 +4,6 @@ using CaldaZa;
 
 namespace App.Codes.NumericItems
 {
-    /// <summary>
-    /// The items of one numeric code list (CodeListNumericFID), in the order of their names.
-    /// </summary>
     public class NumericItemList : List<CodeListItemsNumeric>
     {
         public NumericItemList(IEnumerable<CodeListItemsNumeric> items, short? codeListNumericFID)

@@ -3,7 +3,7 @@ using System.Windows.Controls;
 
 namespace MyVideoIndex.UtilityLibrary.Core.FrameworkCustom {
     /// <summary>
-    /// Wizard control; its button settings are null while the current step decides them.
+    /// A button setting that is null is left to the current step.
     /// </summary>
     public class WizardControl : Control {
         public static readonly DependencyProperty PreviousButtonVisibilityProperty = DependencyProperty.Register("PreviousButtonVisibility", typeof(bool?), typeof(WizardControl));
