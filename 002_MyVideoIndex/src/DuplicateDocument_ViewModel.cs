@@ -68,8 +68,7 @@ namespace MyVideoIndex.ViewModel
 
 
 
-            // The map of the document: its headers, level by level. The text, pictures and videos hang under the copied
-            // headers, so without the map nothing is copied.
+            // The text, pictures and videos hang under the copied headers (the map), so without the map nothing is copied.
             if (boolCopyMapYN == true)
             {
                 DocumentContentCopy copy = new DocumentContentCopy(destinationID);
@@ -92,7 +91,6 @@ namespace MyVideoIndex.ViewModel
 
 
 
-                // The text of the document: its paragraphs, with their coloured (rich) text or as plain text.
                 foreach (object paragraph in SourceItems("DocumentParagraph").Where(i => !(i is DocumentParagraph_L03)))
                     AddCopy(copy.CopyParagraph(paragraph, boolCopyColoredTextYN == true));
 

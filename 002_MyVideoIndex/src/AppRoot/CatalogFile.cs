@@ -34,10 +34,6 @@ namespace MyVideoIndex.AppRoot
             return new XDocument(root).ToString();
         }
 
-        /// <summary>
-        /// The document of the catalogue XML, with its videos in Document.Videos (their DocumentFID set to the
-        /// document). XML that is not a catalogue, or a document without its DocumentID, throws InvalidDataException.
-        /// </summary>
         public static Document Read(string xml)
         {
             XDocument file;
@@ -76,11 +72,8 @@ namespace MyVideoIndex.AppRoot
         }
 
         /// <summary>
-        /// Fits a catalogue's document, also one from another installation, to this database before it is stored: a
-        /// category the database lacks is dropped, and the videos whose first-level header the database lacks (the file
-        /// carries no headers) get one under the header's key, named after its first video, with a paragraph at each
-        /// video's place, so that the points editor shows them. Returns those headers, their paragraphs in
-        /// DocumentParagraph_L01s.
+        /// The file carries no headers, and the points editor shows videos only under one: the videos whose header the
+        /// database lacks get one, with a paragraph at each video's place.
         /// </summary>
         public static List<DocumentHeader_L01> FitToDatabase(Document document, ICollection<int> categoryIDs, ICollection<Guid> headerIDs)
         {

@@ -8,17 +8,12 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.AppRoot
 {
-    /// <summary>
-    /// The rules of the documents list: which documents a catalogue shows and in which order, how a new document
-    /// starts, which documents a filter lets through, and which files belong to a document.
-    /// </summary>
     public static class DocumentBusiness
     {
         #region The documents of a catalogue
 
         /// <summary>
-        /// The documents of the catalogue that the user publishes (categories and marketing texts are documents too,
-        /// but not listed), narrowed to the category when one is given, in their order.
+        /// Categories and marketing texts are documents too, but the list does not show them.
         /// </summary>
         public static IQueryable<Document> CatalogDocuments(IQueryable<Document> documents, Guid? guUserID, Enums.CatalogID catalogID, int? categoryID)
         {
@@ -36,9 +31,6 @@ namespace MyVideoIndex.AppRoot
             return query.OrderBy(d => d.OrderNumber).ThenBy(d => d.DocName);
         }
 
-        /// <summary>
-        /// Reads the catalogue's documents from the database into the list's collection (on the UI thread).
-        /// </summary>
         public static void UpdateSortedDocumentsCollection(ObservableCollection<Document> sortedDocuments, Guid? guUserID, Enums.CatalogID catalogID, int? categoryID)
         {
             List<Document> documents;
@@ -50,9 +42,6 @@ namespace MyVideoIndex.AppRoot
             SystemTypeCache.Invoke(() => ReplaceDocuments(sortedDocuments, documents));
         }
 
-        /// <summary>
-        /// Puts the documents into the collection in their order, keeping the export marks of the documents that stay.
-        /// </summary>
         public static void ReplaceDocuments(ObservableCollection<Document> sortedDocuments, IList<Document> documents)
         {
             HashSet<Guid> markedForExport = new HashSet<Guid>(sortedDocuments.Where(d => d.IsSelectedForExport).Select(d => d.DocumentID));
@@ -64,9 +53,6 @@ namespace MyVideoIndex.AppRoot
             }
         }
 
-        /// <summary>
-        /// Gives the documents the order they stand in (OrderNumber 1, 2, ...) and returns those whose number changed.
-        /// </summary>
         public static List<Document> RenumberDocuments(IList<Document> documents)
         {
             List<Document> changed = new List<Document>();
@@ -81,9 +67,6 @@ namespace MyVideoIndex.AppRoot
             return changed;
         }
 
-        /// <summary>
-        /// Stores the order the documents stand in; returns the count of documents whose number changed.
-        /// </summary>
         public static int SaveDocumentOrder(LMatrixEntities context, IList<Document> documents)
         {
             List<Document> changed = RenumberDocuments(documents);
@@ -101,9 +84,6 @@ namespace MyVideoIndex.AppRoot
 
         #region A new document
 
-        /// <summary>
-        /// A new document of the catalogue, published by the user, placed after the catalogue's last document.
-        /// </summary>
         public static Document NewCatalogDocument(int catalogID, Guid? guUserID, string websiteShortCode, string cultureName, int? lastOrderNumber)
         {
             int orderNumber = (lastOrderNumber ?? 0) + 1;
@@ -126,9 +106,6 @@ namespace MyVideoIndex.AppRoot
             };
         }
 
-        /// <summary>
-        /// Adds a new document to the catalogue in the database and returns it.
-        /// </summary>
         public static Document AddNewDocumentToCatalog(int catalogID, Guid? guUserID, string websiteShortCode, string cultureName)
         {
             using (LMatrixEntities context = new LMatrixEntities())
@@ -141,9 +118,6 @@ namespace MyVideoIndex.AppRoot
             }
         }
 
-        /// <summary>
-        /// True when the document has what a copy needs (a name); otherwise the status-bar text says what is missing.
-        /// </summary>
         public static bool AreDocumentPropertiesFilled(Document document, ref string statusBarText)
         {
             if (document == null)
@@ -165,10 +139,6 @@ namespace MyVideoIndex.AppRoot
 
         #region Filtering
 
-        /// <summary>
-        /// True when the document passes the filter: the typed name (FilterMode Name; with DF_DocContentToo also in the
-        /// description and keywords) and every criterion of the filter block that is filled in.
-        /// </summary>
         public static bool MatchesFilter(Document document, DocumentFilter filter)
         {
             if (filter == null)
@@ -203,10 +173,6 @@ namespace MyVideoIndex.AppRoot
                    && InRange(document.LastWithdrawalDateTime, filter.DF_LastWithdrawalDateTime_LowerDate, filter.DF_LastWithdrawalDateTime_UpperDate);
         }
 
-        /// <summary>
-        /// The cloud document filter's criteria as a filter of their own, applied beside the list's: the text by name and
-        /// content, and the creation date range while it is switched on.
-        /// </summary>
         public static DocumentFilter CloudFilter(string text, bool hasCreatedDateRange, DateTime? createdFrom, DateTime? createdTo)
         {
             return new DocumentFilter
@@ -219,9 +185,6 @@ namespace MyVideoIndex.AppRoot
             };
         }
 
-        /// <summary>
-        /// True when any criterion of the filter narrows the documents.
-        /// </summary>
         public static bool IsFilterSet(DocumentFilter filter)
         {
             if (filter == null)
@@ -244,7 +207,6 @@ namespace MyVideoIndex.AppRoot
             return value != null && value.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
-        // A date passes a range whose bounds (days, both included) are open where not given; a missing date passes no range.
         private static bool InRange(DateTime? value, DateTime? lower, DateTime? upper)
         {
             if (!lower.HasValue && !upper.HasValue)
@@ -259,9 +221,6 @@ namespace MyVideoIndex.AppRoot
 
         #region The files of a document
 
-        /// <summary>
-        /// Deletes the document's image and thumbnail files that lie below the storage folder; returns how many.
-        /// </summary>
         public static int DeleteDocumentFiles(string storageRoot, Document document)
         {
             if (string.IsNullOrEmpty(storageRoot) || document == null)

@@ -5,9 +5,6 @@ using System.Text;
 
 namespace MyVideoIndex.AppRoot
 {
-    /// <summary>
-    /// The program's folders, and the catalogue files: written encrypted, read back decrypted into the downloads folder.
-    /// </summary>
     public static class PathUtility
     {
         // A catalogue file is exchanged between installations, so every installation reads it with the same key.
@@ -16,25 +13,19 @@ namespace MyVideoIndex.AppRoot
 
         private static string _RootPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MyVideoIndex");
 
-        /// <summary>
-        /// The program's root folder (%LOCALAPPDATA%\MyVideoIndex).
-        /// </summary>
         public static string RootPath
         {
             get { return _RootPath; }
             set { _RootPath = value; }
         }
 
-        /// <summary>
-        /// The folder downloaded and decrypted catalogue files go to.
-        /// </summary>
         public static string DownloadsPath
         {
             get { return Path.Combine(RootPath, "Downloads"); }
         }
 
         /// <summary>
-        /// Encrypts the text into the file (the random IV first, then the AES cipher text).
+        /// The file holds the random IV, then the AES cipher text.
         /// </summary>
         public static void EncryptTextToFile(string text, string encryptedPath)
         {
@@ -54,11 +45,6 @@ namespace MyVideoIndex.AppRoot
             }
         }
 
-        /// <summary>
-        /// Decrypts the catalogue file into the destination folder and returns the decrypted file's name (the name of the
-        /// encrypted file with the XML extension). A file without the catalogue extension, or one that does not decrypt,
-        /// throws.
-        /// </summary>
         public static string DecryptFile2GivenDestinationFile(string encryptedPath, string destinationFolder, string catalogFileExtension)
         {
             if (!string.Equals(Path.GetExtension(encryptedPath), catalogFileExtension, StringComparison.OrdinalIgnoreCase))
@@ -94,18 +80,12 @@ namespace MyVideoIndex.AppRoot
             return decryptedName;
         }
 
-        /// <summary>
-        /// The XML of a decrypted catalogue file in the downloads folder (a name), or at a full path.
-        /// </summary>
         public static string GetCMVIFileContent(string decryptedFile)
         {
             string path = Path.IsPathRooted(decryptedFile) ? decryptedFile : Path.Combine(DownloadsPath, decryptedFile);
             return File.Exists(path) ? File.ReadAllText(path, Encoding.UTF8) : string.Empty;
         }
 
-        /// <summary>
-        /// Creates the folder the file goes into.
-        /// </summary>
         public static void CreateDirectoryPath(string filePath)
         {
             string folder = Path.GetDirectoryName(filePath);
@@ -113,9 +93,6 @@ namespace MyVideoIndex.AppRoot
                 Directory.CreateDirectory(folder);
         }
 
-        /// <summary>
-        /// Moves the file, replacing the destination; nothing happens when the source is missing.
-        /// </summary>
         public static void MoveFileIfSourceFileExists(string sourceFilePath, string destinationFilePath)
         {
             if (!File.Exists(sourceFilePath))

@@ -10,9 +10,6 @@ using CaldaZa;
 
 namespace GalreRen.GarteLixService
 {
-    /// <summary>
-    /// Where a web document to import comes from.
-    /// </summary>
     public enum WebDocumentSourceTypeEnum
     {
         RawFileFromSharedFolderWithCopy,
@@ -33,10 +30,6 @@ namespace GalreRen.GarteLixService
         Table
     }
 
-    /// <summary>
-    /// What an import reads of a web document beyond its catalogue data: where it comes from and its XML content.
-    /// Its file is WebDocArchiveFileName in WebDocArchivePath.
-    /// </summary>
     public partial class WebDocument
     {
         [DataMember(IsRequired = false)]
@@ -47,8 +40,7 @@ namespace GalreRen.GarteLixService
     }
 
     /// <summary>
-    /// The content of a web document as nodes: its main part holds the elements (tables among them) with their
-    /// attributes. Read from XML by Parse: the root's "version" attribute, and each child element a node.
+    /// A web document's XML: the root's "version" attribute, and each child element a node ("Table" a table).
     /// </summary>
     [DataContract(Namespace = "http://gartelix.com/WebDocument")]
     public class XDocumentModel
@@ -63,18 +55,12 @@ namespace GalreRen.GarteLixService
         [DataMember]
         public Node MainDocumentPart { get; set; } = new Node();
 
-        /// <summary>
-        /// The value of the attribute with the key, or null.
-        /// </summary>
         public static string GetAttributeValue(List<NodeAttribute> attributes, string key)
         {
             NodeAttribute attribute = attributes == null ? null : attributes.FirstOrDefault(a => a.Key == key);
             return attribute == null ? null : attribute.Value;
         }
 
-        /// <summary>
-        /// The model of a web document's XML; XML that does not parse throws InvalidDataException.
-        /// </summary>
         public static XDocumentModel Parse(string xml)
         {
             XElement root;
@@ -133,10 +119,6 @@ namespace GalreRen.GarteLixService
             public List<Node> Subnodes { get; set; } = new List<Node>();
         }
 
-        /// <summary>
-        /// Stores the content of a web document without a typed schema: each table element becomes a Table of the
-        /// document.
-        /// </summary>
         public class XmlDocumentUnTyped
         {
             private readonly XDocumentModel _Model;
@@ -147,8 +129,7 @@ namespace GalreRen.GarteLixService
             }
 
             /// <summary>
-            /// Adds a Table to the document for each table element (its GridID attribute, else a new one); the
-            /// context stores them with the document on SaveChanges.
+            /// The caller's SaveChanges stores the tables with the document.
             /// </summary>
             public void PersistIntoLocalDatabase(LMatrixEntities context, Document document)
             {
@@ -183,9 +164,6 @@ namespace XMLExportImport
 {
     using GalreRen.GarteLixService;
 
-    /// <summary>
-    /// The folder name the application keeps its imports under in the shared storage.
-    /// </summary>
     public static class XDocumentModel
     {
         public const string applicationName = "MyVideoIndex";
@@ -197,9 +175,6 @@ namespace XMLExportImport
         XDocument_Version_1_0_1
     }
 
-    /// <summary>
-    /// The shared storage folder the files of web documents are kept in.
-    /// </summary>
     public class FileSystemRepository
     {
         public FileSystemRepository(string rootPath)
@@ -212,9 +187,6 @@ namespace XMLExportImport
 
     public static class FileTypeHelper
     {
-        /// <summary>
-        /// The encoding scheme of a web document's export, by the version its XML states.
-        /// </summary>
         public static enmExportEncodingScheme determineExportEncodingScheme(GalreRen.GarteLixService.XDocumentModel xDocument, FileSystemRepository repository)
         {
             return xDocument != null && xDocument.Version == "1.0.1" ? enmExportEncodingScheme.XDocument_Version_1_0_1 : enmExportEncodingScheme.Unknown;
@@ -223,9 +195,6 @@ namespace XMLExportImport
 
     public static class Debugging_And_Error_Warning_Reporting
     {
-        /// <summary>
-        /// Logs the message and shows it to the user under the caption.
-        /// </summary>
         public static void Report(string message, string caption, MessageBoxIcon icon)
         {
             BusinessLib.Logging.Logger.Instance.Error(caption + " " + message);
@@ -235,9 +204,6 @@ namespace XMLExportImport
 
     public static class LMatrixEntitiesExtensions
     {
-        /// <summary>
-        /// True when the context's database can be reached.
-        /// </summary>
         public static bool IsReallyOpened(this LMatrixEntities context)
         {
             try
@@ -254,11 +220,6 @@ namespace XMLExportImport
 
     public partial class ImportDocument_LongRunningProcess
     {
-        /// <summary>
-        /// Imports the web document file (its XML) into the configured database in a background worker, as a new
-        /// document of the user; completed gets the worker's result, and a failed import leaves no document. A file
-        /// without a table holds nothing to import: it throws InvalidDataException.
-        /// </summary>
         public static void StartWebDocumentImport(string webDocumentFile, Guid currentGUUserID, RunWorkerCompletedEventHandler completed)
         {
             WebDocument webDocument = new WebDocument
@@ -292,8 +253,7 @@ namespace XMLExportImport
         }
 
         /// <summary>
-        /// Takes the document a failed import stored out of the database again (its tables are stored by a later save,
-        /// the one that failed).
+        /// A failed import has stored the document already; its tables come with a later save, the one that failed.
         /// </summary>
         private void RemoveNewDocument()
         {
@@ -309,7 +269,7 @@ namespace XMLExportImport
         }
 
         /// <summary>
-        /// A context on the configured database (the import is started with no other database named).
+        /// The import is started with no other database named.
         /// </summary>
         private static LMatrixEntities CreateDBMainEssentialUsageContext(string currentlyUsedDB)
         {
@@ -319,9 +279,6 @@ namespace XMLExportImport
 
     public static class GarteLixServiceClientExtensions
     {
-        /// <summary>
-        /// The root of the GarteLix shared storage (KEEPIT_Storage_FileShare_Root) this machine's registry holds.
-        /// </summary>
         public static string GetRegistryStoredRootPath(this GalreRen.GarteLixService.GarteLixServiceClient client)
         {
             return RegistryManipulation.GetRegistryStoredGarteLixKEEPITStoragePath();
@@ -333,9 +290,6 @@ namespace XMLExportImportHelper
 {
     public static class FileHelper
     {
-        /// <summary>
-        /// The full path of the file of that name below the folder (the first one found).
-        /// </summary>
         public static string FindDirectory(string rootFolder, string fileName)
         {
             string found = Directory.Exists(rootFolder)
@@ -350,9 +304,6 @@ namespace XMLExportImportHelper
 
 namespace CaldaZa
 {
-    /// <summary>
-    /// A web document's file in the shared storage.
-    /// </summary>
     public class FileDatabase
     {
         public string Name { get; private set; }

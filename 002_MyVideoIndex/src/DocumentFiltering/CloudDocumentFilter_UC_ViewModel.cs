@@ -8,10 +8,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The cloud document filter: a name (or path) text and, when switched on, a creation date range. It filters the
-    /// owner's documents list beside the list's own filter, and keeps the text in the user's CloudDocumentFilter row.
-    /// </summary>
     public class CloudDocumentFilter_UC_ViewModel : ObservableObject_Base
     {
         private readonly LMatrixEntities _Context;
@@ -32,9 +28,6 @@ namespace MyVideoIndex.ViewModel
 
         public List_Documents_ViewModel Owner { get; private set; }
 
-        /// <summary>
-        /// The criteria the list is filtered by (not stored).
-        /// </summary>
         public DocumentFilter DocumentFilter { get; private set; }
 
         public SearchFilterCloudDocument_Parameters SearchFilterCloudDocument_Parameters
@@ -42,9 +35,6 @@ namespace MyVideoIndex.ViewModel
             get { return _SearchFilterCloudDocument_Parameters; }
         }
 
-        /// <summary>
-        /// The name or path text the documents are searched by; the list is filtered as it changes.
-        /// </summary>
         public string SearchPath
         {
             get { return _SearchFilterCloudDocument_Parameters.SearchPath; }

@@ -16,25 +16,12 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    //******************************************************************************
-    // The points editor's state that its three parts read: loading the document's outline in three steps
-    // (entities, tree, last position), the selection, the tree search, the user's remembered answers
-    // (volume, last viewed position) and the cached commands.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_ViewModel
     {
         #region Loading the outline
 
-        /// <summary>
-        /// The window the editor belongs to.
-        /// </summary>
         public object ParentViewModel { get; set; }
 
-        /// <summary>
-        /// Step 1: reads the document's headers, paragraphs, images and videos; step 2: builds the outline tree
-        /// (once the view is shown); step 3: returns to the last viewed item.
-        /// </summary>
         public System.Timers.Timer RunIndexingProcess_Profil1 { get; } = new System.Timers.Timer(50) { AutoReset = false };
         public System.Timers.Timer RunIndexingProcess_Profil2 { get; } = new System.Timers.Timer(50) { AutoReset = false };
         public System.Timers.Timer RunIndexingProcess_Profil3 { get; } = new System.Timers.Timer(50) { AutoReset = false };
@@ -48,9 +35,6 @@ namespace MyVideoIndex.ViewModel
             set { _StatusBarProgressBarValue = value; RaisePropertyChanged("StatusBarProgressBarValue"); }
         }
 
-        /// <summary>
-        /// Starts loading the document's outline.
-        /// </summary>
         public void StartIndexing()
         {
             IndexedTreeState_ProgressBar.Value = 0;
@@ -84,9 +68,6 @@ namespace MyVideoIndex.ViewModel
             });
         }
 
-        /// <summary>
-        /// Creates a first-level header at the given place (at the end when out of range) and saves it.
-        /// </summary>
         public TreeViewItem_ViewModel InsertFirstLevelHeaderItem(int index, string docHeaderText)
         {
             if (DH_L01_Items == null) DH_L01_Items = new ObservableCollection<DH_L01_TreeViewItem_ViewModel>();
@@ -115,9 +96,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Selection and tree search
 
-        /// <summary>
-        /// The item selected in the outline tree.
-        /// </summary>
         public TreeViewItem_ViewModel SelectedTreeViewItem
         {
             get
@@ -126,9 +104,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// Level of the selected header, 0 when none is selected.
-        /// </summary>
         public int DH_LVL
         {
             get { return SelectedTreeViewItem == null ? 0 : SelectedTreeViewItem.Level; }
@@ -143,9 +118,6 @@ namespace MyVideoIndex.ViewModel
 
         public string TreeAndContentSearchQuery { get; set; }
 
-        /// <summary>
-        /// How many levels below the first the tree search looks.
-        /// </summary>
         public int SelectedTreeSearchDepth { get; set; } = 6;
 
         public Selected_WebTab_Enum Selected_WebTab_Enum
@@ -158,9 +130,6 @@ namespace MyVideoIndex.ViewModel
             set { CurrentlySelected_LocalTab = value; }
         }
 
-        /// <summary>
-        /// True when the transfer of tree items moves them, false when it copies them.
-        /// </summary>
         public bool TransferTypeToCopyOrToMoveModeBoolean
         {
             get { return Move; }
@@ -170,9 +139,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// Copies or moves the marked copy or move source into the node the handler gets.
-        /// </summary>
         private void DocumentHeader_L01_TranserTreeViewItems_ToSelectedNode(TreeViewItem_ViewModel targetNode)
         {
             IDH_Lnn_TreeViewItem_ViewModel target = targetNode as IDH_Lnn_TreeViewItem_ViewModel;
@@ -190,9 +156,6 @@ namespace MyVideoIndex.ViewModel
             DH_Lnn_Item_MoveSource = null;
         }
 
-        /// <summary>
-        /// Runs the handler on the node, and on every node below it when recursiveYN is true.
-        /// </summary>
         private void RecursiveDocumentParser_ForEventHandlers(TreeViewItem_ViewModel node, bool recursiveYN, Action<TreeViewItem_ViewModel> handler)
         {
             if (node != null) node.ForBranch(handler, recursiveYN);
@@ -203,9 +166,6 @@ namespace MyVideoIndex.ViewModel
             get { return Document; }
         }
 
-        /// <summary>
-        /// The main window's state.
-        /// </summary>
         private Shell_ViewModel MwindowObject
         {
             get { return Shell_ViewModel.Instance; }
@@ -217,9 +177,6 @@ namespace MyVideoIndex.ViewModel
 
         public List<Employee.EmployeeFavoriteAnswer> UserFavoriteAnswer_List { get; set; }
 
-        /// <summary>
-        /// File of the user's remembered answers, beside the program's settings.
-        /// </summary>
         public string UserFavoriteAnswerFilePathName
         {
             get
@@ -236,9 +193,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Document points and player
 
-        /// <summary>
-        /// The box the selected header shows.
-        /// </summary>
         private DP_Lnn_Box_ObservableObject_Base SelectedBox
         {
             get
@@ -248,9 +202,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// The paragraph boxes selected in the editor: the shown box of the selected header.
-        /// </summary>
         public ObservableCollection<IDP_Lnn_Box> SelectedItems
         {
             get
@@ -261,17 +212,11 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// The selected boxes that have a local video to play.
-        /// </summary>
         private IEnumerable<DP_Lnn_Box_ObservableObject_Base> SelectedItemsFilledAndPlayingOnCurrentTab()
         {
             return SelectedItems.OfType<DP_Lnn_Box_ObservableObject_Base>().Where(b => b.DV_Lnn_Item != null && b.DV_Lnn_Item.LocalVideoFileExistsYN).ToList();
         }
 
-        /// <summary>
-        /// The box of the context menu's element.
-        /// </summary>
         private DP_Lnn_Box_ObservableObject_Base GetDocumentPointViewModelHoveringOver(MenuItem menuItem)
         {
             ContextMenu contextMenu = menuItem.Parent as ContextMenu;
@@ -282,9 +227,6 @@ namespace MyVideoIndex.ViewModel
 
         public ScrollViewer ScrollViewerForTabItem { get; } = new ScrollViewer();
 
-        /// <summary>
-        /// The local player of the editor.
-        /// </summary>
         public VideoPlayerControl AudioVideoPlayer
         {
             get { return ViewModel_RefTo_View == null ? null : ViewModel_RefTo_View.PlayerControl; }
@@ -312,9 +254,6 @@ namespace MyVideoIndex.ViewModel
             ExecutePlayLocalVideo(null);
         }
 
-        /// <summary>
-        /// First unit: selects the first header; playing its video directly unless forwardToSecondYN.
-        /// </summary>
         private void PauseLeftMenuPlaylistAndFirstCommand(bool forwardToSecondYN)
         {
             ExecutePauseLocalVideo(null);
@@ -325,10 +264,6 @@ namespace MyVideoIndex.ViewModel
             if (!forwardToSecondYN) ExecutePlayLocalVideo(null);
         }
 
-        /// <summary>
-        /// Next unit (or, with MyConstants.MEDIUM_ItemBack, the previous one): the next paragraph of the selected
-        /// header, else the header after (or before) it.
-        /// </summary>
         private void PrevAndNextButtons_CallMethods_CodeToRun(int direction = MyConstants.MEDIUM_ItemForward)
         {
             IDH_Lnn_TreeViewItem_ViewModel selected = SelectedTreeViewItem as IDH_Lnn_TreeViewItem_ViewModel;
@@ -358,9 +293,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// Downloads the online videos of the selected header's paragraphs (and of the headers below it).
-        /// </summary>
         private void GetListOfVideoThumbItemsUnderSpecifiedLevelAndDownloadThoseFiles(int fromLevel, bool includingSublevelsYN
             , YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload format = YouTubeAudioExtractor.FormastTypesEnum_YouTubeDownload.MP4)
         {
@@ -381,9 +313,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// Shows in the temporary block the headers the index search found, under the given caption.
-        /// </summary>
         private void PlaylistOrIndexSearch_DisplayAllAssociatedFiles(string caption)
         {
             IndexSearchResult_TemporaryContentTab_HasFocusYN = true;
@@ -396,15 +325,8 @@ namespace MyVideoIndex.ViewModel
 
         #region Saving a web page into the outline
 
-        /// <summary>
-        /// The address of the page a save command is about to keep in the outline.
-        /// </summary>
         public string WebPageToSave { get; private set; }
 
-        /// <summary>
-        /// Takes the page shown in the full browser pane and says whether it may be saved at that place:
-        /// the document must be open for editing, a header selected and the page loaded.
-        /// </summary>
         private bool PrepareWebPageSave(IDH_Lnn_TreeViewItem_ViewModel ti, bool newSubLevelYN)
         {
             Edit_DP_YouTube_FullBrowserView_UC pane = Edit_DP_YouTube_FullBrowserView_UC._TabbedWPFBrowserView_UC;
@@ -424,9 +346,6 @@ namespace MyVideoIndex.ViewModel
 
         #region Points grid
 
-        /// <summary>
-        /// A row of the points grid: a document point and the page it stands on.
-        /// </summary>
         public class Model_DocumentPoint : IComparable<Model_DocumentPoint>
         {
             public int D_DocumentPageNumber { get; set; }
@@ -439,9 +358,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// A header row of the points grid.
-        /// </summary>
         public class Model_DocumentPoint_DocumentHeader : Model_DocumentPoint
         {
         }

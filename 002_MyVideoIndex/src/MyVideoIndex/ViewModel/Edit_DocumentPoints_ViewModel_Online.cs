@@ -4,17 +4,10 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.ViewModel
 {
-    //******************************************************************************
-    // The online views of the points editor: the video (or playlist) kept on the selected paragraph box.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_ViewModel
     {
         private OnlineVideoViews_ViewModel _OnlineVideoViews;
 
-        /// <summary>
-        /// The online video views of the selected paragraph box's video.
-        /// </summary>
         public OnlineVideoViews_ViewModel OnlineVideoViews
         {
             get { return _OnlineVideoViews ?? (_OnlineVideoViews = new OnlineVideoViews_ViewModel()); }
@@ -22,10 +15,6 @@ namespace MyVideoIndex.ViewModel
 
         private ICommand showOnlineVideoOfSelectedParagraphCommand;
 
-        /// <summary>
-        /// Shows the online video of the selected paragraph box in the view the box was set to (video only, with the
-        /// video's data, with its related items), or the box's playlist when it keeps a playlist only.
-        /// </summary>
         public ICommand ShowOnlineVideoOfSelectedParagraphCommand
         {
             get
@@ -36,9 +25,6 @@ namespace MyVideoIndex.ViewModel
             }
         }
 
-        /// <summary>
-        /// The selected paragraph box when it keeps an online video or playlist.
-        /// </summary>
         private DP_Lnn_Box_ObservableObject_Base SelectedOnlineVideoBox
         {
             get

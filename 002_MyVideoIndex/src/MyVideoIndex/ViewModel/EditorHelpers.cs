@@ -4,17 +4,11 @@ using NLog;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The log the editor writes its errors to.
-    /// </summary>
     public static class PublicDataAccess
     {
         public static readonly Logger Logger = LogManager.GetLogger("MyVideoIndex");
     }
 
-    /// <summary>
-    /// Message box of the editor.
-    /// </summary>
     public static class LMessageBox
     {
         public static MessageBoxResult Show(string message)
@@ -23,9 +17,6 @@ namespace MyVideoIndex.ViewModel
         }
     }
 
-    /// <summary>
-    /// Direction of the previous/next unit buttons.
-    /// </summary>
     public static class MyConstants
     {
         public const int MEDIUM_ItemBack = -1;
@@ -38,18 +29,12 @@ namespace MyVideoIndex.ViewModel
         Y = 1
     }
 
-    /// <summary>
-    /// Group unit of the user; administrators may edit every document.
-    /// </summary>
     public enum GUnitIDsEnum
     {
         Administrator = 1,
         Member = 2
     }
 
-    /// <summary>
-    /// Hands a changed progress value on to whoever shows it.
-    /// </summary>
     public static class LEventManager
     {
         public static event Action<string, object> PropertyValueChanged;
@@ -70,9 +55,6 @@ namespace MyVideoIndex.ViewModel
         }
     }
 
-    /// <summary>
-    /// Captions of the editor's content blocks, from the application resources when they define them.
-    /// </summary>
     public static class DocumentPoints
     {
         public static string Web_WebContentBlockTabTitle { get { return Caption("Web_WebContentBlockTabTitle"); } }
@@ -88,9 +70,6 @@ namespace MyVideoIndex.ViewModel
 
 namespace Thread_SafeRandom
 {
-    /// <summary>
-    /// One random generator shared by every thread.
-    /// </summary>
     public class ThreadSafeRandom
     {
         public static readonly ThreadSafeRandom Instance = new ThreadSafeRandom();

@@ -5,16 +5,8 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
-    // The download options: the dialog shows the options last chosen and the download folder, and can download
-    // once it shows them; Download takes the boxes' choice.
-    //******************************************************************************
-
     public partial class Edit_DP_SetDownloadOptions_Dialog
     {
-        /// <summary>
-        /// The options chosen when the user pressed Download.
-        /// </summary>
         public DownloadOptions Options { get; private set; }
 
         private CheckBox[] OptionBoxes
@@ -71,9 +63,6 @@ namespace MyVideoIndex.Views
                 box.IsChecked = checkedYN;
         }
 
-        /// <summary>
-        /// Shows or hides the rows of the options.
-        /// </summary>
         private void ToggleOptionRows()
         {
             foreach (FrameworkElement row in OptionBoxes.Select(b => (FrameworkElement)b.Parent).Distinct())

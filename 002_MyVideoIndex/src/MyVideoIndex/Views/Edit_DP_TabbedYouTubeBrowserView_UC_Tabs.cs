@@ -12,12 +12,6 @@ using TabbedWPFBrowser;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
-    // The tabbed YouTube browser of the points editor: tabs that open addresses (in the current or a new tab),
-    // go back and forward, follow the address box, find text in the page, keep visited pages in the editor's
-    // web history, and save the page into the outline through the save-page dialogs.
-    //******************************************************************************
-
     public partial class Edit_DP_TabbedYouTubeBrowserView_UC
     {
         public Edit_DP_TabbedYouTubeBrowserView_UC()
@@ -27,13 +21,10 @@ namespace MyVideoIndex.Views
         }
 
         /// <summary>
-        /// The tabbed browser last shown: the static commands act on its selected tab when they are given none.
+        /// The static commands act on its selected tab when they are given none.
         /// </summary>
         public static Edit_DP_TabbedYouTubeBrowserView_UC _TabbedYouTubeBrowserView_UC { get; private set; }
 
-        /// <summary>
-        /// Joins the browser to the points editor it stands in, makes its first tab and its commands, once.
-        /// </summary>
         private void ConnectToPointsEditor()
         {
             _TabbedYouTubeBrowserView_UC = this;
@@ -75,9 +66,6 @@ namespace MyVideoIndex.Views
             return null;
         }
 
-        /// <summary>
-        /// The address the address box holds; a text without a scheme is a web address.
-        /// </summary>
         private static Uri AddressUri(object addressBox)
         {
             TextBox textBox = addressBox as TextBox;
@@ -88,9 +76,6 @@ namespace MyVideoIndex.Views
             return Uri.TryCreate(text.Contains("://") ? text : "http://" + text, UriKind.Absolute, out address) ? address : null;
         }
 
-        /// <summary>
-        /// The tab a static command was given, else the selected tab of the tabbed browser last shown.
-        /// </summary>
         private static TabView TabOf(object param)
         {
             TabView tab = param as TabView;
@@ -137,9 +122,6 @@ namespace MyVideoIndex.Views
             SelectedView = tabViews[Math.Min(index, tabViews.Count - 1)];
         }
 
-        /// <summary>
-        /// Finds the text (the command's parameter) in the selected tab's page.
-        /// </summary>
         private void Find_Executed(object sender, ExecutedRoutedEventArgs args)
         {
             string text = args.Parameter as string;
@@ -148,9 +130,6 @@ namespace MyVideoIndex.Views
             RunScript(SelectedView, "window.find(" + System.Web.HttpUtility.JavaScriptStringEncode(text, true) + ")");
         }
 
-        /// <summary>
-        /// Keeps the selected tab's page in the editor's web history, through the selected paragraph box.
-        /// </summary>
         private void AddSelectedPageToTempWebHistory()
         {
             IDH_Lnn_TreeViewItem_ViewModel item = DocumentPointsView == null ? null : DocumentPointsView.SelectedCurrentItem;
@@ -159,10 +138,6 @@ namespace MyVideoIndex.Views
             item.IDP_Lnn_Box_Selected.AddLinkToTempWebHistoryAndFillPageName(SelectedView.Address);
         }
 
-        /// <summary>
-        /// Saves the page of a tab into the outline, at the place saveAs names beside the selected header, after the
-        /// save-page dialog: the complete page keeps its address; text only also keeps the page's text in the paragraph.
-        /// </summary>
         private static void SavePageOfTab(object param, SaveWebPageAsEnum saveAs)
         {
             TabView tab = TabOf(param);
@@ -182,9 +157,6 @@ namespace MyVideoIndex.Views
                 view._Edit_DocumentPoints_ViewModel.KeepWebPageText(url, ReadPageText(url));
         }
 
-        /// <summary>
-        /// The save-page dialog: the page on the current item, else as a new item. False when the user closes it.
-        /// </summary>
         private static bool AskWhatToSave(Edit_DP_TabbedYouTubeBrowserView_UC view, SaveWebPageAsEnum saveAs, out SaveWebPageAsEnum content)
         {
             if (saveAs == SaveWebPageAsEnum.CurrentItem)
@@ -201,9 +173,6 @@ namespace MyVideoIndex.Views
             return accepted2;
         }
 
-        /// <summary>
-        /// The text of the page: its HTML without scripts and styles, as it reads.
-        /// </summary>
         private static string ReadPageText(string url)
         {
             try

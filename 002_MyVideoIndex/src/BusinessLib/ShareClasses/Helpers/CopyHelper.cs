@@ -7,16 +7,10 @@ using System.Windows.Controls;
 
 namespace BusinessLib.ShareClasses.Helpers
 {
-    /// <summary>
-    /// Copies a folder with all its subfolders and files into another folder.
-    /// </summary>
     public static class CopyHelper
     {
         /// <summary>
-        /// Copies the folder tree of sourcePath into destinationPath on a background worker
-        /// (<see cref="CopyAllFoldersAndFiles_Worker.worker"/>, which CancelAsync stops, as does ct).
-        /// sourceProgressBar shows the share of source folders done, destinationProgressBar the share of files copied.
-        /// The task ends when the copy has ended, and fails with the copy's exception.
+        /// CancelAsync on <see cref="CopyAllFoldersAndFiles_Worker.worker"/> stops the copy, as does ct.
         /// </summary>
         public static Task RecursiveCopy(string sourcePath, string destinationPath, IProgress<string> progress, CancellationToken ct, ProgressBar sourceProgressBar, ProgressBar destinationProgressBar)
         {
@@ -52,12 +46,6 @@ namespace BusinessLib.ShareClasses.Helpers
             return finished.Task;
         }
 
-        /// <summary>
-        /// Copies the folder tree of sourcePath into destinationPath: creates every subfolder there and copies every
-        /// file, overwriting files of the same name. Reports each copied file's path (relative to sourcePath) through
-        /// progress, and the share (0..100) of folders done and of files copied. Throws OperationCanceledException
-        /// when isCancelled answers true between two files.
-        /// </summary>
         public static void CopyFolderTree(string sourcePath, string destinationPath, IProgress<string> progress, Func<bool> isCancelled, IProgress<int> foldersPercent, IProgress<int> filesPercent)
         {
             string sourceRoot = Path.GetFullPath(sourcePath).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);

@@ -50,12 +50,6 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
 
         }
 
-        /// <summary>
-        /// Checks the update address (setting UpdateAddress) for a newer version than the one recorded in the shared
-        /// storage folder; a newer descriptor is downloaded into its version's folder and recorded, and the user is
-        /// told. A check that is running already, an address that can't be reached or a broken descriptor end the
-        /// check without an update.
-        /// </summary>
         public bool CheckForUpdates(App app)
         {
             if (_CheckInProgress) return false;
@@ -99,10 +93,6 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
             }
         }
 
-        /// <summary>
-        /// Starts the update checks for the application: the first after FirstCheckDelay seconds, then every
-        /// DefaultCheckInterval seconds.
-        /// </summary>
         public void Start(App app)
         {
             _Application = app;

@@ -144,9 +144,6 @@ namespace TabbedWPFBrowser
             }
         }
 
-        /// <summary>
-        /// Follows the page's loading: IsLoading, LoadingStarted/LoadingFinished, and the address of the page that has loaded.
-        /// </summary>
         private void Browser_LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
         {
             IsLoading = e.IsLoading;
@@ -163,17 +160,13 @@ namespace TabbedWPFBrowser
             OnLoadingFinished(EventArgs.Empty);
         }
 
-        /// <summary>
-        /// The tab's browser. A tab that has not been shown yet gets its template first, so that an address can be given to it.
-        /// </summary>
         public ChromiumWebBrowser GetBrowser()
         {
             return TabView.GetBrowser(this, () => Browser);
         }
 
         /// <summary>
-        /// True when the tab's visits go into the temporary web history: a refresh then loads the page anew. Nothing
-        /// turns that on for a tab of the full browser pane, so it is false.
+        /// Nothing turns the temporary web history on for a tab of the full browser pane.
         /// </summary>
         public bool IsTabWebHistoryActivated()
         {
@@ -264,28 +257,16 @@ namespace TabbedWPFBrowser
             set { SetValue(AddressBoundProperty, value); }
         }
 
-        /// <summary>
-        /// The address the tab opens.
-        /// </summary>
         public Uri Url
         {
             get { return Address; }
             set { Address = value; }
         }
 
-        /// <summary>
-        /// Taken over from the browser pane's Restart when the tab is made.
-        /// </summary>
         public bool Restart { get; set; }
 
-        /// <summary>
-        /// True when the tab shows a page's source.
-        /// </summary>
         public bool IsSource { get; set; }
 
-        /// <summary>
-        /// The document points editor whose outline the tab's page is saved into.
-        /// </summary>
         public Edit_DocumentPoints_View Edit_Document_Control
         {
             get { return (Edit_DocumentPoints_View)GetValue(Edit_Document_ControlProperty); }

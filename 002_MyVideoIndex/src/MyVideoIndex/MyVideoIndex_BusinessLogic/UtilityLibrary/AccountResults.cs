@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// The state of the user's account on the maker's server.
-    /// </summary>
     public enum AccountStatus
     {
         NoAccount,
@@ -14,10 +11,6 @@ namespace MyVideoIndex.UtilityLibrary
         AccountPaidUp
     }
 
-    /// <summary>
-    /// What an account request to the maker's server came to: whether it succeeded, what to tell the user, and the
-    /// exceptions when the server could not be reached.
-    /// </summary>
     public class ResultBase
     {
         public ResultBase()
@@ -33,9 +26,6 @@ namespace MyVideoIndex.UtilityLibrary
 
         public List<Exception> ExceptionList { get; private set; }
 
-        /// <summary>
-        /// Records that the request failed with this exception (the server could not be reached or refused).
-        /// </summary>
         public void Failed(Exception exception, string messageForUser)
         {
             ResultSuccess = false;
@@ -46,8 +36,7 @@ namespace MyVideoIndex.UtilityLibrary
     }
 
     /// <summary>
-    /// The answer to a login: the account's ID and status, the logins left in its trial and the ID its e-mail
-    /// verification goes by.
+    /// CurrentLoginCounter counts the logins left in the account's trial.
     /// </summary>
     public class LoginResult : ResultBase
     {
@@ -62,9 +51,6 @@ namespace MyVideoIndex.UtilityLibrary
         public string AccountVerificationID { get; set; }
     }
 
-    /// <summary>
-    /// The answer to an e-mail verification: the account's status afterwards.
-    /// </summary>
     public class VerificationResult : ResultBase
     {
         public AccountStatus AccountStatus { get; set; }

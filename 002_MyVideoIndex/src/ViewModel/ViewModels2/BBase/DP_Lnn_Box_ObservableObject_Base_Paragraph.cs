@@ -7,23 +7,15 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.UtilityLibrary.Base
 {
-    //******************************************************************************
-    // The paragraph a box shows: one DocumentParagraph_Lnn entity of the box's level. Its data fields are
-    // read and written here, by name, for every level (DP_L01_Box..DP_L06_Box).
-    //******************************************************************************
-
     public abstract partial class DP_Lnn_Box_ObservableObject_Base
     {
         #region Paragraph
 
         /// <summary>
-        /// The DocumentParagraph_Lnn entity of this box.
+        /// The DocumentParagraph_Lnn entity of the box's level: the data fields below read and write it by name.
         /// </summary>
         public object Paragraph { get; protected set; }
 
-        /// <summary>
-        /// The context the paragraph is tracked by; saving the box saves it.
-        /// </summary>
         public LMatrixEntities LMatrixContext { get; protected set; }
 
         protected void init_DP_Lnn_Box(Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context, object paragraph)
@@ -54,9 +46,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public int ParagraphFID { get { return ParagraphID; } }
 
-        /// <summary>
-        /// Saves the paragraph and what the box changed.
-        /// </summary>
         public virtual void SaveOne()
         {
             if (LMatrixContext != null)
@@ -64,9 +53,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
         }
 
         private bool _AreWeExpanded;
-        /// <summary>
-        /// True while the box is opened in its header's page.
-        /// </summary>
         public bool AreWeExpanded
         {
             get { return _AreWeExpanded; }
@@ -80,9 +66,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
             }
         }
 
-        /// <summary>
-        /// Marks the image or attachment entity deleted and takes its box off this paragraph.
-        /// </summary>
         protected void DeleteDocumentImage_Core(IDI_Lnn_Box dI_Lnn_Box)
         {
             if (dI_Lnn_Box == null) return;
