@@ -4,9 +4,6 @@ namespace CodeListModels
 {
     partial class NumericCodeListModel
     {
-        /// <summary>
-        /// Context the code lists are read from.
-        /// </summary>
         internal LMatrixEntities Context { get; set; }
     }
 }

@@ -5,7 +5,6 @@ using System.Windows.Data;
 
 namespace Awesomium.Windows.Data
 {
-    /// <summary>Converts an address between text and Uri, to whichever of the two the target asks for.</summary>
     public class UriValueConverter : IValueConverter
     {
         public virtual object Convert(object value, Type targetType, object parameter, CultureInfo culture)

@@ -23,13 +23,11 @@ namespace CefSharp
         public string FailedUrl { get; private set; }
     }
 
-    /// <summary>The browser behind a ChromiumWebBrowser.</summary>
     public interface IBrowser
     {
         IFrame MainFrame { get; }
     }
 
-    /// <summary>A frame of a page.</summary>
     public interface IFrame
     {
         void LoadUrl(string url);

@@ -3,7 +3,6 @@ using System;
 
 namespace Clutch.Diagnostics.EntityFramework
 {
-    /// <summary>Marks an entity property for Clutch's property interception; Ignore leaves it out.</summary>
     [AttributeUsage(AttributeTargets.Property)]
     public class InterceptPropertyAttribute : Attribute
     {

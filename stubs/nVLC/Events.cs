@@ -35,7 +35,6 @@ namespace Declarations.Events
         public float NewPosition { get; private set; }
     }
 
-    /// <summary>The events a media player raises.</summary>
     public class MediaPlayerEvents
     {
         public event EventHandler<MediaStateChange> StateChanged;

@@ -1,7 +1,6 @@
 // Stand-in for the nVLC package (Declarations.Media), not served by any registry here.
 namespace Declarations.Media
 {
-    /// <summary>A media file a player can queue.</summary>
     public class MediaItem
     {
         internal MediaItem(string path)

@@ -9,9 +9,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The gate in front of the main window: the first-run decision, then the registration and account requests to
-    // the maker's YouTubeIndexService. The service can't be had: its address points at this machine, where nothing
-    // answers.
+    // The licence gate in front of the main window; the maker's service address points at this machine, where nothing answers.
     public class AccountGateTests
     {
         private static YouTubeIndexServiceClient ServiceWhereNothingAnswers()

@@ -8,8 +8,7 @@ using Buffer = MyVideoIndex.Views.Buffer;
 
 namespace MyVideoIndex.Tests
 {
-    // Moving the shared storage folder on exit copies its whole folder tree into the new folder chosen while the
-    // program runs.
+    // Moving the shared storage folder on exit copies its whole folder tree into the new folder.
     public class CopyHelperTests
     {
         class Collect<T> : IProgress<T>

@@ -3,13 +3,10 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.AppRoot
 {
-    /// <summary>
-    /// The folders a website keeps below the program's root folder.
-    /// </summary>
     public static class DirectoryBusiness
     {
         /// <summary>
-        /// The folder of the type for the website, relative to PathUtility.RootPath (AppData: "AppData\&lt;website&gt;").
+        /// Relative to PathUtility.RootPath, e.g. "AppData\&lt;website&gt;".
         /// </summary>
         public static DirectoryInformation GetDirectoryInformationByIDAndType(string websiteShortCode, int directoryType)
         {

@@ -2,9 +2,6 @@ using System.Globalization;
 
 namespace MyVideoIndex.AppRoot
 {
-    /// <summary>
-    /// The texts of the user's language and the culture new documents are written in.
-    /// </summary>
     public static class LanguageTool
     {
         private static readonly CultureDictionary _CurrentCultureDictionary = new CultureDictionary();
@@ -14,17 +11,11 @@ namespace MyVideoIndex.AppRoot
             get { return _CurrentCultureDictionary; }
         }
 
-        /// <summary>
-        /// The culture of the user's interface.
-        /// </summary>
         public static CultureInfo GetLUCultureInfo()
         {
             return CultureInfo.CurrentUICulture;
         }
 
-        /// <summary>
-        /// Status-bar texts of the documents list.
-        /// </summary>
         public class CultureDictionary
         {
             /// <summary>

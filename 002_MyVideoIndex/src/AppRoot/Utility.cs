@@ -5,10 +5,6 @@ namespace MyVideoIndex.AppRoot
 {
     public static class Utility
     {
-        /// <summary>
-        /// Deletes an encrypted catalogue file once it is imported, if it is a downloaded (temporary) copy in the
-        /// downloads folder; a file the user chose elsewhere stays.
-        /// </summary>
         public static bool RemoveEncryptedTempFile(string encryptedPath)
         {
             string folder = Path.GetFullPath(Path.GetDirectoryName(encryptedPath) ?? string.Empty).TrimEnd(Path.DirectorySeparatorChar);

@@ -2,9 +2,6 @@ using System;
 
 namespace CaldaZa
 {
-    /// <summary>
-    /// A message (e-mail) the registration server sends for the program.
-    /// </summary>
     public class Message
     {
         public DateTime _Event_DateAndTime;

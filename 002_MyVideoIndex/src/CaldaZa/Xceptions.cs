@@ -3,9 +3,6 @@ using System.Reflection;
 
 namespace CaldaZa
 {
-    /// <summary>
-    /// An exception with the method it was caught in and when.
-    /// </summary>
     public class Xceptions
     {
         public Xceptions(Exception exception, MethodBase method)

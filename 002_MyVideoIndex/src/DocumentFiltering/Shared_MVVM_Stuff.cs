@@ -2,9 +2,6 @@ using System.Windows.Media;
 
 namespace MyVideoIndex.UtilityLibrary.WPF
 {
-    /// <summary>
-    /// The brushes input controls share: the plain look of an empty input, and the highlight of one that holds a value.
-    /// </summary>
     public static class Shared_MVVM_Stuff
     {
         public static readonly SolidColorBrush BackgroundBrush = Freeze(new SolidColorBrush(Colors.White));

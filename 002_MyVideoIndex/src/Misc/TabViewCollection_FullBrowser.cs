@@ -7,9 +7,6 @@ namespace TabbedWPFBrowser
   {
     private int selectedIndex = -1;
 
-    /// <summary>
-    /// The index of the selected tab; the tab control that shows the collection follows it.
-    /// </summary>
     public int SelectedIndex
     {
       get { return selectedIndex; }

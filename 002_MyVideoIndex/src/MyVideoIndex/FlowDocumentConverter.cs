@@ -6,9 +6,6 @@ using System.Windows.Markup;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// Converts a FlowDocument to its XAML string and back (RichTextboxAssistant, RichDocumentHost).
-    /// </summary>
     public class FlowDocumentConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)

@@ -4,9 +4,6 @@ using System.Linq;
 
 namespace BusinessLib.BusinessLogic
 {
-    /// <summary>
-    /// The countries a customer can register from.
-    /// </summary>
     public sealed class Country
     {
         private static readonly Country _Instance = new Country();
@@ -23,7 +20,7 @@ namespace BusinessLib.BusinessLogic
         }
 
         /// <summary>
-        /// Every country the system knows, by name; Code is the three-letter ISO code the registration posts.
+        /// Code is the three-letter ISO code the registration posts.
         /// </summary>
         public ObservableCollection<CaldaZa.Country> CountryList
         {

@@ -3,10 +3,6 @@ using System.Windows.Input;
 
 namespace Commands
 {
-    /// <summary>
-    /// A command that relays its work to delegates: it runs <c>execute</c> when its
-    /// <c>canExecute</c> (if any) allows it.
-    /// </summary>
     public class RelayCommand : ICommand
     {
         #region Fields

@@ -5,24 +5,14 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
-    // What the add selector asks of the points editor's view.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_View
     {
-        /// <summary>
-        /// Adds a new paragraph to the selected header.
-        /// </summary>
         public void PART_AddNew_Click(object sender, RoutedEventArgs e)
         {
             IDH_Lnn_TreeViewItem_ViewModel item = SelectedCurrentItem;
             if (item != null) item.AddNewDocumentParagraph_Lnn(false);
         }
 
-        /// <summary>
-        /// Shows the list of the add selector's tab that was clicked.
-        /// </summary>
         public void MahMenu_DocumentEvents_SelectionChanged(object sender, MouseButtonEventArgs e)
         {
             TabItem tab = sender as TabItem;

@@ -6,10 +6,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    //******************************************************************************
-    // The outline editing commands of UICommandLibrary, run on the header item selected in the tree.
-    //******************************************************************************
-
     public partial class Edit_DocumentPoints_View
     {
         private const string NewHeaderText = "New header";
@@ -24,9 +20,6 @@ namespace MyVideoIndex.Views
             get { return DH_L01_TreeView.SelectedItem as IDH_Lnn_TreeViewItem_ViewModel; }
         }
 
-        /// <summary>
-        /// The item marked for a move, else the one marked for a copy.
-        /// </summary>
         private TreeViewItem_ViewModel MarkedSourceItem
         {
             get { return ViewModel.DH_Lnn_Item_MoveSource ?? ViewModel.DH_Lnn_Item_CopySource; }

@@ -15,9 +15,6 @@ namespace MyVideoIndex.Views
             EventManager.RegisterClassHandler(typeof(WebHistory_UC), LoadedEvent, new RoutedEventHandler((sender, e) => ((WebHistory_UC)sender).ShowEditorsHistory()));
         }
 
-        /// <summary>
-        /// Shown, the panel lists the web history of the points editor it is shown with, through the selected filter.
-        /// </summary>
         private void ShowEditorsHistory()
         {
             if (_ViewHistory == null) return;
@@ -27,10 +24,6 @@ namespace MyVideoIndex.Views
             ApplySelectedFilter();
         }
 
-        /// <summary>
-        /// The command of a filter toggle: it becomes the one selected toggle, and the history shows what its filter
-        /// (the toggle's text) takes.
-        /// </summary>
         private ICommand FilterCommand(View_HistoryPoints viewHistory, HoverToggleButton toggle)
         {
             _ViewHistory = viewHistory;
@@ -45,9 +38,6 @@ namespace MyVideoIndex.Views
             });
         }
 
-        /// <summary>
-        /// The history shows what the selected toggle's filter takes.
-        /// </summary>
         private void ApplySelectedFilter()
         {
             HoverToggleButton selected = HistoryDock.Children.OfType<HoverToggleButton>().FirstOrDefault(t => t.isSelected);

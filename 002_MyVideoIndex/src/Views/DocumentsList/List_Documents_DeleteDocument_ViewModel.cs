@@ -7,10 +7,6 @@ using MyVideoIndex.Views;
 
 namespace MyVideoIndex.ViewModel
 {
-    /// <summary>
-    /// The delete dialog of the documents list: the document is marked deleted in the database, its image files are
-    /// deleted from the storage folder, and it leaves the list.
-    /// </summary>
     public class List_Documents_DeleteDocument_ViewModel : ObservableObject_Base
     {
         private readonly List_Documents_ViewModel _Owner;
@@ -29,9 +25,6 @@ namespace MyVideoIndex.ViewModel
             get { return _DeleteDocumentCommand ?? (_DeleteDocumentCommand = new RelayCommand(param => DeleteDocument(), param => Document != null)); }
         }
 
-        /// <summary>
-        /// Deletes the document's image and thumbnail files below the storage folder.
-        /// </summary>
         public void DeleteFileOf(string KEEPIT_Storage_FileShare_Root, Document document)
         {
             DocumentBusiness.DeleteDocumentFiles(KEEPIT_Storage_FileShare_Root, document);

@@ -2,9 +2,6 @@ using System.Windows;
 
 namespace MyVideoIndex.UtilityLibrary
 {
-    /// <summary>
-    /// Message box that keeps the user's answer.
-    /// </summary>
     public class MyMessageBox_RetVar
     {
         public enum MyMessageBoxIcon_Enum

@@ -4,9 +4,6 @@ using CaldaZa;
 
 namespace MyVideoIndex.UtilityLibrary.Helpers
 {
-    /// <summary>
-    /// Writes data events into the database's event log (LMatrixEventLogs).
-    /// </summary>
     public sealed class EventLogger
     {
         private static readonly EventLogger _Instance = new EventLogger();
@@ -21,8 +18,7 @@ namespace MyVideoIndex.UtilityLibrary.Helpers
         }
 
         /// <summary>
-        /// Records that records were deleted from a table: event type "Delete", the affected data as "database.table"
-        /// and the number of records. A log that cannot be written does not stop the deletion; it is traced.
+        /// A log that cannot be written does not stop the deletion; it is traced.
         /// </summary>
         public void DeleteOne(string database, string table, string affectedRecordNumber)
         {

@@ -1,8 +1,5 @@
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// The media of an outline item: the local video of its selected paragraph.
-    /// </summary>
     public class TreeViewItem_MediaModel
     {
         private readonly TreeViewItem_ViewModel _Item;
@@ -13,8 +10,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         /// <summary>
-        /// -1 while the item's paragraph has no local video; else the length known of it in milliseconds (0 until a
-        /// player has read it).
+        /// -1 while the item's paragraph has no local video; else 0, as the video's length is not read here.
         /// </summary>
         public long CurrentMediaLength
         {

@@ -3,9 +3,6 @@ using MyVideoIndex.UtilityLibrary.Base;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// State of a header item's web page view: the address it shows and whether the web content is shown.
-    /// </summary>
     public class WpfAwesBrowser_UC_ViewModel : ObservableObject_Base
     {
         private string _WebPageUrl;

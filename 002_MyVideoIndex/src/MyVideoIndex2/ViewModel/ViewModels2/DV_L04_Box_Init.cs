@@ -14,9 +14,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             this.documentVideo_L04_Value = documentVideo_L04;
         }
 
-        /// <summary>
-        /// Takes the stored voice and mute values, and shows the file path rows the record asks for.
-        /// </summary>
         private void Subclass_PropertyValues_Init()
         {
             this.lastVoiceValueValue = documentVideo_L04_Value.LastVoiceValue;

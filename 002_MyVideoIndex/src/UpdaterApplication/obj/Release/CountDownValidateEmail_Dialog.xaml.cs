@@ -5,9 +5,6 @@ using MyVideoIndex.ViewModel.ViewModels2;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Verifies the account's e-mail with the code the verification e-mail brought, or sends that e-mail again.
-    /// </summary>
     public partial class CountDownValidateEmail_Dialog : Window
     {
         public CountDownValidateEmail_Dialog(long currentLoginCounter, string accountVerificationID, Guid? currentGUUserID)
@@ -19,9 +16,6 @@ namespace MyVideoIndex.Views
             PostponeButton.Click += (sender, e) => DialogResult = false;
         }
 
-        /// <summary>
-        /// The window the dialog's view model works with.
-        /// </summary>
         public Window ThisDialogWindow { get; set; }
 
         public Window GetWindow()

@@ -4,9 +4,6 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.Views
 {
-    /// <summary>
-    /// Logs the user in to the account on the maker's server, or creates a new account.
-    /// </summary>
     public partial class Login_Dialog : Window
     {
         private readonly LoginViewModel _ViewModel;

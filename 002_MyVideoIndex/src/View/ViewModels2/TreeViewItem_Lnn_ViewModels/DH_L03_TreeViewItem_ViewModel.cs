@@ -3,9 +3,6 @@ using MyVideoIndex.UtilityLibrary;
 
 namespace MyVideoIndex.ViewModel.ViewModels2
 {
-    /// <summary>
-    /// Outline item of a level-3 header (DocumentHeader_L03).
-    /// </summary>
     public class DH_L03_TreeViewItem_ViewModel : TreeViewItem_ViewModel, IDH_Lnn_TreeViewItem_ViewModel, ITreeViewItem_ViewModel
     {
         public DH_L03_TreeViewItem_ViewModel

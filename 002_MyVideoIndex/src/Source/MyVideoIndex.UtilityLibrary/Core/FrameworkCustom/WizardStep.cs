@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 
 namespace MyVideoIndex.UtilityLibrary.Core.FrameworkCustom {
-    /// <summary>
-    /// One step of a wizard, with what it does to the previous/next/finish/cancel buttons.
-    /// </summary>
     public class WizardStep {
         public IEnumerable<WizardStep> StepOperations { get; set; }
         public StepOperation PreviousOperation { get; set; }
