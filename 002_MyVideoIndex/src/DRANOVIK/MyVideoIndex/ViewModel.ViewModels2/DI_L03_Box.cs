@@ -12,7 +12,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public DI_L03_Box(LMatrixEntities context, DP_L03_Box owner, DocumentImage_L03 documentImage_L03)
         {
-
+            _owner = owner;
+            _documentImage_L03 = documentImage_L03;
         }
 
         #region Properties
@@ -21,11 +22,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(IDP_Lnn_Box);
+                return _owner;
             }
 
             set
             {
+                _owner = (DP_L03_Box)value;
             }
         }
 
@@ -33,11 +35,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(DocumentImage_L03);
+                return _documentImage_L03;
             }
 
             set
             {
+                _documentImage_L03 = value;
             }
         }
 
@@ -45,11 +48,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(Guid);
+                return _documentImage_L03.DocumentImage_L03_ID;
             }
 
             set
             {
+                _documentImage_L03.DocumentImage_L03_ID = value;
             }
         }
 
@@ -57,11 +61,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(int);
+                return _documentImage_L03.ParagraphFID;
             }
 
             set
             {
+                _documentImage_L03.ParagraphFID = value;
             }
         }
 
@@ -69,11 +74,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(Guid);
+                return _documentImage_L03.DocumentFID;
             }
 
             set
             {
+                _documentImage_L03.DocumentFID = value;
             }
         }
 
@@ -81,11 +87,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(short);
+                return _documentImage_L03.ImageID;
             }
 
             set
             {
+                _documentImage_L03.ImageID = value;
             }
         }
 
@@ -93,11 +100,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(short);
+                return _documentImage_L03.OrderNumber;
             }
 
             set
             {
+                _documentImage_L03.OrderNumber = value;
             }
         }
 
@@ -105,11 +113,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.ImageDescription;
             }
 
             set
             {
+                _documentImage_L03.ImageDescription = value;
             }
         }
 
@@ -117,7 +126,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return DocumentImage_Lnn_Rules.ImageFullPathAndName(_documentImage_L03.ImagePath, _documentImage_L03.ImageFileName);
             }
 
         }
@@ -126,7 +135,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return DocumentImage_Lnn_Rules.ThumbImageFullPathAndName(_documentImage_L03.ImagePath, _documentImage_L03.ImageFileName, _documentImage_L03.ImageThumbFileName);
             }
 
         }
@@ -135,11 +144,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.ImagePath;
             }
 
             set
             {
+                _documentImage_L03.ImagePath = value;
             }
         }
 
@@ -147,11 +157,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.ImageFileName;
             }
 
             set
             {
+                _documentImage_L03.ImageFileName = value;
             }
         }
 
@@ -159,11 +170,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.ImageTitle;
             }
 
             set
             {
+                _documentImage_L03.ImageTitle = value;
             }
         }
 
@@ -171,11 +183,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(decimal?);
+                return _documentImage_L03.VideoPosition;
             }
 
             set
             {
+                _documentImage_L03.VideoPosition = value;
             }
         }
 
@@ -183,11 +196,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(bool?);
+                return _documentImage_L03.PrintedOnDocumentYN;
             }
 
             set
             {
+                _documentImage_L03.PrintedOnDocumentYN = value;
             }
         }
 
@@ -195,11 +209,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.ContentTypeIorA;
             }
 
             set
             {
+                _documentImage_L03.ContentTypeIorA = value;
             }
         }
 
@@ -207,11 +222,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.OriginalAttachmentPath;
             }
 
             set
             {
+                _documentImage_L03.OriginalAttachmentPath = value;
             }
         }
 
@@ -219,11 +235,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.OriginalAttachmentFileName;
             }
 
             set
             {
+                _documentImage_L03.OriginalAttachmentFileName = value;
             }
         }
 
@@ -231,11 +248,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(Byte?);
+                return _documentImage_L03.AttachmentTypeID;
             }
 
             set
             {
+                _documentImage_L03.AttachmentTypeID = value;
             }
         }
 
@@ -243,11 +261,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.AttachmentPath;
             }
 
             set
             {
+                _documentImage_L03.AttachmentPath = value;
             }
         }
 
@@ -255,11 +274,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return _documentImage_L03.AttachmentFileName;
             }
 
             set
             {
+                _documentImage_L03.AttachmentFileName = value;
             }
         }
 
@@ -267,7 +287,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return DocumentImage_Lnn_Rules.AttachmentTypeImage(_documentImage_L03.AttachmentTypeID);
             }
 
         }
@@ -276,11 +296,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(DateTime?);
+                return _documentImage_L03.CreationDateTime;
             }
 
             set
             {
+                _documentImage_L03.CreationDateTime = value;
             }
         }
 
@@ -288,7 +309,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return default(string);
+                return DocumentImage_Lnn_Rules.CreationDateTimeFormatted(_documentImage_L03.CreationDateTime, DateTime.Now);
             }
 
         }

@@ -13,30 +13,32 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public DI_L04_Box(LMatrixEntities context, DP_L04_Box owner, DocumentImage_L04 documentImage_L04)
         {
+            _owner = owner;
+            _DI_L04 = documentImage_L04;
         }
 
         #region IDI_Lnn_Box Members
-        public IDP_Lnn_Box Owner { get => default; set {} }
-        public DocumentImage_L04 DI_Lnn { get => default; set {} }
-        public Guid DocumentImage_Lnn_ID { get => default; set {} }
-        public int ParagraphFID { get => default; set {} }
-        public Guid DocumentFID { get => default; set {} }
-        public short ImageID { get => default; set {} }
-        public short OrderNumber { get => default; set {} }
-        public string ImageDescription { get => default; set {} }
-        public string ImageFullPathAndName { get => default; }
-        public string ThumbImageFullPathAndName { get => default; }
-        public string ImagePath { get => default; set {} }
-        public string ImageFileName { get => default; set {} }
-        public string ImageTitle { get => default; set {} }
-        public decimal? VideoPosition { get => default; set {} }
-        public bool? PrintedOnDocumentYN { get => default; set {} }
-        public string ContentTypeIorA { get => default; set {} }
-        public string OriginalAttachmentPath { get => default; set {} }
-        public string OriginalAttachmentFileName { get => default; set {} }
-        public byte? AttachmentTypeID { get => default; set {} }
-        public string AttachmentPath { get => default; set {} }
-        public string AttachmentFileName { get => default; set {} }
+        public IDP_Lnn_Box Owner { get => _owner; set => _owner = (DP_L04_Box)value; }
+        public DocumentImage_L04 DI_Lnn { get => _DI_L04; set => _DI_L04 = value; }
+        public Guid DocumentImage_Lnn_ID { get => _DI_L04.DocumentImage_L04_ID; set => _DI_L04.DocumentImage_L04_ID = value; }
+        public int ParagraphFID { get => _DI_L04.ParagraphFID; set => _DI_L04.ParagraphFID = value; }
+        public Guid DocumentFID { get => _DI_L04.DocumentFID; set => _DI_L04.DocumentFID = value; }
+        public short ImageID { get => _DI_L04.ImageID; set => _DI_L04.ImageID = value; }
+        public short OrderNumber { get => _DI_L04.OrderNumber; set => _DI_L04.OrderNumber = value; }
+        public string ImageDescription { get => _DI_L04.ImageDescription; set => _DI_L04.ImageDescription = value; }
+        public string ImageFullPathAndName { get => DocumentImage_Lnn_Rules.ImageFullPathAndName(_DI_L04.ImagePath, _DI_L04.ImageFileName); }
+        public string ThumbImageFullPathAndName { get => DocumentImage_Lnn_Rules.ThumbImageFullPathAndName(_DI_L04.ImagePath, _DI_L04.ImageFileName, _DI_L04.ImageThumbFileName); }
+        public string ImagePath { get => _DI_L04.ImagePath; set => _DI_L04.ImagePath = value; }
+        public string ImageFileName { get => _DI_L04.ImageFileName; set => _DI_L04.ImageFileName = value; }
+        public string ImageTitle { get => _DI_L04.ImageTitle; set => _DI_L04.ImageTitle = value; }
+        public decimal? VideoPosition { get => _DI_L04.VideoPosition; set => _DI_L04.VideoPosition = value; }
+        public bool? PrintedOnDocumentYN { get => _DI_L04.PrintedOnDocumentYN; set => _DI_L04.PrintedOnDocumentYN = value; }
+        public string ContentTypeIorA { get => _DI_L04.ContentTypeIorA; set => _DI_L04.ContentTypeIorA = value; }
+        public string OriginalAttachmentPath { get => _DI_L04.OriginalAttachmentPath; set => _DI_L04.OriginalAttachmentPath = value; }
+        public string OriginalAttachmentFileName { get => _DI_L04.OriginalAttachmentFileName; set => _DI_L04.OriginalAttachmentFileName = value; }
+        public byte? AttachmentTypeID { get => _DI_L04.AttachmentTypeID; set => _DI_L04.AttachmentTypeID = value; }
+        public string AttachmentPath { get => _DI_L04.AttachmentPath; set => _DI_L04.AttachmentPath = value; }
+        public string AttachmentFileName { get => _DI_L04.AttachmentFileName; set => _DI_L04.AttachmentFileName = value; }
 
         public string AttachmentTypeImage
         {
@@ -46,8 +48,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        public DateTime? CreationDateTime { get => default; set {} }
-        public string CreationDateTimeFormatted { get => default; }
+        public DateTime? CreationDateTime { get => _DI_L04.CreationDateTime; set => _DI_L04.CreationDateTime = value; }
+        public string CreationDateTimeFormatted { get => DocumentImage_Lnn_Rules.CreationDateTimeFormatted(_DI_L04.CreationDateTime, DateTime.Now); }
         #endregion
     }
 }
