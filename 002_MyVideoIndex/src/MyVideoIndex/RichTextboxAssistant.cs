@@ -38,7 +38,7 @@ namespace MyVideoIndex.UtilityLibrary
                                                         {
                                                             // when updating document in LoadTextFileIntoRtb, we first clear the document, and this forwards the
                                                             // null value from the textbox.
-                                                            var document = e.NewValue == null
+                                                            var document = string.IsNullOrEmpty((string)e.NewValue)
                                                                 ? new FlowDocument()
                                                                 : (FlowDocument)System.Windows.Markup.XamlReader.Parse((string)e.NewValue);
                                                             richTextBox.Document = document;
