@@ -564,7 +564,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             IDP_Lnn_Box dP_L01_Box = base.AddNewDocumentParagraph_Lnn(openAddSelectorDialogYN);
             SyncParagraphBoxes();
-            DP_Lnn_Box_Selected = dP_L01_Box as DP_L01_Box;
+            CurrentPageNumber = DP_Lnn_Items.Count;
             return dP_L01_Box;
         }
 
