@@ -551,6 +551,7 @@ namespace MyVideoIndex.ViewModel
           this.Move = false;
           this.markOrUnmarkForCopy_MenuItem_Header = "N/A (For Transfer Choose Move)";
         }
+        this.RaisePropertyChanged("CopyMoveMarkedItem_MenuItem_Header");
       }
     }
 
@@ -603,6 +604,7 @@ namespace MyVideoIndex.ViewModel
           this.Move = false;
           this.markOrUnmarkForMove_MenuItem_Header = "N/A (For Transfer Choose Move)";
         }
+        this.RaisePropertyChanged("CopyMoveMarkedItem_MenuItem_Header");
       }
     }
 

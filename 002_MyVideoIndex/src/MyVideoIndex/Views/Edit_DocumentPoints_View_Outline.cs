@@ -1,4 +1,6 @@
 using System;
+using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Input;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.ViewModel;
@@ -37,8 +39,8 @@ namespace MyVideoIndex.Views
             Bind(UICommandLibrary.ToggleMoveStateForCurrentItem, ToggleMoveMark);
             Bind(UICommandLibrary.CopyMoveCurrentItem, item => ViewModel.TransferTreeCommand.Execute(item));
             Bind(UICommandLibrary.PasteAfterCurrentItem, item => item.CopyIntoHere_DH_Lnn_Item(item, MarkedSourceItem, -1, true, ViewModel.CopyContent, ViewModel.CopyContent));
-            Bind(UICommandLibrary.MoveBeforeCurrentItem, item => item.MoveIntoHere_DH_Lnn_Item(item, MarkedSourceItem, -1, false));
-            Bind(UICommandLibrary.MoveAfterCurrentItem, item => item.MoveIntoHere_DH_Lnn_Item(item, MarkedSourceItem, -1, true));
+            Bind(UICommandLibrary.MoveBeforeCurrentItem, item => MoveMarkedItem(item, false));
+            Bind(UICommandLibrary.MoveAfterCurrentItem, item => MoveMarkedItem(item, true));
             Bind(UICommandLibrary.ExpandCurrent, item => ((TreeViewItem_ViewModel)item).ExpandAllChildren());
             Bind(UICommandLibrary.CollapseCurrent, item => ((TreeViewItem_ViewModel)item).CollapseAllChildren());
         }
@@ -48,6 +50,22 @@ namespace MyVideoIndex.Views
             CommandBindings.Add(new CommandBinding(command,
                 (sender, e) => action(SelectedHeaderItem),
                 (sender, e) => e.CanExecute = SelectedHeaderItem != null && ViewModel != null));
+        }
+
+        /// <summary>
+        /// The menu's routed items act on the tree's selected header and its bound items on the header it was opened on,
+        /// so opening it selects that header.
+        /// </summary>
+        private void HeaderItem_ContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            ((TreeViewItem_ViewModel)((FrameworkElement)sender).DataContext).IsSelected = true;
+        }
+
+        private void MoveMarkedItem(IDH_Lnn_TreeViewItem_ViewModel item, bool pastAfterYN)
+        {
+            item.MoveIntoHere_DH_Lnn_Item(item, MarkedSourceItem, -1, pastAfterYN);
+            ViewModel.DH_Lnn_Item_CopySource = null;
+            ViewModel.DH_Lnn_Item_MoveSource = null;
         }
 
         private void ToggleCopyMark(IDH_Lnn_TreeViewItem_ViewModel item)

@@ -217,7 +217,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         protected virtual object NewChildHeaderEntity(int headerID)
         {
             Type headerType = LevelEntityType("DocumentHeader", Level + 1);
-            if (headerType == null) return null;
+            if (headerType == null || ChildItemType == null) return null;
 
             object header = NewLevelEntity(headerType, Level);
             SetEntityValue(header, "DHL_0" + (Level + 1) + "_ID", headerID);
@@ -329,7 +329,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 string name = targetProperty.Name;
                 if (!targetProperty.CanWrite
-                    || name.EndsWith("_ID") || name.EndsWith("FID") || name.EndsWith("Fid") || name.EndsWith("LevelId")
+                    || name.EndsWith("_ID") || name.EndsWith("_Ref") || name.StartsWith("DHL_") || name == "DocumentFID" || name == "ParagraphFID"
+                    || name.EndsWith("Fid") || name.EndsWith("LevelId")
                     || name == "ObjectGuid" || name == "OrderID" || name == "ParagraphID" || name == "IsDeletedYN")
                     continue;
 
@@ -909,6 +910,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 if (newBox == null) return false;
 
                 CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
+                if (pasteWithImagesYN) newBox.CopyImagesAndVideo(sourceBox);
             }
             SaveContext();
 

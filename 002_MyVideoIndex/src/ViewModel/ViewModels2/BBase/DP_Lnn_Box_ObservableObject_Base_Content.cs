@@ -39,6 +39,10 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private static readonly string[] ParagraphKeys = { "ObjectGuid", "ObjectGuid", "ParagraphFID", "ParagraphID" };
 
+        private List<object> _DocumentImageRows;
+
+        private object _DocumentVideoRow;
+
         // imageKeys come in pairs: column of the image, property of the paragraph.
         protected void Refresh_DI_DV_Lnn_Items_Core(params string[] imageKeys)
         {
@@ -48,6 +52,8 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
             object documentVideo = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentVideo"), Paragraph, null, ParagraphKeys).FirstOrDefault();
             DV_Lnn_Item = documentVideo == null ? null : (IDV_Lnn_Box)NewLevelBox("DV", documentVideo);
+            _DocumentImageRows = documentImages;
+            _DocumentVideoRow = documentVideo;
 
             RaisePropertyChangedEvent("DI_Lnn_Items");
             RaisePropertyChangedEvent("DA_Lnn_Items");
@@ -68,6 +74,21 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
             LMatrixContext.Set(entityType).Add(entity);
             return entity;
+        }
+
+        /// <summary>
+        /// The copies are rows of this box's level keyed to its paragraph, whatever level the source box is of.
+        /// </summary>
+        public void CopyImagesAndVideo(DP_Lnn_Box_ObservableObject_Base source)
+        {
+            source.Refresh_DI_DV_Lnn_Items();
+            foreach (object documentImage in source._DocumentImageRows)
+                TreeViewItem_ViewModel.CopyEntityValues(documentImage, NewLevelEntity("DocumentImage"));
+            if (source._DocumentVideoRow != null)
+                TreeViewItem_ViewModel.CopyEntityValues(source._DocumentVideoRow, NewLevelEntity("DocumentVideo"));
+
+            SaveOne();
+            Refresh_DI_DV_Lnn_Items();
         }
 
         private object VideoEntity()
