@@ -232,7 +232,7 @@ namespace MyVideoIndex.Views
 
         private void btnMaximizeRestore_Click(object d, RoutedEventArgs e)
         {
-
+            this.WindowState = this.WindowState == WindowState.Maximized ? WindowState.Normal : WindowState.Maximized;
         }
 
         #region Buttons and Objects in Titlebar
@@ -248,7 +248,7 @@ namespace MyVideoIndex.Views
 
         private void btnBack_Click(object d, RoutedEventArgs e)
         {
-
+            this.Close();
         }
 
 
@@ -285,7 +285,7 @@ namespace MyVideoIndex.Views
 
         private void btnDelete_Click(object sender, RoutedEventArgs e)
         {
-
+            this.View_RefTo_ViewModel.DeleteAllRowSelected();
         }
 
         #endregion
@@ -384,7 +384,7 @@ namespace MyVideoIndex.Views
 
         private void deleteRowButton_Click(object sender, RoutedEventArgs e)
         {
-
+            this.View_RefTo_ViewModel.DeleteAllRowSelected();
         }
 
 

@@ -245,6 +245,11 @@ namespace MyVideoIndex.Views
       this.headerDataGrid.Focus();
     }
 
+    void DeleteButton_Click(object d, RoutedEventArgs e)
+    {
+      this.View_RefTo_ViewModel.DeleteAllRowSelected();
+    }
+
     #endregion M -- A & B B_Cancel_Click && C_Button_Left_Click Event Handlers
 
     #region M --- DataGrid Helpers

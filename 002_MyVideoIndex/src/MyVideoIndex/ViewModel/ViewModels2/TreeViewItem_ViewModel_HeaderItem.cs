@@ -1166,6 +1166,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 CopyIntoHere_Core(child, Child_Items.IndexOf(child) + 1, true, true);
         }
 
+        public void DeleteAllRowSelected()
+        {
+            if (Child_Items == null) return;
+
+            foreach (IDH_Lnn_TreeViewItem_ViewModel child in Child_Items.Where(c => c.IsSelected).ToList())
+                child.DeleteCurrentHeaderItem_DH_Lnn_Item(child, false, false, false);
+        }
+
         public void Add_Another_And_Edit_Document_Header()
         {
             TreeViewItem_ViewModel newItem = InsertChildHeaderItem(-1, string.Empty);

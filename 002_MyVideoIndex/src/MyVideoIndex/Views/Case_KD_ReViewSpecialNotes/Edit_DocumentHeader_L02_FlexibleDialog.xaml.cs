@@ -197,6 +197,26 @@ namespace MyVideoIndex.Views
             View_RefTo_ViewModel.CloneAllRowSelected();
         }
 
+        private void btnDelete_Click(object sender, RoutedEventArgs e)
+        {
+            View_RefTo_ViewModel.DeleteAllRowSelected();
+        }
+
+        private void btnMinimize_Click(object sender, RoutedEventArgs e)
+        {
+            WindowState = WindowState.Minimized;
+        }
+
+        private void btnMaximizeRestore_Click(object sender, RoutedEventArgs e)
+        {
+            WindowState = WindowState == WindowState.Maximized ? WindowState.Normal : WindowState.Maximized;
+        }
+
+        private void btnClose_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
         private void MarkUpButton_Click(object sender, RoutedEventArgs e)
         {
             
