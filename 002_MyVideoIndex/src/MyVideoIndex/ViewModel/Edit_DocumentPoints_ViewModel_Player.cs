@@ -23,6 +23,8 @@ namespace MyVideoIndex.ViewModel
                 if (player != null && player != _ConnectedPlayer)
                 {
                     _ConnectedPlayer = player;
+                    PlayerState = Declarations.MediaState.NothingSpecial;
+                    PlayerVideo = null;
                     player.Events.TimeChanged += (sender, e) => RaisePropertyChanged("PlayerTimeSeconds");
                     player.Events.StateChanged += (sender, e) => { PlayerState = e.NewState; RaisePropertyChanged("PlayerTimeSeconds"); };
                 }
