@@ -309,6 +309,7 @@ namespace MyVideoIndex.ViewModel
       {
         using (var context = new LMatrixEntities())
         {
+          this.UserFavoriteAnswer_List = SystemTypeCache.LoadFavoriteAnswersIntoList(this.UserFavoriteAnswerFilePathName, this.CurrentUsersID, SourceTableForUserAnswerTypeEnum.DocumentVideo);
           if (this.UserFavoriteAnswer_List == null)
             this.UserFavoriteAnswer_List = new List<Employee.EmployeeFavoriteAnswer>();
           if (this.UserFavoriteAnswer_List.Count > 0)
