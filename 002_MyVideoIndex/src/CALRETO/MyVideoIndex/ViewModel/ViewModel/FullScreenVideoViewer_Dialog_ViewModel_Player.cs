@@ -25,6 +25,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             view.DataContext = this;
             WindowsFormsPanel = view.VideoPanel;
+            // The window is shown again on each opening, so closing it only leaves full screen.
+            view.Closing += (sender, e) => { e.Cancel = true; OnLeaveFullScreen(); };
         }
 
         private FullScreenVideoViewer_Dialog W
