@@ -99,7 +99,7 @@ namespace MyVideoIndex.ViewModel
         private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
         {
             DocumentFilter.DF_DocName = inputFilter;
-            DocumentFilter.DF_DocContentToo = docContentToo;
+            Filter_Documents_VM.DF_DocContentToo = docContentToo;
             DocumentFilter.FilterMode = string.IsNullOrWhiteSpace(inputFilter) ? Enums.FilterMode.None : filterMode;
             FilterActiveYN = DocumentBusiness.IsFilterSet(DocumentFilter);
 
@@ -135,6 +135,7 @@ namespace MyVideoIndex.ViewModel
         private void SetFilterExpressionText()
         {
             int changed = DocumentBusiness.SaveDocumentOrder(Context, SortedDocuments);
+            CollectionViewSource.GetDefaultView(SortedDocuments).Refresh();
             ChangeStatusBarText(changed == 0 ? "The order is unchanged." : "The new order of " + changed + " document(s) is saved.", "#006400");
         }
 
@@ -234,11 +235,13 @@ namespace MyVideoIndex.ViewModel
             string fileName = string.Join("_", (document.DocName ?? "Document").Split(Path.GetInvalidFileNameChars())) + Constants.CatalogImportFileExtension;
             string filePath = Path.Combine(folder, fileName);
             document.WriteCatalogFile(Context.DocumentVideo_L01s, filePath);
+            document.LastExportDateTime = DateTime.Now;
+            document.LastExportServerFilePathName = filePath;
 
             Document stored = Context.Documents.Find(document.DocumentID);
             if (stored != null)
             {
-                stored.LastExportDateTime = DateTime.Now;
+                stored.LastExportDateTime = document.LastExportDateTime;
                 stored.LastExportServerFilePathName = filePath;
                 Context.SaveChanges();
             }

@@ -546,6 +546,7 @@ namespace MyVideoIndex.ViewModel
 			{
 				_List_Documents_DeleteDocument_ViewModel.DeleteFileOf(KEEPIT_Storage_FileShare_Root, document);
 				SortedDocuments.Remove(document);
+				RaisePropertyChanged("Total");
 			}
 			DeleteDocumentDialogAlreadyOpenedYN = false;
 		}
@@ -727,6 +728,7 @@ namespace MyVideoIndex.ViewModel
 				exportDocument.IsSelectedForExport = false;
 				exportedCount++;
 			}
+			System.Windows.Data.CollectionViewSource.GetDefaultView(SortedDocuments).Refresh();
 			ChangeStatusBarText(exportedCount + " document(s) exported into " + folderDialog.SelectedPath, "#006400");
 		}
 		

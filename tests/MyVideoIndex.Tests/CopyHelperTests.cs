@@ -9,6 +9,7 @@ using Buffer = MyVideoIndex.Views.Buffer;
 namespace MyVideoIndex.Tests
 {
     // Moving the shared storage folder on exit copies its whole folder tree into the new folder.
+    [Collection("Buffer")]
     public class CopyHelperTests
     {
         class Collect<T> : IProgress<T>
@@ -59,28 +60,39 @@ namespace MyVideoIndex.Tests
         }
 
         [Fact]
-        public void Only_a_folder_chosen_while_the_program_runs_and_other_than_the_one_in_use_is_moved_to_on_closing()
+        public void A_folder_chosen_in_the_main_window_takes_the_files_on_closing_or_is_taken_as_it_is_with_nothing_to_move()
         {
             Buffer buffer = Buffer.Instance;
             Buffer.CommonStorage storage = buffer.StorageAccess.CurrentCommonStorage;
             string before = storage.AppSharedFilesFolderPath;
+            string root = Path.Combine(Path.GetTempPath(), "MyVideoIndexTests_" + Guid.NewGuid().ToString("N"));
             try
             {
                 storage.AppSharedFilesFolderPath = null;
                 buffer.MoveSharedFilesFolderOnClosing(@"D:\Videos");
                 Assert.False(buffer.SettingsDir.ContainsKey("AppSharedFilesFolderPath_Updated"));
 
-                storage.AppSharedFilesFolderPath = @"C:\MyVideoIndex";
+                buffer.StorageAccess.CurrentSessionUserLoginName = "ann";
                 buffer.MoveSharedFilesFolderOnClosing(@"D:\Videos");
                 Assert.Equal(@"D:\Videos", buffer.SettingsDir["AppSharedFilesFolderPath_Updated"]);
+                Assert.True(buffer.NothingToMove);
 
-                buffer.MoveSharedFilesFolderOnClosing(@"c:\myvideoindex\");
+                storage.AppSharedFilesFolderPath = root;
+                Assert.True(buffer.NothingToMove);
+                Directory.CreateDirectory(root);
+                Assert.True(buffer.NothingToMove);
+                File.WriteAllText(Path.Combine(root, "index.xml"), "<index/>");
+                Assert.False(buffer.NothingToMove);
+
+                buffer.MoveSharedFilesFolderOnClosing(root.ToUpperInvariant() + Path.DirectorySeparatorChar);
                 Assert.False(buffer.SettingsDir.ContainsKey("AppSharedFilesFolderPath_Updated"));
             }
             finally
             {
                 storage.AppSharedFilesFolderPath = before;
+                buffer.StorageAccess.CurrentSessionUserLoginName = null;
                 buffer.SettingsDir.Remove("AppSharedFilesFolderPath_Updated");
+                if (Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
     }

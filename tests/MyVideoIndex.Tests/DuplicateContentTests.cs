@@ -8,15 +8,20 @@ namespace MyVideoIndex.Tests
     // Duplicating a document's content into another document: its outline, and what hangs under each copied header.
     public class DuplicateContentTests
     {
+        // A paragraph's coloured text, as the editor keeps it (XamlWriter.Save of its FlowDocument).
+        const string ColouredText = "<FlowDocument PagePadding=\"5,0,5,0\" AllowDrop=\"True\" xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\">"
+            + "<Paragraph><Run Foreground=\"#FFFF0000\">Red</Run><Run xml:space=\"preserve\"> text.</Run><LineBreak /><Bold>Next</Bold></Paragraph>"
+            + "<Paragraph FontSize=\"20\">Big</Paragraph></FlowDocument>";
+
         [Fact]
-        public void The_duplicate_holds_the_outline_with_its_paragraphs_pictures_and_videos_under_the_copied_headers()
+        public void The_duplicate_holds_the_outline_with_its_paragraphs_coloured_or_plain_pictures_and_videos_under_the_copied_headers()
         {
             Guid source = Guid.NewGuid(), destination = Guid.NewGuid();
             var h1 = new DocumentHeader_L01 { DocumentHeader_L01_ID = Guid.NewGuid(), DocumentFID = source, DHL_01_ID = 1, DocHeaderText = "Chapter" };
             var h2 = new DocumentHeader_L02 { DocumentHeader_L02_ID = Guid.NewGuid(), DocumentFID = source, FirstLevelFid = 1, SecondLevelId = 2, ObjectGuid = h1.DocumentHeader_L01_ID };
             var h3 = new DocumentHeader_L03 { DocumentHeader_L03_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h2.DocumentHeader_L02_ID };
-            var p1 = new DocumentParagraph_L01 { DocumentParagraph_L01_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h1.DocumentHeader_L01_ID, ParagraphID = 1, OrderID = 1, DParagraph01 = "text", RDParagraph01 = "{rtf}" };
-            var p2 = new DocumentParagraph_L02 { DocumentParagraph_L02_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h2.DocumentHeader_L02_ID, ParagraphID = 4, OrderID = 3, DParagraph01 = "more" };
+            var p1 = new DocumentParagraph_L01 { DocumentParagraph_L01_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h1.DocumentHeader_L01_ID, ParagraphID = 1, OrderID = 1, DParagraph01 = "text", RDParagraph01 = ColouredText };
+            var p2 = new DocumentParagraph_L02 { DocumentParagraph_L02_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h2.DocumentHeader_L02_ID, ParagraphID = 4, OrderID = 3, DParagraph01 = "more", RDParagraph01 = ColouredText };
             var image = new DocumentImage_L01 { DocumentImage_L01_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h1.DocumentHeader_L01_ID, ParagraphFID = 1, ImageFileName = "a.png" };
             var video = new DocumentVideo_L03 { DocumentVideo_L03_ID = Guid.NewGuid(), DocumentFID = source, ObjectGuid = h3.DocumentHeader_L03_ID, ParagraphFID = 2, DocumentParagraphID_Ref = Guid.NewGuid(), OnlineVideoID = "abc" };
 
@@ -39,14 +44,16 @@ namespace MyVideoIndex.Tests
             Assert.Equal(c1.DocumentHeader_L01_ID, cp1.ObjectGuid);
             Assert.Equal(destination, cp1.DocumentFID);
             Assert.Equal("text", cp1.DParagraph01);
-            Assert.Null(cp1.RDParagraph01);
-            Assert.Equal("{rtf}", p1.RDParagraph01);
+            Assert.Equal("<FlowDocument xml:space=\"preserve\" xmlns=\"http://schemas.microsoft.com/winfx/2006/xaml/presentation\">"
+                + "<Paragraph><Run>Red</Run><Run> text.</Run><LineBreak /><Run>Next</Run></Paragraph><Paragraph><Run>Big</Run></Paragraph></FlowDocument>", cp1.RDParagraph01);
+            Assert.Equal(ColouredText, p1.RDParagraph01);
             Assert.Equal(c2.DocumentHeader_L02_ID, cp2.ObjectGuid);
             Assert.Equal(new[] { 1, 2, 4, 3 }, new[] { cp2.DHL_01_FID, cp2.DHL_02_FID, cp2.ParagraphID, (int)cp2.OrderID });
             Assert.Equal("more", cp2.DParagraph01);
+            Assert.Equal(ColouredText, cp2.RDParagraph01);
 
             var cp3 = new DocumentParagraph_L03 { DocumentParagraph_L03_ID = Guid.NewGuid(), ObjectGuid = c3.DocumentHeader_L03_ID, ParagraphID = 2 };
-            copy.AddParagraphCopy(cp3, true);
+            copy.AddParagraphCopy(cp3, false);
 
             var ci = (DocumentImage_L01)copy.CopyAttachment(image);
             var cv = (DocumentVideo_L03)copy.CopyAttachment(video);

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;
+using System.Linq;
 using System.Reflection;
+using System.Xml.Linq;
 using DocumentEditor;
 
 namespace MyVideoIndex.AppRoot
@@ -53,7 +55,7 @@ namespace MyVideoIndex.AppRoot
         {
             if (!coloredText)
             {
-                Set(copy, "RDParagraph01", null);
+                Set(copy, "RDParagraph01", PlainText(Value<string>(copy, "RDParagraph01")));
                 Set(copy, "RDParagraph02", null);
             }
             Set(copy, "CreateDateTime", DateTime.Now);
@@ -83,6 +85,23 @@ namespace MyVideoIndex.AppRoot
             if (parent != null)
                 Set(copy, "ObjectGuid", Key(parent));
             return copy;
+        }
+
+        /// <summary>
+        /// The paragraph's FlowDocument (RichTextboxAssistant.BoundDocument) again with only its text and line breaks.
+        /// </summary>
+        private static string PlainText(string flowDocument)
+        {
+            if (string.IsNullOrEmpty(flowDocument))
+                return flowDocument;
+
+            XElement document = XElement.Parse(flowDocument);
+            XNamespace xaml = document.Name.Namespace;
+            return new XElement(xaml + "FlowDocument", new XAttribute(XNamespace.Xml + "space", "preserve"),
+                document.Descendants(xaml + "Paragraph").Select(paragraph => new XElement(xaml + "Paragraph",
+                    paragraph.DescendantNodes().Select(node => node is XText ? new XElement(xaml + "Run", ((XText)node).Value)
+                        : node is XElement && ((XElement)node).Name == xaml + "LineBreak" ? new XElement(xaml + "LineBreak") : null))))
+                .ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
         }
 
         // The entity's own class, also for a proxy of it that Entity Framework read.

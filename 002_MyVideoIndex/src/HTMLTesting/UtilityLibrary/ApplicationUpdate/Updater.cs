@@ -71,7 +71,6 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
                 string version = UpdateDescriptor.VersionOf(XDocument.Parse(remoteContents));
                 string target = CreateTargetLocation(storageRoot, version);
                 DownloadDescriptor(updateAddress, target);
-                CreateLocalVersionFile(storageRoot, DefaultConfigFile, remoteContents);
 
                 if (app != null)
                 {
@@ -255,6 +254,8 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
                 {
                     string userState = e.UserState as string;
                     string value = Updater.LocalVersion2(path: userState);
+                    // userState is <storage folder>\EER2-<version>\update.xml
+                    CreateLocalVersionFile(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(userState)), DefaultConfigFile, File.ReadAllText(userState));
                     Console.WriteLine("New Version Applied");
                 }
             }

@@ -1,6 +1,8 @@
 namespace MyVideoIndex.Views
 {
     using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
     using System.Threading;
 
     public sealed class Buffer
@@ -30,16 +32,29 @@ namespace MyVideoIndex.Views
         }
 
         /// <summary>
-        /// Nothing moves before the start has set the session's folder (on the first run the activation creates the
-        /// chosen folder), nor into the folder in use (the copy would fail on its own files).
+        /// Nothing moves before the main window has begun the session with its login name (on the first run the
+        /// activation creates the chosen folder), nor into the folder in use (the copy would fail on its own files).
         /// </summary>
         public void MoveSharedFilesFolderOnClosing(string folder)
         {
-            string current = this.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath;
-            if (string.IsNullOrEmpty(current) || string.Equals(current.TrimEnd('\\', '/'), folder.TrimEnd('\\', '/'), System.StringComparison.OrdinalIgnoreCase))
+            string current = this.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath ?? string.Empty;
+            if (this.StorageAccess.CurrentSessionUserLoginName == null || string.Equals(current.TrimEnd('\\', '/'), folder.TrimEnd('\\', '/'), System.StringComparison.OrdinalIgnoreCase))
                 this.SettingsDir.Remove("AppSharedFilesFolderPath_Updated");
             else
                 this.SettingsDir["AppSharedFilesFolderPath_Updated"] = folder;
+        }
+
+        /// <summary>
+        /// No folder in use, or it is missing or empty: on closing the chosen folder is created and taken, with nothing
+        /// copied.
+        /// </summary>
+        public bool NothingToMove
+        {
+            get
+            {
+                string current = this.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath;
+                return string.IsNullOrEmpty(current) || !Directory.Exists(current) || !Directory.EnumerateFileSystemEntries(current).Any();
+            }
         }
 
         public sealed class SessionStorage

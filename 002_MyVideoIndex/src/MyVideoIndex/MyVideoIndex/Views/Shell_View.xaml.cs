@@ -154,6 +154,12 @@ namespace MyVideoIndex.Views
                     var currentStoragePath = Buffer.Instance.StorageAccess.CurrentCommonStorage.AppSharedFilesFolderPath;
                     var newStoragePath = Buffer.Instance.SettingsDir["AppSharedFilesFolderPath_Updated"];
 
+                    if (Buffer.Instance.NothingToMove)
+                    {
+                        Directory.CreateDirectory(newStoragePath);
+                        UtilityLibrary.UserEnvironmentSingleton.CreateNewOrPullFromSingleton.ChangeKEEPIT_Storage_Root(newStoragePath);
+                    }
+
                     if (Directory.Exists(currentStoragePath))
                     {
                         bool isDirectoryEmpty = Directory.EnumerateDirectories(currentStoragePath).Any()
