@@ -78,7 +78,6 @@ namespace MyVideoIndex.ViewModel
                     object copyHeader = copy.CopyHeader(header);
                     AddCopy(copyHeader);
 
-                    // The paragraph editor copies the paragraphs of a level-3 header.
                     DestinationDocument.DocumentHeader = copyHeader as DocumentHeader_L03;
                     if (DestinationDocument.DocumentHeader != null)
                     {

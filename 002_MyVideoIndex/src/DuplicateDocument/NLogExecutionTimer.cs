@@ -23,9 +23,6 @@ namespace MyCaseExtensionClasses
             return _LastSeconds;
         }
 
-        /// <summary>
-        /// Stops the timer and logs the step's duration.
-        /// </summary>
         public void CloseUnclosedSQL_SpecialCaptureMetaData()
         {
             _Stopwatch.Stop();

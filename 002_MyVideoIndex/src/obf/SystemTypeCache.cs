@@ -15,9 +15,6 @@ internal static class SystemTypeCache
 
     internal static readonly Visibility fieldimpl20 = Visibility.Collapsed;
 
-    /// <summary>
-    /// Logs an exception that a catch block swallowed; true once it is logged.
-    /// </summary>
     internal static bool CBool(Exception ex)
     {
         if (ex == null) return false;

@@ -16,9 +16,6 @@ namespace BusinessLib.BusinessLogic
             get { return _Instance; }
         }
 
-        /// <summary>
-        /// A server that can't be reached throws a WebException.
-        /// </summary>
         public string Message_Write_Post(string url, CaldaZa.Message message, string phpUrl)
         {
             var fields = new NameValueCollection

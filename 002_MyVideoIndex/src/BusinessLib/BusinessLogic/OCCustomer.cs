@@ -17,7 +17,6 @@ namespace BusinessLib.BusinessLogic
 
         /// <summary>
         /// The server answers the new customer's GUID (empty when it did not register the customer).
-        /// A server that can't be reached throws a WebException.
         /// </summary>
         public string OCCustomer_Write_Post(string url, string firstName, string lastName, string password, string email, string countryCode3, string phpUrl)
         {

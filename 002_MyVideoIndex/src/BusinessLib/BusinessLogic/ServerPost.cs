@@ -11,9 +11,6 @@ namespace BusinessLib.BusinessLogic
     {
         internal const int TimeoutMilliseconds = 30000;
 
-        /// <summary>
-        /// A server that can't be reached or that answers with an error throws a WebException.
-        /// </summary>
         internal static string Post(string serverUrl, string scriptUrl, NameValueCollection fields)
         {
             Uri address = ScriptAddress(serverUrl, scriptUrl);

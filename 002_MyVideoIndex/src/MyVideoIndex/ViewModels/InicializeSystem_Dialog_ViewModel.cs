@@ -247,31 +247,29 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
         }
 
-        public string EndUserEmail
-        {
+        public string EndUserEmail {
           get 
           {
-                return _endUserEmailAddress;
+            return _endUserEmailAddress;
           }
           set
           {
-                if (_endUserEmailAddress == value) return;
-                _endUserEmailAddress = value;
-                RaisePropertyChanged("EndUserEmail");
+            if (_endUserEmailAddress == value) return;
+            _endUserEmailAddress = value;
+            RaisePropertyChanged("EndUserEmail");
           }
         }
 
-        public Visibility ECLicenseRelatedControlVisibility
-        {
+        public Visibility ECLicenseRelatedControlVisibility {
           get
           {
-                return _eCLicenseRelatedControlVisibility;
+            return _eCLicenseRelatedControlVisibility;
           }
           set
           {
-                if (_eCLicenseRelatedControlVisibility == value) return;
-                _eCLicenseRelatedControlVisibility = value;
-                RaisePropertyChanged("ECLicenseRelatedControlVisibility");
+            if (_eCLicenseRelatedControlVisibility == value) return;
+            _eCLicenseRelatedControlVisibility = value;
+            RaisePropertyChanged("ECLicenseRelatedControlVisibility");
           }
         }
 
@@ -456,6 +454,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                 return _activateSystemCommand;
           }
+          
         }
 
         private bool CanExecute_ActivateSystem()

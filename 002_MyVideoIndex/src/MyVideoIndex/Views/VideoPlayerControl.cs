@@ -14,9 +14,6 @@ namespace MyVideoIndex.Views
 
         public Implementation.MediaPlayer MediaPlayer { get; private set; }
 
-        /// <summary>
-        /// The player, as the editor's commands name it.
-        /// </summary>
         public Implementation.MediaPlayer Player
         {
             get { return MediaPlayer; }

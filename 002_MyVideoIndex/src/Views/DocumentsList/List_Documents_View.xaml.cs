@@ -89,7 +89,6 @@ namespace MyVideoIndex.Views
             MoveSelected(1);
         }
 
-        // SaveNewOrderCommand stores the order.
         private void MoveSelected(int step)
         {
             if (ViewModel == null || ViewModel.SelectedDocument == null)

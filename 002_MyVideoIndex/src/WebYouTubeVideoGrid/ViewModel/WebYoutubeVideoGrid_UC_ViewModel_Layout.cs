@@ -9,9 +9,6 @@ namespace MyVideoIndex.ViewModel
         private bool isSidePanel_CAN_BeAutoAdjusted_InnerColumsWidth = true;
 
         private int _Current_OnlineVideo_View_VIDEO_SubStateSelector;
-        /// <summary>
-        /// An OnlineVideo_View_VIDEO_SubStateSelector value.
-        /// </summary>
         public int Current_OnlineVideo_View_VIDEO_SubStateSelector
         {
             get { return _Current_OnlineVideo_View_VIDEO_SubStateSelector; }

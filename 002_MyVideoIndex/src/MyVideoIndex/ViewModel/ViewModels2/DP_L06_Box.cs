@@ -14,9 +14,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             Refresh_DI_DV_Lnn_Items();
         }
 
-        /// <summary>
-        /// The paragraph entity, as the video boxes name it.
-        /// </summary>
         public DocumentParagraph_L06 DP_Lnn
         {
             get { return _DocumentParagraph_L06; }

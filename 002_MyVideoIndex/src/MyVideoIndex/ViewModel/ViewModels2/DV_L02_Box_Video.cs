@@ -7,9 +7,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             get { return _documentVideo_L02 != null && !string.IsNullOrEmpty(_documentVideo_L02.OnlineVideoID); }
         }
 
-        /// <summary>
-        /// Takes the stored voice and mute values into the box.
-        /// </summary>
         private void Work1()
         {
             _lastVoiceValue = _documentVideo_L02.LastVoiceValue;

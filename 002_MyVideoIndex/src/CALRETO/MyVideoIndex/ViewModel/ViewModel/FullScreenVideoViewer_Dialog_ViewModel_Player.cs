@@ -140,7 +140,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 mediaPlayer.Play();
             else if (HasVideo)
             {
-                // The player goes on with a paused item before a queued one, so the video it holds is stopped first.
                 AudioVideoStop_Command();
                 playerVideo = video;
                 LocalVideoPlay_Command();
