@@ -9,7 +9,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The licence gate in front of the main window; the maker's service address points at this machine, where nothing answers.
     public class AccountGateTests
     {
         private static YouTubeIndexServiceClient ServiceWhereNothingAnswers()

@@ -8,7 +8,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // A document is exported into an encrypted catalogue file (.cmvi) and imported from one; a copy takes another document's properties.
     public class CatalogFileTests
     {
         [Fact]

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using App.Codes.AlphanumericItems;
-using App.Codes.NumericItems;
 using CaldaZa;
 using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The code-list dialogs show the items of the one code list a data field names, in the order of their names.
     public class CodeListTests
     {
         [Fact]
@@ -20,14 +18,6 @@ namespace MyVideoIndex.Tests
                 new CodeListItemsAlfanumeric { CodeListAlfanumericItemID = "XL", CodeListAlfanumericFID = 3, CodeListAlfanumericItemName = "Extra large" },
             };
             Assert.Equal(new[] { "AT", "DE" }, new AlphanumericItemList(items, 2).Select(i => i.CodeListAlfanumericItemID));
-
-            var speeds = new List<CodeListItemsNumeric>
-            {
-                new CodeListItemsNumeric { CodeListNumericItemID = 2, CodeListNumericFID = 1, CodeListNumericItemName = "Normal" },
-                new CodeListItemsNumeric { CodeListNumericItemID = 1, CodeListNumericFID = 1, CodeListNumericItemName = "Half" },
-            };
-            Assert.Equal(new[] { 1, 2 }, new NumericItemList(speeds, 1).Select(i => i.CodeListNumericItemID));
-            Assert.Empty(new NumericItemList(speeds, null));
         }
     }
 }

@@ -8,7 +8,6 @@ using Buffer = MyVideoIndex.Views.Buffer;
 
 namespace MyVideoIndex.Tests
 {
-    // Moving the shared storage folder on exit copies its whole folder tree into the new folder.
     [Collection("Buffer")]
     public class CopyHelperTests
     {

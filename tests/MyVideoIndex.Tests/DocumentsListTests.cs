@@ -9,7 +9,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The rules of the documents list: the catalogue it shows, a new document, its order, its filter and deletion.
     public class DocumentsListTests
     {
         static readonly Guid Me = Guid.NewGuid();

@@ -5,7 +5,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // Duplicating a document's content into another document: its outline, and what hangs under each copied header.
     public class DuplicateContentTests
     {
         // A paragraph's coloured text, as the editor keeps it (XamlWriter.Save of its FlowDocument).

@@ -5,7 +5,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The points editor's web history panel filters the visited pages; its attachments panel sorts attachments by kind.
     public class EditorPanelsTests
     {
         private static readonly DateTime Now = new DateTime(2026, 5, 20, 12, 0, 0);

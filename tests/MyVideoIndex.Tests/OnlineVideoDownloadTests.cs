@@ -7,7 +7,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // A box's online video is downloaded as "<video ID>.mp4" (or ".mp3") from the address OnlineVideoDownloadAddress makes.
     [Collection("Buffer")]
     public class OnlineVideoDownloadTests
     {

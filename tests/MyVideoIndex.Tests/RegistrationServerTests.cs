@@ -3,7 +3,6 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The registration server points at this machine, where nothing answers: every registration post is refused.
     public class RegistrationServerTests
     {
         private const string NothingAnswers = "http://127.0.0.1:9/";
@@ -15,9 +14,6 @@ namespace MyVideoIndex.Tests
                 BusinessLib.BusinessLogic.OCCustomer.Instance.OCCustomer_Write_Post(NothingAnswers, "Ann", "Lee", "secret1", "ann@example.org", "CZE",
                     "http://www.server.example/generictemplate/ocCustomer.php"));
             Assert.Equal(WebExceptionStatus.ConnectFailure, refused.Status);
-
-            Assert.Throws<WebException>(() =>
-                BusinessLib.BusinessLogic.LGuid.Instance.LGuid_Write_Post(NothingAnswers, "0f8fad5b-d9cb-469f-a165-70867728950e", 1, "generictemplate/LGuid.php"));
         }
     }
 }

@@ -363,27 +363,24 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
             copysource_DP_L01.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
-            dP04.ParagraphID += appendMaxParagraphID;
             return dP04;
         }
         public static DocumentParagraph_L04 Duplicate_DocumentParagraph_L02(DocumentParagraph_L02 copysource_DP_L02, DocumentHeader_L04 destination_DocumentHeader_L04, int appendMaxParagraphID)
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
             copysource_DP_L02.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
-            dP04.ParagraphID += appendMaxParagraphID;
             return dP04;
         }
         public static DocumentParagraph_L04 Duplicate_DocumentParagraph_L03(DocumentParagraph_L03 copysource_DP_L03, DocumentHeader_L04 destination_DocumentHeader_L04, int appendMaxParagraphID)
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
             copysource_DP_L03.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
-            dP04.ParagraphID += appendMaxParagraphID;
             return dP04;
         }
         public static DocumentParagraph_L04 Duplicate_DocumentParagraph_L04(DocumentParagraph_L04 copysource_DP_L04, DocumentHeader_L04 destination_DocumentHeader_L04, int appendMaxParagraphID)
@@ -399,18 +396,16 @@ namespace CaldaZa
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
             copysource_DP_L05.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
-            dP04.ParagraphID += appendMaxParagraphID;
             return dP04;
         }
         public static DocumentParagraph_L04 Duplicate_DocumentParagraph_L06(DocumentParagraph_L06 copysource_DP_L06, DocumentHeader_L04 destination_DocumentHeader_L04, int appendMaxParagraphID)
         {
             DocumentParagraph_L04 dP04 = new DocumentParagraph_L04();
             dP04.DocumentParagraph_L04_ID = Guid.NewGuid();
-            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentFID;
+            dP04.DocumentFID = destination_DocumentHeader_L04.DocumentHeader_L04_ID;
             copysource_DP_L06.OnDP_L04_Duplicate(ref dP04, destination_DocumentHeader_L04, false, null, null);
-            dP04.ParagraphID += appendMaxParagraphID;
             return dP04;
         }
     }

@@ -1133,55 +1133,39 @@ public partial class DocumentParagraph_L03
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L01 (DocumentParagraph_L01 copysource_DP_L01, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L01, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L02 (DocumentParagraph_L02 copysource_DP_L02, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L02, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L03 (DocumentParagraph_L03 copysource_DP_L03, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L03, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L04 (DocumentParagraph_L04 copysource_DP_L04, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L04, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L05 (DocumentParagraph_L05 copysource_DP_L05, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L05, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public static DocumentParagraph_L03 Duplicate_DocumentParagraph_L06 (DocumentParagraph_L06 copysource_DP_L06, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
 	{
-						return Duplicate_DocumentParagraph_Lnn(copysource_DP_L06, destination_DocumentHeader_L03, appendMaxParagraphID);
+						return null;
 	}
 	
-
-	private static DocumentParagraph_L03 Duplicate_DocumentParagraph_Lnn (object copysource_DP_Lnn, DocumentHeader_L03 destination_DocumentHeader_L03, int appendMaxParagraphID)
-	{
-		if (copysource_DP_Lnn == null) return null;
-
-		DocumentParagraph_L03 dP03 = new DocumentParagraph_L03();
-		DocumentParagraph_L04_Duplicate.CopyParagraphFields(copysource_DP_Lnn, dP03);
-		dP03.DocumentParagraph_L03_ID = Guid.NewGuid();
-		dP03.ParagraphID += appendMaxParagraphID;
-		dP03.DocumentFID = destination_DocumentHeader_L03.DocumentFID;
-		dP03.DHL_01_FID = destination_DocumentHeader_L03.FirstLevelFid;
-		dP03.DHL_02_FID = destination_DocumentHeader_L03.SecondLevelFid;
-		dP03.DHL_03_FID = destination_DocumentHeader_L03.ThirdLevelId;
-		dP03.ObjectGuid = destination_DocumentHeader_L03.DocumentHeader_L03_ID;
-		return dP03;
-	}
 
 	private Guid documentParagraphId = Guid.Empty;
 	
