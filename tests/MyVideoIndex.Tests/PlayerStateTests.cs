@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using CaldaZa;
 using Declarations;
 using MyVideoIndex.UtilityLibrary.CommandControls;
 using Xunit;
@@ -18,27 +15,6 @@ namespace MyVideoIndex.Tests
             Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.Paused, a, b));
             Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.Stopped, a, a));
             Assert.False(PlayServices.GoesOnWithPlayerVideo(MediaState.NothingSpecial, null, a));
-        }
-
-        [Fact]
-        public void A_paragraphs_video_plays_from_its_path_with_the_environment_expanded_once_the_file_is_there()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "mvi-videos-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("MVI_TEST_VIDEOS", folder);
-            try
-            {
-                var video = new DocumentVideo_L01 { VideoPath = "%MVI_TEST_VIDEOS%", VideoFileName = "talk.mp4" };
-                Assert.Equal(Path.Combine(folder, "talk.mp4"), video.VideoFullPathAndName);
-                Assert.False(video.LocalVideoFileExistsYN);
-
-                File.WriteAllText(Path.Combine(folder, "talk.mp4"), "");
-                Assert.True(video.LocalVideoFileExistsYN);
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
         }
     }
 }

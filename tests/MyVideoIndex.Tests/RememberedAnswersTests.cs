@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MyVideoIndex.Tests
 {
-    // The points editor remembers the player volume and each document's last viewed video position in a file.
+    // A pause in the points editor writes each document's last viewed video position into a file of the user's answers.
     public class RememberedAnswersTests
     {
         [Fact]
