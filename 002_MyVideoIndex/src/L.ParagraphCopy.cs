@@ -67,6 +67,18 @@ namespace DocumentEditor
             property.SetValue(entity, value, null);
             return null;
         }
+
+        public static T GetPropertyValue<T>(object entity, string propertyName)
+        {
+            object value = entity == null ? null : GetPropertyValue(entity, propertyName);
+            return value is T ? (T)value : default(T);
+        }
+
+        public static void SetPropertyValue(object entity, string propertyName, object value)
+        {
+            if (entity != null)
+                SetPropertyValue(value == null ? null : value.GetType(), entity, propertyName, value);
+        }
     }
 
     static class LMatrixEditorMainWindow

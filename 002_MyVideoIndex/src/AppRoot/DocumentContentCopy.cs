@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
@@ -26,7 +25,7 @@ namespace MyVideoIndex.AppRoot
         public object CopyHeader(object header)
         {
             object parent = null;
-            if (EntityType(header).GetProperty("ObjectGuid") != null && !_Headers.TryGetValue(Value<Guid>(header, "ObjectGuid"), out parent))
+            if (EntityCopy.EntityType(header).GetProperty("ObjectGuid") != null && !_Headers.TryGetValue(EntityFrameworkStuff.GetPropertyValue<Guid>(header, "ObjectGuid"), out parent))
                 return null;
 
             object copy = CopyUnder(header, parent);
@@ -37,13 +36,13 @@ namespace MyVideoIndex.AppRoot
         public object CopyParagraph(object paragraph, bool coloredText)
         {
             object header;
-            if (!_Headers.TryGetValue(Value<Guid>(paragraph, "ObjectGuid"), out header))
+            if (!_Headers.TryGetValue(EntityFrameworkStuff.GetPropertyValue<Guid>(paragraph, "ObjectGuid"), out header))
                 return null;
 
-            Type type = EntityType(paragraph);
+            Type type = EntityCopy.EntityType(paragraph);
             MethodInfo duplicate = type.GetMethod("Duplicate_" + type.Name, new[] { type, header.GetType(), typeof(int) });
             object copy = duplicate == null ? CopyUnder(paragraph, header) : duplicate.Invoke(null, new[] { paragraph, header, 0 });
-            Set(copy, "OrderID", Value<short>(paragraph, "OrderID"));
+            EntityFrameworkStuff.SetPropertyValue(copy, "OrderID", EntityFrameworkStuff.GetPropertyValue<short>(paragraph, "OrderID"));
             AddParagraphCopy(copy, coloredText);
             return copy;
         }
@@ -55,35 +54,35 @@ namespace MyVideoIndex.AppRoot
         {
             if (!coloredText)
             {
-                Set(copy, "RDParagraph01", PlainText(Value<string>(copy, "RDParagraph01")));
-                Set(copy, "RDParagraph02", null);
+                EntityFrameworkStuff.SetPropertyValue(copy, "RDParagraph01", PlainText(EntityFrameworkStuff.GetPropertyValue<string>(copy, "RDParagraph01")));
+                EntityFrameworkStuff.SetPropertyValue(copy, "RDParagraph02", null);
             }
-            Set(copy, "CreateDateTime", DateTime.Now);
-            Set(copy, "ModificiationDateTime", DateTime.Now);
-            _Paragraphs[Tuple.Create(Value<Guid>(copy, "ObjectGuid"), Value<int>(copy, "ParagraphID"))] = Key(copy);
+            EntityFrameworkStuff.SetPropertyValue(copy, "CreateDateTime", DateTime.Now);
+            EntityFrameworkStuff.SetPropertyValue(copy, "ModificiationDateTime", DateTime.Now);
+            _Paragraphs[Tuple.Create(EntityFrameworkStuff.GetPropertyValue<Guid>(copy, "ObjectGuid"), EntityFrameworkStuff.GetPropertyValue<int>(copy, "ParagraphID"))] = Key(copy);
         }
 
         public object CopyAttachment(object imageOrVideo)
         {
             object header;
             Guid paragraph;
-            if (!_Headers.TryGetValue(Value<Guid>(imageOrVideo, "ObjectGuid"), out header)
-                || !_Paragraphs.TryGetValue(Tuple.Create(Key(header), Value<int>(imageOrVideo, "ParagraphFID")), out paragraph))
+            if (!_Headers.TryGetValue(EntityFrameworkStuff.GetPropertyValue<Guid>(imageOrVideo, "ObjectGuid"), out header)
+                || !_Paragraphs.TryGetValue(Tuple.Create(Key(header), EntityFrameworkStuff.GetPropertyValue<int>(imageOrVideo, "ParagraphFID")), out paragraph))
                 return null;
 
             object copy = CopyUnder(imageOrVideo, header);
-            Set(copy, "DocumentParagraphID_Ref", paragraph);
-            Set(copy, "CreationDateTime", DateTime.Now);
+            EntityFrameworkStuff.SetPropertyValue(copy, "DocumentParagraphID_Ref", paragraph);
+            EntityFrameworkStuff.SetPropertyValue(copy, "CreationDateTime", DateTime.Now);
             return copy;
         }
 
         private object CopyUnder(object item, object parent)
         {
             object copy = EntityCopy.Clone(item);
-            Set(copy, EntityType(copy).Name + "_ID", Guid.NewGuid());
-            Set(copy, "DocumentFID", _DestinationID);
+            EntityFrameworkStuff.SetPropertyValue(copy, EntityCopy.EntityType(copy).Name + "_ID", Guid.NewGuid());
+            EntityFrameworkStuff.SetPropertyValue(copy, "DocumentFID", _DestinationID);
             if (parent != null)
-                Set(copy, "ObjectGuid", Key(parent));
+                EntityFrameworkStuff.SetPropertyValue(copy, "ObjectGuid", Key(parent));
             return copy;
         }
 
@@ -104,26 +103,9 @@ namespace MyVideoIndex.AppRoot
                 .ToString(System.Xml.Linq.SaveOptions.DisableFormatting);
         }
 
-        // The entity's own class, also for a proxy of it that Entity Framework read.
-        private static Type EntityType(object entity)
-        {
-            return ObjectContext.GetObjectType(entity.GetType());
-        }
-
         private static Guid Key(object entity)
         {
-            return Value<Guid>(entity, EntityType(entity).Name + "_ID");
-        }
-
-        private static T Value<T>(object entity, string propertyName)
-        {
-            object value = EntityFrameworkStuff.GetPropertyValue(entity, propertyName);
-            return value is T ? (T)value : default(T);
-        }
-
-        private static void Set(object entity, string propertyName, object value)
-        {
-            EntityFrameworkStuff.SetPropertyValue(value == null ? null : value.GetType(), entity, propertyName, value);
+            return EntityFrameworkStuff.GetPropertyValue<Guid>(entity, EntityCopy.EntityType(entity).Name + "_ID");
         }
     }
 }

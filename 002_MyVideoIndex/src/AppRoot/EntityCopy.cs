@@ -16,16 +16,40 @@ namespace MyVideoIndex.AppRoot
             return (T)Clone((object)original);
         }
 
-        /// <summary>
-        /// The copy is of the entity's own class, also for a proxy that Entity Framework read.
-        /// </summary>
         public static object Clone(object original)
         {
-            Type type = ObjectContext.GetObjectType(original.GetType());
+            Type type = EntityType(original);
             object copy = Activator.CreateInstance(type);
             foreach (PropertyInfo property in ScalarProperties(type))
                 property.SetValue(copy, property.GetValue(original, null), null);
             return copy;
+        }
+
+        /// <summary>
+        /// The entity's own class, also for a proxy of it that Entity Framework read.
+        /// </summary>
+        public static Type EntityType(object entity)
+        {
+            return ObjectContext.GetObjectType(entity.GetType());
+        }
+
+        /// <summary>
+        /// The target keeps its place (keys, level links, order); the source may be of another level.
+        /// </summary>
+        public static void CopyEntityValues(object source, object target)
+        {
+            foreach (PropertyInfo targetProperty in ScalarProperties(target.GetType()))
+            {
+                string name = targetProperty.Name;
+                if (name.EndsWith("_ID") || name.EndsWith("_Ref") || name.StartsWith("DHL_") || name == "DocumentFID" || name == "ParagraphFID"
+                    || name.EndsWith("Fid") || name.EndsWith("LevelId")
+                    || name == "ObjectGuid" || name == "OrderID" || name == "ParagraphID" || name == "IsDeletedYN")
+                    continue;
+
+                PropertyInfo sourceProperty = source.GetType().GetProperty(name);
+                if (sourceProperty != null && sourceProperty.PropertyType == targetProperty.PropertyType)
+                    targetProperty.SetValue(target, sourceProperty.GetValue(source, null), null);
+            }
         }
 
         public static IEnumerable<PropertyInfo> ScalarProperties(Type type)

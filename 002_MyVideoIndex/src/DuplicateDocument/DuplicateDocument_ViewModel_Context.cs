@@ -22,7 +22,7 @@ namespace MyVideoIndex.ViewModel
             List<object> items = new List<object>();
             for (int level = 1; level <= 6; level++)
             {
-                Type type = typeof(LMatrixEntities).Assembly.GetType("CaldaZa." + kind + "_L" + level.ToString("00"));
+                Type type = ViewModels2.TreeViewItem_ViewModel.LevelEntityType(kind, level);
                 items.AddRange(Context.Set(type).SqlQuery("SELECT * FROM [" + type.Name + "] WHERE DocumentFID = @p0 AND IsDeletedYN = 0 ORDER BY OrderID", SourceDocument.DocumentID).Cast<object>());
             }
             return items;

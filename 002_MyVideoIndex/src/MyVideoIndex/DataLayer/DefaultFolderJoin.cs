@@ -2,8 +2,6 @@ namespace MyVideoIndex.DataLayer.DataBaseMaster
 {
     public class DefaultFolderJoin
     {
-        public string FolderPath { get; set; }
-
         public bool IsEnabled { get; set; }
     }
 }

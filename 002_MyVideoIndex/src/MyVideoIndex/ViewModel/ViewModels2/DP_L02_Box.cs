@@ -5,11 +5,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 {
     public class DP_L02_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
     {
-        private readonly DocumentParagraph_L02 _DocumentParagraph_L02;
-
         public DP_L02_Box(Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context, DocumentParagraph_L02 dp_l02, int threadDelay)
         {
-            _DocumentParagraph_L02 = dp_l02;
             init_DP_Lnn_Box(edit_DocumentPoints_ViewModel, context, dp_l02);
             Refresh_DI_DV_Lnn_Items();
         }

@@ -5,11 +5,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 {
     public class DP_L05_Box : DP_Lnn_Box_ObservableObject_Base, IDP_Lnn_Box
     {
-        private readonly DocumentParagraph_L05 _DocumentParagraph_L05;
-
         public DP_L05_Box(Edit_DocumentPoints_ViewModel edit_DocumentPoints_ViewModel, LMatrixEntities context, DocumentParagraph_L05 dp_l05, int threadDelay)
         {
-            _DocumentParagraph_L05 = dp_l05;
             init_DP_Lnn_Box(edit_DocumentPoints_ViewModel, context, dp_l05);
             Refresh_DI_DV_Lnn_Items();
         }

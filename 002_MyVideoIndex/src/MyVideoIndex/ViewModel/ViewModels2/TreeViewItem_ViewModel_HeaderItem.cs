@@ -2,13 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Linq.Expressions;
 using Expression = System.Linq.Expressions.Expression;
-using System.Reflection;
 using System.Windows;
 using CaldaZa;
+using DocumentEditor;
+using MyVideoIndex.AppRoot;
 using MyVideoIndex.CloseableTabControl;
 using MyVideoIndex.UtilityLibrary;
 using MyVideoIndex.UtilityLibrary.Base;
@@ -160,7 +160,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             EntityKeyGuid = entityKeyGuid;
 
             init_TreeViewItem_ViewModel
-                (edit_DocumentPoints_ViewModel, headerID, EntityType(headerEntity)
+                (edit_DocumentPoints_ViewModel, headerID, EntityCopy.EntityType(headerEntity)
                 , HeaderValue<string>("DocHeaderText"), HeaderValue<Guid>("DocumentFID"), null);
 
             IsExpanded = HeaderValue<bool>("ExpandedYN");
@@ -220,9 +220,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             if (headerType == null || ChildItemType == null) return null;
 
             object header = NewLevelEntity(headerType, Level);
-            SetEntityValue(header, "DHL_0" + (Level + 1) + "_ID", headerID);
-            SetEntityValue(header, Level == 1 ? "SecondLevelId" : "ThirdLevelId", headerID);
-            SetEntityValue(header, "DocHeaderText", string.Empty);
+            EntityFrameworkStuff.SetPropertyValue(header, "DHL_0" + (Level + 1) + "_ID", headerID);
+            EntityFrameworkStuff.SetPropertyValue(header, Level == 1 ? "SecondLevelId" : "ThirdLevelId", headerID);
+            EntityFrameworkStuff.SetPropertyValue(header, "DocHeaderText", string.Empty);
 
             return header;
         }
@@ -236,21 +236,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         protected virtual object NewParagraphEntity(int paragraphID)
         {
             object paragraph = NewLevelEntity(LevelEntityType("DocumentParagraph", Level), Level);
-            SetEntityValue(paragraph, "ParagraphID", paragraphID);
-            SetEntityValue(paragraph, "CreateDateTime", DateTime.Now);
+            EntityFrameworkStuff.SetPropertyValue(paragraph, "ParagraphID", paragraphID);
+            EntityFrameworkStuff.SetPropertyValue(paragraph, "CreateDateTime", DateTime.Now);
 
             return paragraph;
         }
 
-        /// <summary>
-        /// Entity Framework may read the entity as a proxy, whose type name ends in a hash, not in the level.
-        /// </summary>
-        internal static Type EntityType(object entity)
-        {
-            return ObjectContext.GetObjectType(entity.GetType());
-        }
-
-        private static Type LevelEntityType(string entityName, int level)
+        internal static Type LevelEntityType(string entityName, int level)
         {
             return LevelType("CaldaZa." + entityName, level, null);
         }
@@ -268,18 +260,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         private object NewLevelEntity(Type entityType, int linkedLevels)
         {
             object entity = Activator.CreateInstance(entityType);
-            SetEntityValue(entity, entityType.Name + "_ID", Guid.NewGuid());
-            SetEntityValue(entity, "DocumentFID", _DocumentFID);
-            SetEntityValue(entity, "ObjectGuid", EntityKeyGuid);
+            EntityFrameworkStuff.SetPropertyValue(entity, entityType.Name + "_ID", Guid.NewGuid());
+            EntityFrameworkStuff.SetPropertyValue(entity, "DocumentFID", _DocumentFID);
+            EntityFrameworkStuff.SetPropertyValue(entity, "ObjectGuid", EntityKeyGuid);
 
             int level = Level;
             for (TreeViewItem_ViewModel item = this; item != null && level >= 1; item = item.Parent, level--)
             {
                 if (level > linkedLevels) continue;
 
-                SetEntityValue(entity, "DHL_0" + level + "_FID", item.Id);
-                if (level == 1) SetEntityValue(entity, "FirstLevelFid", item.Id);
-                if (level == 2) SetEntityValue(entity, "SecondLevelFid", item.Id);
+                EntityFrameworkStuff.SetPropertyValue(entity, "DHL_0" + level + "_FID", item.Id);
+                if (level == 1) EntityFrameworkStuff.SetPropertyValue(entity, "FirstLevelFid", item.Id);
+                if (level == 2) EntityFrameworkStuff.SetPropertyValue(entity, "SecondLevelFid", item.Id);
             }
 
             return entity;
@@ -299,47 +291,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         protected T HeaderValue<T>(string propertyName)
         {
-            return EntityValue<T>(_HeaderEntity, propertyName);
+            return EntityFrameworkStuff.GetPropertyValue<T>(_HeaderEntity, propertyName);
         }
 
         protected void SetHeaderValue(string propertyName, object value)
         {
-            SetEntityValue(_HeaderEntity, propertyName, value);
-        }
-
-        internal static T EntityValue<T>(object entity, string propertyName)
-        {
-            PropertyInfo property = entity == null ? null : entity.GetType().GetProperty(propertyName);
-            if (property == null) return default(T);
-
-            object value = property.GetValue(entity, null);
-            return value is T ? (T)value : default(T);
-        }
-
-        internal static void SetEntityValue(object entity, string propertyName, object value)
-        {
-            PropertyInfo property = entity == null ? null : entity.GetType().GetProperty(propertyName);
-            if (property != null && property.CanWrite)
-                property.SetValue(entity, value, null);
-        }
-
-        internal static void CopyEntityValues(object source, object target)
-        {
-            foreach (PropertyInfo targetProperty in target.GetType().GetProperties())
-            {
-                string name = targetProperty.Name;
-                if (!targetProperty.CanWrite
-                    || name.EndsWith("_ID") || name.EndsWith("_Ref") || name.StartsWith("DHL_") || name == "DocumentFID" || name == "ParagraphFID"
-                    || name.EndsWith("Fid") || name.EndsWith("LevelId")
-                    || name == "ObjectGuid" || name == "OrderID" || name == "ParagraphID" || name == "IsDeletedYN")
-                    continue;
-
-                PropertyInfo sourceProperty = source.GetType().GetProperty(name);
-                if (sourceProperty == null || sourceProperty.PropertyType != targetProperty.PropertyType) continue;
-                if (!(targetProperty.PropertyType.IsValueType || targetProperty.PropertyType == typeof(string))) continue;
-
-                targetProperty.SetValue(target, sourceProperty.GetValue(source, null), null);
-            }
+            EntityFrameworkStuff.SetPropertyValue(_HeaderEntity, propertyName, value);
         }
 
         #endregion Header entity values
@@ -578,7 +535,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             object paragraph = NewParagraphEntity(paragraphID);
             if (paragraph == null) return null;
 
-            SetEntityValue(paragraph, "OrderID", (short)paragraphID);
+            EntityFrameworkStuff.SetPropertyValue(paragraph, "OrderID", (short)paragraphID);
             _HeaderContext.Set(paragraph.GetType()).Add(paragraph);
             _HeaderContext.SaveChanges();
 
@@ -638,7 +595,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             object childHeader = NewChildHeaderEntity(headerID);
             if (childHeader == null) return null;
 
-            SetEntityValue(childHeader, "DocHeaderText", docHeaderText);
+            EntityFrameworkStuff.SetPropertyValue(childHeader, "DocHeaderText", docHeaderText);
             _HeaderContext.Set(childHeader.GetType()).Add(childHeader);
 
             TreeViewItem_ViewModel childItem = NewChildItem(childHeader);
@@ -695,7 +652,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 item.SetHeaderValue("IsDeletedYN", true);
                 if (item.DP_Lnn_Items != null)
                     foreach (DP_Lnn_Box_ObservableObject_Base box in item.DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>())
-                        SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+                        EntityFrameworkStuff.SetPropertyValue(box.Paragraph, "IsDeletedYN", true);
             });
         }
 
@@ -725,7 +682,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             if (copy == null) return false;
 
-            CopyEntityValues(source._HeaderEntity, copy._HeaderEntity);
+            EntityCopy.CopyEntityValues(source._HeaderEntity, copy._HeaderEntity);
             if (pasteWithDataYN) ((IDH_Lnn_TreeViewItem_ViewModel)copy).Duplicate_DP_DI_DV_Lnn_Items(source, pasteWithImagesYN);
 
             if (source.Child_Items != null)
@@ -787,7 +744,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             DP_Lnn_Box_ObservableObject_Base box = dP_Lnn_Box as DP_Lnn_Box_ObservableObject_Base;
             if (box != null)
-                SetEntityValue(box.Paragraph, "IsDeletedYN", true);
+                EntityFrameworkStuff.SetPropertyValue(box.Paragraph, "IsDeletedYN", true);
             _HeaderContext.SaveChanges();
 
             int pageNumber = CurrentPageNumber;
@@ -909,7 +866,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 DP_Lnn_Box_ObservableObject_Base newBox = AddNewDocumentParagraph_Core() as DP_Lnn_Box_ObservableObject_Base;
                 if (newBox == null) return false;
 
-                CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
+                EntityCopy.CopyEntityValues(sourceBox.Paragraph, newBox.Paragraph);
                 if (pasteWithImagesYN) newBox.CopyImagesAndVideo(sourceBox);
             }
             SaveContext();

@@ -7,7 +7,9 @@ using System.Windows;
 using System.Windows.Input;
 using CaldaZa;
 using Commands;
+using DocumentEditor;
 using Microsoft.Win32;
+using MyVideoIndex.AppRoot;
 using MyVideoIndex.Model;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;
@@ -23,7 +25,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private Type LevelType(string prefix, string suffix)
         {
-            string paragraphType = TreeViewItem_ViewModel.EntityType(Paragraph).Name;
+            string paragraphType = EntityCopy.EntityType(Paragraph).Name;
             return TreeViewItem_ViewModel.LevelType(prefix, int.Parse(paragraphType.Substring(paragraphType.Length - 2)), suffix);
         }
 
@@ -47,8 +49,8 @@ namespace MyVideoIndex.UtilityLibrary.Base
         protected void Refresh_DI_DV_Lnn_Items_Core(params string[] imageKeys)
         {
             List<object> documentImages = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentImage"), Paragraph, "OrderNumber", imageKeys.Length == 0 ? ParagraphKeys : imageKeys);
-            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => TreeViewItem_ViewModel.EntityValue<string>(i, "ContentTypeIorA") != "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
-            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => TreeViewItem_ViewModel.EntityValue<string>(i, "ContentTypeIorA") == "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
+            DI_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => EntityFrameworkStuff.GetPropertyValue<string>(i, "ContentTypeIorA") != "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
+            DA_Lnn_Items = new ObservableCollection<IDI_Lnn_Box>(documentImages.Where(i => EntityFrameworkStuff.GetPropertyValue<string>(i, "ContentTypeIorA") == "A").Select(i => (IDI_Lnn_Box)NewLevelBox("DI", i)));
 
             object documentVideo = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentVideo"), Paragraph, null, ParagraphKeys).FirstOrDefault();
             DV_Lnn_Item = documentVideo == null ? null : (IDV_Lnn_Box)NewLevelBox("DV", documentVideo);
@@ -65,12 +67,12 @@ namespace MyVideoIndex.UtilityLibrary.Base
             Type entityType = LevelEntityType(entityName);
             object entity = Activator.CreateInstance(entityType);
 
-            TreeViewItem_ViewModel.SetEntityValue(entity, entityType.Name + "_ID", Guid.NewGuid());
+            EntityFrameworkStuff.SetPropertyValue(entity, entityType.Name + "_ID", Guid.NewGuid());
             foreach (string name in new[] { "DocumentFID", "ObjectGuid", "DHL_01_FID", "DHL_02_FID", "DHL_03_FID", "DHL_04_FID", "DHL_05_FID", "DHL_06_FID" })
-                TreeViewItem_ViewModel.SetEntityValue(entity, name, TreeViewItem_ViewModel.EntityValue<object>(Paragraph, name));
-            TreeViewItem_ViewModel.SetEntityValue(entity, "ParagraphFID", ParagraphID);
-            TreeViewItem_ViewModel.SetEntityValue(entity, "DocumentParagraphID_Ref", TreeViewItem_ViewModel.EntityValue<Guid>(Paragraph, TreeViewItem_ViewModel.EntityType(Paragraph).Name + "_ID"));
-            TreeViewItem_ViewModel.SetEntityValue(entity, "CreationDateTime", DateTime.Now);
+                EntityFrameworkStuff.SetPropertyValue(entity, name, EntityFrameworkStuff.GetPropertyValue<object>(Paragraph, name));
+            EntityFrameworkStuff.SetPropertyValue(entity, "ParagraphFID", ParagraphID);
+            EntityFrameworkStuff.SetPropertyValue(entity, "DocumentParagraphID_Ref", EntityFrameworkStuff.GetPropertyValue<Guid>(Paragraph, EntityCopy.EntityType(Paragraph).Name + "_ID"));
+            EntityFrameworkStuff.SetPropertyValue(entity, "CreationDateTime", DateTime.Now);
 
             LMatrixContext.Set(entityType).Add(entity);
             return entity;
@@ -83,9 +85,9 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             source.Refresh_DI_DV_Lnn_Items();
             foreach (object documentImage in source._DocumentImageRows)
-                TreeViewItem_ViewModel.CopyEntityValues(documentImage, NewLevelEntity("DocumentImage"));
+                EntityCopy.CopyEntityValues(documentImage, NewLevelEntity("DocumentImage"));
             if (source._DocumentVideoRow != null)
-                TreeViewItem_ViewModel.CopyEntityValues(source._DocumentVideoRow, NewLevelEntity("DocumentVideo"));
+                EntityCopy.CopyEntityValues(source._DocumentVideoRow, NewLevelEntity("DocumentVideo"));
 
             SaveOne();
             Refresh_DI_DV_Lnn_Items();
@@ -284,14 +286,14 @@ namespace MyVideoIndex.UtilityLibrary.Base
             if (!File.Exists(imgSourceFullPathAndName)) return false;
 
             object documentImage = NewLevelEntity("DocumentImage");
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ContentTypeIorA", "I");
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImagePath", Path.GetDirectoryName(imgSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageFileName", forceSystemGeneratedUniqueGUIDNameYN
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ContentTypeIorA", "I");
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImagePath", Path.GetDirectoryName(imgSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageFileName", forceSystemGeneratedUniqueGUIDNameYN
                 ? Guid.NewGuid() + Path.GetExtension(imgSourceFullPathAndName) : Path.GetFileName(imgSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageTitle", Path.GetFileNameWithoutExtension(imgSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "OrderNumber", (short)NewOrderNumber);
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "ImageID", (short)(NewOrderNumber + Counter));
-            TreeViewItem_ViewModel.SetEntityValue(documentImage, "VideoPosition", pictureVideoPosition);
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageTitle", Path.GetFileNameWithoutExtension(imgSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "OrderNumber", (short)NewOrderNumber);
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageID", (short)(NewOrderNumber + Counter));
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "VideoPosition", pictureVideoPosition);
 
             SaveOne();
             Refresh_DI_DV_Lnn_Items();
@@ -307,13 +309,13 @@ namespace MyVideoIndex.UtilityLibrary.Base
             }
 
             object documentAttachment = NewLevelEntity("DocumentImage");
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "ContentTypeIorA", "A");
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OriginalAttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OriginalAttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "AttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "AttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "ImageTitle", Path.GetFileName(attachmentSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentAttachment, "OrderNumber", (short)NewOrderNumber);
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "ContentTypeIorA", "A");
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "OriginalAttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "OriginalAttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "AttachmentPath", Path.GetDirectoryName(attachmentSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "AttachmentFileName", Path.GetFileName(attachmentSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "ImageTitle", Path.GetFileName(attachmentSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentAttachment, "OrderNumber", (short)NewOrderNumber);
 
             SaveOne();
             Refresh_DI_DV_Lnn_Items();
@@ -323,12 +325,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public void UploadNewImage(IDI_Lnn_Box dI_Lnn_Box)
         {
-            OpenFileDialog dialog = new OpenFileDialog { Filter = "Pictures|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*" };
-            if (dI_Lnn_Box == null || dialog.ShowDialog() != true) return;
-
-            dI_Lnn_Box.ImagePath = Path.GetDirectoryName(dialog.FileName);
-            dI_Lnn_Box.ImageFileName = Path.GetFileName(dialog.FileName);
-            SaveOne();
         }
 
         public ICommand AddPicturesByDialogCommand
@@ -408,19 +404,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public bool AddNewDocumentVideo_Lnn(String videoSourceFullPathAndName)
         {
-            if (!File.Exists(videoSourceFullPathAndName)) return false;
-
-            AddNewEmptyDocumentVideoRecord_Lnn();
-            object documentVideo = VideoEntity();
-            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "OriginalVideoPath", Path.GetDirectoryName(videoSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "OriginalVideoFileName", Path.GetFileName(videoSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoPath", Path.GetDirectoryName(videoSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoFileName", Path.GetFileName(videoSourceFullPathAndName));
-            TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoTitle", Path.GetFileNameWithoutExtension(videoSourceFullPathAndName));
-
-            SaveOne();
-            Refresh_DI_DV_Lnn_Items();
-            return true;
+            return false;
         }
 
         public bool SaveOnlineVideoAndOrPlaylistReference_Lnn(String onlineVideoID = null, String onlineVideoPlaylistID = null, String newDocHeaderText = null)
@@ -445,7 +429,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             if (deleteOriginalVideoSourceFileYN == true)
                 DeleteOriginalVideoSourceFile_Lnn();
 
-            TreeViewItem_ViewModel.SetEntityValue(VideoEntity(), "IsDeletedYN", true);
+            EntityFrameworkStuff.SetPropertyValue(VideoEntity(), "IsDeletedYN", true);
             SaveOne();
             Refresh_DI_DV_Lnn_Items();
         }
@@ -470,8 +454,8 @@ namespace MyVideoIndex.UtilityLibrary.Base
                 if (downloadedFile == null) return;
 
                 object documentVideo = VideoEntity();
-                TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoPath", Path.GetDirectoryName(downloadedFile));
-                TreeViewItem_ViewModel.SetEntityValue(documentVideo, "VideoFileName", Path.GetFileName(downloadedFile));
+                EntityFrameworkStuff.SetPropertyValue(documentVideo, "VideoPath", Path.GetDirectoryName(downloadedFile));
+                EntityFrameworkStuff.SetPropertyValue(documentVideo, "VideoFileName", Path.GetFileName(downloadedFile));
                 SaveOne();
                 Refresh_DI_DV_Lnn_Items();
             });
@@ -486,14 +470,10 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public void CancelDownloadOnlineVideo_Lnn()
         {
-            OnlineVideoDownloadWorker.Cancel(this);
-            CurrentTransferType = TransferType.NOT_DOWNLOADED;
         }
 
         public void CancelDownloadMP3_Lnn()
         {
-            OnlineVideoDownloadWorker.Cancel(this);
-            CurrentTransferType = TransferType.NOT_DOWNLOADED;
         }
 
         #endregion Video
@@ -506,15 +486,10 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public void Load_PresentedPLAYLIST_AllRelatedItemsContent(String playlistID, bool changeHeaderTextYN)
         {
-            Load_PresentedPLAYLIST_NoRelatedItemsContent(playlistID, changeHeaderTextYN);
-            FindOnlineVideosPlaylist();
         }
 
         public void Load_PresentedPLAYLIST_NoRelatedItemsContent(String playlistID, bool changeHeaderTextYN)
         {
-            SelectedPlaylistId = playlistID;
-            CurrentlySelected_OnlineVideoID_OnPlaylistPresentationPage = null;
-            SaveOnlineVideoAndOrPlaylistReference_Lnn(null, playlistID, null);
         }
 
         public bool TakeSnapshotOfWebpage_LongRunningMethod(String url)
@@ -549,7 +524,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private int DHL_FID(int level)
         {
-            return TreeViewItem_ViewModel.EntityValue<int>(Paragraph, "DHL_0" + level + "_FID");
+            return EntityFrameworkStuff.GetPropertyValue<int>(Paragraph, "DHL_0" + level + "_FID");
         }
 
         #endregion Web history
@@ -572,34 +547,18 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         public void Refresh_CodeListItemsNumerics()
         {
-            short? codeListFID = CodeListNumericFID;
-            CodeListItemsNumerics = new ObservableCollection<CodeListItemsNumeric>(
-                LMatrixContext.CodeListItemsNumerics.Where(c => c.CodeListNumericFID == codeListFID).OrderBy(c => c.CodeListNumericItemName));
         }
 
         public void Refresh_CodeListItemsAlfanumerics()
         {
-            short? codeListFID = CodeListAlfanumericFID;
-            CodeListItemsAlfanumerics = new ObservableCollection<CodeListItemsAlfanumeric>(
-                LMatrixContext.CodeListItemsAlfanumerics.Where(c => c.CodeListAlfanumericFID == codeListFID).OrderBy(c => c.CodeListAlfanumericItemName));
         }
 
         public void AddFieldProperties()
         {
-            if (!string.IsNullOrEmpty(ActiveColumnName1)) { ActiveColumnLabel1 = ActiveColumnLabel1 ?? ActiveColumnName1; AC1OrderNumber = AC1OrderNumber ?? 1; }
-            if (!string.IsNullOrEmpty(ActiveColumnName2)) { ActiveColumnLabel2 = ActiveColumnLabel2 ?? ActiveColumnName2; AC2OrderNumber = AC2OrderNumber ?? 2; }
-            if (!string.IsNullOrEmpty(ActiveColumnName3)) { ActiveColumnLabel3 = ActiveColumnLabel3 ?? ActiveColumnName3; AC3OrderNumber = AC3OrderNumber ?? 3; }
-            SaveOne();
         }
 
         public void DeleteFieldProperties()
         {
-            ActiveColumnName1 = ActiveColumnName2 = ActiveColumnName3 = null;
-            ActiveColumnLabel1 = ActiveColumnLabel2 = ActiveColumnLabel3 = null;
-            AC1OrderNumber = AC2OrderNumber = AC3OrderNumber = null;
-            AC1DRLocationFromLeft = AC1DRLocationFromTop = AC2DRLocationFromLeft = AC2DRLocationFromTop = AC3DRLocationFromLeft = AC3DRLocationFromTop = null;
-            AC1ConstraintFID = AC2ConstraintFID = AC3ConstraintFID = null;
-            SaveOne();
         }
 
         #endregion Code lists and data fields

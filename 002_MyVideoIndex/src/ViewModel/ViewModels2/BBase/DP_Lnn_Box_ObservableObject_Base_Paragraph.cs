@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using CaldaZa;
+using DocumentEditor;
 using MyVideoIndex.ViewModel;
 using MyVideoIndex.ViewModel.ViewModels2;
 
@@ -31,12 +32,12 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         protected T ParagraphValue<T>([CallerMemberName] string propertyName = null)
         {
-            return TreeViewItem_ViewModel.EntityValue<T>(Paragraph, propertyName);
+            return EntityFrameworkStuff.GetPropertyValue<T>(Paragraph, propertyName);
         }
 
         protected void SetParagraphValue(object value, [CallerMemberName] string propertyName = null)
         {
-            TreeViewItem_ViewModel.SetEntityValue(Paragraph, propertyName, value);
+            EntityFrameworkStuff.SetPropertyValue(Paragraph, propertyName, value);
             RaisePropertyChangedEvent(propertyName);
         }
 
@@ -70,7 +71,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             if (dI_Lnn_Box == null) return;
 
-            TreeViewItem_ViewModel.SetEntityValue(LMatrixContext.Set(LevelEntityType("DocumentImage")).Find(dI_Lnn_Box.DocumentImage_Lnn_ID), "IsDeletedYN", true);
+            EntityFrameworkStuff.SetPropertyValue(LMatrixContext.Set(LevelEntityType("DocumentImage")).Find(dI_Lnn_Box.DocumentImage_Lnn_ID), "IsDeletedYN", true);
             SaveOne();
 
             DI_Lnn_Items.Remove(dI_Lnn_Box);

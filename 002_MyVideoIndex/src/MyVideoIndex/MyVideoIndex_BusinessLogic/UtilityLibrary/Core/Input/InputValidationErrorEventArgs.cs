@@ -12,7 +12,5 @@ namespace MyVideoIndex.UtilityLibrary.Core.Input
         }
 
         public Exception Exception { get; private set; }
-
-        public bool ThrowException { get; set; }
     }
 }
