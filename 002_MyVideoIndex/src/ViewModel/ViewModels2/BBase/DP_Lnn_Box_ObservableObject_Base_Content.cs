@@ -41,10 +41,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         private static readonly string[] ParagraphKeys = { "ObjectGuid", "ObjectGuid", "ParagraphFID", "ParagraphID" };
 
-        private List<object> _DocumentImageRows;
-
-        private object _DocumentVideoRow;
-
         // imageKeys come in pairs: column of the image, property of the paragraph.
         protected void Refresh_DI_DV_Lnn_Items_Core(params string[] imageKeys)
         {
@@ -54,8 +50,6 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
             object documentVideo = TreeViewItem_ViewModel.LevelRows(LMatrixContext, LevelEntityType("DocumentVideo"), Paragraph, null, ParagraphKeys).FirstOrDefault();
             DV_Lnn_Item = documentVideo == null ? null : (IDV_Lnn_Box)NewLevelBox("DV", documentVideo);
-            _DocumentImageRows = documentImages;
-            _DocumentVideoRow = documentVideo;
 
             RaisePropertyChangedEvent("DI_Lnn_Items");
             RaisePropertyChangedEvent("DA_Lnn_Items");
@@ -84,13 +78,18 @@ namespace MyVideoIndex.UtilityLibrary.Base
         public void CopyImagesAndVideo(DP_Lnn_Box_ObservableObject_Base source)
         {
             source.Refresh_DI_DV_Lnn_Items();
-            foreach (object documentImage in source._DocumentImageRows)
-                EntityCopy.CopyEntityValues(documentImage, NewLevelEntity("DocumentImage"));
-            if (source._DocumentVideoRow != null)
-                EntityCopy.CopyEntityValues(source._DocumentVideoRow, NewLevelEntity("DocumentVideo"));
+            foreach (IDI_Lnn_Box documentImage in source.DI_Lnn_Items.Concat(source.DA_Lnn_Items))
+                EntityCopy.CopyEntityValues(source.ImageEntity(documentImage), NewLevelEntity("DocumentImage"));
+            if (source.DV_Lnn_Item != null)
+                EntityCopy.CopyEntityValues(source.VideoEntity(), NewLevelEntity("DocumentVideo"));
 
             SaveOne();
             Refresh_DI_DV_Lnn_Items();
+        }
+
+        private object ImageEntity(IDI_Lnn_Box dI_Lnn_Box)
+        {
+            return LMatrixContext.Set(LevelEntityType("DocumentImage")).Find(dI_Lnn_Box.DocumentImage_Lnn_ID);
         }
 
         private object VideoEntity()

@@ -71,7 +71,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             if (dI_Lnn_Box == null) return;
 
-            EntityFrameworkStuff.SetPropertyValue(LMatrixContext.Set(LevelEntityType("DocumentImage")).Find(dI_Lnn_Box.DocumentImage_Lnn_ID), "IsDeletedYN", true);
+            EntityFrameworkStuff.SetPropertyValue(ImageEntity(dI_Lnn_Box), "IsDeletedYN", true);
             SaveOne();
 
             DI_Lnn_Items.Remove(dI_Lnn_Box);
