@@ -99,7 +99,7 @@ namespace MyVideoIndex.ViewModel
         private void Filter(Enums.FilterMode filterMode, bool? docContentToo, string inputFilter, bool saveFilterYN)
         {
             DocumentFilter.DF_DocName = inputFilter;
-            Filter_Documents_VM.DF_DocContentToo = docContentToo;
+            DocumentFilter.DF_DocContentToo = docContentToo;
             DocumentFilter.FilterMode = string.IsNullOrWhiteSpace(inputFilter) ? Enums.FilterMode.None : filterMode;
             FilterActiveYN = DocumentBusiness.IsFilterSet(DocumentFilter);
 

@@ -839,6 +839,7 @@ namespace MyVideoIndex.ViewModel
 			{
 				if (!string.IsNullOrEmpty(DocumentFilter.DF_DocName))
 				{
+					Filter_Documents_VM.DF_DocContentToo = true;
 					Filter(Enums.FilterMode.Name, true, DocumentFilter.DF_DocName, true);
 				}
 			}

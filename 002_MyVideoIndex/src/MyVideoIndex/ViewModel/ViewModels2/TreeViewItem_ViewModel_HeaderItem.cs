@@ -666,14 +666,14 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         protected bool CopyIntoHere_Core(TreeViewItem_ViewModel source, int index, bool pasteWithDataYN, bool pasteWithImagesYN)
         {
-            if (source == null || source == this || IsBelow(source)) return false;
+            if (source == null || source == this || IsBelow(source) || !source.BranchFitsAt(Level + 1)) return false;
 
             return CopyInto(InsertChildHeaderItem(index, source.DocHeaderText), source, pasteWithDataYN, pasteWithImagesYN);
         }
 
         protected bool CopyBeside_Core(TreeViewItem_ViewModel source, int offset, bool pasteWithDataYN, bool pasteWithImagesYN)
         {
-            if (source == null || IsBelow(source)) return false;
+            if (source == null || IsBelow(source) || !source.BranchFitsAt(Level)) return false;
 
             return CopyInto(InsertSiblingHeaderItem(SiblingItems().IndexOf(this) + offset, source.DocHeaderText), source, pasteWithDataYN, pasteWithImagesYN);
         }
@@ -704,6 +704,13 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 if (item == possibleAncestor) return true;
 
             return false;
+        }
+
+        private bool BranchFitsAt(int level)
+        {
+            if (LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", level, "_TreeViewItem_ViewModel") == null) return false;
+
+            return Child_Items == null || Child_Items.All(c => c.BranchFitsAt(level + 1));
         }
 
         #endregion Outline editing

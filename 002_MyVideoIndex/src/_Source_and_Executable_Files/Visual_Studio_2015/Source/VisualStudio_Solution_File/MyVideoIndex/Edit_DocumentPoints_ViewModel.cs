@@ -540,6 +540,7 @@ namespace MyVideoIndex.ViewModel
         Fullscreen_Edit_DocumentPoints_View view = new Fullscreen_Edit_DocumentPoints_View();
             view.TagAsDocumentPoint = tagAsDocumentPoint;
 
+            ExecutePauseLocalVideo(null);
             object editorView = ConnectedView;
             ViewModel_Base.SetView(this, view, true);
             view.ShowFor(this);
