@@ -254,7 +254,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private Type ChildItemType
         {
-            get { return LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", Level + 1, "_TreeViewItem_ViewModel"); }
+            get { return ItemType(Level + 1); }
+        }
+
+        private static Type ItemType(int level)
+        {
+            return LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", level, "_TreeViewItem_ViewModel");
         }
 
         private object NewLevelEntity(Type entityType, int linkedLevels)
@@ -708,7 +713,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         private bool BranchFitsAt(int level)
         {
-            if (LevelType(typeof(TreeViewItem_ViewModel).Namespace + ".DH", level, "_TreeViewItem_ViewModel") == null) return false;
+            if (ItemType(level) == null) return false;
 
             return Child_Items == null || Child_Items.All(c => c.BranchFitsAt(level + 1));
         }
