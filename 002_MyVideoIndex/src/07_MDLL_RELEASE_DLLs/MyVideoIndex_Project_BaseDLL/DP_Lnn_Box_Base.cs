@@ -1173,6 +1173,21 @@ namespace MyVideoIndex.UtilityLibrary.Base
             #endregion
 
             #endregion
+
+            Application.Current.Dispatcher.Invoke(
+                new Action(() =>
+                {
+                    foreach (SearchResultCheckableYoutubeVideo video in output)
+                    {
+                        video.Owner = this;
+                        video.VideoEntryWasLoadedFromYoutube = true;
+                        OnlineVideoIndex.Add(video.VideoId);
+                        PresentedVideoRelatedVideos_OC.Add(video);
+                    }
+                    PresentedVideoRelated_TotalVideo_Counter = PresentedVideoRelatedVideos_OC.Count;
+                    ShowMorePresentedVideoRelatedVideos_ButtonEnabledYN = output.Count >= NumberOfItemsToRetrieveFromYoutube;
+                })
+            );
         }
 
         #endregion
