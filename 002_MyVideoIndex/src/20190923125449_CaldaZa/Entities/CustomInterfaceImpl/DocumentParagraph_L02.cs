@@ -254,6 +254,7 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L01.CreateDateTime,
         DateStart = copysource_DP_L01.DateStart,
         DateStartFrom = copysource_DP_L01.DateStartFrom,
+        DateEnd = copysource_DP_L01.DateEnd,
         DHL_01_FID = copysource_DP_L01.DHL_01_FID,
 
         DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
@@ -418,6 +419,7 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L03.CreateDateTime,
         DateStart = copysource_DP_L03.DateStart,
         DateStartFrom = copysource_DP_L03.DateStartFrom,
+        DateEnd = copysource_DP_L03.DateEnd,
         DHL_01_FID = copysource_DP_L03.DHL_01_FID,
 
         DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
@@ -499,6 +501,7 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L04.CreateDateTime,
         DateStart = copysource_DP_L04.DateStart,
         DateStartFrom = copysource_DP_L04.DateStartFrom,
+        DateEnd = copysource_DP_L04.DateEnd,
         DHL_01_FID = copysource_DP_L04.DHL_01_FID,
 
         DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
@@ -580,6 +583,7 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L05.CreateDateTime,
         DateStart = copysource_DP_L05.DateStart,
         DateStartFrom = copysource_DP_L05.DateStartFrom,
+        DateEnd = copysource_DP_L05.DateEnd,
         DHL_01_FID = copysource_DP_L05.DHL_01_FID,
 
         DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
@@ -661,6 +665,7 @@ namespace CaldaZa
         CreateDateTime = copysource_DP_L06.CreateDateTime,
         DateStart = copysource_DP_L06.DateStart,
         DateStartFrom = copysource_DP_L06.DateStartFrom,
+        DateEnd = copysource_DP_L06.DateEnd,
         DHL_01_FID = copysource_DP_L06.DHL_01_FID,
 
         DHL_02_FID = destination_DocumentHeader_L02.SecondLevelId,
