@@ -37,6 +37,7 @@ namespace DocumentTreeLoading2
             WatchedSearchHeaders = new System.Collections.ObjectModel.ObservableCollection<CaldaZa.DocumentHeader_L04>();
             if (Selected != null)
             {
+                DocStub = Selected;
                 List<Guid> l_Used_Ids = GetGuidsByName(Watched_SearchStr);
                 // если валидно, то search
                 if (l_Used_Ids.Count() > 0)
