@@ -100,6 +100,10 @@ namespace XMLExportImport
                     if (context.IsReallyOpened())
                     {
                         doWorkerEventArgs.Result = NewDocument = Execute_ImportDocumentFiles(context, garteLix.GetRegistryStoredRootPath(), CurrentlyUsedDB, CurrentGUUserID, webDocumentLocal.WebDocArchiveFileName); 
+                        if (NewDocument == null)
+                        {
+                            return;
+                        }
                     }
                     else
                     {
