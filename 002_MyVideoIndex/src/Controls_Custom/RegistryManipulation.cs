@@ -8,7 +8,7 @@ namespace XMLExportImport
         public static string GetRegistryStoredGarteLixKEEPITStoragePath()
         {
             RegistryKey NCKeypath;
-            NCKeypath = Registry.LocalMachine.CreateSubKey(@"Software\WOW6432Node\RenroRex-files\GarteLix\");
+            NCKeypath = Registry.LocalMachine.OpenSubKey(@"Software\WOW6432Node\RenroRex-files\GarteLix\");
 
             return NCKeypath.GetValue("KEEPIT_Storage_FileShare_Root").ToString();
         }
