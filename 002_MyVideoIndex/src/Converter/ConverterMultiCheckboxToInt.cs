@@ -6,14 +6,18 @@ namespace MyVideoIndex.ViewModel
 {
     public class ConverterMultiCheckboxToInt : IValueConverter
     {
+        private int target;
+
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return (int)value & System.Convert.ToInt16((string)parameter);
+            target = (int)value;
+            return (target & System.Convert.ToInt16((string)parameter)) != 0;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return (bool)value ? System.Convert.ToInt32((string)parameter) : (int)value & ~(System.Convert.ToInt16((string)parameter));
+            target = (bool)value ? target | System.Convert.ToInt32((string)parameter) : target & ~(System.Convert.ToInt32((string)parameter));
+            return target;
         }
 
     }
