@@ -14,7 +14,7 @@ namespace MyVideoIndex.ViewModel
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
             string[] s = ((string)value).ToString().Split(':');
-            TimeSpan t = new TimeSpan(int.Parse(s[0]), int.Parse(s[1]), int.Parse(s[2]));
+            TimeSpan t = TimeSpan.Parse((string)value, CultureInfo.InvariantCulture);
             return t;
         }
     }
