@@ -42,6 +42,7 @@ namespace TabbedWPFBrowser
 
 		protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
 		{
+			base.OnPropertyChanged(e);
 		}
 
 		protected override void OnValueChanged(double oldValue, double newValue)
