@@ -9,7 +9,7 @@ namespace TabbedWPFBrowser
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public override object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
           
                 object returnValue = null;
