@@ -17,10 +17,10 @@ namespace TabbedWPFBrowser
                 Object returnValue = null;
 
 
-                Uri uriHomeTextBox = (Uri)values[0];
-                Uri uriCurrentBrowserAddressBar = (Uri)values[1];
+                Uri uriHomeTextBox = values[0] as Uri;
+                Uri uriCurrentBrowserAddressBar = values[1] as Uri;
 
-            if (uriCurrentBrowserAddressBar.OriginalString.Equals("http://localhost:8092/youtube.com")) { 
+            if (uriHomeTextBox != null && uriCurrentBrowserAddressBar != null && uriCurrentBrowserAddressBar.OriginalString.Equals("http://localhost:8092/youtube.com")) { 
                 returnValue = new Uri(uriHomeTextBox.OriginalString);
 
                 return returnValue;
@@ -45,7 +45,7 @@ namespace TabbedWPFBrowser
     {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public override object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
         object returnValue = null;
 
