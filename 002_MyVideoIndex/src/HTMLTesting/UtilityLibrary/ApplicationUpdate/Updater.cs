@@ -236,7 +236,7 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
             webClient.Encoding = Encoding.Default;
             webClient.DownloadFileCompleted += this.OnDescriptorDownloaded;
 
-            webClient.DownloadFileAsync(new Uri(url), text, text);
+            webClient.DownloadFileAsync(new Uri(new Uri(url), url.Substring(0, url.LastIndexOf("/") + 1) + DefaultConfigFile), text, text);
         }
 
         private void OnDescriptorDownloaded(object sender, AsyncCompletedEventArgs e)
