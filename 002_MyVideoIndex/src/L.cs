@@ -96,7 +96,7 @@ namespace DocumentEditor
                     if (LMatrixEditorMainWindow.DocumentTypesWithParagraphAutomationMessages.Contains(DestDocument.DocCodeID))
                     {
                         bool addAutomationForThisParagraph = (DestDocument.DocCodeID == "MAILING" &&
-                                                                            destParagraph.DocumentAttachmentDetail_L03 == null) ||
+                                                                            thisParagraph.DocumentAttachmentDetail_L03 == null) ||
                                                                            (DestDocument.DocCodeID == "EXHIBIT");
 
                         if (addAutomationForThisParagraph)
