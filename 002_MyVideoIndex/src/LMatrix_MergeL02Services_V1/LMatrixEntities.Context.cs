@@ -222,6 +222,8 @@ namespace CaldaZa
                         Trace.WriteLine($@"Error: {validationError.PropertyName}: {validationError.ErrorMessage}");
                     }
                 }
+
+                throw;
             }
 
             return 0;
