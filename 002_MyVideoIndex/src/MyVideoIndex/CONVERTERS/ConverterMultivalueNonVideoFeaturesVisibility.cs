@@ -44,7 +44,7 @@ namespace MyVideoIndex.ViewModel
                 return false;
             }
 
-            return Visibility.Collapsed;
+            return Visibility.Visible;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
