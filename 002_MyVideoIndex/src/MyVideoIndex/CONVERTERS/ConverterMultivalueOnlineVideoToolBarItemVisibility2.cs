@@ -41,7 +41,7 @@ namespace MyVideoIndex.ViewModel
             }
             if (ConverterMultivalueOnlineVideoToolBarItemVisibility2.IsValidVideoURL(values[0] as string) == true)
             {
-                return true;
+                return Visibility.Visible;
             }
             else
             {
