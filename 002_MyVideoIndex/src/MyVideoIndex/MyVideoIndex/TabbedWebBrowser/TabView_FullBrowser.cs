@@ -146,6 +146,11 @@ namespace TabbedWPFBrowser
 
         private void Browser_LoadingStateChanged(object sender, LoadingStateChangedEventArgs e)
         {
+            if (!Dispatcher.CheckAccess())
+            {
+                Dispatcher.BeginInvoke(new Action(() => Browser_LoadingStateChanged(sender, e)));
+                return;
+            }
             IsLoading = e.IsLoading;
             if (e.IsLoading)
             {
