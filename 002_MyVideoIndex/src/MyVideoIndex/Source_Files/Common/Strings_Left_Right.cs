@@ -12,7 +12,8 @@ namespace VisualBasicCompat
             //we start at 0 since we want to get the characters starting from the
             //left and with the specified lenght and assign it to a variable
 
-            string result = Convert.ToString(param).Substring(0, length);
+            string text = Convert.ToString(param);
+            string result = text.Substring(0, Math.Min(length, text.Length));
             //return the result of the operation
             return result;
         }
@@ -24,7 +25,7 @@ namespace VisualBasicCompat
             //the specified lenght and assign it a variable
 
             string text = Convert.ToString(parameter);
-            string result = text.Substring(text.Length - length, length);
+            string result = text.Substring(Math.Max(0, text.Length - length), Math.Min(length, text.Length));
             //return the result of the operation
             return result;
         }
