@@ -87,7 +87,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             ToolTipServiceIsEnabledYNProperty = DependencyProperty.Register("ToolTipServiceIsEnabledYN"
                 , typeof(bool)
                 , typeof(HoverCommandButtonWithCP)
-                , new FrameworkPropertyMetadata()
+                , new FrameworkPropertyMetadata(true)
             );
 
             #endregion
@@ -149,11 +149,11 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
             get
             {
-                return this.toolTipServiceIsEnabledYNCanAccess;
+                return (Boolean)this.GetValue(HoverCommandButtonWithCP.ToolTipServiceIsEnabledYNProperty);
             }
             set
             {
-                this.toolTipServiceIsEnabledYNCanAccess = value;
+                this.SetValue(HoverCommandButtonWithCP.ToolTipServiceIsEnabledYNProperty, value);
             }
         }
         public static readonly DependencyProperty ToolTipServiceIsEnabledYNProperty;

@@ -108,7 +108,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
             ToolTipServiceIsEnabledYNProperty = DependencyProperty.Register("ToolTipServiceIsEnabledYN"
                 , typeof(bool)
                 , typeof(StateEnabledDisabledToggleButton)
-                , new FrameworkPropertyMetadata()
+                , new FrameworkPropertyMetadata(true)
             );
 
             #endregion
@@ -211,11 +211,11 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
             get
             {
-                return this.toolTipServiceIsEnabledYN;
+                return (Boolean)this.GetValue(StateEnabledDisabledToggleButton.ToolTipServiceIsEnabledYNProperty);
             }
             set
             {
-                this.toolTipServiceIsEnabledYN = value;
+                this.SetValue(StateEnabledDisabledToggleButton.ToolTipServiceIsEnabledYNProperty, value);
             }
         }
 
