@@ -39,7 +39,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             _owner = owner;
             _documentVideo_L02 = documentVideo_L02;
             LocalVideoFileExistsYN = true;
-            OnlineVideoPlaylistID = null;
+            OnlineVideoPlaylistID = _documentVideo_L02.OnlineVideoPlaylistID;
 
             Work1();
             }
