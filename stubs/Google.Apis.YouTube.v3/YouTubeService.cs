@@ -220,13 +220,15 @@ namespace Google.Apis.YouTube.v3
             }
 
             public string RelatedToVideoId { get; set; }
+            public string Type { get; set; }
             public long? MaxResults { get; set; }
             public string PageToken { get; set; }
 
             public override SearchListResponse Execute()
             {
                 List<SearchResult> matching = Service.Catalogue.SearchResults
-                    .Where(r => RelatedToVideoId == null || r.RelatedToVideoId == RelatedToVideoId).ToList();
+                    .Where(r => RelatedToVideoId == null || r.RelatedToVideoId == RelatedToVideoId)
+                    .Where(r => Type == null || r.Id == null || r.Id.Kind == null || r.Id.Kind == "youtube#" + Type).ToList();
                 string nextPageToken;
                 List<SearchResult> page = Page(matching, PageToken, MaxResults, out nextPageToken);
                 return new SearchListResponse { Items = page, NextPageToken = nextPageToken };

@@ -168,9 +168,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 PlaylistItemsResource.ListRequest request = OnlineVideoRequests.Service().PlaylistItems.List("snippet,contentDetails");
                 request.PlaylistId = UploadsPlaylistId(channelId);
-                request.MaxResults = startIndex + count;
+                request.MaxResults = Math.Min(50, startIndex + count);
 
-                return request.Execute().Items.Skip(startIndex)
+                List<PlaylistItem> fetched = new List<PlaylistItem>();
+                PlaylistItemListResponse response;
+                do
+                {
+                    response = request.Execute();
+                    fetched.AddRange(response.Items);
+                    request.PageToken = response.NextPageToken;
+                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
+
+                return fetched.Skip(startIndex).Take(count)
                     .Select(i => new PlaylistItemsResultCheckableYoutubeVideo(i.Snippet, i.ContentDetails, null, null)).ToList();
             });
         }
@@ -181,9 +190,19 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 SearchResource.ListRequest request = OnlineVideoRequests.Service().Search.List("snippet");
                 request.RelatedToVideoId = videoId;
-                request.MaxResults = startIndex + count;
+                request.Type = "video";
+                request.MaxResults = Math.Min(50, startIndex + count);
 
-                return request.Execute().Items.Skip(startIndex)
+                List<SearchResult> fetched = new List<SearchResult>();
+                SearchListResponse response;
+                do
+                {
+                    response = request.Execute();
+                    fetched.AddRange(response.Items);
+                    request.PageToken = response.NextPageToken;
+                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
+
+                return fetched.Skip(startIndex).Take(count)
                     .Select(r => new SearchResultCheckableYoutubeVideo(r.Snippet, r.Id == null ? null : r.Id.VideoId, null)).ToList();
             });
         }
@@ -194,9 +213,18 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 PlaylistsResource.ListRequest request = OnlineVideoRequests.Service().Playlists.List("snippet");
                 request.ChannelId = channelId;
-                request.MaxResults = startIndex + count;
+                request.MaxResults = Math.Min(50, startIndex + count);
 
-                return request.Execute().Items.Skip(startIndex)
+                List<Playlist> fetched = new List<Playlist>();
+                PlaylistListResponse response;
+                do
+                {
+                    response = request.Execute();
+                    fetched.AddRange(response.Items);
+                    request.PageToken = response.NextPageToken;
+                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
+
+                return fetched.Skip(startIndex).Take(count)
                     .Select(p => new CheckablePlaylist
                     {
                         YoutubePlaylist = p,
