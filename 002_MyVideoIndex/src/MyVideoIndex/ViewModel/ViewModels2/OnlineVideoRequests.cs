@@ -117,6 +117,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 SearchResource.ListRequest request = service.Search.List("snippet");
                 request.RelatedToVideoId = videoId;
+                request.Type = "video";
                 request.MaxResults = PageSize;
                 request.PageToken = pageToken;
                 return request.Execute();
