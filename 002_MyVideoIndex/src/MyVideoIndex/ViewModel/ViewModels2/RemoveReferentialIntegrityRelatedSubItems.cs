@@ -27,6 +27,17 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             var DH_Lnn_Item_CopySource_Header_L05 = _context.DocumentHeader_L04s.FirstOrDefault(h => h.DocumentHeader_L04_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
             var DH_Lnn_Item_CopySource_Header_L06 = _context.DocumentHeader_L05s.FirstOrDefault(h => h.DocumentHeader_L05_ID == DH_Lnn_Item_CopySource.EntityKeyGuid);
 
+            var header_L02_DocumentHeader_L01_ID = DH_Lnn_Item_CopySource_Header_L02?.DocumentHeader_L01_ID;
+            var header_L02_DocumentFID = DH_Lnn_Item_CopySource_Header_L02?.DocumentFID;
+            var header_L03_DocumentHeader_L02_ID = DH_Lnn_Item_CopySource_Header_L03?.DocumentHeader_L02_ID;
+            var header_L03_ObjectGuid = DH_Lnn_Item_CopySource_Header_L03?.ObjectGuid;
+            var header_L04_DocumentHeader_L03_ID = DH_Lnn_Item_CopySource_Header_L04?.DocumentHeader_L03_ID;
+            var header_L04_ObjectGuid = DH_Lnn_Item_CopySource_Header_L04?.ObjectGuid;
+            var header_L05_DocumentHeader_L04_ID = DH_Lnn_Item_CopySource_Header_L05?.DocumentHeader_L04_ID;
+            var header_L05_ObjectGuid = DH_Lnn_Item_CopySource_Header_L05?.ObjectGuid;
+            var header_L06_DocumentHeader_L05_ID = DH_Lnn_Item_CopySource_Header_L06?.DocumentHeader_L05_ID;
+            var header_L06_ObjectGuid = DH_Lnn_Item_CopySource_Header_L06?.ObjectGuid;
+
 
 
 
@@ -44,8 +55,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L02 = _context.DocumentVideo_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
+                || d.ObjectGuid == header_L02_DocumentHeader_L01_ID
+                || d.ObjectGuid == header_L02_DocumentFID).ToList();
             foreach (var item in collection_DocumentVideo_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -53,8 +64,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L03 = _context.DocumentVideo_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L03_DocumentHeader_L02_ID
+                || d.ObjectGuid == header_L03_ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -62,8 +73,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L04 = _context.DocumentVideo_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L04_DocumentHeader_L03_ID
+                || d.ObjectGuid == header_L04_ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -71,8 +82,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L05 = _context.DocumentVideo_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L05_DocumentHeader_L04_ID
+                || d.ObjectGuid == header_L05_ObjectGuid).ToList();
             foreach (var item in collection_DocumentVideo_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -81,8 +92,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentVideo_L06 = _context.DocumentVideo_L06s
               .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
+              || d.ObjectGuid == header_L06_DocumentHeader_L05_ID
+              || d.ObjectGuid == header_L06_ObjectGuid
               ).ToList();
             foreach (var item in collection_DocumentVideo_L06)
             {
@@ -98,8 +109,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L02 = _context.DocumentImage_L02s
               .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
-              || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
+              || d.ObjectGuid == header_L02_DocumentHeader_L01_ID
+              || d.ObjectGuid == header_L02_DocumentFID).ToList();
             foreach (var item in collection_DocumentImage_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -107,8 +118,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L03 = _context.DocumentImage_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L03_DocumentHeader_L02_ID
+                || d.ObjectGuid == header_L03_ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -116,8 +127,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L04 = _context.DocumentImage_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L04_DocumentHeader_L03_ID
+                || d.ObjectGuid == header_L04_ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -125,8 +136,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L05 = _context.DocumentImage_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L05_DocumentHeader_L04_ID
+                || d.ObjectGuid == header_L05_ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -134,8 +145,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentImage_L06 = _context.DocumentImage_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L06_DocumentHeader_L05_ID
+                || d.ObjectGuid == header_L06_ObjectGuid).ToList();
             foreach (var item in collection_DocumentImage_L06)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -150,8 +161,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L02 = _context.DocumentParagraph_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID
+                || d.ObjectGuid == header_L02_DocumentHeader_L01_ID
+                || d.ObjectGuid == header_L02_DocumentFID
                 ).ToList();
 
             foreach (var item in collection_DocumentParagraph_L02)
@@ -161,8 +172,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L03 = _context.DocumentParagraph_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L03_DocumentHeader_L02_ID
+                || d.ObjectGuid == header_L03_ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -170,8 +181,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L04 = _context.DocumentParagraph_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L04_DocumentHeader_L03_ID
+                || d.ObjectGuid == header_L04_ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -179,8 +190,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L05 = _context.DocumentParagraph_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L05_DocumentHeader_L04_ID
+                || d.ObjectGuid == header_L05_ObjectGuid).ToList();
             foreach (var item in collection_DocumentParagraph_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -189,8 +200,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_DocumentParagraph_L06 = _context.DocumentParagraph_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
+                || d.ObjectGuid == header_L06_DocumentHeader_L05_ID
+                || d.ObjectGuid == header_L06_ObjectGuid
                                 ).ToList();
             foreach (var item in collection_DocumentParagraph_L06)
             {
@@ -259,8 +270,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L02 = _context.TreeViewItem_L02s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentHeader_L01_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L02.DocumentFID).ToList();
+                || d.ObjectGuid == header_L02_DocumentHeader_L01_ID
+                || d.ObjectGuid == header_L02_DocumentFID).ToList();
             foreach (var item in collection_TreeViewItem_L02)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -268,8 +279,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L03 = _context.TreeViewItem_L03s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.DocumentHeader_L02_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L03.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L03_DocumentHeader_L02_ID
+                || d.ObjectGuid == header_L03_ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L03)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -277,8 +288,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L04 = _context.TreeViewItem_L04s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.DocumentHeader_L03_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L04.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L04_DocumentHeader_L03_ID
+                || d.ObjectGuid == header_L04_ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L04)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -286,8 +297,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L05 = _context.TreeViewItem_L05s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.DocumentHeader_L04_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L05.ObjectGuid).ToList();
+                || d.ObjectGuid == header_L05_DocumentHeader_L04_ID
+                || d.ObjectGuid == header_L05_ObjectGuid).ToList();
             foreach (var item in collection_TreeViewItem_L05)
             {
                 _context.Entry(item).State = System.Data.Entity.EntityState.Deleted;
@@ -295,8 +306,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
             var collection_TreeViewItem_L06 = _context.TreeViewItem_L06s
                 .Where(d => d.ObjectGuid == DH_Lnn_Item_CopySource.EntityKeyGuid
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.DocumentHeader_L05_ID
-                || d.ObjectGuid == DH_Lnn_Item_CopySource_Header_L06.ObjectGuid
+                || d.ObjectGuid == header_L06_DocumentHeader_L05_ID
+                || d.ObjectGuid == header_L06_ObjectGuid
                 ).ToList();
             foreach (var item in collection_TreeViewItem_L06)
             {
