@@ -505,13 +505,11 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public virtual void SetVisibleParagraph(int newPageNumber)
         {
-            if (DP_Lnn_ItemCount == 0) return;
-
             if (newPageNumber < 1) newPageNumber = 1;
             if (newPageNumber > CurrentMaxPageNumber) newPageNumber = CurrentMaxPageNumber;
 
             _CurrentPageNumber_Lnn = newPageNumber;
-            _IDP_Lnn_Box_Selected_Lnn = DP_Lnn_Items[newPageNumber - 1];
+            _IDP_Lnn_Box_Selected_Lnn = newPageNumber == 0 ? null : DP_Lnn_Items[newPageNumber - 1];
 
             OnPropertyChanged("CurrentPageNumber");
             OnPropertyChanged("IDP_Lnn_Box_Selected");
@@ -536,7 +534,8 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         protected IDP_Lnn_Box AddNewDocumentParagraph_Core()
         {
-            int paragraphID = DP_Lnn_ItemCount == 0 ? 1 : DP_Lnn_Items.Count + 1;
+            int paragraphID = DP_Lnn_ItemCount == 0 ? 1 : Math.Max(DP_Lnn_Items.Count, DP_Lnn_Items.OfType<DP_Lnn_Box_ObservableObject_Base>()
+                .Select(b => EntityFrameworkStuff.GetPropertyValue<int>(b.Paragraph, "ParagraphID")).DefaultIfEmpty(0).Max()) + 1;
             object paragraph = NewParagraphEntity(paragraphID);
             if (paragraph == null) return null;
 
