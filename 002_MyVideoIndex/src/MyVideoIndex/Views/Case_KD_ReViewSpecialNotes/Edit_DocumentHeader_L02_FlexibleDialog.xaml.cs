@@ -166,7 +166,7 @@ namespace MyVideoIndex.Views
         {
             // Begin dragging the window
 
-            System.Windows.Point mousePos = PointToScreen(Mouse.GetPosition(this));
+            System.Windows.Point mousePos = Mouse.GetPosition(this);
 
             if (mousePos.X <= 635 || mousePos.Y < 190)
             {
