@@ -182,14 +182,14 @@ namespace MyVideoIndex.Views
                 if (verify == "all")
                 {
                     verifyP = ((vt == TextPointerContext.Text) &&
-                        ((position.GetTextInDirection(LogicalDirection.Backward)[0] == ' ') ||
-                        (position.GetTextInDirection(LogicalDirection.Backward)[0] == '.')));
+                        ((position.GetTextInDirection(LogicalDirection.Backward).Last() == ' ') ||
+                        (position.GetTextInDirection(LogicalDirection.Backward).Last() == '.')));
                 }
                 else
                 {
                     verifyP = ((vt == TextPointerContext.None) ||
                     (vt == TextPointerContext.Text) &&
-                    (position.GetTextInDirection(LogicalDirection.Backward)[0] == verify[0]));
+                    (position.GetTextInDirection(LogicalDirection.Backward).Last() == (verify == "word" ? ' ' : verify[0])));
                 }
 
 
@@ -199,7 +199,7 @@ namespace MyVideoIndex.Views
                 }
                 else
                 {
-                    position = position.GetNextContextPosition(LogicalDirection.Backward);
+                    position = position.GetPositionAtOffset(-1);
                     backtrack--;
                 }
             }
@@ -217,13 +217,13 @@ namespace MyVideoIndex.Views
             {
                 var vt = position.GetPointerContext(LogicalDirection.Forward);
                 if ((vt == TextPointerContext.Text) &&
-                    (position.GetTextInDirection(LogicalDirection.Forward)[0] == verify[0]))
+                    (position.GetTextInDirection(LogicalDirection.Forward)[0] == (verify == "word" ? ' ' : verify[0])))
                 {
                     break;
                 }
                 else
                 {
-                    position = position.GetNextContextPosition(LogicalDirection.Forward);
+                    position = position.GetPositionAtOffset(1);
                     forwardMove++;
                 }
 
@@ -470,12 +470,12 @@ namespace MyVideoIndex.Views
             while (
                     (vt == TextPointerContext.Text)
                     &&
-                    (position.GetTextInDirection(LogicalDirection.Backward)[0] == ' ')
+                    (position.GetTextInDirection(LogicalDirection.Backward).Last() == ' ')
                    )
             {
 
                 {
-                    position = position.GetNextContextPosition(LogicalDirection.Backward);
+                    position = position.GetPositionAtOffset(-1);
                     backtrack--;
                     vt = position.GetPointerContext(LogicalDirection.Backward);
                 }
