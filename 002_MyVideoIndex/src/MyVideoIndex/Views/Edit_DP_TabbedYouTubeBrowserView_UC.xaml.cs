@@ -633,7 +633,7 @@ namespace MyVideoIndex.Views
                 case ViewModel.ViewModels2.SaveWebPageAsEnum.SubLevelItem:
                     return CreateWebPageItem(item,
                         saveAs
-                        , DialogService.OpenDirectoryInputBox(), folderKey,
+                        , directory, folderKey,
                         ((ViewModel.ViewModels2.IH_CB_Folder_TreeViewItem_ViewModel)item).E_DP_FolderPK);
 
                 default:
