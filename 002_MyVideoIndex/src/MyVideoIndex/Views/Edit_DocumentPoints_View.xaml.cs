@@ -59,12 +59,24 @@ internal class DocumentPointsWindow : Window
         return current as T;
     }
 
+    private static T FindDescendant<T>(DependencyObject parent)
+        where T : Visual
+    {
+        for (int i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
+        {
+            DependencyObject child = VisualTreeHelper.GetChild(parent, i);
+            T result = (child as T) ?? FindDescendant<T>(child);
+            if (result != null) return result;
+        }
+        return null;
+    }
+
     public DataGridCell GetCell(int rowIndex, int columnIndex, DataGrid grid)
     {
         DataGridRow row = (DataGridRow)grid.ItemContainerGenerator.ContainerFromIndex(rowIndex);
         if (row != null)
         {
-            DataGridCellsPresenter presenter = FindAncestor<DataGridCellsPresenter>(row);
+            DataGridCellsPresenter presenter = FindDescendant<DataGridCellsPresenter>(row);
             if (presenter != null)
             {
                 DataGridCell cell = (DataGridCell)presenter.ItemContainerGenerator.ContainerFromIndex(columnIndex);
@@ -85,7 +97,7 @@ internal class DocumentPointsWindow : Window
 
     private void PointsGrid_RowEditEnding(object sender, System.Windows.Controls.DataGridRowEditEndingEventArgs e)
     {
-        if (e.Row.IsEditing == false)
+        if (e.EditAction == DataGridEditAction.Commit)
         {
             if (e.Row.DataContext is Edit_DocumentPoints_ViewModel.Model_DocumentPoint_DocumentHeader)
             {
