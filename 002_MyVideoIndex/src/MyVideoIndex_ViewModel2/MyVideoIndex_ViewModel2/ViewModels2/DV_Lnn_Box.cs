@@ -300,6 +300,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
       dvLnnNew.DocumentFID = DV_Lnn.DocumentFID;
       dvLnnNew.ParagraphFID = DV_Lnn.ParagraphFID;
       dvLnnNew.VideoPath = DV_Lnn.VideoPath;
+      dvLnnNew.OriginalVideoPath = DV_Lnn.OriginalVideoPath;
       dvLnnNew.OriginalVideoFileName = DV_Lnn.OriginalVideoFileName;
       dvLnnNew.VideoFileName = DV_Lnn.VideoFileName;
       dvLnnNew.VideoTitle = DV_Lnn.VideoTitle;
