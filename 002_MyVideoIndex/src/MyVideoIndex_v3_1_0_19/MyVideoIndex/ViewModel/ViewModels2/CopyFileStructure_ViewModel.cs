@@ -240,10 +240,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                       copyFolder = this._cM.CopyFileStructure(
                                                               (LNN_Box_PlaylistControl.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Take(LNN_Box_PlaylistControl.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Count - 1)),
-                                                                                                           LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedIndex,
-                                                                                                           LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedItem,
+                                                                                                           this.owner.Dispatcher.Invoke(() => LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedIndex),
+                                                                                                           this.owner.Dispatcher.Invoke(() => LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedItem),
                                                                                                            this.SourceFolder,
-                                                                                                           this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration);
+                                                                                                           this.owner.Dispatcher.Invoke(() => this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration));
                     #endregion
                     break;
                 case 2:
@@ -251,10 +251,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                       copyFolder = this._cM.CopyFileStructure(
                                                                (LNN_Box_PlaylistControl.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Take(LNN_Box_PlaylistControl.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Count - 1)),
-                                                                                                                   LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedIndex,
-                                                                                                                   LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedItem,
+                                                                                                                   this.owner.Dispatcher.Invoke(() => LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedIndex),
+                                                                                                                   this.owner.Dispatcher.Invoke(() => LNN_Box_PlaylistControl.GetInstance().ListView_PlaylistResultsCollection.SelectedItem),
                                                                                                                    this.SourceFolder,
-                                                                                                                   this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration);
+                                                                                                                   this.owner.Dispatcher.Invoke(() => this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration));
                     #endregion
                     break;
                 case 3:
@@ -262,10 +262,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
                       copyFolder = this._cM.CopyFileStructure(
                                                               (LBX_Box_ForExpanderVideoResults.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Take(LBX_Box_ForExpanderVideoResults.GetInstance().PlaylistItemsResults_SelectedYoutubeVideoPlaylist_New.Count - 1)),
-                                                                                                                  LBX_Box_ForExpanderVideoResults.GetInstance().ListView_PlaylistResultCollection.SelectedIndex,
-                                                                                                                  LBX_Box_ForExpanderVideoResults.GetInstance().ListView_PlaylistResultCollection.SelectedItem,
+                                                                                                                  this.owner.Dispatcher.Invoke(() => LBX_Box_ForExpanderVideoResults.GetInstance().ListView_PlaylistResultCollection.SelectedIndex),
+                                                                                                                  this.owner.Dispatcher.Invoke(() => LBX_Box_ForExpanderVideoResults.GetInstance().ListView_PlaylistResultCollection.SelectedItem),
                                                                                                                   this.SourceFolder,
-                                                                                                                  this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration);
+                                                                                                                  this.owner.Dispatcher.Invoke(() => this.owner.YouTubeApiVideoSearch_ConfigurationManagers_RunSettings.AppConfiguration));
                     #endregion
                     break;
                 default:
@@ -307,6 +307,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             this.owner.ProgressBar_Main.IsIndeterminate = false;
 
             Common.GetInstance().IsUIBlockingProcess_Active = false;
+
+            if (e.Error != null || !(e.Result is bool && (bool)e.Result))
+            {
+                this.StatusText = e.Error != null ? e.Error.Message : @"Copy failed";
+                MessageBox.Show(this.owner, this.StatusText);
+            }
 
             this.owner.Close();
 
