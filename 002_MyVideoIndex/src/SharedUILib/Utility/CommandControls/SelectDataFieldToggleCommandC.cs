@@ -45,7 +45,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 			selectDataFieldTwoCommand = new RoutedUICommand("Select Data Field Two", "SelectDataFieldTwoCommand", typeof(SelectDataFieldToggleCommandClass), fieldTwoGestures);
 
 			InputGestureCollection fieldThreeGestures = new InputGestureCollection();
-			fieldThreeGestures.Add(new KeyGesture(Key.D1, ModifierKeys.Alt));
+			fieldThreeGestures.Add(new KeyGesture(Key.D3, ModifierKeys.Alt));
 			selectDataFieldThreeCommand = new RoutedUICommand("Select Data Field Three", "SelectDataFieldThreeCommand", typeof(SelectDataFieldToggleCommandClass), fieldThreeGestures);
 		}
 	}
