@@ -26,9 +26,11 @@ namespace WPFCommandControlsLibrary
             TextProperty.OverrideMetadata(typeof(RegexMaskedTextBox), metadata);
         }
 
+        private MaskedTextProvider _maskProvider;
+
         public MaskedTextProvider MaskProvider
         {
-            get { return (MaskedTextProvider)GetValue(MaskProperty); }
+            get { return _maskProvider; }
         }
 
         public String Mask
@@ -57,7 +59,9 @@ namespace WPFCommandControlsLibrary
             if (args.NewValue == null)
                 return;
 
-            ((RegexMaskedTextBox)sender).Text = (String)args.NewValue;
+            RegexMaskedTextBox box = (RegexMaskedTextBox)sender;
+            box._maskProvider = new MaskedTextProvider((String)args.NewValue);
+            box.Text = box._maskProvider.ToDisplayString();
         }
 
         /// <summary>
@@ -80,7 +84,7 @@ namespace WPFCommandControlsLibrary
             base.AddHandler(TextBox.LostFocusEvent, new RoutedEventHandler(LostFocusEventHandler));
 
             // Resgiter for PreviewKeyDown event.
-            base.AddHandler(TextBox.PreviewKeyDownEvent, new RoutedEventHandler(PreviewKeyDownEventHandler));
+            base.AddHandler(TextBox.PreviewKeyDownEvent, new RoutedEventHandler(PreviewKeyDownEventHandler), true);
 
             DataObject.AddPastingHandler(this, OnClipboardPaste);
         }
@@ -110,12 +114,12 @@ namespace WPFCommandControlsLibrary
                 // Remove character by character.
                 StringBuilder builder = new StringBuilder(text);
 
-                if (keyArgs.Key == Key.Back)
+                if (keyArgs.Key == Key.Back && caretIndex > 0)
                 {
                     builder[caretIndex - 1] = MaskProvider.PromptChar;
                     caretIndex--;
                 }
-                else
+                else if (keyArgs.Key == Key.Delete && caretIndex < builder.Length)
                     builder[caretIndex] = MaskProvider.PromptChar;
 
                 if (caretIndex < 0)
@@ -138,6 +142,8 @@ namespace WPFCommandControlsLibrary
             if (source != null)
                 if (CanDrag(e.Data) == false)
                     e.Effects = DragDropEffects.None;
+                else
+                    base.OnDrop(e);
         }
 
         /// <summary>
@@ -165,7 +171,7 @@ namespace WPFCommandControlsLibrary
 
         protected override void OnPreviewTextInput(TextCompositionEventArgs e)
         {
-            MaskedTextProvider maskProvider = (MaskedTextProvider)GetValue(MaskProperty);
+            MaskedTextProvider maskProvider = MaskProvider;
             int caretIndex = CaretIndex;
 
             for (int index = 0; index < e.Text.Length; index++)
