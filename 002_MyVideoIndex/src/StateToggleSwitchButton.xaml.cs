@@ -15,7 +15,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 	{
 		public static DependencyProperty CommandOneProperty = DependencyProperty.Register("CommandOne", typeof(ICommand), typeof(StateToggleSwitchButton), new PropertyMetadata(null));
 
-		public static DependencyProperty UncheckedImageProperty = DependencyProperty.Register("PinkRubyRed", typeof(string), typeof(StateToggleSwitchButton), new PropertyMetadata(null));
+		public static DependencyProperty UncheckedImageProperty = DependencyProperty.Register("UncheckedImage", typeof(string), typeof(StateToggleSwitchButton), new PropertyMetadata(null));
 
 		public static DependencyProperty CheckedImageProperty = DependencyProperty.Register("CheckedImage", typeof(string), typeof(StateToggleSwitchButton), new PropertyMetadata(null));
 
