@@ -17,7 +17,7 @@ namespace TabbedWPFBrowser
     static WebTabControl_YouTube()
     {
       double num = (double) 180;
-      AngleProperty = DependencyProperty.Register("ItemWidth", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
+      AngleProperty = DependencyProperty.Register("Angle", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
       StartBrushProperty = DependencyProperty.Register("tFFu4thNXeVMF8dNX8T", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       EndBrushProperty = DependencyProperty.Register("bFUOaQNXRNh7iDuV7t3", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       BorderBrushProperty = DependencyProperty.Register("VFH1amNXvIwREgo8FB9", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
