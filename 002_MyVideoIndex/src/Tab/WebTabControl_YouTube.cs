@@ -39,6 +39,7 @@ namespace TabbedWPFBrowser
     // Overridden
     protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
     {
+      base.OnItemsChanged(e);
     }
 
     // Overridden
@@ -50,18 +51,19 @@ namespace TabbedWPFBrowser
     // Overridden
     protected override DependencyObject GetContainerForItemOverride()
     {
-      return (DependencyObject) null;
+      return base.GetContainerForItemOverride();
     }
 
     // Overridden
     protected override bool IsItemItsOwnContainerOverride(object item)
     {
-      return true;
+      return base.IsItemItsOwnContainerOverride(item);
     }
 
     // Overridden
     protected override void OnSelectionChanged(SelectionChangedEventArgs e)
     {
+      base.OnSelectionChanged(e);
     }
 
     public double GetAngle()

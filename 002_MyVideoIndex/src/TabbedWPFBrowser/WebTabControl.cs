@@ -48,7 +48,7 @@ namespace TabbedWPFBrowser
 
         protected override void OnItemsChanged(NotifyCollectionChangedEventArgs d)
         {
-         
+            base.OnItemsChanged(d);
         }
 
    
@@ -112,17 +112,17 @@ namespace TabbedWPFBrowser
 
         protected override DependencyObject GetContainerForItemOverride()
         {
-            return null;
+            return base.GetContainerForItemOverride();
         }
 
         protected override bool IsItemItsOwnContainerOverride(object d)
         {
-            return true;
+            return base.IsItemItsOwnContainerOverride(d);
         }
 
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
-          
+            base.OnSelectionChanged(e);
         }
     }
  
@@ -148,7 +148,7 @@ namespace TabbedWPFBrowser
 
         protected override bool IsItemItsOwnContainerOverride(object b)
         {
-            return true;
+            return base.IsItemItsOwnContainerOverride(b);
         }
 
         public Brush IconBrush
