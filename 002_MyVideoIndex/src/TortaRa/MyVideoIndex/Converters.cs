@@ -198,7 +198,7 @@ namespace MyVideoIndex.ViewModel
         for (int rev = lastNonNullIndex; rev >= 0; rev--)
         {
           const string separator = ", ";
-          concatString = string.Concat(concatString, separator, values[rev]);
+          concatString = string.Concat(concatString, rev == lastNonNullIndex ? string.Empty : separator, values[rev]);
         }
 
         return concatString;
