@@ -58,7 +58,7 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
 
         private string removeTags(string value)
         {
-            return (tagsRegex.Replace(value, "'"));
+            return (tagsRegex.Replace(value, ""));
         }
 
 
