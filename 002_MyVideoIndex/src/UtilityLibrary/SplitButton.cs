@@ -16,7 +16,7 @@ namespace MyVideoIndex.UtilityLibrary
 
 		public override void OnApplyTemplate()
 		{
-
+			base.OnApplyTemplate();
 		}
 	}
 }
