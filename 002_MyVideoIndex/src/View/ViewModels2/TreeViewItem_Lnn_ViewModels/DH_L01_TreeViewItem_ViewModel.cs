@@ -478,8 +478,9 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             RefreshChildState(useLocalYN);
 
             SetVisibleParagraph(_CurrentPageNumber);
-            DP_Lnn_Items
-                .Move(CurrentPageNumber - 1, DP_Lnn_Box_Selected.DP_L01_Position_Index);
+            if (DP_Lnn_Box_Selected != null && DP_Lnn_Items.Count > 0)
+                DP_Lnn_Items
+                    .Move(CurrentPageNumber - 1, DP_Lnn_Box_Selected.DP_L01_Position_Index);
         }
 
         private void RefreshChildState(bool useLocalYN) { }
