@@ -29,6 +29,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         }
 
         NodeItem_ViewModel(BusinessLib.NodeItem nodeItem, NodeItem_ViewModel nodeItem_ViewModelparent)
+            : this(nodeItem)
         {
             _NodeItem = nodeItem;
             _NodeItem_ViewModelparent = nodeItem_ViewModelparent;
