@@ -284,11 +284,15 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             if (!File.Exists(imgSourceFullPathAndName)) return false;
 
+            string imageFileName = forceSystemGeneratedUniqueGUIDNameYN
+                ? Guid.NewGuid() + Path.GetExtension(imgSourceFullPathAndName) : Path.GetFileName(imgSourceFullPathAndName);
+            if (forceSystemGeneratedUniqueGUIDNameYN)
+                File.Copy(imgSourceFullPathAndName, Path.Combine(Path.GetDirectoryName(imgSourceFullPathAndName), imageFileName));
+
             object documentImage = NewLevelEntity("DocumentImage");
             EntityFrameworkStuff.SetPropertyValue(documentImage, "ContentTypeIorA", "I");
             EntityFrameworkStuff.SetPropertyValue(documentImage, "ImagePath", Path.GetDirectoryName(imgSourceFullPathAndName));
-            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageFileName", forceSystemGeneratedUniqueGUIDNameYN
-                ? Guid.NewGuid() + Path.GetExtension(imgSourceFullPathAndName) : Path.GetFileName(imgSourceFullPathAndName));
+            EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageFileName", imageFileName);
             EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageTitle", Path.GetFileNameWithoutExtension(imgSourceFullPathAndName));
             EntityFrameworkStuff.SetPropertyValue(documentImage, "OrderNumber", (short)NewOrderNumber);
             EntityFrameworkStuff.SetPropertyValue(documentImage, "ImageID", (short)(NewOrderNumber + Counter));
