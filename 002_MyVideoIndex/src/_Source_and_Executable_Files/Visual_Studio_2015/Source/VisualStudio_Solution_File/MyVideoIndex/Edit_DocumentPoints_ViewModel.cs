@@ -394,14 +394,14 @@ namespace MyVideoIndex.ViewModel
             if (mouseWheelEventArg.Delta > 0)
             {
                 if ((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value != 0)
-                    NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value += ((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value % 5);
+                    NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value += (5 - ((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value % 5));
                 else
                     NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value++;
             }
             else
             {
-                NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value = Convert.ToInt32(NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value) >>
-                    ((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value % 5);
+                NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value = Math.Max(0, Convert.ToInt32(NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value) -
+                    (((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value % 5 == 0) ? 5 : ((int)NonStatic_StatusBar_ViewModel.Instance.VideoVolumeSlider_Value % 5)));
             }
         }
 
