@@ -291,6 +291,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 DocumentVideo.ShowVideoFilePathYN = value;
                 RaisePropertyChanged(() => ShowVideoFilePathYN);
+                RaisePropertyChanged(() => ShowLocalVideoFilePathRowHeight);
             }
         }
 
