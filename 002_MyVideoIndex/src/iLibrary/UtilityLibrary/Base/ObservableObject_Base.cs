@@ -113,7 +113,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
             {
                 if (member.MemberType == MemberTypes.Field) continue;
                 if (member.MemberType == MemberTypes.Property) RaisePropertyChangedEvent(member.Name);
-                else if (member.MemberType == MemberTypes.Event) RaisePropertyChangedEvent(member.Name);
+                else if (member.MemberType == MemberTypes.Event) continue;
                 else if (member.MemberType == MemberTypes.Method) continue;
                 else if (member.MemberType == MemberTypes.NestedType) continue;
                 else if (member.MemberType == MemberTypes.TypeInfo) continue;
