@@ -17,7 +17,7 @@ namespace TabbedWPFBrowser
     static WebTabControl_YouTube()
     {
       double num = (double) 180;
-      AngleProperty = DependencyProperty.Register("ItemWidth", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
+      AngleProperty = DependencyProperty.Register("Angle", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
       StartBrushProperty = DependencyProperty.Register("tFFu4thNXeVMF8dNX8T", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       EndBrushProperty = DependencyProperty.Register("bFUOaQNXRNh7iDuV7t3", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       BorderBrushProperty = DependencyProperty.Register("VFH1amNXvIwREgo8FB9", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
@@ -39,6 +39,7 @@ namespace TabbedWPFBrowser
     // Overridden
     protected override void OnItemsChanged(NotifyCollectionChangedEventArgs e)
     {
+      base.OnItemsChanged(e);
     }
 
     // Overridden
@@ -50,18 +51,19 @@ namespace TabbedWPFBrowser
     // Overridden
     protected override DependencyObject GetContainerForItemOverride()
     {
-      return (DependencyObject) null;
+      return base.GetContainerForItemOverride();
     }
 
     // Overridden
     protected override bool IsItemItsOwnContainerOverride(object item)
     {
-      return true;
+      return base.IsItemItsOwnContainerOverride(item);
     }
 
     // Overridden
     protected override void OnSelectionChanged(SelectionChangedEventArgs e)
     {
+      base.OnSelectionChanged(e);
     }
 
     public double GetAngle()
