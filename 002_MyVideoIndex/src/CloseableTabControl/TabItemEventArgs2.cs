@@ -2,17 +2,22 @@ using System;
 
 namespace MyVideoIndex.CloseableTabControl
 {
-    public class NewTabItemEventArgs : System.EventArgs
+    public class TabItemEventArgs2 : System.EventArgs
     {
-        private object content;
-        public object Content
+        private CloseableTabItem2 closeableTabItem2;
+        public CloseableTabItem2 CloseableTabItem2
         {
             get {
-                return content;
+                return closeableTabItem2;
             }
-            set {
-                content = value;
+            private set {
+                closeableTabItem2 = value;
             }
         }
-     }
+
+		public TabItemEventArgs2(CloseableTabItem2 item)
+        {
+            CloseableTabItem2 = item;
+        }
+    }
 }
