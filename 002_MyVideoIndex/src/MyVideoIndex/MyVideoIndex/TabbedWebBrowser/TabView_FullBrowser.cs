@@ -28,14 +28,14 @@ namespace TabbedWPFBrowser
         bool makeActive;
         private bool isFullScreen;
 
-        private static readonly DependencyPropertyKey IsReadyPropertyKey;
-        public static readonly DependencyProperty IsReadyProperty;
-        private static readonly DependencyPropertyKey AddressPropertyKey;
-        public static readonly DependencyProperty AddressProperty;
         private static readonly DependencyPropertyKey BrowserPropertyKey;
         public static readonly DependencyProperty BrowserProperty;
-        private static readonly DependencyPropertyKey IsFullScreenPropertyKey;
-        public static readonly DependencyProperty IsFullScreenProperty;
+        private static readonly DependencyPropertyKey SaveButtonPropertyKey;
+        public static readonly DependencyProperty SaveButtonProperty;
+        private static readonly DependencyPropertyKey SaveAllButtonPropertyKey;
+        public static readonly DependencyProperty SaveAllButtonProperty;
+        private static readonly DependencyPropertyKey HomeButtonPropertyKey;
+        public static readonly DependencyProperty HomeButtonProperty;
         private static readonly DependencyPropertyKey BackButtonPropertyKey;
         public static readonly DependencyProperty BackButtonProperty;
         private static readonly DependencyPropertyKey ForwardButtonPropertyKey;
@@ -44,14 +44,14 @@ namespace TabbedWPFBrowser
         public static readonly DependencyProperty ReloadButtonProperty;
         private static readonly DependencyPropertyKey StopButtonPropertyKey;
         public static readonly DependencyProperty StopButtonProperty;
-        public static readonly DependencyProperty AddressBoundProperty;
+        public static readonly DependencyProperty AddressProperty;
         public static readonly DependencyProperty BrowserHandleProperty;
-        private static readonly DependencyPropertyKey IsLoadingPropertyKey;
-        public static readonly DependencyProperty IsLoadingProperty;
+        private static readonly DependencyPropertyKey FavIconPropertyKey;
+        public static readonly DependencyProperty FavIconProperty;
         public static readonly DependencyProperty HasFocusProperty;
         public static readonly DependencyProperty CanNavigateProperty;
-        private static readonly DependencyPropertyKey IsBusyPropertyKey;
-        public static readonly DependencyProperty IsBusyProperty;
+        private static readonly DependencyPropertyKey IsLoadingPropertyKey;
+        public static readonly DependencyProperty IsLoadingProperty;
         public static readonly DependencyProperty IsEditingProperty;
         public static readonly DependencyProperty Edit_Document_ControlProperty = DependencyProperty.Register("Edit_Document_Control", typeof(Edit_DocumentPoints_View), typeof(TabView_FullBrowser),
                                     new FrameworkPropertyMetadata(null));
@@ -70,18 +70,18 @@ namespace TabbedWPFBrowser
 
         static TabView_FullBrowser()
         {
-            IsReadyPropertyKey = DependencyProperty.RegisterReadOnly("Browser", typeof(ChromiumWebBrowser), typeof(TabView_FullBrowser),
-                                                 new FrameworkPropertyMetadata());
-            IsReadyProperty = IsReadyPropertyKey.DependencyProperty;
-            AddressPropertyKey = DependencyProperty.RegisterReadOnly("SaveButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
-                                                 new FrameworkPropertyMetadata());
-            AddressProperty = AddressPropertyKey.DependencyProperty;
-            BrowserPropertyKey = DependencyProperty.RegisterReadOnly("SaveAllButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
+            BrowserPropertyKey = DependencyProperty.RegisterReadOnly("Browser", typeof(ChromiumWebBrowser), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata());
             BrowserProperty = BrowserPropertyKey.DependencyProperty;
-            IsFullScreenPropertyKey = DependencyProperty.RegisterReadOnly("HomeButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
+            SaveButtonPropertyKey = DependencyProperty.RegisterReadOnly("SaveButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata());
-            IsFullScreenProperty = IsFullScreenPropertyKey.DependencyProperty;
+            SaveButtonProperty = SaveButtonPropertyKey.DependencyProperty;
+            SaveAllButtonPropertyKey = DependencyProperty.RegisterReadOnly("SaveAllButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
+                                                 new FrameworkPropertyMetadata());
+            SaveAllButtonProperty = SaveAllButtonPropertyKey.DependencyProperty;
+            HomeButtonPropertyKey = DependencyProperty.RegisterReadOnly("HomeButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
+                                                 new FrameworkPropertyMetadata());
+            HomeButtonProperty = HomeButtonPropertyKey.DependencyProperty;
             BackButtonPropertyKey = DependencyProperty.RegisterReadOnly("BackButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata());
             BackButtonProperty = BackButtonPropertyKey.DependencyProperty;
@@ -94,21 +94,21 @@ namespace TabbedWPFBrowser
             StopButtonPropertyKey = DependencyProperty.RegisterReadOnly("StopButton", typeof(BrowserNavigationCommandButton), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata());
             StopButtonProperty = StopButtonPropertyKey.DependencyProperty;
-            AddressBoundProperty = DependencyProperty.Register("Address", typeof(Uri), typeof(TabView_FullBrowser),
+            AddressProperty = DependencyProperty.Register("Address", typeof(Uri), typeof(TabView_FullBrowser),
                                     new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
                                     new PropertyChangedCallback(OnAddressChanged)));
             BrowserHandleProperty = DependencyProperty.Register("BrowserHandle", typeof(IntPtr), typeof(TabView_FullBrowser),
                                     new UIPropertyMetadata(IntPtr.Zero));
-            IsLoadingPropertyKey = DependencyProperty.RegisterReadOnly("FavIcon", typeof(ImageSource), typeof(TabView_FullBrowser),
+            FavIconPropertyKey = DependencyProperty.RegisterReadOnly("FavIcon", typeof(ImageSource), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata());
-            IsLoadingProperty = IsLoadingPropertyKey.DependencyProperty;
+            FavIconProperty = FavIconPropertyKey.DependencyProperty;
             HasFocusProperty = DependencyProperty.Register("HasFocus", typeof(bool), typeof(TabView_FullBrowser),
                                     new FrameworkPropertyMetadata(false));
             CanNavigateProperty = DependencyProperty.Register("CanNavigate", typeof(bool), typeof(TabView_FullBrowser),
                                     new UIPropertyMetadata(true));
-            IsBusyPropertyKey = DependencyProperty.RegisterReadOnly("IsLoading", typeof(bool), typeof(TabView_FullBrowser),
+            IsLoadingPropertyKey = DependencyProperty.RegisterReadOnly("IsLoading", typeof(bool), typeof(TabView_FullBrowser),
                                                  new FrameworkPropertyMetadata(false));
-            IsBusyProperty = IsBusyPropertyKey.DependencyProperty;
+            IsLoadingProperty = IsLoadingPropertyKey.DependencyProperty;
             IsEditingProperty = DependencyProperty.Register("IsEditing", typeof(bool), typeof(TabView_FullBrowser),
                                     new FrameworkPropertyMetadata(false));
             try
@@ -139,7 +139,7 @@ namespace TabbedWPFBrowser
                 Browser.LoadingStateChanged += Browser_LoadingStateChanged;
                 if (Address != null)
                 {
-                    OnAddressChanged(this, new DependencyPropertyChangedEventArgs(AddressBoundProperty, null, Address));
+                    OnAddressChanged(this, new DependencyPropertyChangedEventArgs(AddressProperty, null, Address));
                 }
             }
         }
@@ -196,11 +196,11 @@ namespace TabbedWPFBrowser
                     smallBitmapFrame = bitmapDecoder.Frames[0];
                 }
 
-                SetValue(IsLoadingPropertyKey, smallBitmapFrame);
+                SetValue(FavIconPropertyKey, smallBitmapFrame);
             }
             else
             {
-                SetValue(IsLoadingPropertyKey, null);
+                SetValue(FavIconPropertyKey, null);
             }
         }
 
@@ -245,11 +245,11 @@ namespace TabbedWPFBrowser
         }
         internal BrowserNavigationCommandButton SaveButton
         {
-            get { return (BrowserNavigationCommandButton)GetValue(AddressProperty); }
+            get { return (BrowserNavigationCommandButton)GetValue(SaveButtonProperty); }
         }
         internal BrowserNavigationCommandButton SaveAllButton
         {
-            get { return (BrowserNavigationCommandButton)GetValue(BrowserProperty); }
+            get { return (BrowserNavigationCommandButton)GetValue(SaveAllButtonProperty); }
         }
         internal BrowserNavigationCommandButton HomeButton
         {
@@ -258,8 +258,8 @@ namespace TabbedWPFBrowser
 
         public Uri Address
         {
-            get { return (Uri)GetValue(AddressBoundProperty); }
-            set { SetValue(AddressBoundProperty, value); }
+            get { return (Uri)GetValue(AddressProperty); }
+            set { SetValue(AddressProperty, value); }
         }
 
         public Uri Url
@@ -300,7 +300,7 @@ namespace TabbedWPFBrowser
 
         public ImageSource FavIcon
         {
-            get { return (ImageSource)GetValue(IsLoadingProperty); }
+            get { return (ImageSource)GetValue(FavIconProperty); }
         }
 
         public bool HasFocus
@@ -317,8 +317,8 @@ namespace TabbedWPFBrowser
 
         public bool IsLoading
         {
-            get { return (bool)GetValue(IsBusyProperty); }
-            internal set { SetValue(IsBusyPropertyKey, value); }
+            get { return (bool)GetValue(IsLoadingProperty); }
+            internal set { SetValue(IsLoadingPropertyKey, value); }
         }
 
         public bool IsFullScreen
