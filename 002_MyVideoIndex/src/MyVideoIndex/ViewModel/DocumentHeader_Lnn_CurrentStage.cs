@@ -9,26 +9,26 @@ namespace MyVideoIndex.ViewModel
 {
         public class DocumentHeader_Lnn_CurrentStage
         {
-                bool pvtLocalAttachmentContentTab_HasFocusYN_17Zs09ruUuk3;
+                bool pvtLocalAttachmentContentTab_HasFocusYN;
                 bool pvtLocalColoredTextContentTab_HasFocusYN;
-                GridLength pvtLocalContentBlockWidth_6Zs09WgkQKEU;
-                bool pvtLocalPictureContentTab_HasFocusYN_Zs00kt2PwZA8;
-                bool pvtLocalVideoContentTab_HasFocusYN_ZslM9u5CaMNV;
-                bool pvtSubWebVideo_SearchTab_HasFocusYN_QIn9OyZpg4ML;
-                bool pvtSubWebVideo_ViewTab_HasFocusYN_gPX9ZgTkxscM;
-                GridLength pvtWebContentBlock_LocalContentBlock_GridSplitterWidth_Zs09i9nfPwg9;
-                GridLength pvtWebContentBlockWidth_Zs09wHF8tej9;
-                bool pvtWebMapLocationContentTab_HasFocusYN_Zs09VDOK2M1b;
-                bool pvtWebPage_ContentTab_HasFocusYN_ZskDiKWikkfy;
-                bool pvtWebVideoView_ContentTab_HasFocusYN_ZsoB7a4U0f3i;
-                bool pvtWebVideoSearch_ContentTab_HasFocusYN_Zs0XTFjj2RV3;
-                bool pvtWebYouTube_ContentTab_HasFocusYN_Zw20lR1Lj96P;
+                GridLength pvtLocalContentBlockWidth;
+                bool pvtLocalPictureContentTab_HasFocusYN;
+                bool pvtLocalVideoContentTab_HasFocusYN;
+                bool pvtSubWebVideo_SearchTab_HasFocusYN;
+                bool pvtSubWebVideo_ViewTab_HasFocusYN;
+                GridLength pvtWebContentBlock_LocalContentBlock_GridSplitterWidth;
+                GridLength pvtWebContentBlockWidth;
+                bool pvtWebMapLocationContentTab_HasFocusYN;
+                bool pvtWebPage_ContentTab_HasFocusYN;
+                bool pvtWebVideoView_ContentTab_HasFocusYN;
+                bool pvtWebVideoSearch_ContentTab_HasFocusYN;
+                bool pvtWebYouTube_ContentTab_HasFocusYN;
 
-                Video pvtPresentedYouTubeVideo_Zs09wDK3xCUS;
+                Video pvtPresentedYouTubeVideo;
 
-                ObservableCollection<CheckablePlaylist> pvtPresentedVideoRelatedPlaylists_OC_Zs09sRjUH0ub;
-                ObservableCollection<PlaylistItemsResultCheckableYoutubeVideo> pvtPresentedVideoChannelRelatedVideos_OC_Zs094kNvqtj3;
-                ObservableCollection<SearchResultCheckableYoutubeVideo> pvtPresentedVideoRelatedVideos_OC_Zs09YMyVnIft;
+                ObservableCollection<CheckablePlaylist> pvtPresentedVideoRelatedPlaylists_OC;
+                ObservableCollection<PlaylistItemsResultCheckableYoutubeVideo> pvtPresentedVideoChannelRelatedVideos_OC;
+                ObservableCollection<SearchResultCheckableYoutubeVideo> pvtPresentedVideoRelatedVideos_OC;
 
                 #region		<<< ContentTab_HasFocusYN >>>
                 public bool LocalAttachmentContentTab_HasFocusYN { get { return true; } set {; } }
