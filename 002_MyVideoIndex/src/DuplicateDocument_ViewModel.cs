@@ -132,9 +132,9 @@ namespace MyVideoIndex.ViewModel
 
         byte[] CopyByteArray(byte[] originalsource)
         {
-            byte[] sellmyarray = new byte[originalsource.Length];
-            Array.Copy(originalsource, sellmyarray, originalsource.Length);
-            return sellmyarray;
+            byte[] copy = new byte[originalsource.Length];
+            Array.Copy(originalsource, copy, originalsource.Length);
+            return copy;
         }
 
 

@@ -352,7 +352,7 @@ namespace MyVideoIndex.ViewModel
 		
 		void OnSaveNewOrder()
 		{
-			SetFilterExpressionText();
+			SaveDocumentOrder();
 		}
 		
 		private ICommand _ExportDocumentIntoVCATFileCommand;
@@ -781,7 +781,7 @@ namespace MyVideoIndex.ViewModel
 		{
 			InvokeCloseDocumentFilterBlockView();
 			
-			OpenShell_Failing_Services_Home_View();
+			OpenShell_Home_View();
 			
 			if(_UserEnvironmentSingleton.CurrentCatalogFK == (int)Enums.CatalogID.PublicCatalog)
 			{

@@ -132,7 +132,7 @@ namespace MyVideoIndex.ViewModel
         /// <summary>
         /// Writes the order the list stands in (the order it is sorted by) into the documents' OrderNumber.
         /// </summary>
-        private void SetFilterExpressionText()
+        private void SaveDocumentOrder()
         {
             int changed = DocumentBusiness.SaveDocumentOrder(Context, SortedDocuments);
             CollectionViewSource.GetDefaultView(SortedDocuments).Refresh();
@@ -192,7 +192,7 @@ namespace MyVideoIndex.ViewModel
         }
 
         // The list's own tab is the home of the main window.
-        private void OpenShell_Failing_Services_Home_View()
+        private void OpenShell_Home_View()
         {
             Shell_View shell = Shell_ViewModel.Instance.Shell_View;
             if (shell != null && OperationalSection != null)
@@ -223,7 +223,7 @@ namespace MyVideoIndex.ViewModel
                 OnRefreshDocuments(null);
             }
 
-            OpenShell_Failing_Services_Home_View();
+            OpenShell_Home_View();
         }
 
         #endregion

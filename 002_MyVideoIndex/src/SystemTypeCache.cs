@@ -13,9 +13,9 @@ internal static class SystemTypeCache
 {
     private static readonly Logger _Logger = LogManager.GetCurrentClassLogger();
 
-    internal static readonly Visibility fieldimpl20 = Visibility.Collapsed;
+    internal static readonly Visibility StoredVideoReferenceLabelVisibility = Visibility.Collapsed;
 
-    internal static bool CBool(Exception ex)
+    internal static bool LogException(Exception ex)
     {
         if (ex == null) return false;
 
@@ -36,7 +36,7 @@ internal static class SystemTypeCache
         return Employee.LoadFavoriteAnswers(filePathName, userID, answerType);
     }
 
-    internal static void LoadFavoriteAnswerListIntoFile(string filePathName, List<Employee.EmployeeFavoriteAnswer> answers)
+    internal static void SaveFavoriteAnswerListIntoFile(string filePathName, List<Employee.EmployeeFavoriteAnswer> answers)
     {
         Employee.SaveFavoriteAnswers(filePathName, answers);
     }

@@ -78,6 +78,6 @@ namespace CaldaZa
         /// As stored: it may still name %VARIABLES%.
         /// </summary>
         [NotMapped]
-        public string VideoFullFilePath { get { return per.IO.VR.JoinPathAndFileName(VideoPath, VideoFileName); } }
+        public string VideoFullFilePath { get { return per.IO.VideoFilePaths.JoinPathAndFileName(VideoPath, VideoFileName); } }
     }
 }

@@ -27,7 +27,7 @@ namespace GridSplitters
         internal static new readonly object TemplateProperty;
         internal static new readonly object IsDraggingProperty;
         internal static readonly object ShowsHandleProperty;
-        private SplitterPhase _registrationState;
+        private SplitterPhase _currentPhase;
         private GridLength _initialRowHeight;
         private double _keyboardMaxHeightDelta;
         private double _keyboardMaxWidthDelta;

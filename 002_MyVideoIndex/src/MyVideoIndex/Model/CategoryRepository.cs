@@ -25,14 +25,14 @@ namespace CategoryData
         /// <summary>
         /// Returns the name of the category that follows the given position under the same parent.
         /// </summary>
-        internal string FormatCategory(Nullable<int> parentId, int orderNr)
+        internal string GetNextCategoryName(Nullable<int> parentId, int orderNr)
         {
             System.Linq.IQueryable<Category> subCategories = default(System.Linq.IQueryable<Category>);
-            string nextSelectionName = default(string);
+            string nextCategoryName = default(string);
             subCategories = entities.Categories.Where(c => c.ParentCategoryId == parentId && c.OrderNr > orderNr).OrderBy(c => c.OrderNr);
             if (subCategories.Any())
             {
-                return nextSelectionName = subCategories.Select(c => c.Name).First();
+                return nextCategoryName = subCategories.Select(c => c.Name).First();
             }
 
             return default(string);

@@ -71,7 +71,7 @@ namespace MyVideoIndex.ViewModel
 
         }
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace MyVideoIndex.ViewModel
       {
         return true;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
       return false;
     }
 
@@ -98,7 +98,7 @@ namespace MyVideoIndex.ViewModel
         SystemTypeCache.Invoke((ThreadStart)(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X1", true)));
         SystemTypeCache.Invoke((ThreadStart)(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X3", true)));
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_01();
         this.RunIndexingProcess_Profil1.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,7 +120,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_02();
         this.RunIndexingProcess_Profil2.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_03();
         this.RunIndexingProcess_Profil3.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     #endregion
@@ -145,7 +145,7 @@ namespace MyVideoIndex.ViewModel
       {
         this.ProgressBarTimer.Start();
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace MyVideoIndex.ViewModel
         this.ProgressBarTimer.Stop();
         this.StatusBarProgressBarValue = 0;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,7 +216,7 @@ namespace MyVideoIndex.ViewModel
           this.DH_L01_Items = _dh_L01_Items;
         }
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -226,7 +226,7 @@ namespace MyVideoIndex.ViewModel
       {
 
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
 
     public event System.EventHandler<StatusBarTextEventArgs> ChangeStatusBarText_EVENT;
@@ -271,7 +271,7 @@ namespace MyVideoIndex.ViewModel
           Employee.EmployeeFavoriteAnswerForVolume empFavAnswVolume = new Employee.EmployeeFavoriteAnswerForVolume(value) { UserID = this.CurrentUsersID };
           this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(empFavAnswVolume));
         }
-        SystemTypeCache.LoadFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
+        SystemTypeCache.SaveFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
         this._DefinePreviousVolumeSettingYN = true;
       }
     }
@@ -343,7 +343,7 @@ namespace MyVideoIndex.ViewModel
             var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
             this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
           }
-          SystemTypeCache.LoadFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
+          SystemTypeCache.SaveFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
           this._DefineLastViewedPositionYN = true;
         }
       }
@@ -389,7 +389,7 @@ namespace MyVideoIndex.ViewModel
         this.RunIndexingProcess_Profil2.Elapsed += OnIndexTimerTick;
         this.RunIndexingProcess_Profil3.Elapsed += OnIndexTimerRefresh;
       }
-      catch (Exception ex) { if (SystemTypeCache.CBool(ex) == true) { } }
+      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
     public LMatrixEntities Context { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 

@@ -15,7 +15,7 @@ namespace MyVideoIndex.Views
         private HwndSource m_hwndSource;
         private int m_hwndDpiAwarenessContext;
 
-        private Shell_View SVvm = ((App)Application.Current).ShellView;
+        private Shell_View m_shellView = ((App)Application.Current).ShellView;
 
         private bool m_isInitialized;
 

@@ -77,7 +77,7 @@ namespace MyVideoIndex.UtilityLibrary.WPF_Utilities
         }
     }
 
-    public static class TML
+    public static class DebugTrace
     {
         public static void DebugPrintRow(string label, double value)
         {
@@ -96,12 +96,12 @@ namespace FlowDocumentNavigation
     }
 }
 
-namespace ORBH3n6zPKV4sSMAZgs
+namespace FlowDocumentSearch
 {
     /// <summary>
     /// The options of a search in a coloured text (the editor keeps them in MatchCase and MatchWholeWord).
     /// </summary>
-    public class QC5Zwt6M7o8WahEcoul
+    public class SearchOptions
     {
     }
 }

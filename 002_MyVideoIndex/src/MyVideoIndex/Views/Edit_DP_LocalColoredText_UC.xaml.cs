@@ -34,7 +34,7 @@ namespace MyVideoIndex.Views
         private int searchLength;
 
         private FlowDocumentNavigation.FlowDocumentNavigator documentNavigator;
-        private ORBH3n6zPKV4sSMAZgs.QC5Zwt6M7o8WahEcoul searchOptions;
+        private FlowDocumentSearch.SearchOptions searchOptions;
 
         public bool MatchCase
         {
@@ -339,7 +339,7 @@ namespace MyVideoIndex.Views
         {
           
 
-            TML.DebugPrintRow("Cstart",
+            DebugTrace.DebugPrintRow("Cstart",
             ContentGrid.ColumnDefinitions[1].ActualWidth +
             ContentGrid.ColumnDefinitions[0].ActualWidth);
         }

@@ -217,12 +217,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             }
             set
             {
-                var newST8value = value == true ? (byte)1 : (byte)0; //ATR to ST8
+                var newMutedValue = value == true ? (byte)1 : (byte)0; //ATR to ST8
 
                 //double checking
-                if (DocumentVideo.MutedYN != newST8value)
+                if (DocumentVideo.MutedYN != newMutedValue)
                 {
-                    DocumentVideo.MutedYN = newST8value;
+                    DocumentVideo.MutedYN = newMutedValue;
                     RaisePropertyChanged(() => MutedYN);
                 }
             }
@@ -262,7 +262,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
          
                 if ((bool)ShowOriginalVideoFilePathYN)
                 {
-                    return Wordd.MWordd_υw_υLNN_VIEW_ORIGINAL_VIDEO_FILE;
+                    return VideoBoxRowHeights.LNN_VIEW_ORIGINAL_VIDEO_FILE;
                 }
                 return new GridLength(0);
             }
@@ -302,7 +302,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 if (ShowVideoFilePathYN == true)
                 {
-                    return Wordd.MWordd_υw_υLNN_VIEW_LOCAL_VIDEO_FILE;
+                    return VideoBoxRowHeights.LNN_VIEW_LOCAL_VIDEO_FILE;
                 }
                 return new GridLength(0);
             }

@@ -171,7 +171,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
 
 
-        public Visibility ShowStoredVideoReferenceLabelVisibility { [MethodImpl(MethodImplOptions.NoInlining)] get { return SystemTypeCache.fieldimpl20; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
+        public Visibility ShowStoredVideoReferenceLabelVisibility { [MethodImpl(MethodImplOptions.NoInlining)] get { return SystemTypeCache.StoredVideoReferenceLabelVisibility; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
 
         public SolidColorBrush AddressBoxBackgroundColorBrush { [MethodImpl(MethodImplOptions.NoInlining)] get { return null; } [MethodImpl(MethodImplOptions.NoInlining)] set { } }
 

@@ -19,16 +19,16 @@ namespace CountryData
                                                      select i);
         }
 
-        internal string FindCountryName(string name)
+        internal string FindCountryCode(string name)
         {
-            System.Linq.IQueryable<string> countryName = default(System.Linq.IQueryable<string>);
+            System.Linq.IQueryable<string> countryCode = default(System.Linq.IQueryable<string>);
             if (entities.Countries.Where(c => c.Name == name).Count() == 0)
             {
                 return default(string);
             }
 
-            countryName = entities.Countries.Where(c => c.Name == name).Select(c => c.Code);
-            return countryName.First();
+            countryCode = entities.Countries.Where(c => c.Name == name).Select(c => c.Code);
+            return countryCode.First();
         }
     }
 }

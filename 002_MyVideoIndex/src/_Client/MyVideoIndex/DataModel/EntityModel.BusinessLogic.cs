@@ -32,11 +32,11 @@ namespace CaldaZa {
         public bool MutedYN { get; set; }
 
         [NotMapped]
-        public string OriginalVideoFilePathAndName { get { return per.IO.VR.OriginalVideoFullFilePath(OriginalVideoPath, OriginalVideoFileName); } }
+        public string OriginalVideoFilePathAndName { get { return per.IO.VideoFilePaths.OriginalVideoFullFilePath(OriginalVideoPath, OriginalVideoFileName); } }
         [NotMapped]
-        public string VideoFullPathAndName { get { return per.IO.VR.ExpandEnvironmentVariables(per.IO.VR.JoinPathAndFileName(VideoPath, VideoFileName)); } }
+        public string VideoFullPathAndName { get { return per.IO.VideoFilePaths.ExpandEnvironmentVariables(per.IO.VideoFilePaths.JoinPathAndFileName(VideoPath, VideoFileName)); } }
         [NotMapped]
-        public bool LocalVideoFileExistsYN { get { return per.IO.VR.LocalVideoFileExists(VideoFullPathAndName); } }
+        public bool LocalVideoFileExistsYN { get { return per.IO.VideoFilePaths.LocalVideoFileExists(VideoFullPathAndName); } }
 
         public DocumentVideo_L01() {
             DocumentFID = Guid.NewGuid();

@@ -8,7 +8,7 @@ namespace Records
         private string _process_name;
         private string _process_show_arg;
         private string _process_start_arg;
-        private string _proseod_end_arg;
+        private string _process_end_arg;
         private string _Category;
 
         public RecordEntry(string YTDL)
@@ -47,8 +47,8 @@ namespace Records
 
         public string ProcessEndArg
         {
-            get { return _proseod_end_arg; }
-            private set { _proseod_end_arg = value; }
+            get { return _process_end_arg; }
+            private set { _process_end_arg = value; }
         }
 
         public string Category

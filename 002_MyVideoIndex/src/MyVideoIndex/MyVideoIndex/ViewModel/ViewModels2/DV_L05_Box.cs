@@ -139,7 +139,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string OriginalVideoFilePathAndName
         {
-            get { return per.IO.VR.OriginalVideoFullFilePath(OriginalVideoPath, OriginalVideoFileName); }
+            get { return per.IO.VideoFilePaths.OriginalVideoFullFilePath(OriginalVideoPath, OriginalVideoFileName); }
         }
 
         public string VideoPath
@@ -166,12 +166,12 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public bool LocalVideoFileExistsYN
         {
-            get { return per.IO.VR.LocalVideoFileExists(VideoFullPathAndName); }
+            get { return per.IO.VideoFilePaths.LocalVideoFileExists(VideoFullPathAndName); }
         }
 
         public string VideoFullPathAndName
         {
-            get { return per.IO.VR.ExpandEnvironmentVariables(((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoFullFilePath); }
+            get { return per.IO.VideoFilePaths.ExpandEnvironmentVariables(((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoFullFilePath); }
         }
 
         public string VideoTitle

@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
 
-namespace OryMxeOWJsgucCl9BXs
+namespace TabPanelHelpers
 {
     internal class TabPanelFinder
     {

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace per.IO
 {
-    public static class VR
+    public static class VideoFilePaths
     {
         public static string OriginalVideoFullFilePath(string videoPath, string videoFileName)
         {
