@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using Codecs;
 
 namespace GridSplitters
 {
@@ -39,10 +38,10 @@ namespace GridSplitters
         private static readonly object _boxedDefaultMinimumColumnWidth;
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        internal CodecType GetResizeDirection() { return default(CodecType); }
+        internal GridResizeDirection GetResizeDirection() { return default(GridResizeDirection); }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        internal void SetResizeDirection(CodecType value) { }
+        internal void SetResizeDirection(GridResizeDirection value) { }
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal Style GetHandleStyle() { return null; }
@@ -92,7 +91,7 @@ namespace GridSplitters
         protected virtual void OnIsDraggingChanged(bool value) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        protected virtual void OnResizeDirectionSet(CodecType direction) { }
+        protected virtual void OnResizeDirectionSet(GridResizeDirection direction) { }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateTemplate()

@@ -1,6 +1,0 @@
-namespace Codecs
-{
-    internal enum CodecType
-    {
-    }
-}
