@@ -18,9 +18,9 @@ namespace TabbedWPFBrowser
     {
       double num = (double) 180;
       AngleProperty = DependencyProperty.Register("Angle", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
-      StartBrushProperty = DependencyProperty.Register("tFFu4thNXeVMF8dNX8T", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
-      EndBrushProperty = DependencyProperty.Register("bFUOaQNXRNh7iDuV7t3", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
-      BorderBrushProperty = DependencyProperty.Register("VFH1amNXvIwREgo8FB9", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      StartBrushProperty = DependencyProperty.Register("StartBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      EndBrushProperty = DependencyProperty.Register("EndBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
+      BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       try
       {
         FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) typeof (WebTabControl_YouTube)));
