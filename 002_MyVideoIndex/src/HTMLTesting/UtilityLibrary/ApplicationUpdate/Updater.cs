@@ -117,7 +117,7 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
             var wc = new WebClient();
             Uri baseUri = new Uri(url);
             var li = url.LastIndexOf("/");
-            Uri descriptorUri = new Uri(baseUri, url.Substring(0, li + 1) + string.Format("{0}", DefaultConfigFile));
+            Uri descriptorUri = new Uri(baseUri, url.Substring(0, li + 1) + DefaultConfigFile);
             wc.Encoding = Encoding.Default;
             var filecontents = wc.DownloadString(descriptorUri);
 
@@ -127,19 +127,15 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string LocalVersion2(string path)
         {
-                string result = default(string);
+                string result;
                 
-                string path2 = path;
-                
-                if (System.IO.File.Exists(path2))
+                if (System.IO.File.Exists(path))
                 {
-                    var xdoc = XDocument.Load(path2);
+                    var xdoc = XDocument.Load(path);
                     var query = from c in xdoc.Elements("applicationUpdate").Elements("uri") where (string)c.Attribute("targetPlatform") == "EER2" select c;
                     var query2 = from c in query from d in query.Elements("branchInfo") select new { Version = ((XElement)((XElement)c.NextNode).LastNode).Value };
 
-                    var wc2 = query2.First();
-                    string version1 = wc2.Version;
-                    result = version1;
+                    result = query2.First().Version;
                 }
                 else
                 {
@@ -179,10 +175,9 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         public static string CreateLocalVersionFile(string folderPath, string fileName, string xmlContent)
         {
                 var pathdestination = "";
-                string text = xmlContent;
 
                 pathdestination = string.Concat(folderPath, "/", fileName);
-                StreamReader sr = new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(text)));
+                StreamReader sr = new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(xmlContent)));
                 FileStream file = new FileStream(pathdestination, FileMode.Create);
              
                var contents = new byte[sr.BaseStream.Length];
@@ -219,9 +214,8 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string CreateTargetLocation(string downloadToBasePath, string version)
         {
-            string text = System.IO.Path.Combine(downloadToBasePath, string.Format("EER2-{0}", (object)version));
-            bool flag = System.IO.Directory.Exists(path: text);
-            if (!flag)
+            string text = System.IO.Path.Combine(downloadToBasePath, string.Format("EER2-{0}", version));
+            if (!System.IO.Directory.Exists(text))
             {
                 System.IO.Directory.CreateDirectory(path: text);
             }
@@ -242,18 +236,16 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         private void OnDescriptorDownloaded(object sender, AsyncCompletedEventArgs e)
         {
             (sender as WebClient).Dispose();
-            bool result = e.Cancelled || e.Error != null;
-            if (result)
+            if (e.Cancelled || e.Error != null)
             {
                 Console.WriteLine("Error downloading file.");
             }
             else
             {
-                bool flag = !string.IsNullOrEmpty(e.UserState as string);
-                if (flag)
+                if (!string.IsNullOrEmpty(e.UserState as string))
                 {
                     string userState = e.UserState as string;
-                    string value = Updater.LocalVersion2(path: userState);
+                    Updater.LocalVersion2(userState);
                     // userState is <storage folder>\EER2-<version>\update.xml
                     CreateLocalVersionFile(System.IO.Path.GetDirectoryName(System.IO.Path.GetDirectoryName(userState)), DefaultConfigFile, File.ReadAllText(userState));
                     Console.WriteLine("New Version Applied");
@@ -264,8 +256,7 @@ namespace MyVideoIndex.UtilityLibrary.ApplicationUpdate
         private void StartTimer()
         {
             this._Timer = new System.Timers.Timer();
-            TimeSpan timeSpan = TimeSpan.FromSeconds(FirstCheckDelay);
-            this._Timer.Interval = timeSpan.TotalMilliseconds;
+            this._Timer.Interval = TimeSpan.FromSeconds(FirstCheckDelay).TotalMilliseconds;
             this._Timer.Elapsed += delegate (object sender, ElapsedEventArgs e)
             {
                 this._Timer.Interval = TimeSpan.FromSeconds(DefaultCheckInterval).TotalMilliseconds;
