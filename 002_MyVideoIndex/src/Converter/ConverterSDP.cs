@@ -9,7 +9,7 @@ namespace MyVideoIndex.ViewModel
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return string.IsNullOrEmpty((string)(string)((SearchParameters)value).TargetValue[(int)parameter]) ? " " : (string)((SearchParameters)value).TargetValue[(int)parameter];
+            return string.IsNullOrEmpty(((SearchParameters)value).TargetValue[(int)parameter]) ? " " : ((SearchParameters)value).TargetValue[(int)parameter];
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -16,14 +16,13 @@ namespace TabbedWPFBrowser
 
     static WebTabControl_YouTube()
     {
-      double num = (double) 180;
-      AngleProperty = DependencyProperty.Register("Angle", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) num, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
+      AngleProperty = DependencyProperty.Register("Angle", typeof (double), typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata(180.0, new PropertyChangedCallback(WebTabControl_YouTube.OnAngleChanged)));
       StartBrushProperty = DependencyProperty.Register("StartBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       EndBrushProperty = DependencyProperty.Register("EndBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       BorderBrushProperty = DependencyProperty.Register("BorderBrush", typeof (LinearGradientBrush), typeof (WebTabControl_YouTube), new UIPropertyMetadata((PropertyChangedCallback) null));
       try
       {
-        FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata((object) typeof (WebTabControl_YouTube)));
+        FrameworkElement.DefaultStyleKeyProperty.OverrideMetadata(typeof (WebTabControl_YouTube), new FrameworkPropertyMetadata(typeof (WebTabControl_YouTube)));
       }
       catch
       {
@@ -33,7 +32,7 @@ namespace TabbedWPFBrowser
     // Overridden
     protected override AutomationPeer OnCreateAutomationPeer()
     {
-      return (AutomationPeer) null;
+      return null;
     }
 
     // Overridden

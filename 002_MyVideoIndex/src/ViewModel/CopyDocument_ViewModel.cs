@@ -59,12 +59,12 @@ namespace MyVideoIndex.ViewModel
                 {
                     if (System.Windows.MessageBox.Show($@"{Constants.docinexist} Would you like to continue?", "Do you want to continue anyway?", MessageBoxButton.YesNo) == MessageBoxResult.No) return;
                     SourceDocument.OriginalSourceDocumentID = Guid.Empty;
-                    if (GUnitID == 0) SourceDocument.GUnitID = (short?)null;
+                    if (GUnitID == 0) SourceDocument.GUnitID = null;
                     else SourceDocument.GUnitID = GUnitID;
-                    if (DocumentID == Guid.Empty) SourceDocument.OriginalSourceDocumentID = (Guid?)null;
-                    else SourceDocument.OriginalSourceDocumentID = new Nullable<Guid>(DocumentID);
+                    if (DocumentID == Guid.Empty) SourceDocument.OriginalSourceDocumentID = null;
+                    else SourceDocument.OriginalSourceDocumentID = DocumentID;
                     SourceDocument.GUnit = GlobalConfig.GUnitRepo.Find(FilterBuilder<GUnit>.Create(x => x.GUnitID == SourceDocument.GUnitID));
-                    SourceDocument.SavedInMyVideoIndex = (bool?)true;
+                    SourceDocument.SavedInMyVideoIndex = true;
                     SourceDocument.IsChanged = true;
                     SourceDocument.RowModifyStamp = new byte[8];
                     SourceDocument.SaveChangesToDatabase();

@@ -15,7 +15,7 @@ namespace MyVideoIndex.ViewModel
 
             _selectedVideo_RelatedPlaylists = (Visibility)value;
 
-            _isVertical_RelatedPlaylists = (Visibility)(CrossCutting.Current.SelectedVideo_RelatedPlaylists==null ? Visibility.Visible : Visibility.Collapsed);
+            _isVertical_RelatedPlaylists = CrossCutting.Current.SelectedVideo_RelatedPlaylists==null ? Visibility.Visible : Visibility.Collapsed;
 
             if (_selectedVideo_RelatedPlaylists == Visibility.Visible
                 && _isVertical_RelatedPlaylists == Visibility.Visible)

@@ -95,8 +95,8 @@ namespace MyVideoIndex.ViewModel
         else
           VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X1", true);
 
-        SystemTypeCache.Invoke((ThreadStart)(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X1", true)));
-        SystemTypeCache.Invoke((ThreadStart)(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X3", true)));
+        SystemTypeCache.Invoke(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X1", true));
+        SystemTypeCache.Invoke(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X3", true));
       }
       catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
     }
@@ -176,7 +176,7 @@ namespace MyVideoIndex.ViewModel
           var items = from x in context.DocumentHeader_L01s where x.DocumentFID == this.Document.DocumentID && x.IsDeletedYN == false orderby x.OrderID select x;
 
           DH_L01_TreeViewItem_ViewModel selectedItem = null;
-          SystemTypeCache.Invoke((ThreadStart)(() => selectedItem = this.ViewModel_RefTo_View.DH_L01_TreeView.SelectedItem as DH_L01_TreeViewItem_ViewModel));
+          SystemTypeCache.Invoke(() => selectedItem = this.ViewModel_RefTo_View.DH_L01_TreeView.SelectedItem as DH_L01_TreeViewItem_ViewModel);
 
           foreach (var item in items)
           {
@@ -193,17 +193,17 @@ namespace MyVideoIndex.ViewModel
 
               if (currentOrderID == item.OrderID)
               {
-                SystemTypeCache.Invoke((ThreadStart)(() => vm_PE.IsSelected = true));   
+                SystemTypeCache.Invoke(() => vm_PE.IsSelected = true);   
               }
               else
               {
-                SystemTypeCache.Invoke((ThreadStart)(() => vm_PE.IsSelected = false));   
+                SystemTypeCache.Invoke(() => vm_PE.IsSelected = false);   
               }
             }
             if (selectedItem != null && expandYN == false && item.OrderID != int.MaxValue && item.OrderID == selectedItem.DocumentHeader.OrderID)
             {
-              SystemTypeCache.Invoke((ThreadStart)(() => vm_PE.IsSelected = true));
-              SystemTypeCache.Invoke((ThreadStart)(() => vm_PE.ViewModel_RefTo_View.BringIntoView()));
+              SystemTypeCache.Invoke(() => vm_PE.IsSelected = true);
+              SystemTypeCache.Invoke(() => vm_PE.ViewModel_RefTo_View.BringIntoView());
             }
             _dh_L01_Items.Add(vm_PE);
 
@@ -295,7 +295,7 @@ namespace MyVideoIndex.ViewModel
             {
               if (this.Document.DocumentID == Employee.ParseToEmployeeFavoriteAnswerForDocumentVideo(item, true).DocumentID)
               {
-                if (this._UserIsCurrentlyInBrowserNavigationYN == false) this.ViewModel_RefTo_View.PlayerControl.MediaPlayer.Time = (long)0.0 + Employee.ParseToEmployeeFavoriteAnswerForDocumentVideo(item, false).ViewedTimeTotalMilliseconds;
+                if (this._UserIsCurrentlyInBrowserNavigationYN == false) this.ViewModel_RefTo_View.PlayerControl.MediaPlayer.Time = Employee.ParseToEmployeeFavoriteAnswerForDocumentVideo(item, false).ViewedTimeTotalMilliseconds;
                 retVal = Employee.ParseToEmployeeFavoriteAnswerForDocumentVideo(item, false).ViewedTimeTotalSecondsDec;
                 break;
               }
@@ -335,13 +335,13 @@ namespace MyVideoIndex.ViewModel
             else
             {
               var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
-              this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
+              this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft ?? 0), (document.TextPopupWindowTop ?? 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
             }
           }
           else
           {
             var document = context.Documents.Single(w => w.DocumentID == this.Document.DocumentID && w.IsDeletedYN == false);
-            this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft.HasValue == true ? document.TextPopupWindowLeft.Value : 0), (document.TextPopupWindowTop.HasValue == true ? document.TextPopupWindowTop.Value : 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
+            this.UserFavoriteAnswer_List.Add(Employee.ParseToEmployeeFavoriteAnswer(new Employee.EmployeeFavoriteAnswerForDocumentVideo(this.Document.DocumentID, 1, (document.TextPopupWindowLeft ?? 0), (document.TextPopupWindowTop ?? 0), (int)(value * 1000)) { UserID = this.CurrentUsersID }));
           }
           SystemTypeCache.SaveFavoriteAnswerListIntoFile(this.UserFavoriteAnswerFilePathName, this.UserFavoriteAnswer_List);
           this._DefineLastViewedPositionYN = true;
@@ -1144,14 +1144,14 @@ namespace MyVideoIndex.ViewModel
         {
           this.ViewModel_RefTo_View.Border_MarkItemsToCopyOrMove_Header.Style = (Style)this.ViewModel_RefTo_View.Resources["TransferActive_BorderStyle"];
           this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.Style = null;
-          this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.SetResourceReference(TextBlock.StyleProperty, (object)"MainWindowsOkButtonTextBlock");
+          this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.SetResourceReference(TextBlock.StyleProperty, "MainWindowsOkButtonTextBlock");
         }
         else
         {
           this.ViewModel_RefTo_View.Border_MarkItemsToCopyOrMove_Header.Style = null;
-          this.ViewModel_RefTo_View.Border_MarkItemsToCopyOrMove_Header.SetResourceReference(Border.StyleProperty, (object)"BorderedTextBlockStyle_EEE1.V.I_Section");
+          this.ViewModel_RefTo_View.Border_MarkItemsToCopyOrMove_Header.SetResourceReference(Border.StyleProperty, "BorderedTextBlockStyle_EEE1.V.I_Section");
           this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.Style = null;
-          this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.SetResourceReference(TextBlock.StyleProperty, (object)"MainWindow_BigTextTextBlock");
+          this.ViewModel_RefTo_View.TextBlock_MarkItemsToCopyOrMove_Header.SetResourceReference(TextBlock.StyleProperty, "MainWindow_BigTextTextBlock");
         }
       }
     }

@@ -295,7 +295,7 @@ namespace MyVideoIndex.Views
             if (column == 2 || column == 4)
               cellX.IsTabStop = true;
 
-            cell = (DataGridCell)cellX;
+            cell = cellX;
           }
         }
       }

@@ -20,7 +20,7 @@ namespace WPFCommandControlsLibrary
         public object SelectedItem_
         {
             set { SetValue(SelectedItem_Property, value); }
-            get { return (object)GetValue(SelectedItem_Property); }
+            get { return GetValue(SelectedItem_Property); }
         }
     }
 }

@@ -224,9 +224,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
         {
             get
             {
-                Boolean HasPicture = true;
-
-                return HasPicture;
+                return true;
             }
         }
         #endregion

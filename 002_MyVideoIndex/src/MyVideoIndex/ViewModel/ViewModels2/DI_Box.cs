@@ -53,7 +53,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         public IDP_Lnn_Box Owner
         {
             [MethodImpl(MethodImplOptions.NoInlining)] // => Tracing -------------------
-                get => (IDP_Lnn_Box)_Owner;
+                get => _Owner;
 
             [MethodImpl(MethodImplOptions.NoInlining)] // => Tracing -------------------
                 set => _Owner = (DP_L05_Box)value;

@@ -213,7 +213,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 {
                     DocumentVideo.MutedYN = 0; //default to false.
                 }
-                return (byte)DocumentVideo.MutedYN == 1 ? true : false;
+                return (byte)DocumentVideo.MutedYN == 1;
             }
             set
             {

@@ -57,7 +57,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public DV_L05_Box(CaldaZa.LMatrixEntities context, DP_L05_Box owner, CaldaZa.DocumentVideo_L05 documentVideo_L05)
         {
-            DocumentVideo = (CaldaZa.DocumentVideo_L05)documentVideo_L05;
+            DocumentVideo = documentVideo_L05;
 
             DocumentVideo_Lnn_ID = documentVideo_L05.DocumentVideo_L05_ID;
             DocumentFID = documentVideo_L05.DocumentFID;
@@ -99,28 +99,28 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public System.Guid DocumentVideo_Lnn_ID
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).DocumentVideo_L05_ID; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).DocumentVideo_L05_ID = value; }
+            get { return DocumentVideo.DocumentVideo_L05_ID; }
+            set { DocumentVideo.DocumentVideo_L05_ID = value; }
         }
 
         public System.Guid DocumentFID
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).DocumentFID; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).DocumentFID = value; }
+            get { return DocumentVideo.DocumentFID; }
+            set { DocumentVideo.DocumentFID = value; }
         }
 
         public int ParagraphFID
         {
-            get { return Convert.ToInt32(((CaldaZa.DocumentVideo_L05)DocumentVideo).ParagraphFID); }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).ParagraphFID = value; }
+            get { return Convert.ToInt32(DocumentVideo.ParagraphFID); }
+            set { DocumentVideo.ParagraphFID = value; }
         }
 
         public string OriginalVideoPath
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).OriginalVideoPath; }
+            get { return DocumentVideo.OriginalVideoPath; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).OriginalVideoPath = value;
+                DocumentVideo.OriginalVideoPath = value;
                 RaisePropertyChanged(() => OriginalVideoPath);
                 RaisePropertyChanged(() => OriginalVideoFilePathAndName);
             }
@@ -128,10 +128,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string OriginalVideoFileName
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).OriginalVideoFileName; }
+            get { return DocumentVideo.OriginalVideoFileName; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).OriginalVideoFileName = value;
+                DocumentVideo.OriginalVideoFileName = value;
                 RaisePropertyChanged(() => OriginalVideoFileName);
                 RaisePropertyChanged(() => OriginalVideoFilePathAndName);
             }
@@ -144,10 +144,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string VideoPath
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoPath; }
+            get { return DocumentVideo.VideoPath; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoPath = value;
+                DocumentVideo.VideoPath = value;
                 RaisePropertyChanged(() => VideoPath);
                 RaisePropertyChanged(() => VideoFullPathAndName);
             }
@@ -155,10 +155,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string VideoFileName
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoFileName; }
+            get { return DocumentVideo.VideoFileName; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoFileName = value;
+                DocumentVideo.VideoFileName = value;
                 RaisePropertyChanged(() => VideoFileName);
                 RaisePropertyChanged(() => VideoFullPathAndName);
             }
@@ -171,51 +171,51 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public string VideoFullPathAndName
         {
-            get { return per.IO.VideoFilePaths.ExpandEnvironmentVariables(((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoFullFilePath); }
+            get { return per.IO.VideoFilePaths.ExpandEnvironmentVariables(DocumentVideo.VideoFullFilePath); }
         }
 
         public string VideoTitle
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoTitle; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoTitle = value; }
+            get { return DocumentVideo.VideoTitle; }
+            set { DocumentVideo.VideoTitle = value; }
         }
 
         public string VideoDescription
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoDescription; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).VideoDescription = value; }
+            get { return DocumentVideo.VideoDescription; }
+            set { DocumentVideo.VideoDescription = value; }
         }
 
         public decimal? LastViewedPosition
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastViewedPosition; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastViewedPosition = value; }
+            get { return DocumentVideo.LastViewedPosition; }
+            set { DocumentVideo.LastViewedPosition = value; }
         }
 
         public byte? LastVoiceValue
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastVoiceValue; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastVoiceValue = value; }
+            get { return DocumentVideo.LastVoiceValue; }
+            set { DocumentVideo.LastVoiceValue = value; }
         }
 
         public bool MutedYN
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).MutedYN ?? default(bool); }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).MutedYN = value; }
+            get { return DocumentVideo.MutedYN ?? default(bool); }
+            set { DocumentVideo.MutedYN = value; }
         }
 
         public decimal? LastPlaySpeedValue
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastPlaySpeedValue; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).LastPlaySpeedValue = value; }
+            get { return DocumentVideo.LastPlaySpeedValue; }
+            set { DocumentVideo.LastPlaySpeedValue = value; }
         }
 
         public System.Boolean? ShowOriginalVideoFilePathYN
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).ShowOriginalVideoFilePathYN; }
+            get { return DocumentVideo.ShowOriginalVideoFilePathYN; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).ShowOriginalVideoFilePathYN = value;
+                DocumentVideo.ShowOriginalVideoFilePathYN = value;
 
                 RaisePropertyChanged(() => ShowOriginalVideoFilePathYN);
             }
@@ -234,10 +234,10 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         /// </summary>
         public System.Boolean? ShowVideoFilePathYN
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).ShowVideoFilePathYN; }
+            get { return DocumentVideo.ShowVideoFilePathYN; }
             set
             {
-                ((CaldaZa.DocumentVideo_L05)DocumentVideo).ShowVideoFilePathYN = value;
+                DocumentVideo.ShowVideoFilePathYN = value;
 
                 RaisePropertyChanged(() => ShowVideoFilePathYN);
             }
@@ -254,63 +254,63 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public System.DateTime? CreationDateTime
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).CreationDateTime; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).CreationDateTime = value; }
+            get { return DocumentVideo.CreationDateTime; }
+            set { DocumentVideo.CreationDateTime = value; }
         }
 
         public bool? DuplicateInCatalogYN
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).DuplicateInCatalogYN; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).DuplicateInCatalogYN = value; }
+            get { return DocumentVideo.DuplicateInCatalogYN; }
+            set { DocumentVideo.DuplicateInCatalogYN = value; }
         }
 
 
         public bool? DuplicateInDBYN
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).DuplicateInDBYN; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).DuplicateInDBYN = value; }
+            get { return DocumentVideo.DuplicateInDBYN; }
+            set { DocumentVideo.DuplicateInDBYN = value; }
         }
 
         public int? CountNofOnlineVideoViews
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountNofOnlineVideoViews; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountNofOnlineVideoViews = value; }
+            get { return DocumentVideo.CountNofOnlineVideoViews; }
+            set { DocumentVideo.CountNofOnlineVideoViews = value; }
         }
 
         public int? CountNofOfflineVideoViews
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountNofOfflineVideoViews; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountNofOfflineVideoViews = value; }
+            get { return DocumentVideo.CountNofOfflineVideoViews; }
+            set { DocumentVideo.CountNofOfflineVideoViews = value; }
         }
 
         public long? CountOnlineVideoViewTimeInSeconds
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountOnlineVideoViewTimeInSeconds; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountOnlineVideoViewTimeInSeconds = value; }
+            get { return DocumentVideo.CountOnlineVideoViewTimeInSeconds; }
+            set { DocumentVideo.CountOnlineVideoViewTimeInSeconds = value; }
         }
 
         public long? CountOfflineVideoViewTimeInSeconds
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountOfflineVideoViewTimeInSeconds; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).CountOfflineVideoViewTimeInSeconds = value; }
+            get { return DocumentVideo.CountOfflineVideoViewTimeInSeconds; }
+            set { DocumentVideo.CountOfflineVideoViewTimeInSeconds = value; }
         }
 
         public string OnlineVideoID
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoID; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoID = value; }
+            get { return DocumentVideo.OnlineVideoID; }
+            set { DocumentVideo.OnlineVideoID = value; }
         }
 
         public string OnlineVideoSearchExpression
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoSearchExpression; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoSearchExpression = value; }
+            get { return DocumentVideo.OnlineVideoSearchExpression; }
+            set { DocumentVideo.OnlineVideoSearchExpression = value; }
         }
 
         public string OnlineVideoPlaylistID
         {
-            get { return ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoPlaylistID; }
-            set { ((CaldaZa.DocumentVideo_L05)DocumentVideo).OnlineVideoPlaylistID = value; }
+            get { return DocumentVideo.OnlineVideoPlaylistID; }
+            set { DocumentVideo.OnlineVideoPlaylistID = value; }
         }
 
         public IDP_Lnn_Box Owner
@@ -327,7 +327,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         public void DeleteOne()
         {
-            ((CaldaZa.DocumentVideo_L05)DocumentVideo).IsDeletedYN = true;
+            DocumentVideo.IsDeletedYN = true;
 
             EventLogger.Instance().DeleteOne(CaldaZa.Constants.Strings.Database, CaldaZa.Constants.Strings.DocumentVideo_L05, "1"); 
         }

@@ -11,10 +11,10 @@ namespace MyVideoIndex.UtilityLibrary.Core.Converters {
             if (values == null || values.Length < 5 || !values.Take(4).Any((object val) => val is bool) || !(values[4] is WizardStep)) {
                 return Visibility.Visible;
             }
-            bool? previous = values[0] is bool ? new bool?((bool)values[0]) : null;
-            bool? next = values[1] is bool ? new bool?((bool)values[1]) : null;
-            bool? finish = values[2] is bool ? new bool?((bool)values[2]) : null;
-            bool? cancel = values[3] is bool ? new bool?((bool)values[3]) : null;
+            bool? previous = values[0] as bool?;
+            bool? next = values[1] as bool?;
+            bool? finish = values[2] as bool?;
+            bool? cancel = values[3] as bool?;
             WizardStep step = (WizardStep)values[4];
             if (step == null && previous.HasValue && next.HasValue && finish.HasValue && cancel.HasValue) {
                 int value = System.Convert.ToInt32(previous.Value) + System.Convert.ToInt32(next.Value) + System.Convert.ToInt32(finish.Value) + System.Convert.ToInt32(cancel.Value);
