@@ -275,7 +275,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         bool CanDoPlayLocalVideoCommand()
         {
-           return SCS.CheckBit(AddOrUpdateOrDelete, 1);
+           return SCS.CheckBit(AddOrUpdateOrDelete, PlayRight);
         }
 
         void LocalVideoPlay_Command()
@@ -302,7 +302,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         bool CanDoStopLocalVideoCommand()
         {
-            return SCS.CheckBit(AddOrUpdateOrDelete, 1);
+            return SCS.CheckBit(AddOrUpdateOrDelete, PlayRight);
         }
 
         void StopLocalVideo_Command()
@@ -329,7 +329,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         bool CanDoPauseLocalVideoCommand()
         {
-            return SCS.CheckBit(AddOrUpdateOrDelete, 1);
+            return SCS.CheckBit(AddOrUpdateOrDelete, PlayRight);
         }
 
         void PauseLocalVideo_Command()
@@ -356,7 +356,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
 
         bool CanDoFullScreenCommand()
         {
-            return W.windowsFullScreenViewer.Visibility != Visibility.Visible  &&  SCS.CheckBit(AddOrUpdateOrDelete, 1);
+            return W.windowsFullScreenViewer.Visibility != Visibility.Visible  &&  SCS.CheckBit(AddOrUpdateOrDelete, PlayRight);
         }
 
 

@@ -168,7 +168,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 PlaylistItemsResource.ListRequest request = OnlineVideoRequests.Service().PlaylistItems.List("snippet,contentDetails");
                 request.PlaylistId = UploadsPlaylistId(channelId);
-                request.MaxResults = Math.Min(50, startIndex + count);
+                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
 
                 List<PlaylistItem> fetched = new List<PlaylistItem>();
                 PlaylistItemListResponse response;
@@ -191,7 +191,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 SearchResource.ListRequest request = OnlineVideoRequests.Service().Search.List("snippet");
                 request.RelatedToVideoId = videoId;
                 request.Type = "video";
-                request.MaxResults = Math.Min(50, startIndex + count);
+                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
 
                 List<SearchResult> fetched = new List<SearchResult>();
                 SearchListResponse response;
@@ -213,7 +213,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
             {
                 PlaylistsResource.ListRequest request = OnlineVideoRequests.Service().Playlists.List("snippet");
                 request.ChannelId = channelId;
-                request.MaxResults = Math.Min(50, startIndex + count);
+                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
 
                 List<Playlist> fetched = new List<Playlist>();
                 PlaylistListResponse response;

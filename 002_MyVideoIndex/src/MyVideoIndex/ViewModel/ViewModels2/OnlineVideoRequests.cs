@@ -32,7 +32,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
     {
         public const int DefaultListLimit = 50;
 
-        private const int PageSize = 50;
+        internal const int PageSize = 50;
 
         public static YouTubeService Service()
         {
