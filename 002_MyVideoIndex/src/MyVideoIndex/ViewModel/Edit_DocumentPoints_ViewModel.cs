@@ -71,7 +71,7 @@ namespace MyVideoIndex.ViewModel
 
         }
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace MyVideoIndex.ViewModel
       {
         return true;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
       return false;
     }
 
@@ -98,7 +98,7 @@ namespace MyVideoIndex.ViewModel
         SystemTypeCache.Invoke(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X1", true));
         SystemTypeCache.Invoke(() => VisualStateManager.GoToElementState(this.ViewModel_RefTo_View.StatusBar_TextBlock, "VisualStateName_X3", true));
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -109,7 +109,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_01();
         this.RunIndexingProcess_Profil1.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -120,7 +120,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_02();
         this.RunIndexingProcess_Profil2.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,7 +131,7 @@ namespace MyVideoIndex.ViewModel
         this.IndexWorker_RunWorkerAsync_03();
         this.RunIndexingProcess_Profil3.Enabled = false;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     #endregion
@@ -145,7 +145,7 @@ namespace MyVideoIndex.ViewModel
       {
         this.ProgressBarTimer.Start();
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -156,7 +156,7 @@ namespace MyVideoIndex.ViewModel
         this.ProgressBarTimer.Stop();
         this.StatusBarProgressBarValue = 0;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -216,7 +216,7 @@ namespace MyVideoIndex.ViewModel
           this.DH_L01_Items = _dh_L01_Items;
         }
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -226,7 +226,7 @@ namespace MyVideoIndex.ViewModel
       {
 
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
 
     public event System.EventHandler<StatusBarTextEventArgs> ChangeStatusBarText_EVENT;
@@ -389,7 +389,7 @@ namespace MyVideoIndex.ViewModel
         this.RunIndexingProcess_Profil2.Elapsed += OnIndexTimerTick;
         this.RunIndexingProcess_Profil3.Elapsed += OnIndexTimerRefresh;
       }
-      catch (Exception ex) { if (SystemTypeCache.LogException(ex) == true) { } }
+      catch (Exception ex) { SystemTypeCache.LogException(ex); }
     }
     public LMatrixEntities Context { [MethodImpl(MethodImplOptions.NoInlining)] get; }
 
