@@ -166,20 +166,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                PlaylistItemsResource.ListRequest request = OnlineVideoRequests.Service().PlaylistItems.List("snippet,contentDetails");
-                request.PlaylistId = UploadsPlaylistId(channelId);
-                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
-
-                List<PlaylistItem> fetched = new List<PlaylistItem>();
-                PlaylistItemListResponse response;
-                do
+                YouTubeService service = OnlineVideoRequests.Service();
+                return OnlineVideoRequests.ReadPages<PlaylistItem, PlaylistItemListResponse>(startIndex + count, pageToken =>
                 {
-                    response = request.Execute();
-                    fetched.AddRange(response.Items);
-                    request.PageToken = response.NextPageToken;
-                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
-
-                return fetched.Skip(startIndex).Take(count)
+                    PlaylistItemsResource.ListRequest request = service.PlaylistItems.List("snippet,contentDetails");
+                    request.PlaylistId = UploadsPlaylistId(channelId);
+                    request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
+                    request.PageToken = pageToken;
+                    return request.Execute();
+                }, r => r.Items, r => r.NextPageToken).Skip(startIndex).Take(count)
                     .Select(i => new PlaylistItemsResultCheckableYoutubeVideo(i.Snippet, i.ContentDetails, null, null)).ToList();
             });
         }
@@ -188,21 +183,16 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                SearchResource.ListRequest request = OnlineVideoRequests.Service().Search.List("snippet");
-                request.RelatedToVideoId = videoId;
-                request.Type = "video";
-                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
-
-                List<SearchResult> fetched = new List<SearchResult>();
-                SearchListResponse response;
-                do
+                YouTubeService service = OnlineVideoRequests.Service();
+                return OnlineVideoRequests.ReadPages<SearchResult, SearchListResponse>(startIndex + count, pageToken =>
                 {
-                    response = request.Execute();
-                    fetched.AddRange(response.Items);
-                    request.PageToken = response.NextPageToken;
-                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
-
-                return fetched.Skip(startIndex).Take(count)
+                    SearchResource.ListRequest request = service.Search.List("snippet");
+                    request.RelatedToVideoId = videoId;
+                    request.Type = "video";
+                    request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
+                    request.PageToken = pageToken;
+                    return request.Execute();
+                }, r => r.Items, r => r.NextPageToken).Skip(startIndex).Take(count)
                     .Select(r => new SearchResultCheckableYoutubeVideo(r.Snippet, r.Id == null ? null : r.Id.VideoId, null)).ToList();
             });
         }
@@ -211,20 +201,15 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             return Task.Run(() =>
             {
-                PlaylistsResource.ListRequest request = OnlineVideoRequests.Service().Playlists.List("snippet");
-                request.ChannelId = channelId;
-                request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
-
-                List<Playlist> fetched = new List<Playlist>();
-                PlaylistListResponse response;
-                do
+                YouTubeService service = OnlineVideoRequests.Service();
+                return OnlineVideoRequests.ReadPages<Playlist, PlaylistListResponse>(startIndex + count, pageToken =>
                 {
-                    response = request.Execute();
-                    fetched.AddRange(response.Items);
-                    request.PageToken = response.NextPageToken;
-                } while (fetched.Count < startIndex + count && !string.IsNullOrEmpty(response.NextPageToken));
-
-                return fetched.Skip(startIndex).Take(count)
+                    PlaylistsResource.ListRequest request = service.Playlists.List("snippet");
+                    request.ChannelId = channelId;
+                    request.MaxResults = Math.Min(OnlineVideoRequests.PageSize, startIndex + count);
+                    request.PageToken = pageToken;
+                    return request.Execute();
+                }, r => r.Items, r => r.NextPageToken).Skip(startIndex).Take(count)
                     .Select(p => new CheckablePlaylist
                     {
                         YoutubePlaylist = p,

@@ -162,7 +162,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
                 throw new ArgumentException("An online ID is needed.", name);
         }
 
-        private static List<T> ReadPages<T, TResponse>(int limit, Func<string, TResponse> readPage, Func<TResponse, IList<T>> items, Func<TResponse, string> nextPageToken)
+        internal static List<T> ReadPages<T, TResponse>(int limit, Func<string, TResponse> readPage, Func<TResponse, IList<T>> items, Func<TResponse, string> nextPageToken)
         {
             List<T> read = new List<T>();
             string pageToken = null;
