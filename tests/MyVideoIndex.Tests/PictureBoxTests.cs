@@ -11,7 +11,7 @@ namespace MyVideoIndex.Tests
         [Fact]
         public void L04_picture_box_shows_its_row_and_writes_back_to_it()
         {
-            var row = new DocumentImage_L04 { DocumentImage_L04_ID = Guid.NewGuid(), ImageTitle = "Knot", ImagePath = "p", ImageFileName = "knot.png", ContentTypeIorA = "I" };
+            var row = new DocumentImage_L04 { DocumentImage_L04_ID = Guid.NewGuid(), ImageTitle = "Knot", ImagePath = "p", ImageFileName = "knot.png", ContentTypeIorA = "I", AttachmentTypeID = 6 };
 
             IDI_Lnn_Box box = new DI_L04_Box(null, null, row);
             box.ImageTitle = "Bowline";
@@ -19,6 +19,7 @@ namespace MyVideoIndex.Tests
             Assert.Equal(row.DocumentImage_L04_ID, box.DocumentImage_Lnn_ID);
             Assert.Equal("Bowline", row.ImageTitle);
             Assert.EndsWith("knot_Thumb.png", box.ThumbImageFullPathAndName);
+            Assert.Equal("Resources/images/AttachmentTypeImages/PDF_Acrobat_Icon_40x40.png", box.AttachmentTypeImage);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2
         {
             get
             {
-                return this.ImageFullPathAndName;
+                return DocumentImage_Lnn_Rules.AttachmentTypeImage(_DI_L04.AttachmentTypeID);
             }
         }
 
