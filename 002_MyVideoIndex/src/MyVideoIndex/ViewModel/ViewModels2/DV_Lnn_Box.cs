@@ -30,6 +30,7 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
         _ownerModel = owner;
         DV_Lnn = documentVideo_L03;
         ShowOriginalVideoFilePathYN = false;
+        _showOriginalVideoFilePathCommand = new DelegateCommand(param => ShowOriginalVideoFilePathYN = !ShowOriginalVideoFilePathYN, null);
         }
     /// <summary>
     /// instance of model class
@@ -343,11 +344,6 @@ namespace MyVideoIndex.ViewModel.ViewModels2 {
     /// </summary>
     public ICommand ShowOriginalVideoFilePathCommand {
       get {
-        ShowOriginalVideoFilePathYN = !ShowOriginalVideoFilePathYN;
-        RaisePropertyChanged("ShowOriginalVideoFilePathCommand");
-        RaisePropertyChanged("ShowOriginalVideoFilePathYN");
-        RaisePropertyChanged("ShowOriginalVideoFilePathRowHeight");
-
         return _showOriginalVideoFilePathCommand;
         }
       }
