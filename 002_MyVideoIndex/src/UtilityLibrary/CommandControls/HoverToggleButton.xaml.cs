@@ -34,7 +34,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         public HoverToggleButton()
         {
             InitializeComponent();
-            this.DataContext = this;
         }
 
         #region properties

@@ -35,7 +35,6 @@ namespace MyVideoIndex.UtilityLibrary.CommandControls
         public StateToggleButton()
         {
             InitializeComponent();
-            this.DataContext = this;
         }
 
         #region properties
