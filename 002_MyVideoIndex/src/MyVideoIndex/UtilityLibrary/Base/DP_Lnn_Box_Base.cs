@@ -650,14 +650,11 @@ namespace MyVideoIndex.UtilityLibrary.Base
         public async void Load_PresentedVIDEO_AllRelatedItemsContent(String videoID)
         {
 
-            Task t1 = Task.Factory.StartNew(() =>
-                PresentedVideoRelatedPlaylists_LongRunningMethod(videoID));
+            Task t1 = PresentedVideoRelatedPlaylists_LongRunningMethod(videoID);
 
-            Task t2 = Task.Factory.StartNew(() =>
-                PresentedVideoChannelRelatedVideos_LongRunningMethod(videoID));
+            Task t2 = PresentedVideoChannelRelatedVideos_LongRunningMethod(videoID);
 
-            Task t3 = Task.Factory.StartNew(() =>
-                PresentedVideoRelatedVideos_LongRunningMethod(videoID));
+            Task t3 = PresentedVideoRelatedVideos_LongRunningMethod(videoID);
 
             try
             {
@@ -888,7 +885,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region PresentedVideoChannelRelatedVideos_LongRunningMethod
 
-        public async void PresentedVideoChannelRelatedVideos_LongRunningMethod(String channelId)	
+        public async Task PresentedVideoChannelRelatedVideos_LongRunningMethod(String channelId)	
         {
 
             #region Optimization Code
@@ -1034,7 +1031,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region PresentedVideoRelatedVideos_LongRunningMethod
 
-        public async void PresentedVideoRelatedVideos_LongRunningMethod(String videoID)
+        public async Task PresentedVideoRelatedVideos_LongRunningMethod(String videoID)
         {
             #region Optimization Code
 
@@ -1192,7 +1189,7 @@ namespace MyVideoIndex.UtilityLibrary.Base
 
         #region PresentedVideoRelatedPlaylists_LongRunningMethod
 
-        public async void PresentedVideoRelatedPlaylists_LongRunningMethod(String channelId)
+        public async Task PresentedVideoRelatedPlaylists_LongRunningMethod(String channelId)
         {
 
             #region Optimization Code
