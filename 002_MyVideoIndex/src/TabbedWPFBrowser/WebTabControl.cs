@@ -22,7 +22,7 @@ namespace TabbedWPFBrowser
 
         static WebTabControl()
         {
-            HeaderHeightProperty = DependencyProperty.Register("SpinningAngle", typeof(double), typeof(WebTabControl),
+            HeaderHeightProperty = DependencyProperty.Register("HeaderHeight", typeof(double), typeof(WebTabControl),
             new FrameworkPropertyMetadata(180.0, new PropertyChangedCallback(SpinningAngleChanged)));
             AccentProperty = DependencyProperty.Register("AssistBrush", typeof(LinearGradientBrush), typeof(WebTabControl),
             new UIPropertyMetadata(null));
@@ -56,11 +56,11 @@ namespace TabbedWPFBrowser
         {
             get
             {
-                return 0;
+                return (double)GetValue(HeaderHeightProperty);
             }
             set
             {
-       
+                SetValue(HeaderHeightProperty, value);
             }
         }
 
